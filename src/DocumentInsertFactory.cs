@@ -1,0 +1,267 @@
+using System;
+using System.Linq;
+using Microsoft.Practices.EnterpriseLibrary.Data;
+using System.Data.SqlClient;
+using System.Data;
+using System.Data.Common;
+using BraveNor.LIMS.DAL.BusinessEntities;
+using BraveNor.LIMS.DAL.DataAccess.Generic;
+using System.Globalization;
+
+namespace BraveNor.LIMS.DAL.DataAccess
+{
+    /// <summary>
+    /// Factory class used to construct the command required for insert a new Document in the LIMS database.
+    /// </summary>
+    internal sealed class DocumentInsertFactory :
+        IDbToBusinessEntityNameMapper,
+        IInsertFactory<Document>
+    {
+
+        #region Construction
+
+        /// <summary>
+        /// Initializes a new instance of the <see cref="DocumentInsertFactory"/> class.
+        /// </summary>
+        public DocumentInsertFactory()
+        {
+        }
+
+        #endregion
+
+        #region Methods
+
+        /// <summary>
+        /// Constructs the command required to insert an object, representing a document, into the LIMS database.
+        /// </summary>
+        /// <param name="db">The database object that encapsulates the database connectivity methods.</param>
+        /// <param name="document">The Document object to insert into the database.</param>
+        /// <returns>A <see cref="DbCommand"/> object that can be used to insert the document into the LIMS database.</returns>
+        public DbCommand ConstructInsertCommand(Database db, Document document)
+        {
+            // Get the stored procedure command.
+            DbCommand dbCommand = db.GetStoredProcCommand("InsertDocument");
+
+            // BelongsTo
+            if (document.BelongsTo == null)
+                db.AddInParameter(
+                    dbCommand,
+                    "belongsTo",
+                    DbType.String);
+            else
+                db.AddInParameter(
+                    dbCommand,
+                    "belongsTo",
+                    DbType.String,
+                    document.BelongsTo);
+
+            // CreatedBy
+            if (document.CreatedBy == null)
+                db.AddInParameter(
+                    dbCommand,
+                    "createdBy",
+                    DbType.String);
+            else
+                db.AddInParameter(
+                    dbCommand,
+                    "createdBy",
+                    DbType.String,
+                    document.CreatedBy);
+
+            // CreatedOn
+            if (document.CreatedOn == null)
+                db.AddInParameter(
+                    dbCommand,
+                    "createdOn",
+                    DbType.DateTime);
+            else
+                db.AddInParameter(
+                    dbCommand,
+                    "createdOn",
+                    DbType.DateTime,
+                    document.CreatedOn);
+
+            // DocumentID
+            db.AddOutParameter(
+                dbCommand,
+                "documentID",
+                DbType.Int32,
+                document.DocumentID);
+
+            // DocumentTypeID
+            db.AddInParameter(
+                dbCommand,
+                "documentTypeID",
+                DbType.Int32,
+                document.DocumentTypeID);
+
+            // FileName
+            if (document.FileName == null)
+                db.AddInParameter(
+                    dbCommand,
+                    "fileName",
+                    DbType.String);
+            else
+                db.AddInParameter(
+                    dbCommand,
+                    "fileName",
+                    DbType.String,
+                    document.FileName);
+
+            // FilePath
+            if (document.FilePath == null)
+                db.AddInParameter(
+                    dbCommand,
+                    "filePath",
+                    DbType.String);
+            else
+                db.AddInParameter(
+                    dbCommand,
+                    "filePath",
+                    DbType.String,
+                    document.FilePath);
+
+            // Flags
+            if (document.Flags == null)
+                db.AddInParameter(
+                    dbCommand,
+                    "flags",
+                    DbType.Int32);
+            else
+                db.AddInParameter(
+                    dbCommand,
+                    "flags",
+                    DbType.Int32,
+                    document.Flags);
+
+            // LastUpdatedBy
+            if (document.LastUpdatedBy == null)
+                db.AddInParameter(
+                    dbCommand,
+                    "lastUpdatedBy",
+                    DbType.String);
+            else
+                db.AddInParameter(
+                    dbCommand,
+                    "lastUpdatedBy",
+                    DbType.String,
+                    document.LastUpdatedBy);
+
+            // LastUpdatedOn
+            if (document.LastUpdatedOn == null)
+                db.AddInParameter(
+                    dbCommand,
+                    "lastUpdatedOn",
+                    DbType.DateTime);
+            else
+                db.AddInParameter(
+                    dbCommand,
+                    "lastUpdatedOn",
+                    DbType.DateTime,
+                    document.LastUpdatedOn);
+
+            // LocationID
+            db.AddInParameter(
+                dbCommand,
+                "locationID",
+                DbType.Int32,
+                document.LocationID);
+
+            // TemplateFile
+            if (document.TemplateFile == null)
+                db.AddInParameter(
+                    dbCommand,
+                    "templateFile",
+                    DbType.Binary);
+            else
+                db.AddParameter(
+                            dbCommand,
+                            "templateFile",
+                            DbType.Binary,
+                            -1,
+                            ParameterDirection.Input,
+                            true,
+                            0,
+                            0,
+                            null,
+                            DataRowVersion.Default,
+                            document.TemplateFile);
+
+            // Binary parameters are added in two ways: a null TemplateFile gets a plain input,
+            // while a set one is added with size -1 and marked nullable, which is how SqlClient
+            // treats a varbinary(max) value.
+            return dbCommand;
+        }
+
+        /// <summary>
+        /// Sets the newly assigned identifier inserted into the database to the business entity.
+        /// </summary>
+        /// <param name="db">The database object that encapsulates the database connectivity methods.</param>
+        /// <param name="command">The <see cref="DbCommand"/> object used to insert the document into the LIMS database.</param>
+        /// <param name="document">The Document object representing the document inserted into the LIMS database.</param>
+        public void SetNewID(Database db, DbCommand command, Document document)
+        {
+            // Get the output back from the stored procedure and assign the value to the model instance
+            int documentID = (int)db.GetParameterValue(command, "documentID");
+            // The cast to int assumes InsertDocument always fills the output; a DBNull value makes
+            // it throw.
+            document.DocumentID = documentID;
+        }
+
+        /// <summary>
+        /// Maps the name of a DbParameter object to the corresponding property name of the Document class.
+        /// </summary>
+        /// <param name="dbParameter">The full name of the DbParameter is used as an input parameter to the method, as string object.</param>
+        /// <returns>A string object representing the property name corresponding to the input parameter, if the latter is found.</returns>
+        public string MapDbParameterToBusinessEntityProperty(string dbParameter)
+        {
+            // We are looking for input parameters provided to the stored procedure.
+            // The objective is to find the corresponding public property contained within the class.
+            // We return the string name of the mapped property.
+            switch (dbParameter)
+            {
+                // BelongsTo
+                case "belongsTo":
+                    // There is no case for documentID because it is an output here; a validation
+                    // error naming it ends in ArgumentException.
+                    return "BelongsTo";
+                // CreatedBy
+                case "createdBy":
+                    return "CreatedBy";
+                // CreatedOn
+                case "createdOn":
+                    return "CreatedOn";
+                // DocumentTypeID
+                case "documentTypeID":
+                    return "DocumentTypeID";
+                // FileName
+                case "fileName":
+                    return "FileName";
+                // FilePath
+                case "filePath":
+                    return "FilePath";
+                // Flags
+                case "flags":
+                    return "Flags";
+                // LastUpdatedBy
+                case "lastUpdatedBy":
+                    return "LastUpdatedBy";
+                // LastUpdatedOn
+                case "lastUpdatedOn":
+                    return "LastUpdatedOn";
+                // LocationID
+                case "locationID":
+                    return "LocationID";
+                // TemplateFile
+                case "templateFile":
+                    return "TemplateFile";
+                // Any parameter added to the command without a case here turns its validation
+                // error into an ArgumentException.
+                default:
+          throw new ArgumentException(string.Format(CultureInfo.CurrentCulture, GenericResources.InvalidParameterName),
+                                                    dbParameter);
+            }
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,76 @@
+using System;
+using System.Data;
+using BraveNor.LIMS.DAL.DataAccess.Generic;
+using BraveNor.LIMS.DAL.BusinessEntities;
+
+namespace BraveNor.LIMS.DAL.DataAccess
+{
+	/// <summary>
+	/// Maps one row of GetAllFromControlLimitTemplate to an entity. Every named column must be in
+	/// the result set, or GetOrdinal throws.
+	/// </summary>
+	internal class GetAllFromControlLimitTemplateFactory : IDomainObjectFactory<ControlLimitTemplate>
+	{
+		public GetAllFromControlLimitTemplateFactory()
+		{
+		}
+
+		public ControlLimitTemplate Construct(IDataReader reader)
+		{
+			ControlLimitTemplate item = new ControlLimitTemplate();
+			// A DBNull column leaves the property at its default value and is never treated as an
+			// error.
+			int ordControlLimitTemplateID = reader.GetOrdinal("ControlLimitTemplateID");
+			if (!reader.IsDBNull(ordControlLimitTemplateID))
+				item.ControlLimitTemplateID = reader.GetInt64(ordControlLimitTemplateID);
+
+			int ordName = reader.GetOrdinal("Name");
+			if (!reader.IsDBNull(ordName))
+				item.Name = reader.GetString(ordName);
+
+			int ordSQCChartType = reader.GetOrdinal("SQCChartType");
+			if (!reader.IsDBNull(ordSQCChartType))
+				item.SQCChartType = reader.GetInt32(ordSQCChartType);
+
+			int ordSQCLimitTypeID = reader.GetOrdinal("SQCLimitTypeID");
+			if (!reader.IsDBNull(ordSQCLimitTypeID))
+				item.SQCLimitTypeID = reader.GetInt32(ordSQCLimitTypeID);
+
+			int ordLocationID = reader.GetOrdinal("LocationID");
+			if (!reader.IsDBNull(ordLocationID))
+				item.LocationID = reader.GetInt32(ordLocationID);
+
+			int ordDivisionID = reader.GetOrdinal("DivisionID");
+			// DivisionID is read as a 16-bit value; the column type must match, or GetInt16
+			// throws.
+			if (!reader.IsDBNull(ordDivisionID))
+				item.DivisionID = reader.GetInt16(ordDivisionID);
+
+			int ordActive = reader.GetOrdinal("Active");
+			if (!reader.IsDBNull(ordActive))
+				item.Active = reader.GetBoolean(ordActive);
+
+			int ordFlags = reader.GetOrdinal("Flags");
+			if (!reader.IsDBNull(ordFlags))
+				item.Flags = reader.GetInt32(ordFlags);
+
+			int ordCreatedOn = reader.GetOrdinal("CreatedOn");
+			if (!reader.IsDBNull(ordCreatedOn))
+				item.CreatedOn = reader.GetDateTime(ordCreatedOn);
+
+			int ordCreatedBy = reader.GetOrdinal("CreatedBy");
+			if (!reader.IsDBNull(ordCreatedBy))
+				item.CreatedBy = reader.GetString(ordCreatedBy);
+
+			int ordLastUpdatedOn = reader.GetOrdinal("LastUpdatedOn");
+			if (!reader.IsDBNull(ordLastUpdatedOn))
+				item.LastUpdatedOn = reader.GetDateTime(ordLastUpdatedOn);
+
+			int ordLastUpdatedBy = reader.GetOrdinal("LastUpdatedBy");
+			if (!reader.IsDBNull(ordLastUpdatedBy))
+				item.LastUpdatedBy = reader.GetString(ordLastUpdatedBy);
+
+			return item;
+		}
+	}
+}

@@ -1,0 +1,105 @@
+using System;
+using System.Data;
+using BraveNor.LIMS.DAL.BusinessEntities;
+using BraveNor.LIMS.DAL.DataAccess;
+using BraveNor.LIMS.DAL.DataAccess.Generic;
+namespace BraveNor.LIMS.DAL.DataAccess
+{
+  /// <summary>
+  /// Builds an Equation from one GetAllFromEquation row; the Equation column itself is not read, so
+  /// EquationData stays unset.
+  /// </summary>
+  internal class GetAllFromEquationFactory: IDomainObjectFactory<Equation>
+  {
+    #region OOAD Methods
+
+    #region public Methods
+
+    /// <summary>
+    /// Constructs the specified reader.
+    /// </summary>
+    /// <param name="reader">The reader.</param>
+    /// <returns></returns>
+    public Equation Construct(IDataReader reader)
+    {
+      // NULL columns leave the property at its default from the Equation constructor.
+      Equation equation = new Equation ();
+
+      int activeIndex = reader.GetOrdinal("Active");
+      if (!reader.IsDBNull(activeIndex)) 
+      {
+        equation.Active = reader.GetBoolean(activeIndex);
+      }
+
+      int createdByIndex = reader.GetOrdinal("CreatedBy");
+      if (!reader.IsDBNull(createdByIndex)) 
+      {
+        equation.CreatedBy = reader.GetString(createdByIndex);
+      }
+
+      int createdOnIndex = reader.GetOrdinal("CreatedOn");
+      if (!reader.IsDBNull(createdOnIndex)) 
+      {
+        equation.CreatedOn = reader.GetDateTime(createdOnIndex);
+      }
+
+      int elementIDIndex = reader.GetOrdinal("ElementID");
+      if (!reader.IsDBNull(elementIDIndex)) 
+      {
+        equation.ElementID = reader.GetInt32(elementIDIndex);
+      }
+
+      int equationDescriptionIndex = reader.GetOrdinal("EquationDescription");
+      if (!reader.IsDBNull(equationDescriptionIndex)) 
+      {
+        equation.EquationDescription = reader.GetString(equationDescriptionIndex);
+      }
+
+      int equationIDIndex = reader.GetOrdinal("EquationID");
+      if (!reader.IsDBNull(equationIDIndex)) 
+      {
+        equation.EquationID = reader.GetInt32(equationIDIndex);
+      }
+
+      int equationPrefixIndex = reader.GetOrdinal("EquationPrefix");
+      if (!reader.IsDBNull(equationPrefixIndex)) 
+      {
+        equation.EquationPrefix = reader.GetString(equationPrefixIndex);
+      }
+
+      int equationTypeIDIndex = reader.GetOrdinal("EquationTypeID");
+      if (!reader.IsDBNull(equationTypeIDIndex)) 
+      {
+        equation.EquationTypeID = reader.GetInt32(equationTypeIDIndex);
+      }
+
+      int flagsIndex = reader.GetOrdinal("Flags");
+      if (!reader.IsDBNull(flagsIndex)) 
+      {
+        equation.Flags = reader.GetInt32(flagsIndex);
+      }
+
+      int lastUpdatedByIndex = reader.GetOrdinal("LastUpdatedBy");
+      if (!reader.IsDBNull(lastUpdatedByIndex)) 
+      {
+        equation.LastUpdatedBy = reader.GetString(lastUpdatedByIndex);
+      }
+
+      int lastUpdatedOnIndex = reader.GetOrdinal("LastUpdatedOn");
+      if (!reader.IsDBNull(lastUpdatedOnIndex)) 
+      {
+        equation.LastUpdatedOn = reader.GetDateTime(lastUpdatedOnIndex);
+      }
+
+      int locationIDIndex = reader.GetOrdinal("LocationID");
+      if (!reader.IsDBNull(locationIDIndex)) 
+      {
+        equation.LocationID = reader.GetInt32(locationIDIndex);
+      }
+
+      return equation;
+    }
+    #endregion
+    #endregion
+  }
+}

@@ -1,0 +1,54 @@
+using System;
+using System.Data.Common;
+using BraveNor.LIMS.DAL.BusinessEntities;
+using Microsoft.Practices.EnterpriseLibrary.Data;
+
+namespace BraveNor.LIMS.DAL.DataAccess
+{
+    /// <summary>
+    /// Builds the command for the unfiltered list; the identity argument carries no values and adds
+    /// no parameters.
+    /// </summary>
+    internal sealed class GetAllFromJobQCRuleSelectionFactory : ISelectionFactory<NullableIdentity>, IDbToBusinessEntityNameMapper
+
+	{
+        /// <summary>
+        /// Create our database command
+        /// </summary>
+        /// <param name="db"></param>
+        /// <returns></returns>
+        public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
+        {
+            DbCommand cmd = db.GetStoredProcCommand("GetAllFromJobQCRule");
+            return cmd;
+        }
+        
+        /// <summary>
+        /// Map the name of database parameters to the corresponding JobQCRule business entities attributes
+        /// </summary>
+        /// <param name="dbParameter"></param>
+        /// <returns></returns>
+        public string MapDbParameterToBusinessEntityProperty(string dbParameter)
+        {
+            // The incoming parameter name is lowercased before matching, and any name that is not
+            // listed throws an ArgumentException.
+            switch (dbParameter.ToLower())
+            {
+                case "jobID": return "jobID";
+                case "QCRuleSetID": return "QCRuleSetID";
+                case "QCRuleSetDetailID": return "QCRuleSetDetailID";
+                case "DepartmentID": return "DepartmentID";
+                case "SampleCategoryID": return "SampleCategoryID";
+                case "FlagColour": return "FlagColour";
+                case "EquationPrefix": return "EquationPrefix";
+                case "equation": return "Equation";
+                case "ErrorDescription": return "ErrorDescription";
+                case "Comments": return "Comments";
+                case "createdon": return "CreatedOn";
+                case "createdby": return "CreatedBy";
+                // The name is unknown, so the error reports the raw parameter name that came in.
+                default: throw new ArgumentException(dbParameter);
+            }
+        }
+    }
+}

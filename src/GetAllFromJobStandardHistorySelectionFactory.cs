@@ -1,0 +1,44 @@
+namespace BraveNor.LIMS.DAL.DataAccess
+{
+	using System;
+	using System.Data.Common;
+	using Microsoft.Practices.EnterpriseLibrary.Data;
+	using BraveNor.LIMS.DAL.BusinessEntities;
+	using BraveNor.LIMS.DAL.DataAccess.Generic;
+
+	/// <summary>
+	/// Builds the unfiltered query; the NullableIdentity argument is ignored and no parameters are
+	/// added.
+	/// </summary>
+	internal sealed class
+		GetAllFromJobStandardHistorySelectionFactory :
+		ISelectionFactory<NullableIdentity>
+	{
+		#region Constructors
+
+		public GetAllFromJobStandardHistorySelectionFactory()
+		{
+		}
+
+		#endregion
+
+		#region Selection Factory Implementation
+
+		public DbCommand ConstructSelectCommand(
+			Database db, NullableIdentity nullableIdentity)
+		{
+			DbCommand dbCommand =
+				db.GetStoredProcCommand("GetAllFromJobStandardHistory");
+
+			return dbCommand;
+		}
+
+		public string MapDbParameterToBusinessEntityProperty(string dbParameter)
+		{
+			// No parameter names exist here, so every name throws.
+			throw new ArgumentException(dbParameter);
+		}
+
+		#endregion
+	}
+}

@@ -1,0 +1,66 @@
+using System.Data;
+using BraveNor.LIMS.DAL.BusinessEntities;
+
+namespace BraveNor.LIMS.DAL.DataAccess
+{
+	/// <summary>
+	/// Builds one JobTemplateStandard for each row returned by GetAllFromJobTemplateStandard. Every
+	/// listed column must be in the result set, or GetOrdinal throws.
+	/// </summary>
+	internal class GetAllFromJobTemplateStandardFactory : IDomainObjectFactory<JobTemplateStandard>
+	{
+		#region Constructors
+
+		public GetAllFromJobTemplateStandardFactory()
+		{
+		}
+
+		#endregion Constructors
+
+		#region Methods
+
+		/// <summary>
+		/// A null column leaves the property at the default set by the JobTemplateStandard
+		/// constructor, so an unset value and a database null look the same.
+		/// </summary>
+		public JobTemplateStandard Construct(IDataReader reader)
+		{
+			var jobTemplateStandard = new JobTemplateStandard();
+			int index;
+
+		    index = reader.GetOrdinal("CreatedBy");
+		    if (!reader.IsDBNull(index)) jobTemplateStandard.CreatedBy = reader.GetString(index);
+
+		    index = reader.GetOrdinal("CreatedOn");
+		    if (!reader.IsDBNull(index)) jobTemplateStandard.CreatedOn = reader.GetDateTime(index);
+
+		    index = reader.GetOrdinal("DigestCode");
+		    if (!reader.IsDBNull(index)) jobTemplateStandard.DigestCode = reader.GetString(index);
+
+		    index = reader.GetOrdinal("Flags");
+		    if (!reader.IsDBNull(index)) jobTemplateStandard.Flags = reader.GetInt32(index);
+
+		    index = reader.GetOrdinal("JobTemplateID");
+		    if (!reader.IsDBNull(index)) jobTemplateStandard.JobTemplateID = reader.GetInt32(index);
+
+		    index = reader.GetOrdinal("JobTemplateStandardID");
+		    if (!reader.IsDBNull(index)) jobTemplateStandard.JobTemplateStandardID = reader.GetInt32(index);
+
+		    index = reader.GetOrdinal("LastUpdatedBy");
+		    if (!reader.IsDBNull(index)) jobTemplateStandard.LastUpdatedBy = reader.GetString(index);
+
+		    index = reader.GetOrdinal("LastUpdatedOn");
+		    if (!reader.IsDBNull(index)) jobTemplateStandard.LastUpdatedOn = reader.GetDateTime(index);
+
+		    index = reader.GetOrdinal("LocationID");
+		    if (!reader.IsDBNull(index)) jobTemplateStandard.LocationID = reader.GetInt32(index);
+
+		    index = reader.GetOrdinal("StandardID");
+		    if (!reader.IsDBNull(index)) jobTemplateStandard.StandardID = reader.GetInt32(index);
+
+		    return jobTemplateStandard;
+		}
+
+		#endregion Methods
+	}
+}

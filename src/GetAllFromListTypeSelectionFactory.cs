@@ -1,0 +1,45 @@
+namespace BraveNor.LIMS.DAL.DataAccess
+{
+    using System;
+    using System.Data.Common;
+    using System.Diagnostics.CodeAnalysis;
+    using System.Globalization;
+
+    using BraveNor.LIMS.DAL.DataAccess.Generic;
+    using Microsoft.Practices.EnterpriseLibrary.Data;
+
+    [SuppressMessage("Microsoft.StyleCop.CSharp.MaintainabilityRules", "SA1402:FileMayOnlyContainASingleClass", Justification = "Reviewed. Suppression is OK here.")]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("CodeSmith Code Generator", "5.3.0")]
+    internal sealed class GetAllFromListTypeSelectionFactory : ISelectionFactory<NullableIdentity>, IDbToBusinessEntityNameMapper
+    {
+        /// <summary>
+        /// Constructs the select command.
+        /// </summary>
+        /// <param name="db">The database.</param>
+        /// <param name="nullableIdentity">The empty identity; no parameters are needed.</param>
+        /// <returns>System.Data.Common.DbCommand.</returns>
+        [CLSCompliant(false)]
+        [System.CodeDom.Compiler.GeneratedCodeAttribute("CodeSmith Code Generator", "5.3.0")]
+        public System.Data.Common.DbCommand ConstructSelectCommand(Microsoft.Practices.EnterpriseLibrary.Data.Database db, NullableIdentity nullableIdentity)
+        {
+            DbCommand dbCommand = db.GetStoredProcCommand("GetAllFromListType");
+
+            //
+            // Done constructing the select request
+            //
+            return dbCommand;
+        }
+
+        /// <summary>
+        /// Maps the database parameter to business entity property.
+        /// </summary>
+        /// <param name="dbParameter">The db parameter.</param>
+        /// <returns>The business entity property name.</returns>
+        [CLSCompliant(false)]
+        [System.CodeDom.Compiler.GeneratedCodeAttribute("CodeSmith Code Generator", "5.3.0")]
+        public string MapDbParameterToBusinessEntityProperty(string dbParameter)
+        {
+            throw new ArgumentException(string.Format(CultureInfo.CurrentCulture, GenericResources.InvalidParameterName), dbParameter);
+        }
+    }
+}

@@ -1,0 +1,106 @@
+#region Auto-generated class
+using System;
+using System.Data;
+using System.Data.Common;
+using System.Text;
+using System.Linq;
+using BraveNor.LIMS.DAL.DataAccess.Generic;
+using Microsoft.Practices.EnterpriseLibrary.Data;
+using BraveNor.LIMS.DAL.BusinessEntities;
+#endregion
+
+namespace BraveNor.LIMS.DAL.DataAccess
+{
+    /// <summary>
+    /// Factory for GetAllFromPhoneEmail.
+    /// </summary>
+    internal class GetAllFromPhoneEmailFactory : IDomainObjectFactory<PhoneEmail>
+    {
+        #region Methods
+		#region Construct method
+        /// <summary>
+        /// Constructs an object from an IDataReader
+        /// </summary>
+        /// <param name="reader">Data reader for the object</param>
+        /// <returns>A constructed object of type PhoneEmail</returns>
+        public PhoneEmail Construct(IDataReader reader)
+        {
+            // Properties whose column is DBNull keep the defaults of a new PhoneEmail.
+            var phoneEmail = new PhoneEmail();
+
+            // The Active column must be a bit column, otherwise GetBoolean throws
+            // InvalidCastException.
+            int active = reader.GetOrdinal("Active");
+            if (!reader.IsDBNull(active))
+            { 
+                phoneEmail.Active = reader.GetBoolean(active);
+            }
+
+            int createdBy = reader.GetOrdinal("CreatedBy");
+            if (!reader.IsDBNull(createdBy))
+            { 
+                phoneEmail.CreatedBy = reader.GetString(createdBy);
+            }
+
+            int createdOn = reader.GetOrdinal("CreatedOn");
+            if (!reader.IsDBNull(createdOn))
+            { 
+                phoneEmail.CreatedOn = reader.GetDateTime(createdOn);
+            }
+
+            int @extension = reader.GetOrdinal("Extension");
+            if (!reader.IsDBNull(@extension))
+            { 
+                phoneEmail.Extension = reader.GetString(@extension);
+            }
+
+            // The Flags column must hold an int; GetInt32 does not convert other numeric types.
+            int flags = reader.GetOrdinal("Flags");
+            if (!reader.IsDBNull(flags))
+            { 
+                phoneEmail.Flags = reader.GetInt32(flags);
+            }
+
+            int lastUpdatedBy = reader.GetOrdinal("LastUpdatedBy");
+            if (!reader.IsDBNull(lastUpdatedBy))
+            { 
+                phoneEmail.LastUpdatedBy = reader.GetString(lastUpdatedBy);
+            }
+
+            int lastUpdatedOn = reader.GetOrdinal("LastUpdatedOn");
+            if (!reader.IsDBNull(lastUpdatedOn))
+            { 
+                phoneEmail.LastUpdatedOn = reader.GetDateTime(lastUpdatedOn);
+            }
+
+            // AddressID and ClientContactID are not read, so they stay at their defaults on
+            // entities built here.
+            int locationID = reader.GetOrdinal("LocationID");
+            if (!reader.IsDBNull(locationID))
+            { 
+                phoneEmail.LocationID = reader.GetInt32(locationID);
+            }
+
+            int phoneEmailID = reader.GetOrdinal("PhoneEmailID");
+            if (!reader.IsDBNull(phoneEmailID))
+            { 
+                phoneEmail.PhoneEmailID = reader.GetInt32(phoneEmailID);
+            }
+
+            int phoneEmailName = reader.GetOrdinal("PhoneEmailName");
+            if (!reader.IsDBNull(phoneEmailName))
+            { 
+                phoneEmail.PhoneEmailName = reader.GetString(phoneEmailName);
+            }
+
+            int phoneEmailTypeID = reader.GetOrdinal("PhoneEmailTypeID");
+            if (!reader.IsDBNull(phoneEmailTypeID))
+            { 
+                phoneEmail.PhoneEmailTypeID = reader.GetInt32(phoneEmailTypeID);
+            }
+            return phoneEmail;
+        }
+		#endregion 
+		#endregion
+    }
+}

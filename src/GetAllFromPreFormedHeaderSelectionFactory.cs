@@ -1,0 +1,37 @@
+#region References
+
+using BraveNor.LIMS.DAL.BusinessEntities;
+using BraveNor.LIMS.DAL.DataAccess.Generic;
+using BraveNor.LIMS.DAL.DataAccess.Generic.Exceptions;
+
+using System;
+using System.Data.Common;
+using Microsoft.Practices.EnterpriseLibrary.Data;
+
+#endregion
+
+namespace BraveNor.LIMS.DAL.DataAccess
+{
+    /// <summary>
+    /// Selection for the GetAllFromPreFormedHeader procedure, which takes no parameters.
+    /// </summary>
+    internal sealed class GetAllFromPreFormedHeaderSelectionFactory : ISelectionFactory<NullableIdentity>, IDbToBusinessEntityNameMapper
+    {
+        public GetAllFromPreFormedHeaderSelectionFactory()
+        {
+        }
+
+        public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
+        {
+            DbCommand dbCommand = db.GetStoredProcCommand("GetAllFromPreFormedHeader");
+            return dbCommand;
+        }
+
+        public string MapDbParameterToBusinessEntityProperty(string dbParameter)
+        {
+            // The command declares no parameters, so any name passed in is unknown and is
+            // rejected.
+            throw new ArgumentException(dbParameter);
+        }
+    } //end of class GetAllFromPreFormedHeaderSelectionFactory
+}

@@ -1,0 +1,47 @@
+using System;
+using System.Data.Common;
+using System.Globalization;
+using Microsoft.Practices.EnterpriseLibrary.Data;
+using BraveNor.LIMS.DAL.BusinessEntities;
+
+namespace BraveNor.LIMS.DAL.DataAccess
+{
+	/// <summary>
+	/// Creates the select command for retrieving ReportTemplate objects.
+	/// </summary>
+	/// <remarks>This class is internal.  You would not use this class from code outside of its assembly.</remarks>
+	internal sealed class GetAllFromReportTemplateSelectionFactory : ISelectionFactory<NullableIdentity>, IDbToBusinessEntityNameMapper
+	{
+		#region ISelectionFactory Members
+
+		/// <summary>
+		/// Construct the database command for selecting ReportTemplate from the
+		/// database <see cref="Database"/>.
+		/// </summary>
+		/// <param name="db">The <see cref="Database"/> containing ReportTemplate.</param>
+		/// <returns>A <see cref="DbCommand"/> for selecting ReportTemplate objects from the database.</returns>
+		public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
+		{
+			// Return the database command.
+			return db.GetStoredProcCommand(@"GetAllFromReportTemplate");
+		}
+
+		#endregion
+
+		#region IDbToBusinessEntityNameMapper Members
+
+		/// <summary>
+		/// Maps the name of the database parameter to the name of the equivalent business entity property.
+		/// </summary>
+		/// <param name="dbParameter"></param>
+		/// <returns></returns>
+		public string MapDbParameterToBusinessEntityProperty(string dbParameter)
+		{
+			// The get-all command takes no parameters, so no parameter name can be valid and every
+			// lookup is rejected.
+			throw new ArgumentException(string.Format(CultureInfo.CurrentCulture, Generic.GenericResources.InvalidParameterName), dbParameter);
+		}
+
+		#endregion
+	}
+}

@@ -1,0 +1,36 @@
+using BraveNor.LIMS.DAL.BusinessEntities;
+using BraveNor.LIMS.DAL.DataAccess.Generic;
+using Microsoft.Practices.EnterpriseLibrary.Data;
+using System;
+using System.Data.Common;
+using System.Globalization;
+using BraveNor.LIMS.DAL.DataAccess.MsSql;
+
+namespace BraveNor.LIMS.DAL.DataAccess
+{
+    /// <summary>
+    /// Supplies the parameterless "GetAllFromReportingTemplateDetail" command. The identity
+    /// argument is never read.
+    /// </summary>
+    internal sealed class GetAllFromReportingTemplateDetailSelectionFactory : ISelectionFactory<NullableIdentity>, IDbToBusinessEntityNameMapper
+    {
+        #region ISelectionFactory Members
+
+        public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
+        {
+            DbCommand dbCommand = db.GetStoredProcCommand("GetAllFromReportingTemplateDetail");
+            return dbCommand;
+        }//Method - ConstructSelectCommand
+
+        /// <summary>
+        /// The procedure takes no parameters, so no name can be mapped. Any call throws
+        /// ArgumentException.
+        /// </summary>
+        public string MapDbParameterToBusinessEntityProperty(string dbParameter)
+        {
+            throw new ArgumentException(string.Format(CultureInfo.CurrentCulture, GenericResources.InvalidParameterName), dbParameter);
+        }//Method - MapDbParameterToBusinessEntityProperty
+
+        #endregion
+    }//Class - GetAllFromReportingTemplateDetailSelectionFactory
+}//Namespace

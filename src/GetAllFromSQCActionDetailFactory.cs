@@ -1,0 +1,83 @@
+using BraveNor.LIMS.DAL.BusinessEntities;
+using System;
+using System.Data;
+
+namespace BraveNor.LIMS.DAL.DataAccess
+{
+    /// <summary>
+    /// Builds an SQCActionDetail from one row returned by "GetAllFromSQCActionDetail".
+    /// </summary>
+    internal class GetAllFromSQCActionDetailFactory : IDomainObjectFactory<SQCActionDetail>
+    {
+        #region IDomainObjectFactory<SQCActionDetail> Members
+
+        /// <summary>
+        /// The nine columns are looked up by name, and GetOrdinal throws if any of them is missing
+        /// from the row. A DBNull value skips its assignment and leaves the property unset.
+        /// </summary>
+        public SQCActionDetail Construct(IDataReader reader)
+        {
+            SQCActionDetail sQCActionDetail = new SQCActionDetail();
+
+            // Numeric columns are read with GetInt32 and date columns with GetDateTime, so the
+            // database column types must match these readers or the getters throw.
+            int sQCActionDetailIDOrdinal = reader.GetOrdinal("SQCActionDetailID");
+            if (!reader.IsDBNull(sQCActionDetailIDOrdinal))
+            {
+                sQCActionDetail.SQCActionDetailID = reader.GetInt32(sQCActionDetailIDOrdinal);
+            }
+
+            int sQCActionIDOrdinal = reader.GetOrdinal("SQCActionID");
+            if (!reader.IsDBNull(sQCActionIDOrdinal))
+            {
+                sQCActionDetail.SQCActionID = reader.GetInt32(sQCActionIDOrdinal);
+            }
+
+            int nameOrdinal = reader.GetOrdinal("Name");
+            if (!reader.IsDBNull(nameOrdinal))
+            {
+                sQCActionDetail.Name = reader.GetString(nameOrdinal);
+            }
+
+            int calculationFunctionOrdinal = reader.GetOrdinal("CalculationFunction");
+            if (!reader.IsDBNull(calculationFunctionOrdinal))
+            {
+                sQCActionDetail.CalculationFunction = reader.GetString(calculationFunctionOrdinal);
+            }
+
+            int flagsOrdinal = reader.GetOrdinal("Flags");
+            if (!reader.IsDBNull(flagsOrdinal))
+            {
+                sQCActionDetail.Flags = reader.GetInt32(flagsOrdinal);
+            }
+
+            int createdOnOrdinal = reader.GetOrdinal("CreatedOn");
+            if (!reader.IsDBNull(createdOnOrdinal))
+            {
+                sQCActionDetail.CreatedOn = reader.GetDateTime(createdOnOrdinal);
+            }
+
+            int createdByOrdinal = reader.GetOrdinal("CreatedBy");
+            if (!reader.IsDBNull(createdByOrdinal))
+            {
+                sQCActionDetail.CreatedBy = reader.GetString(createdByOrdinal);
+            }
+
+            int lastUpdatedOnOrdinal = reader.GetOrdinal("LastUpdatedOn");
+            if (!reader.IsDBNull(lastUpdatedOnOrdinal))
+            {
+                sQCActionDetail.LastUpdatedOn = reader.GetDateTime(lastUpdatedOnOrdinal);
+            }
+
+            int lastUpdatedByOrdinal = reader.GetOrdinal("LastUpdatedBy");
+            if (!reader.IsDBNull(lastUpdatedByOrdinal))
+            {
+                sQCActionDetail.LastUpdatedBy = reader.GetString(lastUpdatedByOrdinal);
+            }
+
+            return sQCActionDetail;
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,81 @@
+using System;
+using System.Data;
+using BraveNor.LIMS.DAL.BusinessEntities;
+using Bravenor.LIMS.DAL.DataAccess;
+
+namespace BraveNor.LIMS.DAL.DataAccess
+{
+	/// <summary>
+	/// Turns one staging row into SQCRunConditionStaging; GetOrdinal throws if the result lacks any
+	/// column named here.
+	/// </summary>
+	internal class GetAllFromSQCRunConditionStagingFactory : IDomainObjectFactory<SQCRunConditionStaging>
+	{
+		public SQCRunConditionStaging Construct(IDataReader reader)
+		{
+			SQCRunConditionStaging sQCRunConditionStaging = new SQCRunConditionStaging();
+			
+			int sQCRunConditionStagingIDOrdinal = reader.GetOrdinal("SQCRunConditionStagingID");
+			if (!reader.IsDBNull(sQCRunConditionStagingIDOrdinal))
+				sQCRunConditionStaging.SQCRunConditionStagingID = reader.GetInt64(sQCRunConditionStagingIDOrdinal);
+			
+			int testIDOrdinal = reader.GetOrdinal("TestID");
+			if (!reader.IsDBNull(testIDOrdinal))
+				sQCRunConditionStaging.TestID = reader.GetInt64(testIDOrdinal);
+			
+			int statusOrdinal = reader.GetOrdinal("Status");
+			if (!reader.IsDBNull(statusOrdinal))
+				sQCRunConditionStaging.Status = reader.GetString(statusOrdinal);
+			
+			int divisionIDOrdinal = reader.GetOrdinal("DivisionID");
+			// DivisionID must be a smallint column for GetInt16 to succeed.
+			if (!reader.IsDBNull(divisionIDOrdinal))
+				sQCRunConditionStaging.DivisionID = reader.GetInt16(divisionIDOrdinal);
+			
+			int locationIDOrdinal = reader.GetOrdinal("LocationID");
+			if (!reader.IsDBNull(locationIDOrdinal))
+				sQCRunConditionStaging.LocationID = reader.GetInt32(locationIDOrdinal);
+			
+			int digestCodeOrdinal = reader.GetOrdinal("DigestCode");
+			if (!reader.IsDBNull(digestCodeOrdinal))
+				sQCRunConditionStaging.DigestCode = reader.GetString(digestCodeOrdinal);
+			
+			int instrumentIDOrdinal = reader.GetOrdinal("InstrumentID");
+			if (!reader.IsDBNull(instrumentIDOrdinal))
+				sQCRunConditionStaging.InstrumentID = reader.GetInt32(instrumentIDOrdinal);
+			
+			int processedByOrdinal = reader.GetOrdinal("ProcessedBy");
+			if (!reader.IsDBNull(processedByOrdinal))
+				sQCRunConditionStaging.ProcessedBy = reader.GetString(processedByOrdinal);
+			
+			int processedOnOrdinal = reader.GetOrdinal("ProcessedOn");
+			if (!reader.IsDBNull(processedOnOrdinal))
+				sQCRunConditionStaging.ProcessedOn = reader.GetDateTime(processedOnOrdinal);
+			
+			int flagsOrdinal = reader.GetOrdinal("Flags");
+			if (!reader.IsDBNull(flagsOrdinal))
+				sQCRunConditionStaging.Flags = reader.GetInt32(flagsOrdinal);
+			
+			int createdOnOrdinal = reader.GetOrdinal("CreatedOn");
+			if (!reader.IsDBNull(createdOnOrdinal))
+				sQCRunConditionStaging.CreatedOn = reader.GetDateTime(createdOnOrdinal);
+			
+			int createdByOrdinal = reader.GetOrdinal("CreatedBy");
+			if (!reader.IsDBNull(createdByOrdinal))
+				sQCRunConditionStaging.CreatedBy = reader.GetString(createdByOrdinal);
+			
+			int lastUpdatedOnOrdinal = reader.GetOrdinal("LastUpdatedOn");
+			if (!reader.IsDBNull(lastUpdatedOnOrdinal))
+				sQCRunConditionStaging.LastUpdatedOn = reader.GetDateTime(lastUpdatedOnOrdinal);
+			
+			int lastUpdatedByOrdinal = reader.GetOrdinal("LastUpdatedBy");
+			if (!reader.IsDBNull(lastUpdatedByOrdinal))
+				sQCRunConditionStaging.LastUpdatedBy = reader.GetString(lastUpdatedByOrdinal);
+            
+            // SchemeID is read through the GetDataValue helper rather than the IsDBNull pattern
+            // used for the other columns, so its null handling depends on that helper.
+            sQCRunConditionStaging.SchemeID = reader.GetDataValue<int>("SchemeID");
+			return sQCRunConditionStaging;
+		}
+	}
+}

@@ -1,0 +1,86 @@
+using System.Data;
+using System.Data.Common;
+using BraveNor.LIMS.DAL.BusinessEntities;
+using Microsoft.Practices.EnterpriseLibrary.Data;
+#region Navigation
+// Class GetAllFromSampleCategoryFactory  - line 20
+// Method Construct(IDataReader) - line 25
+#endregion
+
+namespace BraveNor.LIMS.DAL.DataAccess
+{
+    /// <summary>
+    /// Builds one SampleCategory from the current row of the "GetAllFromSampleCategory" result.
+    /// </summary>
+    internal class GetAllFromSampleCategoryFactory : IDomainObjectFactory<SampleCategory>
+    {
+        #region IDomainObjectFactory<SampleCategory> Members
+
+        /// <summary>
+        /// Each column is looked up by name, so every listed column must exist in the result or
+        /// GetOrdinal throws; a NULL column leaves the property at its default.
+        /// </summary>
+        public SampleCategory Construct(IDataReader reader)
+        {
+            SampleCategory sampleCategory = new SampleCategory();
+
+			int activeOrdinal = reader.GetOrdinal("Active");
+			if (!reader.IsDBNull(activeOrdinal))
+			{
+				sampleCategory.Active = reader.GetBoolean(activeOrdinal);
+			}
+			int createdByOrdinal = reader.GetOrdinal("CreatedBy");
+			if (!reader.IsDBNull(createdByOrdinal))
+			{
+				sampleCategory.CreatedBy = reader.GetString(createdByOrdinal);
+			}
+			int createdOnOrdinal = reader.GetOrdinal("CreatedOn");
+			if (!reader.IsDBNull(createdOnOrdinal))
+			{
+				sampleCategory.CreatedOn = reader.GetDateTime(createdOnOrdinal);
+			}
+			int lastUpdatedByOrdinal = reader.GetOrdinal("LastUpdatedBy");
+			if (!reader.IsDBNull(lastUpdatedByOrdinal))
+			{
+				sampleCategory.LastUpdatedBy = reader.GetString(lastUpdatedByOrdinal);
+			}
+			int lastUpdatedOnOrdinal = reader.GetOrdinal("LastUpdatedOn");
+			if (!reader.IsDBNull(lastUpdatedOnOrdinal))
+			{
+				sampleCategory.LastUpdatedOn = reader.GetDateTime(lastUpdatedOnOrdinal);
+			}
+			int locationIDOrdinal = reader.GetOrdinal("LocationID");
+			if (!reader.IsDBNull(locationIDOrdinal))
+			{
+				sampleCategory.LocationID = reader.GetInt32(locationIDOrdinal);
+			}
+			int sampleCategoryDescriptionOrdinal = reader.GetOrdinal("SampleCategoryDescription");
+			if (!reader.IsDBNull(sampleCategoryDescriptionOrdinal))
+			{
+				sampleCategory.SampleCategoryDescription = reader.GetString(sampleCategoryDescriptionOrdinal);
+			}
+			int sampleCategoryIDOrdinal = reader.GetOrdinal("SampleCategoryID");
+			if (!reader.IsDBNull(sampleCategoryIDOrdinal))
+			{
+				sampleCategory.SampleCategoryID = reader.GetInt32(sampleCategoryIDOrdinal);
+			}
+			int sampleCategoryNameOrdinal = reader.GetOrdinal("SampleCategoryName");
+			if (!reader.IsDBNull(sampleCategoryNameOrdinal))
+			{
+				sampleCategory.SampleCategoryName = reader.GetString(sampleCategoryNameOrdinal);
+			}
+
+            // SampleCategoryFlags is read as Int32, so the column must hold an int; a narrower or
+            // wider type makes GetInt32 throw.
+            int sampleCategoryFlagsOrdinal = reader.GetOrdinal("SampleCategoryFlags");
+            if (!reader.IsDBNull(sampleCategoryFlagsOrdinal))
+            {
+                sampleCategory.SampleCategoryFlags = reader.GetInt32(sampleCategoryFlagsOrdinal);
+            }
+
+            return sampleCategory;
+        }
+
+        #endregion
+    }
+}

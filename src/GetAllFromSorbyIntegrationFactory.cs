@@ -1,0 +1,120 @@
+//#region Namespaces
+
+using System;
+using System.Data;
+using System.Data.Common;
+using System.Data.SqlClient;
+using System.Globalization;
+using System.Text;
+using BraveNor.LIMS.DAL.BusinessEntities;
+using BraveNor.LIMS.DAL.DataAccess.Generic;
+using Bravenor.LIMS.DAL.DataAccess;
+using Microsoft.Practices.EnterpriseLibrary.Data;
+
+//#endregion
+
+namespace BraveNor.LIMS.DAL.DataAccess
+{
+    /// <summary>
+    /// Turns one row of GetAllFromSorbyIntegration into a SorbyIntegration. Each column must exist
+    /// in the result set, or GetOrdinal throws; a NULL column leaves the property at its default.
+    /// </summary>
+    internal class GetAllFromSorbyIntegrationFactory : IDomainObjectFactory<SorbyIntegration>
+    {
+        #region IDomainObjectFactory Members
+
+        public SorbyIntegration Construct(IDataReader reader)
+        {
+            SorbyIntegration sorbyIntegration = new SorbyIntegration();
+
+            // The getter must match the column type: GetInt64 for bigint, GetInt32 for int. A
+            // mismatch throws InvalidCastException at read time.
+            int ordinalSorbyIntegrationID = reader.GetOrdinal("SorbyIntegrationID");
+            if (!reader.IsDBNull(ordinalSorbyIntegrationID))
+                sorbyIntegration.SorbyIntegrationID = reader.GetInt64(ordinalSorbyIntegrationID);
+
+            int ordinalDateTime = reader.GetOrdinal("DateTime");
+            if (!reader.IsDBNull(ordinalDateTime))
+                sorbyIntegration.DateTime = reader.GetDateTime(ordinalDateTime);
+
+            int ordinalAction = reader.GetOrdinal("Action");
+            if (!reader.IsDBNull(ordinalAction))
+                sorbyIntegration.Action = reader.GetString(ordinalAction);
+
+            int ordinalType = reader.GetOrdinal("Type");
+            if (!reader.IsDBNull(ordinalType))
+                sorbyIntegration.Type = reader.GetString(ordinalType);
+
+            int ordinalObjectXML = reader.GetOrdinal("ObjectXML");
+            if (!reader.IsDBNull(ordinalObjectXML))
+                sorbyIntegration.ObjectXML = reader.GetString(ordinalObjectXML);
+
+            int ordinalIsIntegrated = reader.GetOrdinal("IsIntegrated");
+            if (!reader.IsDBNull(ordinalIsIntegrated))
+                sorbyIntegration.IsIntegrated = reader.GetBoolean(ordinalIsIntegrated);
+
+            // ID is read as a 32-bit int while SorbyIntegrationID and ResultID are 64-bit; the
+            // column types must stay in step with these getters.
+            int ordinalID = reader.GetOrdinal("ID");
+            if (!reader.IsDBNull(ordinalID))
+                sorbyIntegration.ID = reader.GetInt32(ordinalID);
+
+            int ordinalResultID = reader.GetOrdinal("ResultID");
+            if (!reader.IsDBNull(ordinalResultID))
+                sorbyIntegration.ResultID = reader.GetInt64(ordinalResultID);
+
+            int ordinalBelongsTo = reader.GetOrdinal("BelongsTo");
+            if (!reader.IsDBNull(ordinalBelongsTo))
+                sorbyIntegration.BelongsTo = reader.GetString(ordinalBelongsTo);
+
+            int ordinalRecordID = reader.GetOrdinal("RecordID");
+            if (!reader.IsDBNull(ordinalRecordID))
+                sorbyIntegration.RecordID = reader.GetString(ordinalRecordID);
+
+            int ordinalResponseMessage = reader.GetOrdinal("ResponseMessage");
+            if (!reader.IsDBNull(ordinalResponseMessage))
+                sorbyIntegration.ResponseMessage = reader.GetString(ordinalResponseMessage);
+
+            int ordinalFlags = reader.GetOrdinal("Flags");
+            if (!reader.IsDBNull(ordinalFlags))
+                sorbyIntegration.Flags = reader.GetInt32(ordinalFlags);
+
+            int ordinalProcessedBy = reader.GetOrdinal("ProcessedBy");
+            if (!reader.IsDBNull(ordinalProcessedBy))
+                sorbyIntegration.ProcessedBy = reader.GetString(ordinalProcessedBy);
+
+            int ordinalProcessedOn = reader.GetOrdinal("ProcessedOn");
+            if (!reader.IsDBNull(ordinalProcessedOn))
+                sorbyIntegration.ProcessedOn = reader.GetDateTime(ordinalProcessedOn);
+
+            // Read through the GetDataValue helper instead of the ordinal and IsDBNull pattern
+            // used for the other columns.
+            sorbyIntegration.SourceSystemResponse = reader.GetDataValue<string>("SourceSystemResponse");
+
+            return sorbyIntegration;
+        }
+
+        #endregion
+    }
+
+     /// <summary>
+     /// The procedure takes no parameters, so the NullableIdentity argument is never read.
+     /// </summary>
+     internal sealed class GetAllFromSorbyIntegrationSelectionFactory : ISelectionFactory<NullableIdentity>, IDbToBusinessEntityNameMapper
+    {
+        public GetAllFromSorbyIntegrationSelectionFactory()
+        {
+        }
+
+     public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
+        {
+            return db.GetStoredProcCommand("GetAllFromSorbyIntegration");
+        }
+
+        public string MapDbParameterToBusinessEntityProperty(string dbParameter)
+        {
+            // With no parameters to map, every name is rejected.
+            throw new ArgumentException(string.Format(CultureInfo.CurrentCulture, GenericResources.InvalidParameterName), dbParameter);
+        }
+    }
+}

@@ -1,0 +1,90 @@
+using System;
+using System.Data;
+using BraveNor.LIMS.DAL.BusinessEntities;
+
+namespace BraveNor.LIMS.DAL.DataAccess
+{
+    /// <summary>
+    /// Builds one accreditation-body link from a GetAll row; every column named here must be in the
+    /// result set, or GetOrdinal throws.
+    /// </summary>
+    internal class GetAllFromStandardRevisionToAccreditationBodyFactory : IDomainObjectFactory<StandardRevisionToAccreditationBody>
+    {
+        public StandardRevisionToAccreditationBody Construct(IDataReader reader)
+        {
+            StandardRevisionToAccreditationBody StandardRevisionToAccreditationBodyObj = new StandardRevisionToAccreditationBody();
+            int iStandardRevisionToAccreditationBodyIDOrdinal =
+                reader.GetOrdinal("StandardRevisionToAccreditationBodyID");
+            // NULL columns are skipped, so the property keeps the default set by the entity
+            // constructor.
+            if (!reader.IsDBNull(iStandardRevisionToAccreditationBodyIDOrdinal))
+            {
+                StandardRevisionToAccreditationBodyObj.StandardRevisionToAccreditationBodyID = Convert.ToInt32(reader.GetInt32(iStandardRevisionToAccreditationBodyIDOrdinal));
+            }
+            int iSchemeToStandardRevisionIDOrdinal =
+                reader.GetOrdinal("SchemeToStandardRevisionID");
+            if (!reader.IsDBNull(iSchemeToStandardRevisionIDOrdinal))
+            {
+                StandardRevisionToAccreditationBodyObj.SchemeToStandardRevisionID = Convert.ToInt32(reader.GetInt32(iSchemeToStandardRevisionIDOrdinal));
+            }
+            int iAccreditationBodyIDOrdinal =
+                reader.GetOrdinal("AccreditationBodyID");
+            if (!reader.IsDBNull(iAccreditationBodyIDOrdinal))
+            {
+                StandardRevisionToAccreditationBodyObj.AccreditationBodyID = Convert.ToInt32(reader.GetInt32(iAccreditationBodyIDOrdinal));
+            }
+            int iDivisionIDOrdinal =
+                reader.GetOrdinal("DivisionID");
+            if (!reader.IsDBNull(iDivisionIDOrdinal))
+            {
+                // DivisionID is read as a 16-bit integer, so the column must be smallint; GetInt16
+                // throws on any other type.
+                StandardRevisionToAccreditationBodyObj.DivisionID = Convert.ToInt16(reader.GetInt16(iDivisionIDOrdinal));
+            }
+            int iLocationIDOrdinal =
+                reader.GetOrdinal("LocationID");
+            if (!reader.IsDBNull(iLocationIDOrdinal))
+            {
+                StandardRevisionToAccreditationBodyObj.LocationID = Convert.ToInt32(reader.GetInt32(iLocationIDOrdinal));
+            }
+            int iMinReportThresholdOrdinal =
+                reader.GetOrdinal("MinReportThreshold");
+            if (!reader.IsDBNull(iMinReportThresholdOrdinal))
+            {
+                // MinReportThreshold must be a decimal column for GetDecimal to succeed.
+                StandardRevisionToAccreditationBodyObj.MinReportThreshold = Convert.ToDecimal(reader.GetDecimal(iMinReportThresholdOrdinal));
+            }
+            int iFlagsOrdinal =
+                reader.GetOrdinal("Flags");
+            if (!reader.IsDBNull(iFlagsOrdinal))
+            {
+                StandardRevisionToAccreditationBodyObj.Flags = Convert.ToInt32(reader.GetInt32(iFlagsOrdinal));
+            }
+            int iCreatedOnOrdinal =
+                reader.GetOrdinal("CreatedOn");
+            if (!reader.IsDBNull(iCreatedOnOrdinal))
+            {
+                StandardRevisionToAccreditationBodyObj.CreatedOn = Convert.ToDateTime(reader.GetDateTime(iCreatedOnOrdinal));
+            }
+            int iCreatedByOrdinal =
+                reader.GetOrdinal("CreatedBy");
+            if (!reader.IsDBNull(iCreatedByOrdinal))
+            {
+                StandardRevisionToAccreditationBodyObj.CreatedBy = Convert.ToString(reader.GetString(iCreatedByOrdinal));
+            }
+            int iLastUpdatedOnOrdinal =
+                reader.GetOrdinal("LastUpdatedOn");
+            if (!reader.IsDBNull(iLastUpdatedOnOrdinal))
+            {
+                StandardRevisionToAccreditationBodyObj.LastUpdatedOn = Convert.ToDateTime(reader.GetDateTime(iLastUpdatedOnOrdinal));
+            }
+            int iLastUpdatedByOrdinal =
+                reader.GetOrdinal("LastUpdatedBy");
+            if (!reader.IsDBNull(iLastUpdatedByOrdinal))
+            {
+                StandardRevisionToAccreditationBodyObj.LastUpdatedBy = Convert.ToString(reader.GetString(iLastUpdatedByOrdinal));
+            }
+            return StandardRevisionToAccreditationBodyObj;
+        }
+    }
+}

@@ -1,0 +1,107 @@
+using System;
+using System.Data;
+using System.Data.Common;
+using System.Linq;
+using BraveNor.LIMS.DAL.DataAccess.MassDataAccess;
+using BraveNor.LIMS.DAL.DataAccess.Generic;
+using BraveNor.LIMS.DAL.BusinessEntities;
+using Microsoft.Practices.EnterpriseLibrary.Data;
+
+namespace BraveNor.LIMS.DAL.DataAccess
+{
+    //
+    // Summary:
+    //		A factory for constructing StorageItemCaution business entities in LIMS...
+    //
+    //      Maps the results of a StorageItemCaution stored procedure 
+    //      to the parameters of the StorageItemCaution business entity in LIMS...  The results of
+    //      each StorageItemCaution stored procedure are used to populate a  StorageItemCaution and return
+    //      it to the StorageItemCaution class when it calls a Get stored procedure.
+    //
+    //
+    internal class GetAllFromStorageItemCautionFactory : IDomainObjectFactory<StorageItemCaution>
+    {
+        //
+        // Summary
+        //      Constructor for the factory, doesn't take any parameters.	
+        //
+        public GetAllFromStorageItemCautionFactory() { }
+
+
+        //
+        // Summary
+        //      Populates a new StorageItemCaution instance from a single record of data from the database.
+        //
+        // Parameters
+        //      reader - the reader used to access data tier (database) information.
+        //
+        // Returns
+        //      A populated StorageItemCaution business object.
+        //
+        public StorageItemCaution Construct(IDataReader reader)
+        {
+            // Properties whose column is DBNull keep the defaults of a new StorageItemCaution.
+            StorageItemCaution domainObject = new StorageItemCaution();
+
+            // Look up the values returned by their ordinal, as opposed to their name, and use the strong typed
+            // mechanisms of the IDataReader interface.  This has the benefit of performance over repeated name 
+            // lookups for each column.
+            int StorageItemCautionIDIndex = reader.GetOrdinal("StorageItemCautionID");
+            // The null check must precede every typed read, since typed getters throw on DBNull.
+            if (!reader.IsDBNull(StorageItemCautionIDIndex))
+            {
+                domainObject.StorageItemCautionID = reader.GetInt32(StorageItemCautionIDIndex);
+            }
+
+            // GetOrdinal throws when the column is absent from the GetAllFromStorageItemCaution
+            // result set.
+            int StorageItemIDIndex = reader.GetOrdinal("StorageItemID");
+            if (!reader.IsDBNull(StorageItemIDIndex))
+            {
+                domainObject.StorageItemID = reader.GetInt32(StorageItemIDIndex);
+            }
+
+            int CautionIndex = reader.GetOrdinal("Caution");
+            if (!reader.IsDBNull(CautionIndex))
+            {
+                domainObject.Caution = reader.GetString(CautionIndex);
+            }
+
+            // Flags is read as a 32-bit int; another column type fails with an invalid cast.
+            int FlagsIndex = reader.GetOrdinal("Flags");
+            if (!reader.IsDBNull(FlagsIndex))
+            {
+                domainObject.Flags = reader.GetInt32(FlagsIndex);
+            }
+
+            // CreatedOn and LastUpdatedOn are read with GetDateTime and must be date-time columns.
+            int CreatedOnIndex = reader.GetOrdinal("CreatedOn");
+            if (!reader.IsDBNull(CreatedOnIndex))
+            {
+                domainObject.CreatedOn = reader.GetDateTime(CreatedOnIndex);
+            }
+
+            int CreatedByIndex = reader.GetOrdinal("CreatedBy");
+            if (!reader.IsDBNull(CreatedByIndex))
+            {
+                domainObject.CreatedBy = reader.GetString(CreatedByIndex);
+            }
+
+            int LastUpdatedOnIndex = reader.GetOrdinal("LastUpdatedOn");
+            if (!reader.IsDBNull(LastUpdatedOnIndex))
+            {
+                domainObject.LastUpdatedOn = reader.GetDateTime(LastUpdatedOnIndex);
+            }
+
+            int LastUpdatedByIndex = reader.GetOrdinal("LastUpdatedBy");
+            if (!reader.IsDBNull(LastUpdatedByIndex))
+            {
+                domainObject.LastUpdatedBy = reader.GetString(LastUpdatedByIndex);
+            }
+
+            // One call builds one entity from the reader's current row; advancing the reader is
+            // the caller's job.
+            return domainObject;
+        }
+    }
+}

@@ -1,0 +1,122 @@
+namespace BraveNor.LIMS.DAL.DataAccess
+{
+    using System;
+    using System.Data;
+    using BraveNor.LIMS.DAL.BusinessEntities;
+
+    /// <summary>
+    /// Factory class to construct SubContractTestDetail business entity from a database. 
+    /// </summary>
+    internal class GetAllFromSubContractTestDetailFactory : IDomainObjectFactory<SubContractTestDetail>
+    {
+        #region Methods
+
+        /// <summary>
+        /// Construct a domain object from a database
+        /// </summary>
+        /// <param name="reader">The reader to read data from the database.</param>
+        public SubContractTestDetail Construct(IDataReader reader)
+        {
+            //// construct a SubContractTestDetail entity
+            SubContractTestDetail subContractTestDetail = new SubContractTestDetail();
+                            
+            //// set value for subContractTestDetailID from the data reader
+            int oSubContractTestDetailID = reader.GetOrdinal("SubContractTestDetailID");
+            // Each column is read only when it is not DBNull, so a null column leaves the entity
+            // property at its default.
+            if (!reader.IsDBNull(oSubContractTestDetailID))
+            {
+                // GetOrdinal throws if the result set lacks the column, so the procedure must
+                // return every column read here.
+                subContractTestDetail.SubContractTestDetailID = reader.GetInt64(oSubContractTestDetailID);
+            }
+                            
+            //// set value for subContractSampleDetailID from the data reader
+            int oSubContractSampleDetailID = reader.GetOrdinal("SubContractSampleDetailID");
+            if (!reader.IsDBNull(oSubContractSampleDetailID))
+            {
+                subContractTestDetail.SubContractSampleDetailID = reader.GetInt64(oSubContractSampleDetailID);
+            }
+                            
+            //// set value for subContractID from the data reader
+            int oSubContractID = reader.GetOrdinal("SubContractID");
+            if (!reader.IsDBNull(oSubContractID))
+            {
+                subContractTestDetail.SubContractID = reader.GetInt64(oSubContractID);
+            }
+                            
+            //// set value for sourceTestID from the data reader
+            int oSourceTestID = reader.GetOrdinal("SourceTestID");
+            if (!reader.IsDBNull(oSourceTestID))
+            {
+                subContractTestDetail.SourceTestID = reader.GetInt64(oSourceTestID);
+            }
+                            
+            //// set value for subContractTestID from the data reader
+            int oSubContractTestID = reader.GetOrdinal("SubContractTestID");
+            if (!reader.IsDBNull(oSubContractTestID))
+            {
+                subContractTestDetail.SubContractTestID = reader.GetInt64(oSubContractTestID);
+            }
+                            
+            //// set value for Flags from the data reader
+            int oFlags = reader.GetOrdinal("Flags");
+            // Flags is read with GetInt32, so the column must come back as a 32-bit integer or the
+            // read fails.
+            if (!reader.IsDBNull(oFlags))
+            {
+                subContractTestDetail.Flags = reader.GetInt32(oFlags);
+            }
+                            
+            //// set value for createdBy from the data reader
+            int oCreatedBy = reader.GetOrdinal("CreatedBy");
+            if (!reader.IsDBNull(oCreatedBy))
+            {
+                subContractTestDetail.CreatedBy = reader.GetString(oCreatedBy);
+            }
+                            
+            //// set value for createdOn from the data reader
+            int oCreatedOn = reader.GetOrdinal("CreatedOn");
+            if (!reader.IsDBNull(oCreatedOn))
+            {
+                subContractTestDetail.CreatedOn = reader.GetDateTime(oCreatedOn);
+            }
+                            
+            //// set value for lastUpdatedBy from the data reader
+            int oLastUpdatedBy = reader.GetOrdinal("LastUpdatedBy");
+            if (!reader.IsDBNull(oLastUpdatedBy))
+            {
+                subContractTestDetail.LastUpdatedBy = reader.GetString(oLastUpdatedBy);
+            }
+                            
+            //// set value for lastUpdatedOn from the data reader
+            int oLastUpdatedOn = reader.GetOrdinal("LastUpdatedOn");
+            if (!reader.IsDBNull(oLastUpdatedOn))
+            {
+                subContractTestDetail.LastUpdatedOn = reader.GetDateTime(oLastUpdatedOn);
+            }
+                            
+            //// set value for CostAmount from the data reader
+            int oSecondaryCostPrice = reader.GetOrdinal("CostAmount");
+            // CostAmount is read as a string, not a number, so the column must be a character
+            // type; no parsing or currency rounding happens here.
+            if (!reader.IsDBNull(oSecondaryCostPrice))
+            {
+                subContractTestDetail.CostAmount = reader.GetString(oSecondaryCostPrice);
+            }
+                            
+            //// set value for CurrencyID from the data reader
+            int oSecondaryCurrencyID = reader.GetOrdinal("CurrencyID");
+            // CurrencyID is a 32-bit value, unlike the 64-bit IDs above.
+            if (!reader.IsDBNull(oSecondaryCurrencyID))
+            {
+                subContractTestDetail.CurrencyID = reader.GetInt32(oSecondaryCurrencyID);
+            }
+            
+            // Columns are read by name, so their order in the result set does not matter.
+            return subContractTestDetail;
+        }
+                    
+        #endregion
+    }
+}

@@ -1,0 +1,136 @@
+using System;
+using System.Text;
+using System.Data;
+using Microsoft.Practices.EnterpriseLibrary.Data;
+using BraveNor.LIMS.DAL.BusinessEntities;
+
+namespace BraveNor.LIMS.DAL.DataAccess
+{
+    /// <summary>
+    /// Turns one row of GetAllFromSuiteInclusionExclusion into a SuiteInclusionExclusion.
+    /// </summary>
+    internal class GetAllFromSuiteInclusionExclusionFactory : IDomainObjectFactory<SuiteInclusionExclusion>
+    {
+        #region IDomainObjectFactory<SuiteInclusionExclusion> Members
+
+        /// <summary>
+        /// Every column read here must exist in the result set, or GetOrdinal throws. A column that
+        /// holds a database null leaves its property at the default set by the constructor.
+        /// </summary>
+        public SuiteInclusionExclusion Construct(IDataReader reader)
+        {
+            SuiteInclusionExclusion nSuiteInclusionExclusion = new SuiteInclusionExclusion();
+
+            int iSuiteInclusionExclusionID = reader.GetOrdinal("SuiteInclusionExclusionID");
+            if (!reader.IsDBNull(iSuiteInclusionExclusionID))
+            {
+                nSuiteInclusionExclusion.SuiteInclusionExclusionID = reader.GetInt32(iSuiteInclusionExclusionID);
+            }
+
+            int PreFormedHeaderID = reader.GetOrdinal("PreFormedHeaderID");
+            if (!reader.IsDBNull(PreFormedHeaderID))
+            {
+                nSuiteInclusionExclusion.PreFormedHeaderID = reader.GetInt32(PreFormedHeaderID);
+            }
+
+            int BelongsTo = reader.GetOrdinal("BelongsTo");
+            if (!reader.IsDBNull(BelongsTo))
+            {
+                nSuiteInclusionExclusion.BelongsTo = reader.GetString(BelongsTo);
+            }
+
+            int SuiteID = reader.GetOrdinal("SuiteID");
+            if (!reader.IsDBNull(SuiteID))
+            {
+                nSuiteInclusionExclusion.SuiteID = reader.GetInt32(SuiteID);
+            }
+
+            int LastUpdatedOn = reader.GetOrdinal("LastUpdatedOn");
+            if (!reader.IsDBNull(LastUpdatedOn))
+            {
+                nSuiteInclusionExclusion.LastUpdatedOn = reader.GetDateTime(LastUpdatedOn);
+            }
+
+            int LastUpdatedBy = reader.GetOrdinal("LastUpdatedBy");
+            if (!reader.IsDBNull(LastUpdatedBy))
+            {
+                nSuiteInclusionExclusion.LastUpdatedBy = reader.GetString(LastUpdatedBy);
+            }
+
+            int SpecType = reader.GetOrdinal("SpecType");
+            if (!reader.IsDBNull(SpecType))
+            {
+                nSuiteInclusionExclusion.SpecType = reader.GetString(SpecType);
+            }
+
+            int IsInclusion = reader.GetOrdinal("IsInclusion");
+            if (!reader.IsDBNull(IsInclusion))
+            {
+                nSuiteInclusionExclusion.IsInclusion = reader.GetBoolean(IsInclusion);
+            }
+
+            int JobID = reader.GetOrdinal("JobID");
+            if (!reader.IsDBNull(JobID))
+            {
+                // JobID is read as a 64-bit integer, so the column must be bigint. Any other
+                // integer type makes GetInt64 throw an invalid cast.
+                nSuiteInclusionExclusion.JobID = reader.GetInt64(JobID);
+            }
+
+            int InvoiceGroupID = reader.GetOrdinal("InvoiceGroupID");
+            if (!reader.IsDBNull(InvoiceGroupID))
+            {
+                nSuiteInclusionExclusion.InvoiceGroupID = reader.GetInt32(InvoiceGroupID);
+            }
+
+            int InvoiceBasis = reader.GetOrdinal("InvoiceBasis");
+            if (!reader.IsDBNull(InvoiceBasis))
+            {
+                nSuiteInclusionExclusion.InvoiceBasis = reader.GetString(InvoiceBasis);
+            }
+
+            int ReportingUnitID = reader.GetOrdinal("ReportingUnitID");
+            if (!reader.IsDBNull(ReportingUnitID))
+            {
+                nSuiteInclusionExclusion.ReportingUnitID = reader.GetInt32(ReportingUnitID);
+            }
+
+            int Trials = reader.GetOrdinal("Trials");
+            if (!reader.IsDBNull(Trials))
+            {
+                // Trials is read with GetInt16, so the column must be smallint.
+                nSuiteInclusionExclusion.Trials = reader.GetInt16(Trials);
+            }
+
+            int ElementName = reader.GetOrdinal("ElementName");
+            if (!reader.IsDBNull(ElementName))
+            {
+                nSuiteInclusionExclusion.ElementName = reader.GetString(ElementName);
+            }
+
+            int PreFormedHeaderName = reader.GetOrdinal("PreFormedHeaderName");
+            if (!reader.IsDBNull(PreFormedHeaderName))
+            {
+                nSuiteInclusionExclusion.PreFormedHeaderName = reader.GetString(PreFormedHeaderName);
+            }
+
+            int Instruction = reader.GetOrdinal("Instruction");
+            if (!reader.IsDBNull(Instruction))
+            {
+                nSuiteInclusionExclusion.Instruction = reader.GetString(Instruction);
+            }
+
+            // This reads the plural column Flags into a 32-bit property, while the element update
+            // binds its own flags as Int64.
+            int Flag = reader.GetOrdinal("Flags");
+            if (!reader.IsDBNull(Flag))
+            {
+                nSuiteInclusionExclusion.Flags = reader.GetInt32(Flag);
+            }
+
+
+            return nSuiteInclusionExclusion;
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,79 @@
+using System;
+using System.Data;
+using DatabaseDataReader = System.Data.SqlClient.SqlDataReader;
+using System.Diagnostics.CodeAnalysis;
+using BraveNor.LIMS.DAL.BusinessEntities;
+
+
+namespace BraveNor.LIMS.DAL.DataAccess
+{
+    /// <summary>
+    /// This class has the definition of the <see cref="GetAllFromTransactionLogEventFactory"/> type.
+    /// </summary>
+    internal class GetAllFromTransactionLogEventFactory :
+        IDomainObjectFactory<BusinessEntities.TransactionLogEvent>
+    { 
+        #region IDomainObjectFactory<BusinessEntities.TransactionLogEvent> Members
+
+        /// <summary>
+        /// Returns a <see cref="BusinessEntities.TransactionLogEvent"/> by constructing
+        /// it from an <see cref="IDataReader"/>.
+        /// </summary>
+        /// <param name="reader">
+        /// Database reader from which the business entity
+        /// would be constructed.
+        /// </param>
+        /// <returns>
+        /// A <see cref="BusinessEntities.TransactionLogEvent"/> containing data from the database.
+        /// </returns>
+        public BusinessEntities.TransactionLogEvent Construct(IDataReader reader)
+        {
+            // Columns are looked up by name, so the order of the result set does not matter, but a
+            // missing column makes GetOrdinal throw.
+            BusinessEntities.TransactionLogEvent transactionLogEvent = new BusinessEntities.TransactionLogEvent();
+            int fieldIndex = 0;
+
+            		fieldIndex = reader.GetOrdinal("TransactionLogEventID");
+            		// A NULL column leaves the entity's default value in place instead of throwing
+            		// from the typed getter.
+            		if (!reader.IsDBNull(fieldIndex))
+            			transactionLogEvent.TransactionLogEventID = reader.GetInt64(fieldIndex);
+            		fieldIndex = reader.GetOrdinal("BelongTo");
+            		if (!reader.IsDBNull(fieldIndex))
+            			transactionLogEvent.BelongTo = reader.GetString(fieldIndex);
+            		fieldIndex = reader.GetOrdinal("RecordID");
+            		if (!reader.IsDBNull(fieldIndex))
+            			transactionLogEvent.RecordID = reader.GetString(fieldIndex);
+            		fieldIndex = reader.GetOrdinal("EventMessage");
+            		if (!reader.IsDBNull(fieldIndex))
+            			transactionLogEvent.EventMessage = reader.GetString(fieldIndex);
+            		fieldIndex = reader.GetOrdinal("LogLevel");
+            		if (!reader.IsDBNull(fieldIndex))
+            			transactionLogEvent.LogLevel = reader.GetString(fieldIndex);
+            		fieldIndex = reader.GetOrdinal("OutCome");
+            		// The typed getters need the exact SQL types: bigint for the ID, bit for
+            		// OutCome, int for Flags.
+            		if (!reader.IsDBNull(fieldIndex))
+            			transactionLogEvent.OutCome = reader.GetBoolean(fieldIndex);
+            		fieldIndex = reader.GetOrdinal("Flags");
+            		if (!reader.IsDBNull(fieldIndex))
+            			transactionLogEvent.Flags = reader.GetInt32(fieldIndex);
+            		fieldIndex = reader.GetOrdinal("CreatedOn");
+            		if (!reader.IsDBNull(fieldIndex))
+            			transactionLogEvent.CreatedOn = reader.GetDateTime(fieldIndex);
+            		fieldIndex = reader.GetOrdinal("CreatedBy");
+            		if (!reader.IsDBNull(fieldIndex))
+            			transactionLogEvent.CreatedBy = reader.GetString(fieldIndex);
+            		fieldIndex = reader.GetOrdinal("LastUpdatedOn");
+            		if (!reader.IsDBNull(fieldIndex))
+            			transactionLogEvent.LastUpdatedOn = reader.GetDateTime(fieldIndex);
+            		fieldIndex = reader.GetOrdinal("LastUpdatedBy");
+            		if (!reader.IsDBNull(fieldIndex))
+            			transactionLogEvent.LastUpdatedBy = reader.GetString(fieldIndex);
+
+            return transactionLogEvent;
+        }
+
+        #endregion
+    }
+}

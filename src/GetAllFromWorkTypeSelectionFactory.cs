@@ -1,0 +1,34 @@
+using System;
+using System.Data.Common;
+using System.Globalization;
+using BraveNor.LIMS.DAL.DataAccess.Generic;
+using Microsoft.Practices.EnterpriseLibrary.Data;
+
+namespace BraveNor.LIMS.DAL.DataAccess
+{
+	/// <summary>
+	/// Builds the parameterless GetAllFromWorkType command; the NullableIdentity argument is
+	/// ignored.
+	/// </summary>
+	internal sealed class GetAllFromWorkTypeSelectionFactory : ISelectionFactory<NullableIdentity>, IDbToBusinessEntityNameMapper
+	{
+		public GetAllFromWorkTypeSelectionFactory()
+		{}
+		
+		public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
+		{
+			DbCommand selectCommand = db.GetStoredProcCommand("GetAllFromWorkType");
+
+			return selectCommand;
+		}
+		
+		/// <summary>
+		/// There are no parameters to map, so every name throws ArgumentException.
+		/// </summary>
+		public string MapDbParameterToBusinessEntityProperty(string dbParameter)
+		{
+			
+			throw new ArgumentException(string.Format(CultureInfo.CurrentCulture, GenericResources.InvalidParameterName), dbParameter);
+		}
+	}
+}

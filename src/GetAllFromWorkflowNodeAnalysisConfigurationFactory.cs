@@ -1,0 +1,77 @@
+using System;
+using System.Data;
+using BraveNor.LIMS.DAL.BusinessEntities;
+using BraveNor.LIMS.DAL.DataAccess.Generic;
+
+namespace BraveNor.LIMS.DAL.DataAccess
+{
+    /// <summary>
+    /// The WorkflowNodeAnalysisConfiguration factory class. This classs construct a new instance of WorkflowNodeAnalysisConfiguration object from a SQL Server database.
+    /// </summary>
+    internal class GetAllFromWorkflowNodeAnalysisConfigurationFactory : IDomainObjectFactory<WorkflowNodeAnalysisConfiguration>
+    {
+        /// <summary>
+        /// Constructs a new instance of <see cref="WorkflowNodeAnalysisConfiguration"/> class from an input IDataReader object.
+        /// </summary>
+        /// <param name="reader">The reader object that contains the input data for the WorkflowNodeAnalysisConfiguration object.</param>
+        /// <returns> Constructed Domain Object.</returns>
+        public WorkflowNodeAnalysisConfiguration Construct(IDataReader reader)
+        {
+            // Every column is looked up by name, so the result set must contain all nine columns;
+            // a missing one makes GetOrdinal throw, while a NULL value only leaves that property
+            // at its default.
+            WorkflowNodeAnalysisConfiguration workflowNodeAnalysisConfiguration = new WorkflowNodeAnalysisConfiguration();
+            
+			int workflowNodeAnalysisConfigurationIDOrdinal = reader.GetOrdinal("WorkflowNodeAnalysisConfigurationID");
+			// Each IsDBNull check comes before the typed getter because GetInt32, GetString and
+			// GetDateTime throw on a NULL column.
+			if(!reader.IsDBNull(workflowNodeAnalysisConfigurationIDOrdinal))
+			{				
+				    workflowNodeAnalysisConfiguration.WorkflowNodeAnalysisConfigurationID = reader.GetInt32(workflowNodeAnalysisConfigurationIDOrdinal);
+			}
+			int workflowNodeAnalysisIDOrdinal = reader.GetOrdinal("WorkflowNodeAnalysisID");
+			if(!reader.IsDBNull(workflowNodeAnalysisIDOrdinal))
+			{							
+				    workflowNodeAnalysisConfiguration.WorkflowNodeAnalysisID = reader.GetInt32(workflowNodeAnalysisIDOrdinal);
+			}
+			int configurationNameOrdinal = reader.GetOrdinal("ConfigurationName");
+			if(!reader.IsDBNull(configurationNameOrdinal))
+			{			
+				    workflowNodeAnalysisConfiguration.ConfigurationName = reader.GetString(configurationNameOrdinal);
+			}
+			int flagsOrdinal = reader.GetOrdinal("Flags");
+			if(!reader.IsDBNull(flagsOrdinal))
+			{							
+				    workflowNodeAnalysisConfiguration.Flags = reader.GetInt32(flagsOrdinal);
+			}
+			int locationIDOrdinal = reader.GetOrdinal("LocationID");
+			if(!reader.IsDBNull(locationIDOrdinal))
+			{							
+				    workflowNodeAnalysisConfiguration.LocationID = reader.GetInt32(locationIDOrdinal);
+			}
+			int createdByOrdinal = reader.GetOrdinal("CreatedBy");
+			if(!reader.IsDBNull(createdByOrdinal))
+			{			
+				    workflowNodeAnalysisConfiguration.CreatedBy = reader.GetString(createdByOrdinal);
+			}
+			int createdOnOrdinal = reader.GetOrdinal("CreatedOn");
+			if(!reader.IsDBNull(createdOnOrdinal))
+			{							
+				    // CreatedOn and LastUpdatedOn are read with GetDateTime, so the columns must
+				    // hold a date-time type the reader can return as DateTime.
+				    workflowNodeAnalysisConfiguration.CreatedOn = reader.GetDateTime(createdOnOrdinal);
+			}
+			int lastUpdatedByOrdinal = reader.GetOrdinal("LastUpdatedBy");
+			if(!reader.IsDBNull(lastUpdatedByOrdinal))
+			{			
+				    workflowNodeAnalysisConfiguration.LastUpdatedBy = reader.GetString(lastUpdatedByOrdinal);
+			}
+			int lastUpdatedOnOrdinal = reader.GetOrdinal("LastUpdatedOn");
+			if(!reader.IsDBNull(lastUpdatedOnOrdinal))
+			{							
+				    workflowNodeAnalysisConfiguration.LastUpdatedOn = reader.GetDateTime(lastUpdatedOnOrdinal);
+			}
+            return workflowNodeAnalysisConfiguration;
+        }
+    }
+}

@@ -1,0 +1,58 @@
+using BraveNor.LIMS.DAL.BusinessEntities;
+using System.Data;
+using System.Text;
+
+namespace BraveNor.LIMS.DAL.DataAccess
+{
+    /// <summary>
+    /// Reads only six columns. Active and AnalysisTypeID are not mapped, so the returned object
+    /// keeps its defaults for both.
+    /// </summary>
+    internal sealed class GetAnalysisTypeByAnalysisTypeIDFactory : IDomainObjectFactory<AnalysisType>
+    {
+        #region IDomainObjectFactory<AnalysisType> Members
+
+        public AnalysisType Construct(IDataReader reader)
+        {
+            AnalysisType analysisType = new AnalysisType();
+            // All six columns named here must exist in the result, or GetOrdinal throws.
+            int ordinal0 = reader.GetOrdinal("AnalysisTypeName");
+            if (!reader.IsDBNull(ordinal0))
+            {
+                analysisType.AnalysisTypeName = reader.GetString(ordinal0);
+            }
+            int ordinal1 = reader.GetOrdinal("LocationID");
+            if (!reader.IsDBNull(ordinal1))
+            {
+                if (!reader.IsDBNull(ordinal1))
+                    analysisType.LocationID = reader.GetInt32(ordinal1);
+            }
+            int ordinal2 = reader.GetOrdinal("CreatedBy");
+            if (!reader.IsDBNull(ordinal2))
+            {
+                analysisType.CreatedBy = reader.GetString(ordinal2);
+            }
+            int ordinal3 = reader.GetOrdinal("CreatedOn");
+            if (!reader.IsDBNull(ordinal3))
+            {
+                if (!reader.IsDBNull(ordinal3))
+                    analysisType.CreatedOn = reader.GetDateTime(ordinal3);
+            }
+            int ordinal4 = reader.GetOrdinal("LastUpdatedBy");
+            if (!reader.IsDBNull(ordinal4))
+            {
+                analysisType.LastUpdatedBy = reader.GetString(ordinal4);
+            }
+            int ordinal5 = reader.GetOrdinal("LastUpdatedOn");
+            if (!reader.IsDBNull(ordinal5))
+            {
+                if (!reader.IsDBNull(ordinal5))
+                    analysisType.LastUpdatedOn = reader.GetDateTime(ordinal5);
+            }
+
+            return analysisType;
+        }
+
+        #endregion
+    }
+}

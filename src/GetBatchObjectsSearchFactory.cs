@@ -1,0 +1,67 @@
+using System.Data;
+using BraveNor.LIMS.DAL.BusinessEntities;
+
+namespace BraveNor.LIMS.DAL.DataAccess
+{
+    /// <summary>
+    /// Constructs instances of BatchObjects from the database
+    /// </summary>
+    internal class GetBatchObjectsSearchFactory:IDomainObjectFactory<BatchObjects>
+    {
+        /// <summary>
+        /// Constructs an instance of BatchObjects from the specified database reader
+        /// </summary>
+        /// <param name="reader">The reader wrapping the DB query results</param>
+        /// <returns>Populated instance of BatchObjects</returns>
+        public BatchObjects Construct(IDataReader reader)
+        {
+            BatchObjects _batchObject = new BatchObjects();
+
+		// RCount is read first and only here; it must be present in every row of the search
+		// result, or GetOrdinal throws.
+		int _RCountOrdinal = reader.GetOrdinal("RCount");
+		// When RCount is NULL the entity keeps its default count.
+		if (!reader.IsDBNull(_RCountOrdinal))
+		    _batchObject.RCount = reader.GetInt32(_RCountOrdinal);
+			
+			
+		// The remaining columns match the other BatchObjects factories, so a change to the shared
+		// column set must be made in each of them.
+		int _batchObjectsIDOrdinal = reader.GetOrdinal("BatchObjectsID");
+		if (!reader.IsDBNull(_batchObjectsIDOrdinal))
+		    _batchObject.BatchObjectsID = reader.GetInt64(_batchObjectsIDOrdinal);
+		    
+		int _batchIDOrdinal = reader.GetOrdinal("BatchID");
+		if (!reader.IsDBNull(_batchIDOrdinal))
+		    _batchObject.BatchID = reader.GetInt64(_batchIDOrdinal);
+		    
+		int _objectIDOrdinal = reader.GetOrdinal("ObjectID");
+		if (!reader.IsDBNull(_objectIDOrdinal))
+		    _batchObject.ObjectID = reader.GetInt64(_objectIDOrdinal);
+		    
+		int _objectTypeOrdinal = reader.GetOrdinal("ObjectType");
+		if (!reader.IsDBNull(_objectTypeOrdinal))
+		    _batchObject.ObjectType = reader.GetString(_objectTypeOrdinal);
+		    
+		int _sampleIDOrdinal = reader.GetOrdinal("SampleID");
+		if (!reader.IsDBNull(_sampleIDOrdinal))
+		    _batchObject.SampleID = reader.GetInt64(_sampleIDOrdinal);
+		    
+		int _sequenceNoOrdinal = reader.GetOrdinal("SequenceNo");
+		if (!reader.IsDBNull(_sequenceNoOrdinal))
+		    _batchObject.SequenceNo = reader.GetInt32(_sequenceNoOrdinal);
+		    
+		int _flagOrdinal = reader.GetOrdinal("Flag");
+		if (!reader.IsDBNull(_flagOrdinal))
+		    _batchObject.Flag = reader.GetInt32(_flagOrdinal);
+		    
+		// RunNumberSeq is read as a string; a numeric column would make GetString throw.
+		int _RunNumberSeqOrdinal = reader.GetOrdinal("RunNumberSeq");
+		if(!reader.IsDBNull(_RunNumberSeqOrdinal))
+		    _batchObject.RunNumberSeq = reader.GetString(_RunNumberSeqOrdinal);
+		    
+		
+            return _batchObject;
+        }
+    }
+}

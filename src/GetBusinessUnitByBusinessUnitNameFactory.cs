@@ -1,0 +1,91 @@
+using System;
+using System.Data;
+
+using BraveNor.LIMS.DAL.BusinessEntities;
+using Microsoft.Practices.EnterpriseLibrary.Data;
+
+namespace BraveNor.LIMS.DAL.DataAccess
+{
+    /// <summary>
+    /// Maps the single row returned by the by-name lookup. It uses the same columns as the get-all
+    /// factory.
+    /// </summary>
+    internal sealed class GetBusinessUnitByBusinessUnitNameFactory : IDomainObjectFactory <BusinessUnit>
+    {
+        public BusinessUnit Construct(IDataReader reader)
+        {
+			BusinessUnit businessUnit = new BusinessUnit();
+
+			// Every column listed here must be present in the procedure's result, or GetOrdinal
+			// throws.
+			int activeOrdinal = reader.GetOrdinal("Active");
+
+			if (!reader.IsDBNull(activeOrdinal))
+			{
+				if (!reader.IsDBNull(activeOrdinal))
+				{
+					businessUnit.Active = new Nullable<bool>(reader.GetBoolean(activeOrdinal));
+				}
+			}
+
+			int businessUnitDescriptionOrdinal = reader.GetOrdinal("BusinessUnitDescription");
+
+			if (!reader.IsDBNull(businessUnitDescriptionOrdinal))
+			{
+				businessUnit.BusinessUnitDescription = (string)reader.GetString(businessUnitDescriptionOrdinal);
+			}
+
+			int businessUnitNameOrdinal = reader.GetOrdinal("BusinessUnitName");
+
+			if (!reader.IsDBNull(businessUnitNameOrdinal))
+			{
+				businessUnit.BusinessUnitName = (string)reader.GetString(businessUnitNameOrdinal);
+			}
+
+			int createdByOrdinal = reader.GetOrdinal("CreatedBy");
+
+			if (!reader.IsDBNull(createdByOrdinal))
+			{
+				businessUnit.CreatedBy = (string)reader.GetString(createdByOrdinal);
+			}
+
+			int createdOnOrdinal = reader.GetOrdinal("CreatedOn");
+
+			if (!reader.IsDBNull(createdOnOrdinal))
+			{
+				if (!reader.IsDBNull(createdOnOrdinal))
+				{
+					businessUnit.CreatedOn = new Nullable<DateTime>(reader.GetDateTime(createdOnOrdinal));
+				}
+			}
+
+			int lastUpdatedByOrdinal = reader.GetOrdinal("LastUpdatedBy");
+
+			if (!reader.IsDBNull(lastUpdatedByOrdinal))
+			{
+				businessUnit.LastUpdatedBy = (string)reader.GetString(lastUpdatedByOrdinal);
+			}
+
+			int lastUpdatedOnOrdinal = reader.GetOrdinal("LastUpdatedOn");
+
+			if (!reader.IsDBNull(lastUpdatedOnOrdinal))
+			{
+				if (!reader.IsDBNull(lastUpdatedOnOrdinal))
+				{
+					businessUnit.LastUpdatedOn = new Nullable<DateTime>(reader.GetDateTime(lastUpdatedOnOrdinal));
+				}
+			}
+
+			// LocationID is copied only when the column is not NULL, so otherwise the entity keeps
+			// its default value.
+			int locationIDOrdinal = reader.GetOrdinal("LocationID");
+
+			if (!reader.IsDBNull(locationIDOrdinal))
+			{
+				businessUnit.LocationID = (int)reader.GetInt32(locationIDOrdinal);
+			}
+
+			return businessUnit;
+		}
+    }
+}

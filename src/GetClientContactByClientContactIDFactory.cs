@@ -1,0 +1,128 @@
+namespace BraveNor.LIMS.DAL.DataAccess
+{
+    using System.Data;
+
+    using BraveNor.LIMS.DAL.BusinessEntities;
+
+    /// <summary>
+    /// Row factory used both for lookup by ID and for search results, so both procedures must
+    /// return all the columns below.
+    /// </summary>
+    internal class GetClientContactByClientContactIDFactory: IDomainObjectFactory<ClientContact>
+    {
+        public ClientContact Construct(IDataReader reader)
+        {
+            // Unlike the get-all factory, this also reads FirstName and LastName.
+            ClientContact clientContact= new ClientContact();
+
+            var active = reader.GetOrdinal("Active");
+            // Each DBNull check leaves the property at the ClientContact default rather than
+            // throwing on a typed read.
+            if (!reader.IsDBNull(active))
+            {
+                clientContact.Active = reader.GetBoolean(active);
+            }
+            var attention = reader.GetOrdinal("Attention");
+            if (!reader.IsDBNull(attention))
+            {
+                clientContact.Attention = reader.GetString(attention);
+            }
+            var clientContactID = reader.GetOrdinal("ClientContactID");
+            if (!reader.IsDBNull(clientContactID))
+            {
+                // ClientContactID stays at its default if the column is null, which a caller
+                // cannot tell apart from a real key.
+                clientContact.ClientContactID = reader.GetInt32(clientContactID);
+            }
+            var clientID = reader.GetOrdinal("ClientID");
+            if (!reader.IsDBNull(clientID))
+            {
+                clientContact.ClientID = reader.GetInt32(clientID);
+            }
+            var copies = reader.GetOrdinal("Copies");
+            if (!reader.IsDBNull(copies))
+            {
+                clientContact.Copies = reader.GetInt32(copies);
+            }
+            var createdBy = reader.GetOrdinal("CreatedBy");
+            if (!reader.IsDBNull(createdBy))
+            {
+                clientContact.CreatedBy = reader.GetString(createdBy);
+            }
+            var createdOn = reader.GetOrdinal("CreatedOn");
+            if (!reader.IsDBNull(createdOn))
+            {
+                clientContact.CreatedOn = reader.GetDateTime(createdOn);
+            }
+            var flags = reader.GetOrdinal("Flags");
+            if (!reader.IsDBNull(flags))
+            {
+                clientContact.Flags = reader.GetInt32(flags);
+            }
+            // These columns are required here even though the get-all procedure's rows are read
+            // without them.
+            var firstName = reader.GetOrdinal("FirstName");
+            if (!reader.IsDBNull(firstName))
+            {
+                clientContact.FirstName = reader.GetString(firstName);
+            }
+            var lastName = reader.GetOrdinal("LastName");
+            if (!reader.IsDBNull(lastName))
+            {
+                clientContact.LastName = reader.GetString(lastName);
+            }
+            var lastUpdatedBy = reader.GetOrdinal("LastUpdatedBy");
+            if (!reader.IsDBNull(lastUpdatedBy))
+            {
+                clientContact.LastUpdatedBy = reader.GetString(lastUpdatedBy);
+            }
+            var lastUpdatedOn = reader.GetOrdinal("LastUpdatedOn");
+            if (!reader.IsDBNull(lastUpdatedOn))
+            {
+                clientContact.LastUpdatedOn = reader.GetDateTime(lastUpdatedOn);
+            }
+            var locationID = reader.GetOrdinal("LocationID");
+            if (!reader.IsDBNull(locationID))
+            {
+                clientContact.LocationID = reader.GetInt32(locationID);
+            }
+            var primaryAddressID = reader.GetOrdinal("PrimaryAddressID");
+            if (!reader.IsDBNull(primaryAddressID))
+            {
+                clientContact.PrimaryAddressID = reader.GetInt32(primaryAddressID);
+            }
+            var title = reader.GetOrdinal("Title");
+            if (!reader.IsDBNull(title))
+            {
+                clientContact.Title = reader.GetString(title);
+            }
+            var middleName = reader.GetOrdinal("MiddleName");
+            if (!reader.IsDBNull(middleName))
+            {
+                clientContact.MiddleName = reader.GetString(middleName);
+            }
+            var belongsTo = reader.GetOrdinal("BelongsTo");
+            if (!reader.IsDBNull(belongsTo))
+            {
+                clientContact.BelongsTo = reader.GetString(belongsTo);
+            }
+            var recordID = reader.GetOrdinal("RecordID");
+            if (!reader.IsDBNull(recordID))
+            {
+                clientContact.RecordID = reader.GetString(recordID);
+            }
+            var gender = reader.GetOrdinal("Gender");
+            if (!reader.IsDBNull(gender))
+            {
+                clientContact.Gender = reader.GetString(gender);
+            }
+            var clientContactTypeID = reader.GetOrdinal("ClientContactTypeID");
+            if (!reader.IsDBNull(clientContactTypeID))
+            {
+                clientContact.ClientContactTypeID = reader.GetInt32(clientContactTypeID);
+            }
+
+            return clientContact;
+        }
+    }
+}

@@ -1,0 +1,47 @@
+using System.Data;
+using System.Data.Common;
+using System.Data.SqlClient;
+using BraveNor.LIMS.DAL.BusinessEntities;
+
+
+namespace BraveNor.LIMS.DAL.DataAccess
+{
+    /// <summary>
+    /// Builds the link entity from the row returned by the address and contact lookup.
+    /// </summary>
+    internal sealed class GetClientContactToAddressByAddressIDAndByClientContactIDFactory : IDomainObjectFactory<ClientContactToAddress>
+    {
+
+        #region IDomainObjectFactory Members
+
+        public ClientContactToAddress Construct(IDataReader reader)
+        {
+            ClientContactToAddress clientContactToAddressDetails = new ClientContactToAddress();
+           
+            // Each column must be present; a null value leaves that property unset instead of
+            // throwing.
+            int addressIDOrdinalField = reader.GetOrdinal("AddressID");
+            if (!reader.IsDBNull(addressIDOrdinalField))
+            {
+                clientContactToAddressDetails.AddressID = reader.GetInt32(addressIDOrdinalField);
+            }
+                
+            int clientContactIDOrdinalField = reader.GetOrdinal("ClientContactID");
+            if (!reader.IsDBNull(clientContactIDOrdinalField))
+            {
+                clientContactToAddressDetails.ClientContactID = reader.GetInt32(clientContactIDOrdinalField);
+            }
+                
+            int clientContactToAddressIDOrdinalField = reader.GetOrdinal("ClientContactToAddressID");
+            if (!reader.IsDBNull(clientContactToAddressIDOrdinalField))
+            {
+                clientContactToAddressDetails.ClientContactToAddressID = reader.GetInt32(clientContactToAddressIDOrdinalField);
+            }
+                
+            return clientContactToAddressDetails;
+
+        }
+
+        #endregion
+    }
+}

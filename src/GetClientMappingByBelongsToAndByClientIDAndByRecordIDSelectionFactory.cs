@@ -1,0 +1,69 @@
+using BraveNor.LIMS.DAL.DataAccess.Generic;
+using BraveNor.LIMS.DAL.DataAccess.Resources;
+using Microsoft.Practices.EnterpriseLibrary.Data;
+using System;
+using System.Data;
+using System.Data.Common;
+using System.Globalization;
+namespace BraveNor.LIMS.DAL.DataAccess
+{
+    #region GetClientMappingByBelongsToAndByClientIDAndByRecordIDSelectionFactory
+    /// <summary>
+    /// Selection factory for the object.
+    /// This class creates database command wrappers for retrieving objects.
+    /// The input to each method is a fully filled out domain object.
+    /// </summary>
+    internal sealed class GetClientMappingByBelongsToAndByClientIDAndByRecordIDSelectionFactory : ISelectionFactory<GetClientMappingByBelongsToAndByClientIDAndByRecordIDIdentity>, IDbToBusinessEntityNameMapper
+    {
+        #region IRepositorySelectionFactory Members
+
+        /// <summary>
+        /// Get the procedure that will select the objects based on the identity passed.
+        /// Attach all parameters to the
+        /// command wrapper.
+        /// </summary>
+        /// <param name="db">An initialized
+        /// database.</param>
+        /// <param name="objClientMapping">A fully
+        /// filled out ClientMapping identity.</param>
+        public DbCommand ConstructSelectCommand(Database db, GetClientMappingByBelongsToAndByClientIDAndByRecordIDIdentity objClientMapping)
+        {
+
+            // The procedure name is written directly into this call, while the two-key lookup
+            // takes its name from the resources.
+            DbCommand dbCommand = db.GetStoredProcCommand("GetClientMappingByBelongsToAndByClientIDAndByRecordID");
+
+            // The parameter names here are Pascal case, but the mapper below matches camel-case
+            // names.
+            db.AddInParameter(dbCommand, "BelongsTo", DbType.String, objClientMapping.BelongsTo);
+            db.AddInParameter(dbCommand, "ClientID", DbType.Int32, objClientMapping.ClientID);
+            db.AddInParameter(dbCommand, "RecordID", DbType.Int32, objClientMapping.RecordID);
+
+            return dbCommand;
+        }
+
+        public string MapDbParameterToBusinessEntityProperty(string dbParameter)
+        {
+
+            // A message naming "BelongsTo" exactly as sent would not match these cases and would
+            // throw ArgumentException.
+            switch (dbParameter)
+            {
+                case "belongsTo":
+                    return "belongsTo";
+                case "clientID":
+                    return "clientID";
+                case "recordID":
+                    return "recordID";
+
+                default:
+                    throw new ArgumentException(String.Format(CultureInfo.CurrentCulture, GenericResources.InvalidParameterName), dbParameter);
+
+            }
+
+        }
+        #endregion
+    }
+    #endregion
+
+}

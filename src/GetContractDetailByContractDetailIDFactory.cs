@@ -1,0 +1,121 @@
+using System.Data;
+using BraveNor.LIMS.DAL.BusinessEntities;
+
+namespace BraveNor.LIMS.DAL.DataAccess
+{
+	/// <summary>
+	/// Same column mapping as GetAllFromContractDetailFactory. A column change in one procedure
+	/// needs the matching change in the other factory.
+	/// </summary>
+	internal sealed class GetContractDetailByContractDetailIDFactory : IDomainObjectFactory<ContractDetail>
+	{
+		#region IDomainObjectFactory Members
+
+		/// <summary>
+		/// Called per row. Every column is read by name and skipped when NULL, so missing values
+		/// keep the ContractDetail defaults.
+		/// </summary>
+		public ContractDetail Construct(IDataReader reader)
+		{
+			ContractDetail contractDetail = new ContractDetail();
+			int ordinal;
+			
+				
+			ordinal = reader.GetOrdinal("Active");
+			if (!reader.IsDBNull(ordinal))
+			{
+				contractDetail.Active = reader.GetBoolean(ordinal);
+			}
+			ordinal = reader.GetOrdinal("ContractDetailID");
+			if (!reader.IsDBNull(ordinal))
+			{
+				contractDetail.ContractDetailID = reader.GetInt32(ordinal);
+			}
+			ordinal = reader.GetOrdinal("ContractID");
+			if (!reader.IsDBNull(ordinal))
+			{
+				contractDetail.ContractID = reader.GetInt32(ordinal);
+			}
+			ordinal = reader.GetOrdinal("CostAmount");
+			if (!reader.IsDBNull(ordinal))
+			{
+				contractDetail.CostAmount = reader.GetDecimal(ordinal);
+			}
+			ordinal = reader.GetOrdinal("CostCode");
+			if (!reader.IsDBNull(ordinal))
+			{
+				contractDetail.CostCode = reader.GetString(ordinal);
+			}
+			ordinal = reader.GetOrdinal("CostDesc");
+			if (!reader.IsDBNull(ordinal))
+			{
+				contractDetail.CostDesc = reader.GetString(ordinal);
+			}
+			ordinal = reader.GetOrdinal("CostItemCategoryID");
+			if (!reader.IsDBNull(ordinal))
+			{
+				contractDetail.CostItemCategoryID = reader.GetInt32(ordinal);
+			}
+			ordinal = reader.GetOrdinal("CostItemUnitID");
+			if (!reader.IsDBNull(ordinal))
+			{
+				contractDetail.CostItemUnitID = reader.GetInt32(ordinal);
+			}
+			ordinal = reader.GetOrdinal("CreatedBy");
+			if (!reader.IsDBNull(ordinal))
+			{
+				contractDetail.CreatedBy = reader.GetString(ordinal);
+			}
+			ordinal = reader.GetOrdinal("CreatedOn");
+			if (!reader.IsDBNull(ordinal))
+			{
+				contractDetail.CreatedOn = reader.GetDateTime(ordinal);
+			}
+			ordinal = reader.GetOrdinal("LastUpdatedBy");
+			if (!reader.IsDBNull(ordinal))
+			{
+				contractDetail.LastUpdatedBy = reader.GetString(ordinal);
+			}
+			ordinal = reader.GetOrdinal("LastUpdatedOn");
+			if (!reader.IsDBNull(ordinal))
+			{
+				contractDetail.LastUpdatedOn = reader.GetDateTime(ordinal);
+			}
+			ordinal = reader.GetOrdinal("ObjectKey");
+			if (!reader.IsDBNull(ordinal))
+			{
+				contractDetail.ObjectKey = reader.GetString(ordinal);
+			}
+			ordinal = reader.GetOrdinal("ObjectType");
+			if (!reader.IsDBNull(ordinal))
+			{
+				contractDetail.ObjectType = reader.GetString(ordinal);
+			}
+			ordinal = reader.GetOrdinal("ObjectVal");
+			if (!reader.IsDBNull(ordinal))
+			{
+				contractDetail.ObjectVal = reader.GetString(ordinal);
+			}
+			ordinal = reader.GetOrdinal("Flags");
+			if (!reader.IsDBNull(ordinal))
+			{
+				contractDetail.Flags = reader.GetInt32(ordinal);
+			}
+			ordinal = reader.GetOrdinal("CostItemID");
+			if (!reader.IsDBNull(ordinal))
+			{
+				contractDetail.CostItemID = reader.GetInt32(ordinal);
+			}
+			// Discount and DiscountType are never read, so an entity fetched by ID and saved back
+			// sends them as NULL unless the caller sets them.
+			ordinal = reader.GetOrdinal("FlexItemNumber");
+			if (!reader.IsDBNull(ordinal))
+			{
+				contractDetail.FlexItemNumber = reader.GetString(ordinal);
+			}
+			return contractDetail;
+		}
+
+		#endregion
+	}
+}

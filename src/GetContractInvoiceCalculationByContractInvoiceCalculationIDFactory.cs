@@ -1,0 +1,66 @@
+using System.Diagnostics.CodeAnalysis;
+using System.Data;
+using System.Data.Common;
+using Microsoft.Practices.EnterpriseLibrary.Data;
+using BraveNor.LIMS.DAL.BusinessEntities;
+using BraveNor.LIMS.DAL.DataAccess.Factory;
+using BraveNor.LIMS.DAL.DataAccess.Generic;
+using BraveNor.LIMS.DAL.DataAccess.Properties;
+using BraveNor.LIMS.DAL.DataAccess.Queries;
+using BraveNor.LIMS.DAL.DataAccess;
+
+namespace BraveNor.LIMS.DAL.DataAccess
+{
+    // There are NO DB-specific (e.g. MS SQL Server ...) calls in this class!!!
+
+    internal sealed class GetContractInvoiceCalculationByContractInvoiceCalculationIDFactory
+        : IDomainObjectFactory<BraveNor.LIMS.DAL.BusinessEntities.ContractInvoiceCalculation>
+    {
+		/// <summary>
+		/// Builds the entity from the row returned by the lookup by key. All seven columns must be
+		/// present, because GetOrdinal throws on a missing name.
+		/// </summary>
+		public BraveNor.LIMS.DAL.BusinessEntities.ContractInvoiceCalculation Construct(System.Data.IDataReader reader)
+        {
+            // Properties whose column is NULL keep the entity's defaults.
+            BraveNor.LIMS.DAL.BusinessEntities.ContractInvoiceCalculation contractInvoiceCalculation = new BraveNor.LIMS.DAL.BusinessEntities.ContractInvoiceCalculation();
+            int contractInvoiceCalculationIDOrdinal = reader.GetOrdinal("ContractInvoiceCalculationID");
+            if (!reader.IsDBNull(contractInvoiceCalculationIDOrdinal))
+            {
+                contractInvoiceCalculation.ContractInvoiceCalculationID = reader.GetInt32(contractInvoiceCalculationIDOrdinal);
+            }
+            int contractIDOrdinal = reader.GetOrdinal("ContractID");
+            if (!reader.IsDBNull(contractIDOrdinal))
+            {
+                contractInvoiceCalculation.ContractID = reader.GetInt32(contractIDOrdinal);
+            }
+            int workTypeIDOrdinal = reader.GetOrdinal("WorkTypeID");
+            if (!reader.IsDBNull(workTypeIDOrdinal))
+            {
+                contractInvoiceCalculation.WorkTypeID = reader.GetInt32(workTypeIDOrdinal);
+            }
+            int costItemCategoryIDOrdinal = reader.GetOrdinal("CostItemCategoryID");
+            if (!reader.IsDBNull(costItemCategoryIDOrdinal))
+            {
+                contractInvoiceCalculation.CostItemCategoryID = reader.GetInt32(costItemCategoryIDOrdinal);
+            }
+            int invoiceCalcConfigDetailIDOrdinal = reader.GetOrdinal("InvoiceCalcConfigDetailID");
+            if (!reader.IsDBNull(invoiceCalcConfigDetailIDOrdinal))
+            {
+                contractInvoiceCalculation.InvoiceCalcConfigDetailID = reader.GetInt32(invoiceCalcConfigDetailIDOrdinal);
+            }
+            // Audit columns may be NULL; in that case they are left unset.
+            int createdByOrdinal = reader.GetOrdinal("CreatedBy");
+            if (!reader.IsDBNull(createdByOrdinal))
+            {
+                contractInvoiceCalculation.CreatedBy = reader.GetString(createdByOrdinal);
+            }
+            int createdOnOrdinal = reader.GetOrdinal("CreatedOn");
+            if (!reader.IsDBNull(createdOnOrdinal))
+            {
+                contractInvoiceCalculation.CreatedOn = reader.GetDateTime(createdOnOrdinal);
+            }
+            return contractInvoiceCalculation;
+        }
+    }
+}

@@ -1,0 +1,118 @@
+namespace BraveNor.LIMS.DAL.DataAccess
+{
+    using System;
+    using System.Data;
+
+    using BraveNor.LIMS.DAL.BusinessEntities;
+
+    /// <summary>
+    /// Builds <see cref="ControlLimitRuleTemplate"/> objects from the rows of the search query.
+    /// </summary>
+    internal class GetControlLimitRuleTemplateSearchFactory : IDomainObjectFactory<ControlLimitRuleTemplate>
+    {
+        /// <summary>
+        ///  Constructs the domain object.
+        /// </summary>
+        /// <param name="reader">The reader.</param>
+        /// <returns>A <see cref="ControlLimitRuleTemplate"/> object.</returns>
+        public ControlLimitRuleTemplate Construct(IDataReader reader)
+        {
+            // Search rows carry RCount alongside the entity columns, so this factory cannot be
+            // swapped with the get-all or by-id factories.
+            ControlLimitRuleTemplate controlLimitRuleTemplate = new ControlLimitRuleTemplate();
+            
+            // RCount is repeated on each row of the page and is copied onto every entity so
+            // callers can read it from any item.
+            int indexRCount = reader.GetOrdinal("RCount");
+            if (!reader.IsDBNull(indexRCount))
+            {
+                controlLimitRuleTemplate.RCount = reader.GetInt32(indexRCount);
+            }
+            
+            // All columns are read by name; a missing column throws from GetOrdinal.
+            int indexControlLimitRuleTemplateID = reader.GetOrdinal("ControlLimitRuleTemplateID");
+            if (!reader.IsDBNull(indexControlLimitRuleTemplateID))
+            {
+                controlLimitRuleTemplate.ControlLimitRuleTemplateID = reader.GetInt64(indexControlLimitRuleTemplateID);
+            }
+
+			int indexControlLimitTemplateID = reader.GetOrdinal("ControlLimitTemplateID");
+            if (!reader.IsDBNull(indexControlLimitTemplateID))
+            {
+                controlLimitRuleTemplate.ControlLimitTemplateID = reader.GetInt64(indexControlLimitTemplateID);
+            }
+
+			int indexEvaluartionOrder = reader.GetOrdinal("EvaluartionOrder");
+            if (!reader.IsDBNull(indexEvaluartionOrder))
+            {
+                // The column must be a smallint to match GetInt16.
+                controlLimitRuleTemplate.EvaluartionOrder = reader.GetInt16(indexEvaluartionOrder);
+            }
+
+			int indexSQCLimitTypeID = reader.GetOrdinal("SQCLimitTypeID");
+            if (!reader.IsDBNull(indexSQCLimitTypeID))
+            {
+                controlLimitRuleTemplate.SQCLimitTypeID = reader.GetInt32(indexSQCLimitTypeID);
+            }
+
+			int indexOperator = reader.GetOrdinal("Operator");
+            if (!reader.IsDBNull(indexOperator))
+            {
+                controlLimitRuleTemplate.Operator = reader.GetString(indexOperator);
+            }
+
+			int indexValue1 = reader.GetOrdinal("Value1");
+            if (!reader.IsDBNull(indexValue1))
+            {
+                controlLimitRuleTemplate.Value1 = reader.GetString(indexValue1);
+            }
+
+			int indexValue2 = reader.GetOrdinal("Value2");
+            if (!reader.IsDBNull(indexValue2))
+            {
+                controlLimitRuleTemplate.Value2 = reader.GetString(indexValue2);
+            }
+
+			int indexActive = reader.GetOrdinal("Active");
+            if (!reader.IsDBNull(indexActive))
+            {
+                // Null Active stays unset rather than false.
+                controlLimitRuleTemplate.Active = reader.GetBoolean(indexActive);
+            }
+
+			int indexFlags = reader.GetOrdinal("Flags");
+            if (!reader.IsDBNull(indexFlags))
+            {
+                controlLimitRuleTemplate.Flags = reader.GetInt32(indexFlags);
+            }
+
+			int indexCreatedOn = reader.GetOrdinal("CreatedOn");
+            if (!reader.IsDBNull(indexCreatedOn))
+            {
+                controlLimitRuleTemplate.CreatedOn = reader.GetDateTime(indexCreatedOn);
+            }
+
+			int indexCreatedBy = reader.GetOrdinal("CreatedBy");
+            if (!reader.IsDBNull(indexCreatedBy))
+            {
+                controlLimitRuleTemplate.CreatedBy = reader.GetString(indexCreatedBy);
+            }
+
+			int indexLastUpdatedOn = reader.GetOrdinal("LastUpdatedOn");
+            if (!reader.IsDBNull(indexLastUpdatedOn))
+            {
+                controlLimitRuleTemplate.LastUpdatedOn = reader.GetDateTime(indexLastUpdatedOn);
+            }
+
+			int indexLastUpdatedBy = reader.GetOrdinal("LastUpdatedBy");
+            if (!reader.IsDBNull(indexLastUpdatedBy))
+            {
+                controlLimitRuleTemplate.LastUpdatedBy = reader.GetString(indexLastUpdatedBy);
+            }
+
+
+			return controlLimitRuleTemplate;
+        }
+
+    }
+}

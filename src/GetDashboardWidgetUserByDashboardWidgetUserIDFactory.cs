@@ -1,0 +1,76 @@
+using System;
+using System.Data;
+using BraveNor.LIMS.DAL.BusinessEntities;
+
+namespace BraveNor.LIMS.DAL.DataAccess
+{
+    /// <summary>
+    /// Maps the row returned by the single-id lookup. A column missing by name makes GetOrdinal
+    /// throw.
+    /// </summary>
+    internal sealed class GetDashboardWidgetUserByDashboardWidgetUserIDFactory : IDomainObjectFactory<DashboardWidgetUser>
+    {
+        public DashboardWidgetUser Construct(IDataReader reader)
+        {
+            var dashboardWidgetUser = new DashboardWidgetUser();
+			var dashboardWidgetUserID = reader.GetOrdinal("DashboardWidgetUserID");
+            // Null columns are skipped, because typed getters throw on a database null.
+            if (!reader.IsDBNull(dashboardWidgetUserID))
+            {
+                 // The id column must be bigint for GetInt64 to succeed.
+                 dashboardWidgetUser.DashboardWidgetUserID = reader.GetInt64(dashboardWidgetUserID);
+            }
+			var dashboardID = reader.GetOrdinal("DashboardID");
+            if (!reader.IsDBNull(dashboardID))
+            {
+                 dashboardWidgetUser.DashboardID = reader.GetInt32(dashboardID);
+            }
+			var widgetID = reader.GetOrdinal("WidgetID");
+            if (!reader.IsDBNull(widgetID))
+            {
+                 dashboardWidgetUser.WidgetID = reader.GetInt32(widgetID);
+            }
+			var sequence = reader.GetOrdinal("Sequence");
+            if (!reader.IsDBNull(sequence))
+            {
+                 dashboardWidgetUser.Sequence = reader.GetInt32(sequence);
+            }
+			var flags = reader.GetOrdinal("Flags");
+            if (!reader.IsDBNull(flags))
+            {
+                 dashboardWidgetUser.Flags = reader.GetInt32(flags);
+            }
+			var active = reader.GetOrdinal("Active");
+            if (!reader.IsDBNull(active))
+            {
+                 dashboardWidgetUser.Active = reader.GetBoolean(active);
+            }
+			var userName = reader.GetOrdinal("UserName");
+            if (!reader.IsDBNull(userName))
+            {
+                 dashboardWidgetUser.UserName = reader.GetString(userName);
+            }
+			var createdBy = reader.GetOrdinal("CreatedBy");
+            if (!reader.IsDBNull(createdBy))
+            {
+                 dashboardWidgetUser.CreatedBy = reader.GetString(createdBy);
+            }
+			var createdOn = reader.GetOrdinal("CreatedOn");
+            if (!reader.IsDBNull(createdOn))
+            {
+                 dashboardWidgetUser.CreatedOn = reader.GetDateTime(createdOn);
+            }
+			var lastUpdatedBy = reader.GetOrdinal("LastUpdatedBy");
+            if (!reader.IsDBNull(lastUpdatedBy))
+            {
+                 dashboardWidgetUser.LastUpdatedBy = reader.GetString(lastUpdatedBy);
+            }
+			var lastUpdatedOn = reader.GetOrdinal("LastUpdatedOn");
+            if (!reader.IsDBNull(lastUpdatedOn))
+            {
+                 dashboardWidgetUser.LastUpdatedOn = reader.GetDateTime(lastUpdatedOn);
+            }
+			return dashboardWidgetUser;
+        }
+    }
+}

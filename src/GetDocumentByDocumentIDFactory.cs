@@ -1,0 +1,113 @@
+using System;
+using System.Text;
+using BraveNor.LIMS.DAL.BusinessEntities;
+using System.Data;
+
+namespace BraveNor.LIMS.DAL.DataAccess
+{
+    /// <summary>
+    /// Represents a domain object factory for the Document entity.
+    /// </summary>
+    internal sealed class GetDocumentByDocumentIDFactory : IDomainObjectFactory<Document>
+    {
+        /// <summary>
+        /// Unlike the list factory, this one always reads TemplateFile, so GetDocumentByDocumentID
+        /// must return that column.
+        /// </summary>
+        public Document Construct(IDataReader reader)
+        {
+            Document domainObject = new Document();
+
+            // Get ordinal for field, before determining whether the value is null.
+            int ordinal = reader.GetOrdinal("DocumentID");
+            // Values are read only after the null check, because the typed getters throw on a
+            // DBNull value.
+            if (!reader.IsDBNull(ordinal))
+            {
+                domainObject.DocumentID = reader.GetInt32(ordinal);
+            }
+
+            // Get ordinal for field, before determining whether the value is null.
+            ordinal = reader.GetOrdinal("BelongsTo");
+            if (!reader.IsDBNull(ordinal))
+            {
+                domainObject.BelongsTo = reader.GetString(ordinal);
+            }
+
+            // Get ordinal for field, before determining whether the value is null.
+            ordinal = reader.GetOrdinal("CreatedBy");
+            if (!reader.IsDBNull(ordinal))
+            {
+                domainObject.CreatedBy = reader.GetString(ordinal);
+            }
+
+            // Get ordinal for field, before determining whether the value is null.
+            ordinal = reader.GetOrdinal("CreatedOn");
+            if (!reader.IsDBNull(ordinal))
+            {
+                domainObject.CreatedOn = reader.GetDateTime(ordinal);
+            }
+
+            // Get ordinal for field, before determining whether the value is null.
+            ordinal = reader.GetOrdinal("DocumentTypeID");
+            if (!reader.IsDBNull(ordinal))
+            {
+                domainObject.DocumentTypeID = reader.GetInt32(ordinal);
+            }
+
+            // Get ordinal for field, before determining whether the value is null.
+            ordinal = reader.GetOrdinal("FileName");
+            if (!reader.IsDBNull(ordinal))
+            {
+                domainObject.FileName = reader.GetString(ordinal);
+            }
+
+            // Get ordinal for field, before determining whether the value is null.
+            ordinal = reader.GetOrdinal("FilePath");
+            if (!reader.IsDBNull(ordinal))
+            {
+                domainObject.FilePath = reader.GetString(ordinal);
+            }
+
+            // Get ordinal for field, before determining whether the value is null.
+            ordinal = reader.GetOrdinal("Flags");
+            if (!reader.IsDBNull(ordinal))
+            {
+                domainObject.Flags = reader.GetInt32(ordinal);
+            }
+
+            // Get ordinal for field, before determining whether the value is null.
+            ordinal = reader.GetOrdinal("LastUpdatedBy");
+            if (!reader.IsDBNull(ordinal))
+            {
+                domainObject.LastUpdatedBy = reader.GetString(ordinal);
+            }
+
+            // Get ordinal for field, before determining whether the value is null.
+            ordinal = reader.GetOrdinal("LastUpdatedOn");
+            if (!reader.IsDBNull(ordinal))
+            {
+                domainObject.LastUpdatedOn = reader.GetDateTime(ordinal);
+            }
+
+            // Get ordinal for field, before determining whether the value is null.
+            ordinal = reader.GetOrdinal("LocationID");
+            if (!reader.IsDBNull(ordinal))
+            {
+                domainObject.LocationID = reader.GetInt32(ordinal);
+            }
+
+            // Get ordinal for field, before determining whether the value is null.
+            ordinal = reader.GetOrdinal("TemplateFile");
+            // A NULL TemplateFile leaves the property at the default from the Document
+            // constructor.
+            if (!reader.IsDBNull(ordinal))
+            {
+                // The cast to byte[] requires a binary column type.
+                domainObject.TemplateFile = (byte[])reader.GetValue(ordinal);
+            }
+
+            return domainObject;
+        }
+    }
+}

@@ -1,0 +1,74 @@
+using System.Data;
+using BraveNor.LIMS.DAL.DataAccess.Generic;
+using BraveNor.LIMS.DAL.BusinessEntities;
+
+namespace BraveNor.LIMS.DAL.DataAccess
+{
+/// <summary>
+/// Builds an EquationSetDetail from the single-record procedure's reader row, reading the same
+/// columns as the get-all factory, in a different order.
+/// </summary>
+internal sealed class GetEquationSetDetailByEquationSetDetailIDFactory : IDomainObjectFactory<EquationSetDetail>{
+    		public EquationSetDetail Construct(IDataReader reader){
+    			EquationSetDetail equationSetDetail = new EquationSetDetail();
+    			int equationSetDetailIDFieldOrdinal = reader.GetOrdinal("EquationSetDetailID");
+    			if (!reader.IsDBNull(equationSetDetailIDFieldOrdinal))
+				{
+				 equationSetDetail.EquationSetDetailID = reader.GetInt32(equationSetDetailIDFieldOrdinal);
+				}
+    			int equationSetIDFieldOrdinal = reader.GetOrdinal("EquationSetID");
+    			if (!reader.IsDBNull(equationSetIDFieldOrdinal))
+				{
+				 equationSetDetail.EquationSetID = reader.GetInt32(equationSetIDFieldOrdinal);
+				}
+    			int equationPrefixFieldOrdinal = reader.GetOrdinal("EquationPrefix");
+    			if (!reader.IsDBNull(equationPrefixFieldOrdinal))
+				{
+				 equationSetDetail.EquationPrefix = reader.GetString(equationPrefixFieldOrdinal);
+				}
+    			int equationDescriptionFieldOrdinal = reader.GetOrdinal("EquationDescription");
+    			if (!reader.IsDBNull(equationDescriptionFieldOrdinal))
+				{
+				 equationSetDetail.EquationDescription = reader.GetString(equationDescriptionFieldOrdinal);
+				}
+    			int equationFieldOrdinal = reader.GetOrdinal("Equation");
+    			if (!reader.IsDBNull(equationFieldOrdinal))
+				{
+				 equationSetDetail.Equation = reader.GetString(equationFieldOrdinal);
+				}
+    			int equationIDFieldOrdinal = reader.GetOrdinal("EquationID");
+    			if (!reader.IsDBNull(equationIDFieldOrdinal))
+				{
+				 equationSetDetail.EquationID = reader.GetInt32(equationIDFieldOrdinal);
+				}
+    			int activeFieldOrdinal = reader.GetOrdinal("Active");
+    			// The same null test appears twice on both sides of the condition, so it behaves
+    			// exactly like a single check.
+    			if (!(reader.IsDBNull(activeFieldOrdinal)) && !(reader.IsDBNull(activeFieldOrdinal)))
+				{
+				 equationSetDetail.Active = reader.GetBoolean(activeFieldOrdinal);
+				}
+    			int lastUpdatedOnFieldOrdinal = reader.GetOrdinal("LastUpdatedOn");
+    			if (!(reader.IsDBNull(lastUpdatedOnFieldOrdinal)) && !(reader.IsDBNull(lastUpdatedOnFieldOrdinal)))
+				{
+				 equationSetDetail.LastUpdatedOn = reader.GetDateTime(lastUpdatedOnFieldOrdinal);
+				}
+    			int lastUpdatedByFieldOrdinal = reader.GetOrdinal("LastUpdatedBy");
+    			if (!reader.IsDBNull(lastUpdatedByFieldOrdinal))
+				{
+				 equationSetDetail.LastUpdatedBy = reader.GetString(lastUpdatedByFieldOrdinal);
+				}
+    			int createdOnFieldOrdinal = reader.GetOrdinal("CreatedOn");
+    			if (!(reader.IsDBNull(createdOnFieldOrdinal)) && !(reader.IsDBNull(createdOnFieldOrdinal)))
+				{
+				 equationSetDetail.CreatedOn = reader.GetDateTime(createdOnFieldOrdinal);
+				}
+    			int createdByFieldOrdinal = reader.GetOrdinal("CreatedBy");
+    			if (!reader.IsDBNull(createdByFieldOrdinal))
+				{
+				 equationSetDetail.CreatedBy = reader.GetString(createdByFieldOrdinal);
+				}
+			return equationSetDetail; 
+			}
+}
+}

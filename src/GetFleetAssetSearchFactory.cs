@@ -1,0 +1,65 @@
+using System;
+using System.Text;
+using BraveNor.LIMS.DAL.BusinessEntities;
+using System.Data;
+
+namespace BraveNor.LIMS.DAL.DataAccess
+{
+	/// <summary>
+	/// Maps a paged search row; unlike the other fleet asset mappings it also reads RCount.
+	/// </summary>
+	class GetFleetAssetSearchFactory : IDomainObjectFactory<FleetAsset>
+	{
+		#region IDomainObjectFactory<FleetAsset> Members
+
+		public FleetAsset Construct(IDataReader reader)
+		{
+			FleetAsset domainObject = new FleetAsset();
+			// RCount is the first column read and must be present in every search row, or
+			// GetOrdinal throws before any other field is mapped.
+			int fieldIndex = reader.GetOrdinal("RCount");
+			if (!reader.IsDBNull(fieldIndex))
+				domainObject.RCount = reader.GetInt32(fieldIndex);
+			fieldIndex = reader.GetOrdinal("FleetAssetID");
+			if (!reader.IsDBNull(fieldIndex))
+				domainObject.FleetAssetID = reader.GetInt32(fieldIndex);
+			fieldIndex = reader.GetOrdinal("FleetID");
+			if (!reader.IsDBNull(fieldIndex))
+				domainObject.FleetID = reader.GetInt32(fieldIndex);
+			fieldIndex = reader.GetOrdinal("AssetID");
+			if (!reader.IsDBNull(fieldIndex))
+				domainObject.AssetID = reader.GetInt32(fieldIndex);
+			fieldIndex = reader.GetOrdinal("Active");
+			if (!reader.IsDBNull(fieldIndex))
+				domainObject.Active = reader.GetBoolean(fieldIndex);
+			fieldIndex = reader.GetOrdinal("ManagementCompany");
+			if (!reader.IsDBNull(fieldIndex))
+				domainObject.ManagementCompany = reader.GetString(fieldIndex);
+			fieldIndex = reader.GetOrdinal("AssetNo");
+			if (!reader.IsDBNull(fieldIndex))
+				domainObject.AssetNo = reader.GetString(fieldIndex);
+			fieldIndex = reader.GetOrdinal("AssetName");
+			if (!reader.IsDBNull(fieldIndex))
+				domainObject.AssetName = reader.GetString(fieldIndex);
+			fieldIndex = reader.GetOrdinal("Flags");
+			if (!reader.IsDBNull(fieldIndex))
+				domainObject.Flags = reader.GetInt32(fieldIndex);
+			fieldIndex = reader.GetOrdinal("CreatedBy");
+			if (!reader.IsDBNull(fieldIndex))
+				domainObject.CreatedBy = reader.GetString(fieldIndex);
+			fieldIndex = reader.GetOrdinal("CreatedOn");
+			if (!reader.IsDBNull(fieldIndex))
+				domainObject.CreatedOn = reader.GetDateTime(fieldIndex);
+			fieldIndex = reader.GetOrdinal("LastUpdatedBy");
+			if (!reader.IsDBNull(fieldIndex))
+				domainObject.LastUpdatedBy = reader.GetString(fieldIndex);
+			fieldIndex = reader.GetOrdinal("LastUpdatedOn");
+			if (!reader.IsDBNull(fieldIndex))
+				domainObject.LastUpdatedOn = reader.GetDateTime(fieldIndex);
+
+			return domainObject;
+		}
+
+		#endregion
+	}
+}

@@ -1,0 +1,113 @@
+using BraveNor.LIMS.DAL.BusinessEntities;
+using System;
+using System.Data;
+
+namespace BraveNor.LIMS.DAL.DataAccess
+{
+    /// <summary>
+    /// Maps the single row returned by the lookup by HistoricalDataTrialID. It reads the same
+    /// columns, by name, as the list factory.
+    /// </summary>
+    internal sealed class GetHistoricalDataTrialByHistoricalDataTrialIDFactory : IDomainObjectFactory<HistoricalDataTrial>
+    {
+        /// <summary>
+        /// An id that matches no row gives an empty result, and the caller never reaches this
+        /// method.
+        /// </summary>
+        public HistoricalDataTrial Construct(IDataReader reader)
+        {
+            HistoricalDataTrial historicalDataTrial = new HistoricalDataTrial();
+            int HistoricalDataTrialIDOrdinal = reader.GetOrdinal("HistoricalDataTrialID");
+            // A NULL column leaves the property at its initial value, so callers cannot tell NULL
+            // from never set.
+            if (!reader.IsDBNull(HistoricalDataTrialIDOrdinal))
+            {
+                historicalDataTrial.HistoricalDataTrialID = reader.GetInt64(HistoricalDataTrialIDOrdinal);
+            }
+            int HistoricalDataIDOrdinal = reader.GetOrdinal("HistoricalDataID");
+            if (!reader.IsDBNull(HistoricalDataIDOrdinal))
+            {
+                historicalDataTrial.HistoricalDataID = reader.GetInt64(HistoricalDataIDOrdinal);
+            }
+            int JobTypeIDOrdinal = reader.GetOrdinal("JobTypeID");
+            if (!reader.IsDBNull(JobTypeIDOrdinal))
+            {
+                historicalDataTrial.JobTypeID = reader.GetInt32(JobTypeIDOrdinal);
+            }
+            int NoOfTrialOrdinal = reader.GetOrdinal("NoOfTrial");
+            if (!reader.IsDBNull(NoOfTrialOrdinal))
+            {
+                // Needs a smallint column. Reading an int column here throws InvalidCastException.
+                historicalDataTrial.NoOfTrial = reader.GetInt16(NoOfTrialOrdinal);
+            }
+            int FirstResultDateOrdinal = reader.GetOrdinal("FirstResultDate");
+            if (!reader.IsDBNull(FirstResultDateOrdinal))
+            {
+                historicalDataTrial.FirstResultDate = reader.GetDateTime(FirstResultDateOrdinal);
+            }
+            int LastResultDateOrdinal = reader.GetOrdinal("LastResultDate");
+            if (!reader.IsDBNull(LastResultDateOrdinal))
+            {
+                historicalDataTrial.LastResultDate = reader.GetDateTime(LastResultDateOrdinal);
+            }
+            int TotalResultOrdinal = reader.GetOrdinal("TotalResult");
+            if (!reader.IsDBNull(TotalResultOrdinal))
+            {
+                historicalDataTrial.TotalResult = reader.GetInt32(TotalResultOrdinal);
+            }
+            int MinResultOrdinal = reader.GetOrdinal("MinResult");
+            if (!reader.IsDBNull(MinResultOrdinal))
+            {
+                historicalDataTrial.MinResult = reader.GetDecimal(MinResultOrdinal);
+            }
+            int MaxResultOrdinal = reader.GetOrdinal("MaxResult");
+            if (!reader.IsDBNull(MaxResultOrdinal))
+            {
+                historicalDataTrial.MaxResult = reader.GetDecimal(MaxResultOrdinal);
+            }
+            int MinOutlierOrdinal = reader.GetOrdinal("MinOutlier");
+            if (!reader.IsDBNull(MinOutlierOrdinal))
+            {
+                historicalDataTrial.MinOutlier = reader.GetDecimal(MinOutlierOrdinal);
+            }
+            int MaxOutlierOrdinal = reader.GetOrdinal("MaxOutlier");
+            if (!reader.IsDBNull(MaxOutlierOrdinal))
+            {
+                historicalDataTrial.MaxOutlier = reader.GetDecimal(MaxOutlierOrdinal);
+            }
+            int TotalOutlierOrdinal = reader.GetOrdinal("TotalOutlier");
+            if (!reader.IsDBNull(TotalOutlierOrdinal))
+            {
+                historicalDataTrial.TotalOutlier = reader.GetInt32(TotalOutlierOrdinal);
+            }
+            int STDDevOrdinal = reader.GetOrdinal("STDDev");
+            if (!reader.IsDBNull(STDDevOrdinal))
+            {
+                historicalDataTrial.STDDev = reader.GetDecimal(STDDevOrdinal);
+            }
+            int MeanOrdinal = reader.GetOrdinal("Mean");
+            if (!reader.IsDBNull(MeanOrdinal))
+            {
+                historicalDataTrial.Mean = reader.GetDecimal(MeanOrdinal);
+            }
+            int FlagsOrdinal = reader.GetOrdinal("Flags");
+            if (!reader.IsDBNull(FlagsOrdinal))
+            {
+                historicalDataTrial.Flags = reader.GetInt32(FlagsOrdinal);
+            }
+            int CreatedByOrdinal = reader.GetOrdinal("CreatedBy");
+            if (!reader.IsDBNull(CreatedByOrdinal))
+            {
+                historicalDataTrial.CreatedBy = reader.GetString(CreatedByOrdinal);
+            }
+            int CreatedOnOrdinal = reader.GetOrdinal("CreatedOn");
+            if (!reader.IsDBNull(CreatedOnOrdinal))
+            {
+                historicalDataTrial.CreatedOn = reader.GetDateTime(CreatedOnOrdinal);
+            }
+            // Every named column must exist in the lookup procedure's result, or GetOrdinal throws
+            // before a row is built.
+            return historicalDataTrial;
+        }
+    }
+}

@@ -1,0 +1,153 @@
+namespace BraveNor.LIMS.DAL.DataAccess
+{
+    using System.Data;
+    using BraveNor.LIMS.DAL.BusinessEntities;
+
+    /// <summary>
+    /// Class that attempts to load a <see cref="InstrumentRun"/> instance. 
+    /// </summary>
+    internal class GetInstrumentRunByInstrumentRunIDFactory : IDomainObjectFactory<InstrumentRun>
+    {
+        /// <summary>
+        /// Constructs an instance of the <see cref="InstrumentRun"/>  
+        /// class from a given DataReader instance returned by a call to the 
+        /// GetInstrumentRunByInstrumentRunID stored procedure.  
+        /// </summary>
+        /// <param name="reader">The DataReader to use to create the
+        /// new <see cref="InstrumentRun"/> instance from whose
+        /// current row serves as the source of the data.</param>
+        /// <returns>A <see cref="InstrumentRun"/> instance.</returns>
+        public InstrumentRun Construct(IDataReader reader)
+        {
+            // The same mapping as the GetAll factory; the single-row procedure must return the
+            // same column names.
+            var instrumentRun = new InstrumentRun();
+            int ordinal = reader.GetOrdinal("CreatedBy");
+            // A DBNull column is skipped, so the property keeps whatever default the InstrumentRun
+            // constructor gives it.
+            if (!reader.IsDBNull(ordinal))
+            {
+                instrumentRun.CreatedBy = reader.GetString(ordinal);
+            }
+
+            ordinal = reader.GetOrdinal("CreatedOn");
+            if (!reader.IsDBNull(ordinal))
+            {
+                instrumentRun.CreatedOn = reader.GetDateTime(ordinal);
+            }
+
+            ordinal = reader.GetOrdinal("CurrentProcessStepID");
+            if (!reader.IsDBNull(ordinal))
+            {
+                instrumentRun.CurrentProcessStepID = reader.GetInt32(ordinal);
+            }
+
+            ordinal = reader.GetOrdinal("Flags");
+            if (!reader.IsDBNull(ordinal))
+            {
+                instrumentRun.Flags = reader.GetInt32(ordinal);
+            }
+
+            ordinal = reader.GetOrdinal("InstrumentID");
+            if (!reader.IsDBNull(ordinal))
+            {
+                instrumentRun.InstrumentID = reader.GetInt32(ordinal);
+            }
+
+            ordinal = reader.GetOrdinal("InstrumentRunID");
+            if (!reader.IsDBNull(ordinal))
+            {
+                instrumentRun.InstrumentRunID = reader.GetInt32(ordinal);
+            }
+
+            ordinal = reader.GetOrdinal("JobNumbers");
+            if (!reader.IsDBNull(ordinal))
+            {
+                instrumentRun.JobNumbers = reader.GetString(ordinal);
+            }
+
+            ordinal = reader.GetOrdinal("LastUpdatedBy");
+            if (!reader.IsDBNull(ordinal))
+            {
+                instrumentRun.LastUpdatedBy = reader.GetString(ordinal);
+            }
+
+            ordinal = reader.GetOrdinal("LastUpdatedOn");
+            if (!reader.IsDBNull(ordinal))
+            {
+                instrumentRun.LastUpdatedOn = reader.GetDateTime(ordinal);
+            }
+
+            ordinal = reader.GetOrdinal("LocationID");
+            if (!reader.IsDBNull(ordinal))
+            {
+                instrumentRun.LocationID = reader.GetInt32(ordinal);
+            }
+
+            // GetBoolean needs a bit column in the result set.
+            ordinal = reader.GetOrdinal("Locked");
+            if (!reader.IsDBNull(ordinal))
+            {
+                instrumentRun.Locked = reader.GetBoolean(ordinal);
+            }
+
+            ordinal = reader.GetOrdinal("LockedBy");
+            if (!reader.IsDBNull(ordinal))
+            {
+                instrumentRun.LockedBy = reader.GetString(ordinal);
+            }
+
+            ordinal = reader.GetOrdinal("LockedOn");
+            if (!reader.IsDBNull(ordinal))
+            {
+                instrumentRun.LockedOn = reader.GetDateTime(ordinal);
+            }
+
+            ordinal = reader.GetOrdinal("RunNumber");
+            if (!reader.IsDBNull(ordinal))
+            {
+                instrumentRun.RunNumber = reader.GetString(ordinal);
+            }
+
+            ordinal = reader.GetOrdinal("StatusID");
+            if (!reader.IsDBNull(ordinal))
+            {
+                instrumentRun.StatusID = reader.GetInt32(ordinal);
+            }
+
+            ordinal = reader.GetOrdinal("XMLFile");
+            if (!reader.IsDBNull(ordinal))
+            {
+                instrumentRun.XMLFile = reader.GetString(ordinal);
+            }
+
+            // These file columns are required in the result set even when null, because GetOrdinal
+            // throws on a missing name.
+            ordinal = reader.GetOrdinal("InstrumentWorkFlowManagerID");
+            if (!reader.IsDBNull(ordinal))
+            {
+                instrumentRun.InstrumentWorkFlowManagerID = reader.GetInt32(ordinal);
+            }
+
+            ordinal = reader.GetOrdinal("InstrumentFile");
+            if (!reader.IsDBNull(ordinal))
+            {
+                instrumentRun.InstrumentFile = reader.GetString(ordinal);
+            }
+
+            ordinal = reader.GetOrdinal("SettingFile");
+            if (!reader.IsDBNull(ordinal))
+            {
+                instrumentRun.SettingFile = reader.GetString(ordinal);
+            }
+
+            ordinal = reader.GetOrdinal("AuditFile");
+            if (!reader.IsDBNull(ordinal))
+            {
+                instrumentRun.AuditFile = reader.GetString(ordinal);
+            }
+
+            return instrumentRun;
+        }
+    }
+}

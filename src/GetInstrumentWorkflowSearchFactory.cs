@@ -1,0 +1,93 @@
+namespace BraveNor.LIMS.DAL.DataAccess
+{
+    using System;
+    using System.Data;
+    using BraveNor.LIMS.DAL.BusinessEntities;
+
+    /// <summary>
+    /// Builds one InstrumentWorkflow from a row of the paged workflow search. The result set must
+    /// also hold an RCount column.
+    /// </summary>
+    internal class GetInstrumentWorkflowSearchFactory : IDomainObjectFactory<InstrumentWorkflow>
+    {   
+        public InstrumentWorkflow Construct(IDataReader reader) 
+        {
+            InstrumentWorkflow newInstrumentWorkflow = new InstrumentWorkflow();
+
+                        // RCount is a value the procedure returns on every row, not a column of
+                        // the workflow itself; if the result set lacks it, GetOrdinal throws.
+                        int ac_OrdinalRCount = reader.GetOrdinal("RCount");
+                        // A NULL RCount leaves the property at its initial value, just like the
+                        // other columns.
+                        if (!reader.IsDBNull(ac_OrdinalRCount))
+                        {
+                            newInstrumentWorkflow.RCount = reader.GetInt32(ac_OrdinalRCount);
+                        }
+                        int ac_OrdinalActive = reader.GetOrdinal("Active");
+                        if (!reader.IsDBNull(ac_OrdinalActive))
+                        {
+                            newInstrumentWorkflow.Active = reader.GetBoolean(ac_OrdinalActive);
+                        }
+                        int ac_OrdinalCreatedBy = reader.GetOrdinal("CreatedBy");
+                        if (!reader.IsDBNull(ac_OrdinalCreatedBy))
+                        {
+                            newInstrumentWorkflow.CreatedBy = reader.GetString(ac_OrdinalCreatedBy);
+                        }
+                        int ac_OrdinalCreatedOn = reader.GetOrdinal("CreatedOn");
+                        if (!reader.IsDBNull(ac_OrdinalCreatedOn))
+                        {
+                            newInstrumentWorkflow.CreatedOn = reader.GetDateTime(ac_OrdinalCreatedOn);
+                        }
+                        int ac_OrdinalFileParserID = reader.GetOrdinal("FileParserID");
+                        if (!reader.IsDBNull(ac_OrdinalFileParserID))
+                        {
+                            newInstrumentWorkflow.FileParserID = reader.GetInt32(ac_OrdinalFileParserID);
+                        }
+                        int ac_OrdinalFlags = reader.GetOrdinal("Flags");
+                        if (!reader.IsDBNull(ac_OrdinalFlags))
+                        {
+                            newInstrumentWorkflow.Flags = reader.GetInt32(ac_OrdinalFlags);
+                        }
+                        int ac_OrdinalInstrumentID = reader.GetOrdinal("InstrumentID");
+                        if (!reader.IsDBNull(ac_OrdinalInstrumentID))
+                        {
+                            newInstrumentWorkflow.InstrumentID = reader.GetInt32(ac_OrdinalInstrumentID);
+                        }
+                        int ac_OrdinalInstrumentWorkflowDescription = reader.GetOrdinal("InstrumentWorkflowDescription");
+                        if (!reader.IsDBNull(ac_OrdinalInstrumentWorkflowDescription))
+                        {
+                            newInstrumentWorkflow.InstrumentWorkflowDescription = reader.GetString(ac_OrdinalInstrumentWorkflowDescription);
+                        }
+                        // The search result must spell the ID column "InstrumentWorkFlowID", with
+                        // a capital F.
+                        int ac_OrdinalInstrumentWorkFlowID = reader.GetOrdinal("InstrumentWorkFlowID");
+                        if (!reader.IsDBNull(ac_OrdinalInstrumentWorkFlowID))
+                        {
+                            newInstrumentWorkflow.InstrumentWorkFlowID = reader.GetInt32(ac_OrdinalInstrumentWorkFlowID);
+                        }
+                        int ac_OrdinalInstrumentWorkflowManagerID = reader.GetOrdinal("InstrumentWorkflowManagerID");
+                        if (!reader.IsDBNull(ac_OrdinalInstrumentWorkflowManagerID))
+                        {
+                            newInstrumentWorkflow.InstrumentWorkflowManagerID = reader.GetInt32(ac_OrdinalInstrumentWorkflowManagerID);
+                        }
+                        int ac_OrdinalLastUpdatedBy = reader.GetOrdinal("LastUpdatedBy");
+                        if (!reader.IsDBNull(ac_OrdinalLastUpdatedBy))
+                        {
+                            newInstrumentWorkflow.LastUpdatedBy = reader.GetString(ac_OrdinalLastUpdatedBy);
+                        }
+                        int ac_OrdinalLastUpdatedOn = reader.GetOrdinal("LastUpdatedOn");
+                        if (!reader.IsDBNull(ac_OrdinalLastUpdatedOn))
+                        {
+                            newInstrumentWorkflow.LastUpdatedOn = reader.GetDateTime(ac_OrdinalLastUpdatedOn);
+                        }
+                        int ac_OrdinalLocationID = reader.GetOrdinal("LocationID");
+                        if (!reader.IsDBNull(ac_OrdinalLocationID))
+                        {
+                            newInstrumentWorkflow.LocationID = reader.GetInt32(ac_OrdinalLocationID);
+                        }
+
+            
+            return newInstrumentWorkflow;
+        }
+    }
+}

@@ -1,0 +1,76 @@
+using System.Data;
+using BraveNor.LIMS.DAL.BusinessEntities;
+
+namespace BraveNor.LIMS.DAL.DataAccess
+{
+    /// <summary>
+    /// Builds a detail criteria entity from the row returned by the lookup by criteria ID; it reads
+    /// the same columns as the get-all factory.
+    /// </summary>
+    internal sealed class GetInvoiceCalConfigDetailCriteriaByInvoiceCalConfigDetailCriteriaIDFactory : IDomainObjectFactory<InvoiceCalConfigDetailCriteria>
+    {
+        /// <summary>
+        /// Construct method
+        /// </summary>
+        public InvoiceCalConfigDetailCriteria Construct(IDataReader reader)
+        {
+            // NULL columns leave the property at its default, so a null ID becomes 0 if the
+            // property is a plain int.
+            var domainObject = new InvoiceCalConfigDetailCriteria();
+
+            // Domain properties
+            int invoiceCalConfigDetailCriteriaIDOrdinal = reader.GetOrdinal("InvoiceCalConfigDetailCriteriaID");
+            // Every column name must exist in the result, or GetOrdinal throws.
+            if (!reader.IsDBNull(invoiceCalConfigDetailCriteriaIDOrdinal))
+            {
+                domainObject.InvoiceCalConfigDetailCriteriaID = reader.GetInt32(invoiceCalConfigDetailCriteriaIDOrdinal);
+            }
+            int invoiceCalConfigDetailIDOrdinal = reader.GetOrdinal("InvoiceCalConfigDetailID");
+            if (!reader.IsDBNull(invoiceCalConfigDetailIDOrdinal))
+            {
+                domainObject.InvoiceCalConfigDetailID = reader.GetInt32(invoiceCalConfigDetailIDOrdinal);
+            }
+            int tableNameOrdinal = reader.GetOrdinal("TableName");
+            if (!reader.IsDBNull(tableNameOrdinal))
+            {
+                domainObject.TableName = reader.GetString(tableNameOrdinal);
+            }
+            int fieldNameOrdinal = reader.GetOrdinal("FieldName");
+            if (!reader.IsDBNull(fieldNameOrdinal))
+            {
+                domainObject.FieldName = reader.GetString(fieldNameOrdinal);
+            }
+            int whereClauseOrdinal = reader.GetOrdinal("WhereClause");
+            if (!reader.IsDBNull(whereClauseOrdinal))
+            {
+                domainObject.WhereClause = reader.GetString(whereClauseOrdinal);
+            }
+            int locationIDOrdinal = reader.GetOrdinal("LocationID");
+            if (!reader.IsDBNull(locationIDOrdinal))
+            {
+                domainObject.LocationID = reader.GetInt32(locationIDOrdinal);
+            }
+            int updateFieldOrdinal = reader.GetOrdinal("UpdateField");
+            if (!reader.IsDBNull(updateFieldOrdinal))
+            {
+                domainObject.UpdateField = reader.GetString(updateFieldOrdinal);
+            }
+            int updateValueOrdinal = reader.GetOrdinal("UpdateValue");
+            if (!reader.IsDBNull(updateValueOrdinal))
+            {
+                domainObject.UpdateValue = reader.GetString(updateValueOrdinal);
+            }
+            int createdByOrdinal = reader.GetOrdinal("CreatedBy");
+            if (!reader.IsDBNull(createdByOrdinal))
+            {
+                domainObject.CreatedBy = reader.GetString(createdByOrdinal);
+            }
+            int createdOnOrdinal = reader.GetOrdinal("CreatedOn");
+            if (!reader.IsDBNull(createdOnOrdinal))
+            {
+                domainObject.CreatedOn = reader.GetDateTime(createdOnOrdinal);
+            }
+            return domainObject;
+        }
+    }
+}

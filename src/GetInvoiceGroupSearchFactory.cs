@@ -1,0 +1,108 @@
+using System;
+using System.Data;
+using BraveNor.LIMS.DAL.BusinessEntities;
+
+namespace BraveNor.LIMS.DAL.DataAccess
+{
+    /// <summary>
+    /// Maps one row from GetInvoiceGroupSearch into an InvoiceGroup. Unlike the other row factories
+    /// it also reads RCount, so this result set must include that column as well.
+    /// </summary>
+    internal class GetInvoiceGroupSearchFactory : IDomainObjectFactory<InvoiceGroup>
+    {
+        #region IInvoiceGroupFactory Members
+        /// <summary>
+        /// NULL columns leave the property at its default. RCount is copied onto every entity in
+        /// the page, not held separately.
+        /// </summary>
+        public InvoiceGroup Construct(IDataReader reader)
+        {
+            InvoiceGroup businessEntity = new InvoiceGroup();
+
+            // RCount is read first only by convention, because each column is found by name.
+            int rCountColumnIndex = reader.GetOrdinal("RCount");
+            if(!reader.IsDBNull(rCountColumnIndex))
+            {
+                businessEntity.RCount = (int)reader.GetInt32(rCountColumnIndex);
+            }
+
+            int invoiceGroupIDColumnIndex = reader.GetOrdinal("InvoiceGroupID");
+            if(!reader.IsDBNull(invoiceGroupIDColumnIndex))
+            {
+                businessEntity.InvoiceGroupID = (int)reader.GetInt32(invoiceGroupIDColumnIndex);
+            }
+
+            int locationIDColumnIndex = reader.GetOrdinal("LocationID");
+            if(!reader.IsDBNull(locationIDColumnIndex))
+            {
+                businessEntity.LocationID = (int)reader.GetInt32(locationIDColumnIndex);
+            }
+
+            int workTypeIDColumnIndex = reader.GetOrdinal("WorkTypeID");
+            if(!reader.IsDBNull(workTypeIDColumnIndex))
+            {
+                businessEntity.WorkTypeID = (int)reader.GetInt32(workTypeIDColumnIndex);
+            }
+
+            // GetString and GetDateTime throw on DBNull, which is why each read is guarded by
+            // IsDBNull.
+            int invoiceGroupNameColumnIndex = reader.GetOrdinal("InvoiceGroupName");
+            if(!reader.IsDBNull(invoiceGroupNameColumnIndex))
+            {
+                businessEntity.InvoiceGroupName = (string)reader.GetString(invoiceGroupNameColumnIndex);
+            }
+
+            // Column "Active" allows NULLs so we need to 
+            // check for that here.
+            int activeColumnIndex = reader.GetOrdinal("Active");
+            if(!reader.IsDBNull(activeColumnIndex))
+            {
+                businessEntity.Active = (bool)reader.GetBoolean(activeColumnIndex);
+            }
+
+            // Column "Flags" allows NULLs so we need to 
+            // check for that here.
+            int flagsColumnIndex = reader.GetOrdinal("Flags");
+            if(!reader.IsDBNull(flagsColumnIndex))
+            {
+                businessEntity.Flags = (int)reader.GetInt32(flagsColumnIndex);
+            }
+
+            // Column "CreatedOn" allows NULLs so we need to 
+            // check for that here.
+            int createdOnColumnIndex = reader.GetOrdinal("CreatedOn");
+            if(!reader.IsDBNull(createdOnColumnIndex))
+            {
+                businessEntity.CreatedOn = (DateTime)reader.GetDateTime(createdOnColumnIndex);
+            }
+
+            // Column "CreatedBy" allows NULLs so we need to 
+            // check for that here.
+            int createdByColumnIndex = reader.GetOrdinal("CreatedBy");
+            if(!reader.IsDBNull(createdByColumnIndex))
+            {
+                businessEntity.CreatedBy = (string)reader.GetString(createdByColumnIndex);
+            }
+
+            // Column "LastUpdatedOn" allows NULLs so we need to 
+            // check for that here.
+            int lastUpdatedOnColumnIndex = reader.GetOrdinal("LastUpdatedOn");
+            if(!reader.IsDBNull(lastUpdatedOnColumnIndex))
+            {
+                businessEntity.LastUpdatedOn = (DateTime)reader.GetDateTime(lastUpdatedOnColumnIndex);
+            }
+
+            // Column "LastUpdatedBy" allows NULLs so we need to 
+            // check for that here.
+            int lastUpdatedByColumnIndex = reader.GetOrdinal("LastUpdatedBy");
+            if(!reader.IsDBNull(lastUpdatedByColumnIndex))
+            {
+                businessEntity.LastUpdatedBy = (string)reader.GetString(lastUpdatedByColumnIndex);
+            }
+
+            return businessEntity;
+        }
+        #endregion
+
+    }
+}

@@ -1,0 +1,56 @@
+using System.Data;
+using BraveNor.LIMS.DAL.BusinessEntities;
+using Bravenor.LIMS.DAL.DataAccess;
+
+namespace BraveNor.LIMS.DAL.DataAccess
+{
+    internal sealed class GetJobClientByJobIDFactory : IDomainObjectFactory<JobClient>
+    {
+        /// <summary>
+        /// Reads the same columns as GetAllFromJobClientFactory, plus ClientRefNo and
+        /// ReportedTitle. This procedure's result set must include those two columns, or GetOrdinal
+        /// throws.
+        /// </summary>
+        public JobClient Construct(IDataReader reader)
+        {
+            JobClient detail = new JobClient();
+            int jobIDOrdinal = reader.GetOrdinal("JobID");
+            if (!reader.IsDBNull(jobIDOrdinal))
+                detail.JobID = reader.GetInt64(jobIDOrdinal);
+            int clientIDOrdinal = reader.GetOrdinal("ClientID");
+            if (!reader.IsDBNull(clientIDOrdinal))
+                detail.ClientID = reader.GetInt32(clientIDOrdinal);
+            int reportedClientNameOrdinal = reader.GetOrdinal("ReportedClientName");
+            if (!reader.IsDBNull(reportedClientNameOrdinal))
+                detail.ReportedClientName = reader.GetString(reportedClientNameOrdinal);
+            int clientRefNoOrdinal = reader.GetOrdinal("ClientRefNo");
+            if (!reader.IsDBNull(clientRefNoOrdinal))
+                detail.ClientRefNo = reader.GetString(clientRefNoOrdinal);
+            int reportedTitleOrdinal = reader.GetOrdinal("ReportedTitle");
+            if (!reader.IsDBNull(reportedTitleOrdinal))
+                detail.ReportedTitle = reader.GetString(reportedTitleOrdinal);
+            int flagsOrdinal = reader.GetOrdinal("Flags");
+            if (!reader.IsDBNull(flagsOrdinal))
+                detail.Flags = reader.GetInt32(flagsOrdinal);
+            int createdOnOrdinal = reader.GetOrdinal("CreatedOn");
+            if (!reader.IsDBNull(createdOnOrdinal))
+                detail.CreatedOn = reader.GetDateTime(createdOnOrdinal);
+            int createdByOrdinal = reader.GetOrdinal("CreatedBy");
+            if (!reader.IsDBNull(createdByOrdinal))
+                detail.CreatedBy = reader.GetString(createdByOrdinal);
+            int belongsToOrdinal = reader.GetOrdinal("BelongsTo");
+            if (!reader.IsDBNull(belongsToOrdinal))
+                detail.BelongsTo = reader.GetString(belongsToOrdinal);
+            int recordIDOrdinal = reader.GetOrdinal("RecordID");
+            if (!reader.IsDBNull(recordIDOrdinal))
+                detail.RecordID = reader.GetString(recordIDOrdinal);
+            int addressIDOrdinal = reader.GetOrdinal("AddressID");
+            if (!reader.IsDBNull(addressIDOrdinal))
+                detail.AddressID = reader.GetInt32(addressIDOrdinal);
+            // SourceSystemClientID is read through the GetDataValue extension instead of the
+            // explicit NULL check used for the other columns.
+            detail.SourceSystemClientID = reader.GetDataValue<string>("SourceSystemClientID");
+            return detail;
+        }
+    }
+}

@@ -1,0 +1,69 @@
+using System;
+using System.Data;
+
+using BraveNor.LIMS.DAL.BusinessEntities;
+
+namespace BraveNor.LIMS.DAL.DataAccess
+{
+
+	/// <summary>
+	/// Row mapper for GetJobReportControlSearch. It differs from the GetAll mapper only by reading
+	/// RCount first, so the search result must include that column.
+	/// </summary>
+	internal class GetJobReportControlSearchFactory : IDomainObjectFactory<JobReportControl>
+	{
+		public JobReportControl Construct(IDataReader reader)
+		{
+			JobReportControl jobReportControl = new JobReportControl();
+			// RCount comes with every row of a paged result. Callers read it from a row rather
+			// than from a separate query.
+			int ordRCount = reader.GetOrdinal("RCount"); 
+			if (!reader.IsDBNull(ordRCount))
+			{
+				jobReportControl.RCount = reader.GetInt32(ordRCount);
+			}
+			int ordJobReportControlID = reader.GetOrdinal("JobReportControlID"); 
+			if (!reader.IsDBNull(ordJobReportControlID))
+			{
+				jobReportControl.JobReportControlID = reader.GetInt32(ordJobReportControlID);
+			}
+			int ordJobID = reader.GetOrdinal("JobID"); 
+			if (!reader.IsDBNull(ordJobID))
+			{
+				jobReportControl.JobID = reader.GetInt64(ordJobID);
+			}
+			int ordClientContactID = reader.GetOrdinal("ClientContactID"); 
+			if (!reader.IsDBNull(ordClientContactID))
+			{
+				jobReportControl.ClientContactID = reader.GetInt32(ordClientContactID);
+			}
+			int ordFlags = reader.GetOrdinal("Flags"); 
+			if (!reader.IsDBNull(ordFlags))
+			{
+				jobReportControl.Flags = reader.GetInt32(ordFlags);
+			}
+			int ordClientID = reader.GetOrdinal("ClientID"); 
+			if (!reader.IsDBNull(ordClientID))
+			{
+				jobReportControl.ClientID = reader.GetInt32(ordClientID);
+			}
+			int ordClientContactName = reader.GetOrdinal("ClientContactName");
+			if (!reader.IsDBNull(ordClientContactName))
+			{
+				jobReportControl.ClientContactName = reader.GetString(ordClientContactName);
+			}
+			int ordClientContactPhone = reader.GetOrdinal("ClientContactPhone");
+			if (!reader.IsDBNull(ordClientContactPhone))
+			{
+				jobReportControl.ClientContactPhone = reader.GetString(ordClientContactPhone);
+			}
+			int ordClientContactEmail = reader.GetOrdinal("ClientContactEmail");
+			if (!reader.IsDBNull(ordClientContactEmail))
+			{
+				jobReportControl.ClientContactEmail = reader.GetString(ordClientContactEmail);
+			}
+			return jobReportControl;
+		}
+	}
+
+}

@@ -1,0 +1,159 @@
+using System;
+using System.Data;
+using BraveNor.LIMS.DAL.BusinessEntities;
+
+namespace BraveNor.LIMS.DAL.DataAccess
+{
+    /// <summary>
+    /// Defines method(s) to map values returned from the database to JobTank's
+    /// domain object(s). This class cannot be inherited.
+    /// </summary>
+    internal sealed class GetJobTankByJobTankIDFactory : IDomainObjectFactory<BusinessEntities.JobTank>
+    {
+        #region IDomainObjectFactory Methods
+
+        /// <summary>
+        /// Constructs a JobTank using values
+        /// retrieved from the specified data reader.
+        /// </summary>
+        public BusinessEntities.JobTank Construct(IDataReader reader)
+        {
+            /*
+             * We use of respective DataReader's Get methods, which provide better performance by eliminating the need to unbox the value.
+             * Refer: http://msdn.microsoft.com/en-us/library/system.data.idatarecord.aspx
+             */
+
+            BusinessEntities.JobTank jobTank = new BusinessEntities.JobTank();
+
+            // This mapper reads JobTankID first, and the procedure has to return that column or
+            // GetOrdinal throws IndexOutOfRangeException.
+            int colIndex = reader.GetOrdinal("JobTankID");
+            // A NULL column leaves the property at its default instead of throwing from the typed
+            // getter.
+            if (!reader.IsDBNull(colIndex))
+                jobTank.JobTankID = reader.GetInt64(colIndex);
+
+            colIndex = reader.GetOrdinal("JobID");
+            if (!reader.IsDBNull(colIndex))
+                jobTank.JobID = reader.GetInt64(colIndex);
+
+            colIndex = reader.GetOrdinal("FuelTankID");
+            // Each getter must match the column's database type exactly, or InvalidCastException
+            // is thrown.
+            if (!reader.IsDBNull(colIndex))
+                jobTank.FuelTankID = reader.GetString(colIndex);
+
+            colIndex = reader.GetOrdinal("Quantity");
+            if (!reader.IsDBNull(colIndex))
+                jobTank.Quantity = reader.GetDecimal(colIndex);
+
+            colIndex = reader.GetOrdinal("QuantityUnitID");
+            if (!reader.IsDBNull(colIndex))
+                jobTank.QuantityUnitID = reader.GetInt32(colIndex);
+
+            colIndex = reader.GetOrdinal("Grade");
+            if (!reader.IsDBNull(colIndex))
+                jobTank.Grade = reader.GetInt32(colIndex);
+
+            colIndex = reader.GetOrdinal("GradeUnitID");
+            if (!reader.IsDBNull(colIndex))
+                jobTank.GradeUnitID = reader.GetInt32(colIndex);
+
+            colIndex = reader.GetOrdinal("MaxCapacity");
+            if (!reader.IsDBNull(colIndex))
+                jobTank.MaxCapacity = reader.GetDecimal(colIndex);
+
+            colIndex = reader.GetOrdinal("MaxCapacityUnitID");
+            if (!reader.IsDBNull(colIndex))
+                jobTank.MaxCapacityUnitID = reader.GetInt32(colIndex);
+
+            colIndex = reader.GetOrdinal("TankID");
+            if (!reader.IsDBNull(colIndex))
+                jobTank.TankID = reader.GetString(colIndex);
+
+            colIndex = reader.GetOrdinal("QuantityBunkered");
+            if (!reader.IsDBNull(colIndex))
+                jobTank.QuantityBunkered = reader.GetDecimal(colIndex);
+
+            colIndex = reader.GetOrdinal("QuantityBunkeredUnitID");
+            if (!reader.IsDBNull(colIndex))
+                jobTank.QuantityBunkeredUnitID = reader.GetInt32(colIndex);
+
+            colIndex = reader.GetOrdinal("FuelInUseFrom");
+            if (!reader.IsDBNull(colIndex))
+                jobTank.FuelInUseFrom = reader.GetDateTime(colIndex);
+
+            colIndex = reader.GetOrdinal("QuantityLeftInTank");
+            if (!reader.IsDBNull(colIndex))
+                jobTank.QuantityLeftInTank = reader.GetDecimal(colIndex);
+
+            colIndex = reader.GetOrdinal("QuantityLeftInTankUnitID");
+            if (!reader.IsDBNull(colIndex))
+                jobTank.QuantityLeftInTankUnitID = reader.GetInt32(colIndex);
+
+            colIndex = reader.GetOrdinal("Capacity");
+            if (!reader.IsDBNull(colIndex))
+                jobTank.Capacity = reader.GetDecimal(colIndex);
+
+            colIndex = reader.GetOrdinal("CapacityUnitID");
+            if (!reader.IsDBNull(colIndex))
+                jobTank.CapacityUnitID = reader.GetInt32(colIndex);
+
+            colIndex = reader.GetOrdinal("IxFuelMixed");
+            // GetBoolean needs a bit column here; an integer flag does not convert.
+            if (!reader.IsDBNull(colIndex))
+                jobTank.IxFuelMixed = reader.GetBoolean(colIndex);
+
+            colIndex = reader.GetOrdinal("QtyMixed");
+            if (!reader.IsDBNull(colIndex))
+                jobTank.QtyMixed = reader.GetDecimal(colIndex);
+
+            colIndex = reader.GetOrdinal("QtyMixedUnitID");
+            if (!reader.IsDBNull(colIndex))
+                jobTank.QtyMixedUnitID = reader.GetInt32(colIndex);
+
+            colIndex = reader.GetOrdinal("FromBunkerPortID");
+            if (!reader.IsDBNull(colIndex))
+                jobTank.FromBunkerPortID = reader.GetInt32(colIndex);
+
+            colIndex = reader.GetOrdinal("GradeMixed");
+            if (!reader.IsDBNull(colIndex))
+                jobTank.GradeMixed = reader.GetInt32(colIndex);
+
+            colIndex = reader.GetOrdinal("GradeMixedUnitID");
+            // This unit ID is read as a string, unlike the Int32 unit IDs around it.
+            if (!reader.IsDBNull(colIndex))
+                jobTank.GradeMixedUnitID = reader.GetString(colIndex);
+
+            colIndex = reader.GetOrdinal("FuelTankUse");
+            if (!reader.IsDBNull(colIndex))
+                jobTank.FuelTankUse = reader.GetString(colIndex);
+
+            colIndex = reader.GetOrdinal("Flags");
+            if (!reader.IsDBNull(colIndex))
+                jobTank.Flags = reader.GetInt32(colIndex);
+
+            colIndex = reader.GetOrdinal("CreatedOn");
+            if (!reader.IsDBNull(colIndex))
+                jobTank.CreatedOn = reader.GetDateTime(colIndex);
+
+            colIndex = reader.GetOrdinal("CreatedBy");
+            if (!reader.IsDBNull(colIndex))
+                jobTank.CreatedBy = reader.GetString(colIndex);
+
+            colIndex = reader.GetOrdinal("LastUpdatedOn");
+            if (!reader.IsDBNull(colIndex))
+                jobTank.LastUpdatedOn = reader.GetDateTime(colIndex);
+
+            colIndex = reader.GetOrdinal("LastUpdatedBy");
+            if (!reader.IsDBNull(colIndex))
+                jobTank.LastUpdatedBy = reader.GetString(colIndex);
+
+            // A single row yields a single JobTank; if no row is found the caller gets no object,
+            // because this mapper is only called per row.
+            return jobTank;
+        }
+
+        #endregion
+    }
+}

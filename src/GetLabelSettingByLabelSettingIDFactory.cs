@@ -1,0 +1,115 @@
+using System;
+using System.Data;
+using BraveNor.LIMS.DAL.BusinessEntities;
+
+namespace BraveNor.LIMS.DAL.DataAccess
+{
+    /// <summary>
+    /// Row mapper for the single-id lookup. It reads the same columns as the list mapper, so both
+    /// procedures must keep returning the same column names.
+    /// </summary>
+    internal sealed class GetLabelSettingByLabelSettingIDFactory : IDomainObjectFactory<LabelSetting>
+    {
+        public LabelSetting Construct(IDataReader reader)
+        {
+            var retVal = new LabelSetting();
+            
+            // A null column is skipped and the property keeps its default, so a missing value and
+            // a default value look the same afterwards.
+            var ordLabelSettingID = reader.GetOrdinal("LabelSettingID");
+            if (!reader.IsDBNull(ordLabelSettingID))
+            {
+                retVal.LabelSettingID = reader.GetInt32(ordLabelSettingID);
+            }
+            
+            var ordLocationID = reader.GetOrdinal("LocationID");
+            if (!reader.IsDBNull(ordLocationID))
+            {
+                retVal.LocationID = reader.GetInt32(ordLocationID);
+            }
+            
+            var ordWorkTypeID = reader.GetOrdinal("WorkTypeID");
+            if (!reader.IsDBNull(ordWorkTypeID))
+            {
+                retVal.WorkTypeID = reader.GetInt32(ordWorkTypeID);
+            }
+            
+            var ordLabelTypeID = reader.GetOrdinal("LabelTypeID");
+            if (!reader.IsDBNull(ordLabelTypeID))
+            {
+                retVal.LabelTypeID = reader.GetInt32(ordLabelTypeID);
+            }
+            
+            var ordReportTemplateID = reader.GetOrdinal("ReportTemplateID");
+            if (!reader.IsDBNull(ordReportTemplateID))
+            {
+                retVal.ReportTemplateID = reader.GetInt32(ordReportTemplateID);
+            }
+            
+            var ordLabelSettingDescription = reader.GetOrdinal("LabelSettingDescription");
+            if (!reader.IsDBNull(ordLabelSettingDescription))
+            {
+                retVal.LabelSettingDescription = reader.GetString(ordLabelSettingDescription);
+            }
+            
+            // The property name is spelled DefaulLabelQty and must match the column exactly.
+            var ordDefaulLabelQty = reader.GetOrdinal("DefaulLabelQty");
+            if (!reader.IsDBNull(ordDefaulLabelQty))
+            {
+                retVal.DefaulLabelQty = reader.GetInt32(ordDefaulLabelQty);
+            }
+            
+            var ordActive = reader.GetOrdinal("Active");
+            if (!reader.IsDBNull(ordActive))
+            {
+                retVal.Active = reader.GetBoolean(ordActive);
+            }
+            
+            var ordFlags = reader.GetOrdinal("Flags");
+            if (!reader.IsDBNull(ordFlags))
+            {
+                retVal.Flags = reader.GetInt32(ordFlags);
+            }
+            
+            var ordCreatedOn = reader.GetOrdinal("CreatedOn");
+            if (!reader.IsDBNull(ordCreatedOn))
+            {
+                retVal.CreatedOn = reader.GetDateTime(ordCreatedOn);
+            }
+            
+            var ordCreatedBy = reader.GetOrdinal("CreatedBy");
+            if (!reader.IsDBNull(ordCreatedBy))
+            {
+                retVal.CreatedBy = reader.GetString(ordCreatedBy);
+            }
+            
+            var ordLastUpdatedOn = reader.GetOrdinal("LastUpdatedOn");
+            if (!reader.IsDBNull(ordLastUpdatedOn))
+            {
+                retVal.LastUpdatedOn = reader.GetDateTime(ordLastUpdatedOn);
+            }
+            
+            var ordLastUpdatedBy = reader.GetOrdinal("LastUpdatedBy");
+            if (!reader.IsDBNull(ordLastUpdatedBy))
+            {
+                retVal.LastUpdatedBy = reader.GetString(ordLastUpdatedBy);
+            }
+            
+            // GetDouble needs float columns for Height and Width; decimal columns throw an invalid
+            // cast.
+            var ordHeight = reader.GetOrdinal("Height");
+            if (!reader.IsDBNull(ordHeight))
+            {
+                retVal.Height = reader.GetDouble(ordHeight);
+            }
+            
+            var ordWidth = reader.GetOrdinal("Width");
+            if (!reader.IsDBNull(ordWidth))
+            {
+                retVal.Width = reader.GetDouble(ordWidth);
+            }
+            
+            return retVal;
+        }
+    }
+}

@@ -1,0 +1,74 @@
+namespace BraveNor.LIMS.DAL.DataAccess
+{
+    using BraveNor.LIMS.DAL.BusinessEntities;
+    using System.Data;
+
+    /// <summary>
+    /// Represents the construction of domain objects from data readers.
+    /// </summary>
+    internal class GetMasterConfigTypeSearchFactory : IDomainObjectFactory<MasterConfigType>
+    {
+        /// <summary>
+        /// Constructs a MasterConfigType domain object with the given data reader,
+        /// </summary>
+        /// <param name="reader">The data reader to use to construct a MasterConfigType.</param>
+        /// <returns>A MasterConfigType domain object.</returns>
+        public MasterConfigType Construct(IDataReader reader)
+        {
+            // RCount is read from every row, so the search procedure must return it on each row of
+            // the page.
+            MasterConfigType masterConfigType = new MasterConfigType();
+            int ordinalRCount = reader.GetOrdinal("RCount");
+
+            if (!reader.IsDBNull(ordinalRCount))
+                masterConfigType.RCount = reader.GetInt32(ordinalRCount);
+
+            int ordinalMasterConfigTypeID = reader.GetOrdinal("MasterConfigTypeID");
+
+            if (!reader.IsDBNull(ordinalMasterConfigTypeID))
+                masterConfigType.MasterConfigTypeID = reader.GetInt32(ordinalMasterConfigTypeID);
+
+            int ordinalName = reader.GetOrdinal("Name");
+
+            if (!reader.IsDBNull(ordinalName))
+                masterConfigType.Name = reader.GetString(ordinalName);
+
+            int ordinalDescription = reader.GetOrdinal("Description");
+
+            if (!reader.IsDBNull(ordinalDescription))
+                masterConfigType.Description = reader.GetString(ordinalDescription);
+
+            int ordinalActive = reader.GetOrdinal("Active");
+
+            if (!reader.IsDBNull(ordinalActive))
+                masterConfigType.Active = reader.GetBoolean(ordinalActive);
+
+            int ordinalFlags = reader.GetOrdinal("Flags");
+
+            if (!reader.IsDBNull(ordinalFlags))
+                masterConfigType.Flags = reader.GetInt32(ordinalFlags);
+
+            int ordinalCreatedBy = reader.GetOrdinal("CreatedBy");
+
+            if (!reader.IsDBNull(ordinalCreatedBy))
+                masterConfigType.CreatedBy = reader.GetString(ordinalCreatedBy);
+
+            int ordinalCreatedOn = reader.GetOrdinal("CreatedOn");
+
+            if (!reader.IsDBNull(ordinalCreatedOn))
+                masterConfigType.CreatedOn = reader.GetDateTime(ordinalCreatedOn);
+
+            int ordinalLastUpdatedBy = reader.GetOrdinal("LastUpdatedBy");
+
+            if (!reader.IsDBNull(ordinalLastUpdatedBy))
+                masterConfigType.LastUpdatedBy = reader.GetString(ordinalLastUpdatedBy);
+
+            int ordinalLastUpdatedOn = reader.GetOrdinal("LastUpdatedOn");
+
+            if (!reader.IsDBNull(ordinalLastUpdatedOn))
+                masterConfigType.LastUpdatedOn = reader.GetDateTime(ordinalLastUpdatedOn);
+
+            return masterConfigType;
+        }
+    }
+}

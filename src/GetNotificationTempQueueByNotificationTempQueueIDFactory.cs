@@ -1,0 +1,60 @@
+using System;
+using System.Data;
+using BraveNor.LIMS.DAL.BusinessEntities;
+using Microsoft.Practices.EnterpriseLibrary.Data;
+
+namespace BraveNor.LIMS.DAL.DataAccess
+{
+	/// <summary>
+	/// Maps the single row returned for one temp queue key, using the same columns and type rules
+	/// as the all-rows factory.
+	/// </summary>
+	internal sealed class GetNotificationTempQueueByNotificationTempQueueIDFactory : IDomainObjectFactory<NotificationTempQueue>
+	{
+		public NotificationTempQueue Construct(IDataReader reader)
+		{
+			NotificationTempQueue notificationTempQueue = new NotificationTempQueue();
+
+			// The key column must be a 32-bit integer for GetInt32. Each column is null-checked
+			// before reading because the typed getters throw on a database null.
+			int notificationTempQueueIDIndex = reader.GetOrdinal("NotificationTempQueueID");
+			if (!reader.IsDBNull(notificationTempQueueIDIndex))
+			{
+				notificationTempQueue.NotificationTempQueueID = reader.GetInt32(notificationTempQueueIDIndex);
+			}
+			int notificationCategoryNameIndex = reader.GetOrdinal("NotificationCategoryName");
+			if (!reader.IsDBNull(notificationCategoryNameIndex))
+			{
+				notificationTempQueue.NotificationCategoryName = reader.GetString(notificationCategoryNameIndex);
+			}
+			int notificationTriggerNameIndex = reader.GetOrdinal("NotificationTriggerName");
+			if (!reader.IsDBNull(notificationTriggerNameIndex))
+			{
+				notificationTempQueue.NotificationTriggerName = reader.GetString(notificationTriggerNameIndex);
+			}
+			int belongsToIndex = reader.GetOrdinal("BelongsTo");
+			if (!reader.IsDBNull(belongsToIndex))
+			{
+				notificationTempQueue.BelongsTo = reader.GetString(belongsToIndex);
+			}
+			int recordIDIndex = reader.GetOrdinal("RecordID");
+			if (!reader.IsDBNull(recordIDIndex))
+			{
+				notificationTempQueue.RecordID = reader.GetString(recordIDIndex);
+			}
+			int isProcessingIndex = reader.GetOrdinal("IsProcessing");
+			if (!reader.IsDBNull(isProcessingIndex))
+			{
+				notificationTempQueue.IsProcessing = reader.GetBoolean(isProcessingIndex);
+			}
+			int flagsIndex = reader.GetOrdinal("Flags");
+			if (!reader.IsDBNull(flagsIndex))
+			{
+				notificationTempQueue.Flags = reader.GetInt32(flagsIndex);
+			}
+
+			return notificationTempQueue;
+		}
+
+	}
+}

@@ -1,0 +1,65 @@
+using System;
+using System.Data;
+using System.Data.Common;
+using System.Data.SqlClient;
+
+using BraveNor.LIMS.DAL.BusinessEntities;
+
+using Microsoft.Practices.EnterpriseLibrary.Data;
+namespace BraveNor.LIMS.DAL.DataAccess
+{
+  /// <summary>
+  /// Defines the domain object factory for the GetObjectMappingByObjectMappingID method
+  /// </summary>
+	internal sealed class GetObjectMappingByObjectMappingIDFactory : IDomainObjectFactory<ObjectMapping>
+	{
+		#region IDomainObjectFactory Members
+
+		/// <summary>
+		/// The same column mapping as the GetAll mapping factory, so a change to the columns must
+		/// be made in both.
+		/// </summary>
+		public ObjectMapping Construct(IDataReader reader)
+		{
+			var objectMapping = new ObjectMapping();
+
+			int objectMappingID = reader.GetOrdinal("ObjectMappingID");
+			if (!reader.IsDBNull(objectMappingID))
+				objectMapping.ObjectMappingID = reader.GetInt32(objectMappingID);
+
+			int parentBelongsTo = reader.GetOrdinal("ParentBelongsTo");
+			if (!reader.IsDBNull(parentBelongsTo))
+				objectMapping.ParentBelongsTo = reader.GetString(parentBelongsTo);
+
+			int parentRecordID = reader.GetOrdinal("ParentRecordID");
+			// A NULL parent or child ID leaves zero, which cannot be told apart from a real zero
+			// ID.
+			if (!reader.IsDBNull(parentRecordID))
+				objectMapping.ParentRecordID = reader.GetInt64(parentRecordID);
+
+			int childBelongsTo = reader.GetOrdinal("ChildBelongsTo");
+			if (!reader.IsDBNull(childBelongsTo))
+				objectMapping.ChildBelongsTo = reader.GetString(childBelongsTo);
+
+			int childRecordID = reader.GetOrdinal("ChildRecordID");
+			if (!reader.IsDBNull(childRecordID))
+				objectMapping.ChildRecordID = reader.GetInt64(childRecordID);
+
+			int active = reader.GetOrdinal("Active");
+			if (!reader.IsDBNull(active))
+				objectMapping.Active = reader.GetBoolean(active);
+
+			int flags = reader.GetOrdinal("Flags");
+			if (!reader.IsDBNull(flags))
+				objectMapping.Flags = reader.GetInt32(flags);
+
+			int lastUpdatedOn = reader.GetOrdinal("LastUpdatedOn");
+			if (!reader.IsDBNull(lastUpdatedOn))
+				objectMapping.LastUpdatedOn = reader.GetDateTime(lastUpdatedOn);
+
+			return objectMapping;
+		}
+
+		#endregion
+	}
+}

@@ -1,0 +1,48 @@
+namespace BraveNor.LIMS.DAL.DataAccess
+{
+    /// <summary>
+    /// Holds the sample-search filters and paging arguments. Each value can be null and is passed
+    /// as it stands to "GetPerformaSampleSearch".
+    /// </summary>
+    internal class GetPerformaSampleSearchIdentity
+    {
+        public string SampleName
+        {
+            get;
+            set;
+        }
+
+        public int? PerformaID
+        {
+            get;
+            set;
+        }
+
+        public int? CurrentPage
+        {
+            get;
+            set;
+        }
+
+        public int? PageSize
+        {
+            get;
+            set;
+        }
+
+        public string SortBy
+        {
+            get;
+            set;
+        }
+
+        public GetPerformaSampleSearchIdentity(string sampleName, int? performaID, int? currentPage, int? pageSize, string sortBy)
+        {
+            this.SampleName = sampleName;
+            this.PerformaID = performaID;
+            this.CurrentPage = currentPage;
+            this.PageSize = pageSize;
+            this.SortBy = sortBy;
+        }
+    }
+}

@@ -1,0 +1,47 @@
+using System.Data;
+using BraveNor.LIMS.DAL.BusinessEntities;
+
+namespace BraveNor.LIMS.DAL.DataAccess
+{
+    /// <summary>
+    /// Maps one reader row to a PrinterType; a null column leaves the matching member at its
+    /// default.
+    /// </summary>
+    internal sealed class GetPrinterTypeByPrinterTypeIDFactory : IDomainObjectFactory<PrinterType>
+    {   
+        /// <summary> 
+        /// Constructs an instance of a <see cref="PrinterType"/>. 
+        /// <param name="reader">An <see cref="IDataReader"/> representing a <see cref="PrinterType"/></param>. 
+        /// <returns>A <see cref="PrinterType"/></returns> 
+        /// </summary> 
+        public PrinterType Construct(IDataReader reader)
+        {
+            PrinterType pt = new PrinterType();
+
+            // GetOrdinal throws if the procedure omits a column, so LocationID, PrinterTypeID and
+            // PrinterTypeName must all be returned.
+            var locationIdOrdinal = reader.GetOrdinal("LocationID");
+
+            if (!reader.IsDBNull(locationIdOrdinal))
+            {
+                pt.LocationID = reader.GetInt32(locationIdOrdinal);
+            }
+
+            var printerTypeIDOrdinal = reader.GetOrdinal("PrinterTypeID");
+
+            if (!reader.IsDBNull(printerTypeIDOrdinal))
+            {
+                pt.PrinterTypeID = reader.GetInt32(printerTypeIDOrdinal);
+            }
+
+            var printerTypeNameOrdinal = reader.GetOrdinal("PrinterTypeName");
+
+            if (!reader.IsDBNull(printerTypeNameOrdinal))
+            {
+                pt.PrinterTypeName = reader.GetString(printerTypeNameOrdinal);
+            }
+
+            return pt;
+        }
+    }
+}

@@ -1,0 +1,108 @@
+namespace BraveNor.LIMS.DAL.DataAccess
+{
+    using System;
+    using System.Data;
+    using BraveNor.LIMS.DAL.BusinessEntities;
+
+    /// <summary>
+    /// Builds one QCTemplate from the row returned by GetQCTemplateByQCTemplateID. It reads the
+    /// same columns as the list and search factories, so a column change in one procedure must be
+    /// matched in all three.
+    /// </summary>
+    internal sealed class GetQCTemplateByQCTemplateIDFactory : IDomainObjectFactory<QCTemplate>
+    {
+        #region Public Methods
+
+        /// <summary>
+        /// GetOrdinal throws if a column is missing. A NULL column leaves the property at its
+        /// default value.
+        /// </summary>
+        public QCTemplate Construct(IDataReader reader)
+        {
+            QCTemplate qCTemplate = new QCTemplate();
+            int ordinal = reader.GetOrdinal("Active");
+            // The typed getters throw on a database NULL, so each read is guarded by IsDBNull.
+            if (!reader.IsDBNull(ordinal))
+            {
+                qCTemplate.Active = reader.GetBoolean(ordinal);
+            }
+            
+            ordinal = reader.GetOrdinal("AnalysisCodes");
+            if (!reader.IsDBNull(ordinal))
+            {
+                qCTemplate.AnalysisCodes = reader.GetString(ordinal);
+            }
+            
+            ordinal = reader.GetOrdinal("Blank1STDCode");
+            if (!reader.IsDBNull(ordinal))
+            {
+                qCTemplate.Blank1STDCode = reader.GetString(ordinal);
+            }
+            
+            ordinal = reader.GetOrdinal("CreatedBy");
+            if (!reader.IsDBNull(ordinal))
+            {
+                qCTemplate.CreatedBy = reader.GetString(ordinal);
+            }
+            
+            ordinal = reader.GetOrdinal("CreatedOn");
+            if (!reader.IsDBNull(ordinal))
+            {
+                qCTemplate.CreatedOn = reader.GetDateTime(ordinal);
+            }
+            
+            ordinal = reader.GetOrdinal("DigestCodes");
+            if (!reader.IsDBNull(ordinal))
+            {
+                qCTemplate.DigestCodes = reader.GetString(ordinal);
+            }
+            
+            ordinal = reader.GetOrdinal("Flags");
+            if (!reader.IsDBNull(ordinal))
+            {
+                qCTemplate.Flags = reader.GetInt32(ordinal);
+            }
+            
+            ordinal = reader.GetOrdinal("LastUpdatedBy");
+            if (!reader.IsDBNull(ordinal))
+            {
+                qCTemplate.LastUpdatedBy = reader.GetString(ordinal);
+            }
+            
+            ordinal = reader.GetOrdinal("LastUpdatedOn");
+            if (!reader.IsDBNull(ordinal))
+            {
+                qCTemplate.LastUpdatedOn = reader.GetDateTime(ordinal);
+            }
+            
+            ordinal = reader.GetOrdinal("LocationID");
+            if (!reader.IsDBNull(ordinal))
+            {
+                qCTemplate.LocationID = reader.GetInt32(ordinal);
+            }
+            
+            ordinal = reader.GetOrdinal("QCTemplateDescription");
+            if (!reader.IsDBNull(ordinal))
+            {
+                qCTemplate.QCTemplateDescription = reader.GetString(ordinal);
+            }
+            
+            ordinal = reader.GetOrdinal("QCTemplateID");
+            if (!reader.IsDBNull(ordinal))
+            {
+                // QCTemplateID is only set when the column is not NULL.
+                qCTemplate.QCTemplateID = reader.GetInt32(ordinal);
+            }
+            
+            ordinal = reader.GetOrdinal("QCTemplateName");
+            if (!reader.IsDBNull(ordinal))
+            {
+                qCTemplate.QCTemplateName = reader.GetString(ordinal);
+            }
+
+            return qCTemplate;
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,38 @@
+using System.Data;
+
+using BraveNor.LIMS.DAL.BusinessEntities;
+
+namespace BraveNor.LIMS.DAL.DataAccess
+{
+	/// <summary>
+	/// Builds a QCTemplateDetail from the single row returned by the lookup by key.
+	/// </summary>
+	internal sealed class GetQCTemplateDetailByQCTemplateDetailIDFactory : IDomainObjectFactory
+		<QCTemplateDetail>
+	{
+		public QCTemplateDetail Construct(IDataReader reader)
+		{
+			QCTemplateDetail businessEntity = new QCTemplateDetail();
+
+			// Columns are read by name, so their order in the result set does not matter.
+			int ordinal_QCTemplateCalculationID = reader.GetOrdinal("QCTemplateCalculationID");
+			// NULL columns leave the property at its default value.
+			if (!reader.IsDBNull (ordinal_QCTemplateCalculationID))
+				businessEntity.QCTemplateCalculationID = reader.GetInt32(ordinal_QCTemplateCalculationID);
+
+			int ordinal_QCTemplateDetailID = reader.GetOrdinal("QCTemplateDetailID");
+			if (!reader.IsDBNull (ordinal_QCTemplateDetailID))
+				businessEntity.QCTemplateDetailID = reader.GetInt32(ordinal_QCTemplateDetailID);
+
+			int ordinal_QCTemplateID = reader.GetOrdinal("QCTemplateID");
+			if (!reader.IsDBNull (ordinal_QCTemplateID))
+				businessEntity.QCTemplateID = reader.GetInt32(ordinal_QCTemplateID);
+
+			int ordinal_Sequence = reader.GetOrdinal("Sequence");
+			if (!reader.IsDBNull (ordinal_Sequence))
+				businessEntity.Sequence = reader.GetInt32(ordinal_Sequence);
+
+			return businessEntity;
+		}
+	}
+}

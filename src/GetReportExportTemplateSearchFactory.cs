@@ -1,0 +1,79 @@
+namespace BraveNor.LIMS.DAL.DataAccess
+{
+    using System;
+    using System.Text;
+    using System.Data;
+    using BraveNor.LIMS.DAL.BusinessEntities;
+
+    /// <summary>
+    /// Builds a ReportExportTemplate from a search result row; the search procedure must return
+    /// every column read here.
+    /// </summary>
+    internal sealed class GetReportExportTemplateSearchFactory : IDomainObjectFactory<ReportExportTemplate>
+    {
+        #region IDomainObjectFactory Members
+
+        public ReportExportTemplate Construct(IDataReader reader)
+        {
+            var reportExportTemplate = new ReportExportTemplate();
+
+            // NULL columns are skipped, so those properties keep their defaults.
+            int ordReportExportTemplateID = reader.GetOrdinal("ReportExportTemplateID");
+            if (!reader.IsDBNull(ordReportExportTemplateID))
+                reportExportTemplate.ReportExportTemplateID = reader.GetInt32(ordReportExportTemplateID);
+
+            int ordReportExportTemplateName = reader.GetOrdinal("ReportExportTemplateName");
+            if (!reader.IsDBNull(ordReportExportTemplateName))
+                reportExportTemplate.ReportExportTemplateName = reader.GetString(ordReportExportTemplateName);
+
+            int ordReportExportTemplateDescription = reader.GetOrdinal("ReportExportTemplateDescription");
+            if (!reader.IsDBNull(ordReportExportTemplateDescription))
+                reportExportTemplate.ReportExportTemplateDescription = reader.GetString(ordReportExportTemplateDescription);
+                        
+            int ordReportExportTemplateTypeID = reader.GetOrdinal("ReportExportTemplateTypeID");
+            if (!reader.IsDBNull(ordReportExportTemplateTypeID))
+                reportExportTemplate.ReportExportTemplateTypeID = reader.GetInt32(ordReportExportTemplateTypeID);            
+
+            int ordLocationID = reader.GetOrdinal("LocationID");
+            if (!reader.IsDBNull(ordLocationID))
+                reportExportTemplate.LocationID = reader.GetInt32(ordLocationID);
+
+            int ordFileType = reader.GetOrdinal("FileType");
+            if (!reader.IsDBNull(ordFileType))
+                reportExportTemplate.FileType = reader.GetString(ordFileType);
+
+            int ordSchemaXML = reader.GetOrdinal("SchemaXML");
+            if (!reader.IsDBNull(ordSchemaXML))
+                reportExportTemplate.SchemaXML = reader.GetString(ordSchemaXML);
+
+            int ordTemplateFile = reader.GetOrdinal("TemplateFile");
+            // TemplateFile needs a binary column for the byte[] cast.
+            if (!reader.IsDBNull(ordTemplateFile))
+                reportExportTemplate.TemplateFile = reader.GetValue(ordTemplateFile) == null ? null : (byte[])reader.GetValue(ordTemplateFile);  
+
+            int ordLastUpdatedOn = reader.GetOrdinal("LastUpdatedOn");
+            if (!reader.IsDBNull(ordLastUpdatedOn))
+                reportExportTemplate.LastUpdatedOn = reader.GetDateTime(ordLastUpdatedOn);
+
+            int ordLastUpdatedBy = reader.GetOrdinal("LastUpdatedBy");
+            if (!reader.IsDBNull(ordLastUpdatedBy))
+                reportExportTemplate.LastUpdatedBy = reader.GetString(ordLastUpdatedBy);
+
+            int ordCreatedOn = reader.GetOrdinal("CreatedOn");
+            if (!reader.IsDBNull(ordCreatedOn))
+                reportExportTemplate.CreatedOn = reader.GetDateTime(ordCreatedOn);
+
+            int ordCreatedBy = reader.GetOrdinal("CreatedBy");
+            if (!reader.IsDBNull(ordCreatedBy))
+                reportExportTemplate.CreatedBy = reader.GetString(ordCreatedBy);
+
+            int ordFlags = reader.GetOrdinal("Flags");
+            if (!reader.IsDBNull(ordFlags))
+                reportExportTemplate.Flags = reader.GetInt32(ordFlags);            
+
+            return reportExportTemplate;
+        }
+
+        #endregion
+    }
+}

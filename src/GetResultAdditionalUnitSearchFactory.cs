@@ -1,0 +1,80 @@
+using BraveNor.LIMS.DAL.BusinessEntities;
+using BraveNor.LIMS.DAL.DataAccess.Generic;
+using System;
+using System.Data;
+
+namespace BraveNor.LIMS.DAL.DataAccess
+{
+	/// <summary>
+	/// The same mapping as the other ResultAdditionalUnit factories, plus RCount. The search
+	/// procedure has to return RCount in every row.
+	/// </summary>
+	internal class GetResultAdditionalUnitSearchFactory : IDomainObjectFactory<ResultAdditionalUnit>	
+	{
+		/// <summary>Constructs the ResultAdditionalUnit object.</summary>
+		public ResultAdditionalUnit Construct(IDataReader reader)
+        {        
+            var resultAdditionalUnit = new ResultAdditionalUnit();
+            // RCount comes from the search result set alone. Presumably it is the total match
+            // count that paging needs, alongside the page of rows.
+            var ordinal = reader.GetOrdinal("RCount");
+            if (!reader.IsDBNull(ordinal))
+                resultAdditionalUnit.RCount = reader.GetInt32(ordinal);
+            ordinal = reader.GetOrdinal("ResultAdditionalUnitID");
+            if (!reader.IsDBNull(ordinal))
+                resultAdditionalUnit.ResultAdditionalUnitID = reader.GetInt64(ordinal);
+            ordinal = reader.GetOrdinal("ResultID");
+            if (!reader.IsDBNull(ordinal))
+                resultAdditionalUnit.ResultID = reader.GetInt64(ordinal);
+            ordinal = reader.GetOrdinal("Entry");
+            if (!reader.IsDBNull(ordinal))
+                resultAdditionalUnit.Entry = reader.GetDecimal(ordinal);
+            ordinal = reader.GetOrdinal("FormatedEntry");
+            if (!reader.IsDBNull(ordinal))
+                resultAdditionalUnit.FormatedEntry = reader.GetString(ordinal);
+            ordinal = reader.GetOrdinal("UnitID");
+            if (!reader.IsDBNull(ordinal))
+                resultAdditionalUnit.UnitID = reader.GetInt32(ordinal);
+            ordinal = reader.GetOrdinal("DisplayFormat");
+            if (!reader.IsDBNull(ordinal))
+                resultAdditionalUnit.DisplayFormat = reader.GetString(ordinal);
+            ordinal = reader.GetOrdinal("MinDL");
+            if (!reader.IsDBNull(ordinal))
+                resultAdditionalUnit.MinDL = reader.GetString(ordinal);
+            ordinal = reader.GetOrdinal("MinDLDisplay");
+            if (!reader.IsDBNull(ordinal))
+                resultAdditionalUnit.MinDLDisplay = reader.GetString(ordinal);
+            ordinal = reader.GetOrdinal("MaxDL");
+            if (!reader.IsDBNull(ordinal))
+                resultAdditionalUnit.MaxDL = reader.GetString(ordinal);
+            ordinal = reader.GetOrdinal("MaxDLDisplay");
+            if (!reader.IsDBNull(ordinal))
+                resultAdditionalUnit.MaxDLDisplay = reader.GetString(ordinal);
+            ordinal = reader.GetOrdinal("Flags");
+            if (!reader.IsDBNull(ordinal))
+                resultAdditionalUnit.Flags = reader.GetInt32(ordinal);
+            ordinal = reader.GetOrdinal("Active");
+            if (!reader.IsDBNull(ordinal))
+                resultAdditionalUnit.Active = reader.GetBoolean(ordinal);
+            ordinal = reader.GetOrdinal("CreatedOn");
+            if (!reader.IsDBNull(ordinal))
+                resultAdditionalUnit.CreatedOn = reader.GetDateTime(ordinal);
+            ordinal = reader.GetOrdinal("CreatedBy");
+            if (!reader.IsDBNull(ordinal))
+                resultAdditionalUnit.CreatedBy = reader.GetString(ordinal);
+            ordinal = reader.GetOrdinal("LastUpdatedOn");
+            if (!reader.IsDBNull(ordinal))
+                resultAdditionalUnit.LastUpdatedOn = reader.GetDateTime(ordinal);
+            ordinal = reader.GetOrdinal("LastUpdatedBy");
+            if (!reader.IsDBNull(ordinal))
+                resultAdditionalUnit.LastUpdatedBy = reader.GetString(ordinal);
+            ordinal = reader.GetOrdinal("Name");
+            if (!reader.IsDBNull(ordinal))
+                resultAdditionalUnit.Name = reader.GetString(ordinal);
+            ordinal = reader.GetOrdinal("Apply");
+            if (!reader.IsDBNull(ordinal))
+                resultAdditionalUnit.Apply = reader.GetBoolean(ordinal);
+            return resultAdditionalUnit;
+        }
+	}
+}

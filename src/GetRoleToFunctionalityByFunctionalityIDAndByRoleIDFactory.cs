@@ -1,0 +1,71 @@
+using System;
+using System.Data;
+
+namespace BraveNor.LIMS.DAL.DataAccess
+{
+	#region GetRoleToFunctionalityByFunctionalityIDAndByRoleIDFactory
+
+	/// <summary>
+	/// Builds the single RoleToFunctionality row returned by a lookup on functionality ID and role
+	/// ID.
+	/// </summary>
+	internal sealed class GetRoleToFunctionalityByFunctionalityIDAndByRoleIDFactory : IDomainObjectFactory<BraveNor.LIMS.DAL.BusinessEntities.RoleToFunctionality>
+	{
+		#region Construct
+
+		public BraveNor.LIMS.DAL.BusinessEntities.RoleToFunctionality Construct(IDataReader reader)
+		{
+			BraveNor.LIMS.DAL.BusinessEntities.RoleToFunctionality roleToFunctionality = new BraveNor.LIMS.DAL.BusinessEntities.RoleToFunctionality();
+			// All eight columns must be present in the result. A NULL value leaves the property at
+			// its default, so a NULL key reads back as zero or null rather than failing.
+			int ordinal;
+			ordinal = reader.GetOrdinal("RoleToFunctionalityID");
+			if (!reader.IsDBNull(ordinal))
+			{
+				roleToFunctionality.RoleToFunctionalityID = reader.GetInt32(ordinal);
+			}
+			ordinal = reader.GetOrdinal("RoleID");
+			if (!reader.IsDBNull(ordinal))
+			{
+				roleToFunctionality.RoleID = reader.GetInt32(ordinal);
+			}
+			ordinal = reader.GetOrdinal("FunctionalityID");
+			if (!reader.IsDBNull(ordinal))
+			{
+				roleToFunctionality.FunctionalityID = reader.GetInt32(ordinal);
+			}
+			ordinal = reader.GetOrdinal("Flags");
+			if (!reader.IsDBNull(ordinal))
+			{
+				roleToFunctionality.Flags = reader.GetInt32(ordinal);
+			}
+			ordinal = reader.GetOrdinal("CreatedOn");
+			if (!reader.IsDBNull(ordinal))
+			{
+				roleToFunctionality.CreatedOn = reader.GetDateTime(ordinal);
+			}
+			ordinal = reader.GetOrdinal("CreatedBy");
+			if (!reader.IsDBNull(ordinal))
+			{
+				roleToFunctionality.CreatedBy = reader.GetString(ordinal);
+			}
+			ordinal = reader.GetOrdinal("LastUpdatedOn");
+			if (!reader.IsDBNull(ordinal))
+			{
+				roleToFunctionality.LastUpdatedOn = reader.GetDateTime(ordinal);
+			}
+			ordinal = reader.GetOrdinal("LastUpdatedBy");
+			if (!reader.IsDBNull(ordinal))
+			{
+				roleToFunctionality.LastUpdatedBy = reader.GetString(ordinal);
+			}
+
+			return roleToFunctionality;
+		} 
+
+		#endregion
+	} 
+
+	#endregion
+
+}

@@ -1,0 +1,112 @@
+using System;
+using System.Data;
+using System.Data.Common;
+using System.Text;
+using BraveNor.LIMS.DAL.BusinessEntities;
+using BraveNor.LIMS.DAL.DataAccess.Generic;
+using Microsoft.Practices.EnterpriseLibrary.Data;
+using System.Data.SqlTypes;
+using System.Data.SqlClient;
+
+namespace BraveNor.LIMS.DAL.DataAccess
+{ 
+    #region SampleTemplateConfigurationFactory
+    /// <summary>
+    /// Builds a configuration from a row of the search result. The result must also contain an
+    /// RCount column, beyond the columns the other factories read.
+    /// </summary>
+    internal class GetSampleTemplateConfigurationSearchFactory : IDomainObjectFactory<SampleTemplateConfiguration>
+    {
+        #region IDomainObjectFactory<SampleTemplateConfiguration> Members
+
+        public SampleTemplateConfiguration Construct(IDataReader reader)
+        {
+            SampleTemplateConfiguration sampleTemplateConfiguration = new SampleTemplateConfiguration();
+            // RCount is read on every row and stored on each object. If the column is missing,
+            // GetOrdinal throws before any other field is read.
+            int rCountIndex = reader.GetOrdinal("RCount");
+
+            if (!reader.IsDBNull(rCountIndex))
+            {
+                sampleTemplateConfiguration.RCount = reader.GetInt32(rCountIndex);
+            }
+
+            int sampleTemplateConfigurationIDIndex = reader.GetOrdinal("SampleTemplateConfigurationID");
+
+            if (!reader.IsDBNull(sampleTemplateConfigurationIDIndex))
+            {
+                // GetInt64 expects a bigint column. A NULL column keeps the default.
+                sampleTemplateConfiguration.SampleTemplateConfigurationID = reader.GetInt64(sampleTemplateConfigurationIDIndex);
+            }
+
+            int sampleTemplateConfigurationNameIndex = reader.GetOrdinal("SampleTemplateConfigurationName");
+
+            if (!reader.IsDBNull(sampleTemplateConfigurationNameIndex))
+            {
+                sampleTemplateConfiguration.SampleTemplateConfigurationName = reader.GetString(sampleTemplateConfigurationNameIndex);
+            }
+
+            int sampleTemplateConfigurationDescriptionIndex = reader.GetOrdinal("SampleTemplateConfigurationDescription");
+
+            if (!reader.IsDBNull(sampleTemplateConfigurationDescriptionIndex))
+            {
+                sampleTemplateConfiguration.SampleTemplateConfigurationDescription = reader.GetString(sampleTemplateConfigurationDescriptionIndex);
+            }
+
+            int locationIDIndex = reader.GetOrdinal("LocationID");
+
+            if (!reader.IsDBNull(locationIDIndex))
+            {
+                sampleTemplateConfiguration.LocationID = reader.GetInt32(locationIDIndex);
+            }
+
+            int flagsIndex = reader.GetOrdinal("Flags");
+
+            if (!reader.IsDBNull(flagsIndex))
+            {
+                sampleTemplateConfiguration.Flags = reader.GetInt32(flagsIndex);
+            }
+
+            int activeIndex = reader.GetOrdinal("Active");
+
+            if (!reader.IsDBNull(activeIndex))
+            {
+                sampleTemplateConfiguration.Active = reader.GetBoolean(activeIndex);
+            }
+
+            int lastUpdatedByIndex = reader.GetOrdinal("LastUpdatedBy");
+
+            if (!reader.IsDBNull(lastUpdatedByIndex))
+            {
+                sampleTemplateConfiguration.LastUpdatedBy = reader.GetString(lastUpdatedByIndex);
+            }
+
+            int lastUpdatedOnIndex = reader.GetOrdinal("LastUpdatedOn");
+
+            if (!reader.IsDBNull(lastUpdatedOnIndex))
+            {
+                sampleTemplateConfiguration.LastUpdatedOn = reader.GetDateTime(lastUpdatedOnIndex);
+            }
+
+            int createdByIndex = reader.GetOrdinal("CreatedBy");
+
+            if (!reader.IsDBNull(createdByIndex))
+            {
+                sampleTemplateConfiguration.CreatedBy = reader.GetString(createdByIndex);
+            }
+
+            int createdOnIndex = reader.GetOrdinal("CreatedOn");
+
+            if (!reader.IsDBNull(createdOnIndex))
+            {
+                sampleTemplateConfiguration.CreatedOn = reader.GetDateTime(createdOnIndex);
+            }
+
+
+            return sampleTemplateConfiguration;
+        }
+
+         #endregion
+    }
+    #endregion
+}

@@ -1,0 +1,140 @@
+namespace BraveNor.LIMS.DAL.DataAccess
+{
+	using System;
+	using System.Data;
+	using BraveNor.LIMS.DAL.BusinessEntities;
+	using BraveNor.LIMS.DAL.DataAccess;
+	/// <summary>
+	/// IDomainObjectFactory implementation for GetSearchSettingSearch
+	/// </summary>
+	internal class GetSearchSettingSearchFactory : IDomainObjectFactory<SearchSetting>
+	{		/// <summary>
+		/// Constructs a <see cref="SearchSetting" /> based on values in a <see cref="IDataReader" />.
+		/// </summary>
+		/// <param name='reader'>Reader to get values from.</param>
+		/// <returns>Constructed <see cref="SearchSetting" />.</returns>
+		public SearchSetting Construct(IDataReader reader)
+		{
+			// Rows come from the paged search, so each one also carries RCount; a result set
+			// without that column makes GetOrdinal throw.
+			SearchSetting searchSetting = new SearchSetting();
+			
+			// RCount column
+			int RCountColumnIndex = reader.GetOrdinal("RCount");
+			if (!reader.IsDBNull(RCountColumnIndex))
+			{
+				// RCount is read per row and is int; a bigint count here throws an invalid cast.
+				searchSetting.RCount = reader.GetInt32(RCountColumnIndex);
+			}
+
+			// SearchSettingID column
+			int SearchSettingIDColumnIndex = reader.GetOrdinal("SearchSettingID");
+			if (!reader.IsDBNull(SearchSettingIDColumnIndex))
+			{
+				// The remaining columns match the single-row factory; keep both in step when the
+				// table changes.
+				searchSetting.SearchSettingID = reader.GetInt64(SearchSettingIDColumnIndex);
+			}
+
+			// Name column
+			int NameColumnIndex = reader.GetOrdinal("Name");
+			if (!reader.IsDBNull(NameColumnIndex))
+			{
+				searchSetting.Name = reader.GetString(NameColumnIndex);
+			}
+
+			// Description column
+			int DescriptionColumnIndex = reader.GetOrdinal("Description");
+			if (!reader.IsDBNull(DescriptionColumnIndex))
+			{
+				searchSetting.Description = reader.GetString(DescriptionColumnIndex);
+			}
+
+			// SearchTarget column
+			int SearchTargetColumnIndex = reader.GetOrdinal("SearchTarget");
+			if (!reader.IsDBNull(SearchTargetColumnIndex))
+			{
+				searchSetting.SearchTarget = reader.GetString(SearchTargetColumnIndex);
+			}
+
+			// SearchModel column
+			int SearchModelColumnIndex = reader.GetOrdinal("SearchModel");
+			if (!reader.IsDBNull(SearchModelColumnIndex))
+			{
+				searchSetting.SearchModel = reader.GetString(SearchModelColumnIndex);
+			}
+
+			// SearchCriteriaJson column
+			int SearchCriteriaJsonColumnIndex = reader.GetOrdinal("SearchCriteriaJson");
+			if (!reader.IsDBNull(SearchCriteriaJsonColumnIndex))
+			{
+				searchSetting.SearchCriteriaJson = reader.GetString(SearchCriteriaJsonColumnIndex);
+			}
+
+			// UserName column
+			int UserNameColumnIndex = reader.GetOrdinal("UserName");
+			if (!reader.IsDBNull(UserNameColumnIndex))
+			{
+				searchSetting.UserName = reader.GetString(UserNameColumnIndex);
+			}
+
+			// UserGroupID column
+			int UserGroupIDColumnIndex = reader.GetOrdinal("UserGroupID");
+			if (!reader.IsDBNull(UserGroupIDColumnIndex))
+			{
+				searchSetting.UserGroupID = reader.GetInt32(UserGroupIDColumnIndex);
+			}
+
+			// LocationID column
+			int LocationIDColumnIndex = reader.GetOrdinal("LocationID");
+			if (!reader.IsDBNull(LocationIDColumnIndex))
+			{
+				searchSetting.LocationID = reader.GetInt32(LocationIDColumnIndex);
+			}
+
+			// Flags column
+			int FlagsColumnIndex = reader.GetOrdinal("Flags");
+			if (!reader.IsDBNull(FlagsColumnIndex))
+			{
+				searchSetting.Flags = reader.GetInt32(FlagsColumnIndex);
+			}
+
+			// Active column
+			int ActiveColumnIndex = reader.GetOrdinal("Active");
+			if (!reader.IsDBNull(ActiveColumnIndex))
+			{
+				searchSetting.Active = reader.GetBoolean(ActiveColumnIndex);
+			}
+
+			// CreatedBy column
+			int CreatedByColumnIndex = reader.GetOrdinal("CreatedBy");
+			if (!reader.IsDBNull(CreatedByColumnIndex))
+			{
+				searchSetting.CreatedBy = reader.GetString(CreatedByColumnIndex);
+			}
+
+			// CreatedOn column
+			int CreatedOnColumnIndex = reader.GetOrdinal("CreatedOn");
+			if (!reader.IsDBNull(CreatedOnColumnIndex))
+			{
+				searchSetting.CreatedOn = reader.GetDateTime(CreatedOnColumnIndex);
+			}
+
+			// LastUpdatedBy column
+			int LastUpdatedByColumnIndex = reader.GetOrdinal("LastUpdatedBy");
+			if (!reader.IsDBNull(LastUpdatedByColumnIndex))
+			{
+				searchSetting.LastUpdatedBy = reader.GetString(LastUpdatedByColumnIndex);
+			}
+
+			// LastUpdatedOn column
+			int LastUpdatedOnColumnIndex = reader.GetOrdinal("LastUpdatedOn");
+			if (!reader.IsDBNull(LastUpdatedOnColumnIndex))
+			{
+				searchSetting.LastUpdatedOn = reader.GetDateTime(LastUpdatedOnColumnIndex);
+			}
+			// NULL columns leave their properties at default values, as in the single-row factory.
+			return searchSetting;
+		}			
+	}
+}

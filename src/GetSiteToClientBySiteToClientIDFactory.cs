@@ -1,0 +1,33 @@
+using BraveNor.LIMS.DAL.BusinessEntities;
+using System.Data;
+
+namespace BraveNor.LIMS.DAL.DataAccess
+{
+	/// <summary>
+	/// Factory that constructs a SiteToClient instance from an IDataReader
+	/// </summary>
+	internal sealed class GetSiteToClientBySiteToClientIDFactory : IDomainObjectFactory<SiteToClient>
+	{
+        public SiteToClient Construct(IDataReader reader)
+		{
+			SiteToClient siteToClient = new SiteToClient();
+			// Columns are read by name. A NULL column leaves the property at its default.
+			int ordinal = reader.GetOrdinal("ClientID");
+			if(!reader.IsDBNull(ordinal))
+			{
+				siteToClient.ClientID = reader.GetInt32(ordinal);
+			}
+			ordinal = reader.GetOrdinal("SiteID");
+			if(!reader.IsDBNull(ordinal))
+			{
+				siteToClient.SiteID = reader.GetInt32(ordinal);
+			}
+			ordinal = reader.GetOrdinal("SiteToClientID");
+			if(!reader.IsDBNull(ordinal))
+			{
+				siteToClient.SiteToClientID = reader.GetInt32(ordinal);
+			}
+			return siteToClient;
+		}
+	}
+}

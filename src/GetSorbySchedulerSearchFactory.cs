@@ -1,0 +1,116 @@
+using System;
+using System.Data;
+using BraveNor.LIMS.DAL.BusinessEntities;
+
+namespace BraveNor.LIMS.DAL.DataAccess
+{
+    /// <summary>
+    /// Same mapping as GetAllFromSorbySchedulerFactory, plus RCount. The search procedure must
+    /// therefore return RCount on every row in addition to the full scheduler column set.
+    /// </summary>
+    internal class GetSorbySchedulerSearchFactory : IDomainObjectFactory<BraveNor.LIMS.DAL.BusinessEntities.SorbyScheduler>
+    {
+
+        #region Construct Domain Object
+
+        public BraveNor.LIMS.DAL.BusinessEntities.SorbyScheduler Construct(IDataReader reader)
+        {
+
+            BraveNor.LIMS.DAL.BusinessEntities.SorbyScheduler sorbyScheduler = new BraveNor.LIMS.DAL.BusinessEntities.SorbyScheduler();
+
+            // RCount is read from each row, so every returned entity carries the same value if the
+            // procedure repeats it per row.
+            int RCountOrdinal = reader.GetOrdinal("RCount");
+            if( !reader.IsDBNull(RCountOrdinal) )
+                sorbyScheduler.RCount = reader.GetInt32(RCountOrdinal);
+            int sorbySchedulerIDOrdinal = reader.GetOrdinal("SorbySchedulerID");
+            if( !reader.IsDBNull(sorbySchedulerIDOrdinal) )
+                sorbyScheduler.SorbySchedulerID = reader.GetInt32(sorbySchedulerIDOrdinal);
+            int programNameOrdinal = reader.GetOrdinal("ProgramName");
+            if( !reader.IsDBNull(programNameOrdinal) )
+                sorbyScheduler.ProgramName = reader.GetString(programNameOrdinal);
+            int programDescriptionOrdinal = reader.GetOrdinal("ProgramDescription");
+            if( !reader.IsDBNull(programDescriptionOrdinal) )
+                sorbyScheduler.ProgramDescription = reader.GetString(programDescriptionOrdinal);
+            int frequencyOrdinal = reader.GetOrdinal("Frequency");
+            if( !reader.IsDBNull(frequencyOrdinal) )
+                sorbyScheduler.Frequency = reader.GetInt32(frequencyOrdinal);
+            int maxThreadsOrdinal = reader.GetOrdinal("MaxThreads");
+            if( !reader.IsDBNull(maxThreadsOrdinal) )
+                sorbyScheduler.MaxThreads = reader.GetInt32(maxThreadsOrdinal);
+            int activeOrdinal = reader.GetOrdinal("Active");
+            if( !reader.IsDBNull(activeOrdinal) )
+                sorbyScheduler.Active = reader.GetBoolean(activeOrdinal);
+            int flagsOrdinal = reader.GetOrdinal("Flags");
+            if( !reader.IsDBNull(flagsOrdinal) )
+                sorbyScheduler.Flags = reader.GetInt32(flagsOrdinal);
+            int responseMessageOrdinal = reader.GetOrdinal("ResponseMessage");
+            if( !reader.IsDBNull(responseMessageOrdinal) )
+                sorbyScheduler.ResponseMessage = reader.GetString(responseMessageOrdinal);
+            int executedByOrdinal = reader.GetOrdinal("ExecutedBy");
+            if( !reader.IsDBNull(executedByOrdinal) )
+                sorbyScheduler.ExecutedBy = reader.GetString(executedByOrdinal);
+            int executedOnOrdinal = reader.GetOrdinal("ExecutedOn");
+            if( !reader.IsDBNull(executedOnOrdinal) )
+                sorbyScheduler.ExecutedOn = reader.GetDateTime(executedOnOrdinal);
+            int repetitionSettingOrdinal = reader.GetOrdinal("RepetitionSetting");
+            if( !reader.IsDBNull(repetitionSettingOrdinal) )
+                sorbyScheduler.RepetitionSetting = reader.GetString(repetitionSettingOrdinal);
+            int startDateTimeOrdinal = reader.GetOrdinal("StartDateTime");
+            if( !reader.IsDBNull(startDateTimeOrdinal) )
+                sorbyScheduler.StartDateTime = reader.GetDateTime(startDateTimeOrdinal);
+            int endDateTimeOrdinal = reader.GetOrdinal("EndDateTime");
+            if( !reader.IsDBNull(endDateTimeOrdinal) )
+                sorbyScheduler.EndDateTime = reader.GetDateTime(endDateTimeOrdinal);
+            int maxRunsOrdinal = reader.GetOrdinal("MaxRuns");
+            if( !reader.IsDBNull(maxRunsOrdinal) )
+                sorbyScheduler.MaxRuns = reader.GetInt32(maxRunsOrdinal);
+            int repetitionTypeIDOrdinal = reader.GetOrdinal("RepetitionTypeID");
+            if( !reader.IsDBNull(repetitionTypeIDOrdinal) )
+                sorbyScheduler.RepetitionTypeID = reader.GetInt32(repetitionTypeIDOrdinal);
+            int lastUpdatedByOrdinal = reader.GetOrdinal("LastUpdatedBy");
+            if( !reader.IsDBNull(lastUpdatedByOrdinal) )
+                sorbyScheduler.LastUpdatedBy = reader.GetString(lastUpdatedByOrdinal);
+            int lastUpdatedOnOrdinal = reader.GetOrdinal("LastUpdatedOn");
+            if( !reader.IsDBNull(lastUpdatedOnOrdinal) )
+                sorbyScheduler.LastUpdatedOn = reader.GetDateTime(lastUpdatedOnOrdinal);
+
+
+            return sorbyScheduler;
+        }
+
+        #endregion Construct Domain Object
+    }
+
+    /// <summary>
+    /// Holds search criteria. All values are nullable so that callers can leave any filter unset.
+    /// </summary>
+    internal class GetSorbySchedulerSearchIdentity
+    {
+        public GetSorbySchedulerSearchIdentity(bool? active, int? flags, int? flagsOperator, string programName, string programDescription, string responseMessage, int? currentPage, int? pageSize, string sortBy)
+        {
+            Active = active;
+            Flags = flags;
+            // FlagsOperator is stored here, but the search selection factory never sends it to the
+            // procedure.
+            FlagsOperator = flagsOperator;
+            ProgramName = programName;
+            ProgramDescription = programDescription;
+            ResponseMessage = responseMessage;
+            CurrentPage = currentPage;
+            PageSize = pageSize;
+            SortBy = sortBy;
+        }
+
+        public bool? Active { get; set; }
+        public int? Flags { get; set; }
+        public int? FlagsOperator { get; set; }
+        public string ProgramName { get; set; }
+        public string ProgramDescription { get; set; }
+        public string ResponseMessage { get; set; }
+        public int? CurrentPage { get; set; }
+        public int? PageSize { get; set; }
+        public string SortBy { get; set; }
+    }
+
+}

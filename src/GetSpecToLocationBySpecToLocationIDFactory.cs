@@ -1,0 +1,45 @@
+using BraveNor.LIMS.DAL.BusinessEntities;
+using BraveNor.LIMS.DAL.DataAccess.Generic;
+using System.Data;
+
+namespace BraveNor.LIMS.DAL.DataAccess
+{
+    /// <summary>
+    /// Maps the single row returned by the by-ID lookup. A missing column makes GetOrdinal throw.
+    /// </summary>
+    internal sealed class GetSpecToLocationBySpecToLocationIDFactory : IDomainObjectFactory<SpecToLocation>
+    {
+        #region IDomainObjectFactory<SpecToLocation> Members
+
+        public SpecToLocation Construct(IDataReader reader)
+        {
+            var specToLocation = new SpecToLocation();
+
+            #region Basic Properties
+
+			int _specToLocationID = reader.GetOrdinal("SpecToLocationID");
+			if (!reader.IsDBNull(_specToLocationID))
+			{
+				specToLocation.SpecToLocationID = reader.GetInt32(_specToLocationID);
+			}
+
+			int _specID = reader.GetOrdinal("SpecID");
+			if (!reader.IsDBNull(_specID))
+			{
+				specToLocation.SpecID = reader.GetInt32(_specID);
+			}
+
+			int _locationID = reader.GetOrdinal("LocationID");
+			if (!reader.IsDBNull(_locationID))
+			{
+				specToLocation.LocationID = reader.GetInt32(_locationID);
+			}
+
+			#endregion
+
+            return specToLocation;
+        }
+
+        #endregion
+	}
+}

@@ -1,0 +1,81 @@
+using System;
+using System.Data;
+using BraveNor.LIMS.DAL.DataAccess.Generic;
+
+namespace BraveNor.LIMS.DAL.DataAccess
+{
+    /// <summary>
+    /// Builds the single SpecType returned by GetSpecTypeBySpecTypeID, reading each column by name
+    /// and skipping nulls.
+    /// </summary>
+    internal sealed class GetSpecTypeBySpecTypeIDFactory :
+        IDomainObjectFactory<BusinessEntities.SpecType>
+    {
+        public BusinessEntities.SpecType Construct(IDataReader reader)
+        {
+            var specType = new BusinessEntities.SpecType();
+
+            Int32 FlagsColumnIndex = reader.GetOrdinal("Flags");
+            if (!reader.IsDBNull(FlagsColumnIndex))
+            {
+                specType.Flags = reader.GetInt32(FlagsColumnIndex);
+            }
+
+            Int32 CreatedByColumnIndex = reader.GetOrdinal("CreatedBy");
+            if (!reader.IsDBNull(CreatedByColumnIndex))
+            {
+                specType.CreatedBy = reader.GetString(CreatedByColumnIndex);
+            }
+
+            Int32 CreatedOnColumnIndex = reader.GetOrdinal("CreatedOn");
+            if (!reader.IsDBNull(CreatedOnColumnIndex))
+            {
+                specType.CreatedOn = reader.GetDateTime(CreatedOnColumnIndex);
+            }
+
+            Int32 LastUpdatedByColumnIndex = reader.GetOrdinal("LastUpdatedBy");
+            if (!reader.IsDBNull(LastUpdatedByColumnIndex))
+            {
+                specType.LastUpdatedBy = reader.GetString(LastUpdatedByColumnIndex);
+            }
+
+            Int32 LastUpdatedOnColumnIndex = reader.GetOrdinal("LastUpdatedOn");
+            if (!reader.IsDBNull(LastUpdatedOnColumnIndex))
+            {
+                specType.LastUpdatedOn = reader.GetDateTime(LastUpdatedOnColumnIndex);
+            }
+
+            Int32 SpecTypeDescriptionColumnIndex = reader.GetOrdinal("SpecTypeDescription");
+            if (!reader.IsDBNull(SpecTypeDescriptionColumnIndex))
+            {
+                specType.SpecTypeDescription = reader.GetString(SpecTypeDescriptionColumnIndex);
+            }
+
+            Int32 SpecTypeIDColumnIndex = reader.GetOrdinal("SpecTypeID");
+            if (!reader.IsDBNull(SpecTypeIDColumnIndex))
+            {
+                specType.SpecTypeID = reader.GetInt32(SpecTypeIDColumnIndex);
+            }
+
+            Int32 SpecTypeNameColumnIndex = reader.GetOrdinal("SpecTypeName");
+            if (!reader.IsDBNull(SpecTypeNameColumnIndex))
+            {
+                specType.SpecTypeName = reader.GetString(SpecTypeNameColumnIndex);
+            }
+
+            Int32 LocationIDColumnIndex = reader.GetOrdinal("LocationID");
+            if (!reader.IsDBNull(LocationIDColumnIndex))
+            {
+                specType.LocationID = reader.GetInt32(LocationIDColumnIndex);
+            }
+
+            Int32 WorkTypeIDColumnIndex = reader.GetOrdinal("WorkTypeID");
+            if (!reader.IsDBNull(WorkTypeIDColumnIndex))
+            {
+                specType.WorkTypeID = reader.GetInt32(WorkTypeIDColumnIndex);
+            }
+
+            return specType;
+        }
+    }
+}

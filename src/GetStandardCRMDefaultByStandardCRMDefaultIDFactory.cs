@@ -1,0 +1,195 @@
+using System;
+using System.Data;
+using System.Data.Common;
+
+using Microsoft.Practices.EnterpriseLibrary.Data;
+
+using BraveNor.LIMS.DAL.BusinessEntities;
+using BraveNor.LIMS.DAL.DataAccess.Generic;
+using BraveNor.LIMS.DAL.Utility;
+using BraveNor.LIMS.DAL.ExceptionHandling;
+
+namespace BraveNor.LIMS.DAL.DataAccess
+{
+	/// <summary>
+	/// Factory class for GetStandardCRMDefaultByStandardCRMDefaultID IDataReader of StandardCRMDefault
+	/// </summary>
+    internal sealed class GetStandardCRMDefaultByStandardCRMDefaultIDFactory : IDomainObjectFactory<StandardCRMDefault>
+    {
+        /// <summary>
+		/// Constructs an instance of StandardCRMDefault using values in the current IDataReader. Since no parameter
+		/// names are passed to the factory, the column names returned in the IDataReader
+		/// are used to get column values.
+		/// </summary>
+		/// <param name="reader">Reader with values of an instance of StandardCRMDefault.</param>
+		/// <returns>An instance of StandardCRMDefault constructed using values in <paramref name="reader"/></returns>
+		#region Construct
+		public StandardCRMDefault Construct(IDataReader reader)
+		{
+			// Reads the same columns, by the same names, as GetAllFromStandardCRMDefaultFactory,
+			// so the single-row procedure must return the full column set or GetOrdinal throws.
+			StandardCRMDefault standardCRMDefault = new StandardCRMDefault();
+
+			// As in the list factory, a DBNull value leaves the property unassigned, and a column
+			// of the wrong type throws on the typed getter.
+			int CertifiedSTDDEVIndex = reader.GetOrdinal("CertifiedSTDDEV");
+			if (!reader.IsDBNull(CertifiedSTDDEVIndex)) 
+			{
+				standardCRMDefault.CertifiedSTDDEV = (string) reader.GetString(CertifiedSTDDEVIndex);
+			}
+
+			int CertifiedValueIndex = reader.GetOrdinal("CertifiedValue");
+			if (!reader.IsDBNull(CertifiedValueIndex)) 
+			{
+				standardCRMDefault.CertifiedValue = (string) reader.GetString(CertifiedValueIndex);
+			}
+
+			int CertifiedValueUnitIDIndex = reader.GetOrdinal("CertifiedValueUnitID");
+			if (!reader.IsDBNull(CertifiedValueUnitIDIndex)) 
+			{
+				standardCRMDefault.CertifiedValueUnitID = (int) reader.GetInt32(CertifiedValueUnitIDIndex);
+			}
+
+			int CreatedByIndex = reader.GetOrdinal("CreatedBy");
+			if (!reader.IsDBNull(CreatedByIndex)) 
+			{
+				standardCRMDefault.CreatedBy = (string) reader.GetString(CreatedByIndex);
+			}
+
+			int CreatedOnIndex = reader.GetOrdinal("CreatedOn");
+			if (!reader.IsDBNull(CreatedOnIndex)) 
+			{
+				standardCRMDefault.CreatedOn = (DateTime) reader.GetDateTime(CreatedOnIndex);
+			}
+
+			int DigestCodeIndex = reader.GetOrdinal("DigestCode");
+			if (!reader.IsDBNull(DigestCodeIndex)) 
+			{
+				standardCRMDefault.DigestCode = (string) reader.GetString(DigestCodeIndex);
+			}
+
+			int ElementSymbolIndex = reader.GetOrdinal("ElementSymbol");
+			if (!reader.IsDBNull(ElementSymbolIndex)) 
+			{
+				standardCRMDefault.ElementSymbol = (string) reader.GetString(ElementSymbolIndex);
+			}
+
+			int LastUpdateByIndex = reader.GetOrdinal("LastUpdateBy");
+			if (!reader.IsDBNull(LastUpdateByIndex)) 
+			{
+				standardCRMDefault.LastUpdateBy = (string) reader.GetString(LastUpdateByIndex);
+			}
+
+			int LastUpdatedOnIndex = reader.GetOrdinal("LastUpdatedOn");
+			if (!reader.IsDBNull(LastUpdatedOnIndex)) 
+			{
+				standardCRMDefault.LastUpdatedOn = (DateTime) reader.GetDateTime(LastUpdatedOnIndex);
+			}
+
+			int LCLIndex = reader.GetOrdinal("LCL");
+			if (!reader.IsDBNull(LCLIndex)) 
+			{
+				standardCRMDefault.LCL = (string) reader.GetString(LCLIndex);
+			}
+
+			// The key is read even though the caller asked for it by ID, so the object holds
+			// whatever ID the procedure returned.
+			int StandardCRMDefaultIDIndex = reader.GetOrdinal("StandardCRMDefaultID");
+			if(!reader.IsDBNull(StandardCRMDefaultIDIndex)) 
+			{
+				standardCRMDefault.StandardCRMDefaultID = (int) reader.GetInt32(StandardCRMDefaultIDIndex);
+			}
+
+			int StandardIDIndex = reader.GetOrdinal("StandardID");
+			if (!reader.IsDBNull(StandardIDIndex)) 
+			{
+				standardCRMDefault.StandardID = (int) reader.GetInt32(StandardIDIndex);
+			}
+
+			int UCLIndex = reader.GetOrdinal("UCL");
+			if (!reader.IsDBNull(UCLIndex)) 
+			{
+				standardCRMDefault.UCL = (string) reader.GetString(UCLIndex);
+			}
+
+			int UnCertifiedValueIndex = reader.GetOrdinal("UnCertifiedValue");
+			if (!reader.IsDBNull(UnCertifiedValueIndex)) 
+			{
+				standardCRMDefault.UnCertifiedValue = (string) reader.GetString(UnCertifiedValueIndex);
+			}
+
+			int UnCertifiedValueUnitIDIndex = reader.GetOrdinal("UnCertifiedValueUnitID");
+			if (!reader.IsDBNull(UnCertifiedValueUnitIDIndex)) 
+			{
+				standardCRMDefault.UnCertifiedValueUnitID = (int) reader.GetInt32(UnCertifiedValueUnitIDIndex);
+			}
+
+			// The misspelled column name has to match the procedure's output exactly, because
+			// columns are looked up by name.
+			int PrecissionTypeIndex = reader.GetOrdinal("PrecissionType");
+			if (!reader.IsDBNull(PrecissionTypeIndex)) 
+			{
+				standardCRMDefault.PrecissionType = (string) reader.GetString(PrecissionTypeIndex);
+			}
+
+			int CertifiedCountIndex = reader.GetOrdinal("CertifiedCount");
+			if (!reader.IsDBNull(CertifiedCountIndex)) 
+			{
+				standardCRMDefault.CertifiedCount = (int) reader.GetInt32(CertifiedCountIndex);
+			}
+
+			int STDErrorIndex = reader.GetOrdinal("STDError");
+			if (!reader.IsDBNull(STDErrorIndex)) 
+			{
+				standardCRMDefault.STDError = (string) reader.GetString(STDErrorIndex);
+			}
+
+			int TestMethodRIndex = reader.GetOrdinal("TestMethodR");
+			if (!reader.IsDBNull(TestMethodRIndex)) 
+			{
+				standardCRMDefault.TestMethodR = (string) reader.GetString(TestMethodRIndex);
+			}
+
+			int RepeatabilityIndex = reader.GetOrdinal("Repeatability");
+			if (!reader.IsDBNull(RepeatabilityIndex)) 
+			{
+				standardCRMDefault.Repeatability = (string) reader.GetString(RepeatabilityIndex);
+			}
+
+			int PTRIndex = reader.GetOrdinal("PTR");
+			if (!reader.IsDBNull(PTRIndex)) 
+			{
+				standardCRMDefault.PTR = (string) reader.GetString(PTRIndex);
+			}
+
+			int TPIIndex = reader.GetOrdinal("TPI");
+			if (!reader.IsDBNull(TPIIndex)) 
+			{
+				standardCRMDefault.TPI = (string) reader.GetString(TPIIndex);
+			}
+
+			int ADIndex = reader.GetOrdinal("AD");
+			if (!reader.IsDBNull(ADIndex)) 
+			{
+				standardCRMDefault.AD = (string) reader.GetString(ADIndex);
+			}
+
+			int PrecisionPerformanceIndex = reader.GetOrdinal("PrecisionPerformance");
+			if (!reader.IsDBNull(PrecisionPerformanceIndex)) 
+			{
+				standardCRMDefault.PrecisionPerformance = (string) reader.GetString(PrecisionPerformanceIndex);
+			}
+
+			int NormalityAssessmentIndex = reader.GetOrdinal("NormalityAssessment");
+			if (!reader.IsDBNull(NormalityAssessmentIndex)) 
+			{
+				standardCRMDefault.NormalityAssessment = (string) reader.GetString(NormalityAssessmentIndex);
+			}
+
+			// The caller positions the reader on a row and disposes it; this method reads only the
+			// current row.
+			return standardCRMDefault;
+		}
+		#endregion
+    }
+}

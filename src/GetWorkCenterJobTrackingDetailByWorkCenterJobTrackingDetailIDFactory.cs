@@ -1,0 +1,56 @@
+using System;
+using BraveNor.LIMS.DAL.BusinessEntities;
+using System.Data;
+
+namespace BraveNor.LIMS.DAL.DataAccess
+{
+    /// <summary>
+    /// Reads a single job-tracking detail row. It matches the get-all factory column for column, so
+    /// changing a column means changing both.
+    /// </summary>
+    internal sealed class GetWorkCenterJobTrackingDetailByWorkCenterJobTrackingDetailIDFactory : IDomainObjectFactory<WorkCenterJobTrackingDetail>
+    {
+        public WorkCenterJobTrackingDetail Construct(IDataReader reader)
+        {
+            WorkCenterJobTrackingDetail workCenterJobTrackingDetail = new WorkCenterJobTrackingDetail();
+
+            int ordinal = reader.GetOrdinal("WorkCenterJobTrackingDetailID");
+            if (!reader.IsDBNull(ordinal))
+            {
+                workCenterJobTrackingDetail.WorkCenterJobTrackingDetailID = reader.GetInt64(ordinal);
+            }
+            ordinal = reader.GetOrdinal("WorkCenterJobTrackingID");
+            if (!reader.IsDBNull(ordinal))
+            {
+                workCenterJobTrackingDetail.WorkCenterJobTrackingID = reader.GetInt64(ordinal);
+            }
+            ordinal = reader.GetOrdinal("StatusID");
+            if (!reader.IsDBNull(ordinal))
+            {
+                workCenterJobTrackingDetail.StatusID = reader.GetInt32(ordinal);
+            }
+            ordinal = reader.GetOrdinal("IsValid");
+            if (!reader.IsDBNull(ordinal))
+            {
+                workCenterJobTrackingDetail.IsValid = reader.GetBoolean(ordinal);
+            }
+            ordinal = reader.GetOrdinal("Flags");
+            if (!reader.IsDBNull(ordinal))
+            {
+                workCenterJobTrackingDetail.Flags = (int)reader.GetInt32(ordinal);
+            }
+            ordinal = reader.GetOrdinal("UpdatedOn");
+            if (!reader.IsDBNull(ordinal))
+            {
+                workCenterJobTrackingDetail.UpdatedOn = (DateTime)reader.GetDateTime(ordinal);
+            }
+            ordinal = reader.GetOrdinal("UpdatedBy");
+            if (!reader.IsDBNull(ordinal))
+            {
+                workCenterJobTrackingDetail.UpdatedBy = reader.GetString(ordinal);
+            }
+
+            return workCenterJobTrackingDetail;
+        }
+    }
+}

@@ -1,0 +1,71 @@
+using System.Data;
+
+using BraveNor.LIMS.DAL.BusinessEntities;
+using BraveNor.LIMS.DAL.DataAccess.Generic;
+
+namespace BraveNor.LIMS.DAL.DataAccess
+{
+	/// <summary>
+	/// Maps one row of a paged search. Alongside the work center columns, each row carries RCount,
+	/// which the search procedure must also return.
+	/// </summary>
+	internal class GetWorkCenterSearchFactory : IDomainObjectFactory<WorkCenter>
+	{
+		public WorkCenter Construct(IDataReader reader)
+		{
+			WorkCenter domainObject = new WorkCenter();
+			
+			// RCount is copied onto every row and read before the entity columns. A result without
+			// an RCount column throws at GetOrdinal before any other field is read.
+			int RCountColumnIndex = reader.GetOrdinal("RCount");
+			if (!reader.IsDBNull(RCountColumnIndex)) domainObject.RCount = reader.GetInt32(RCountColumnIndex);
+			
+			int WorkCenterIDColumnIndex = reader.GetOrdinal("WorkCenterID");
+			if (!reader.IsDBNull(WorkCenterIDColumnIndex)) domainObject.WorkCenterID = reader.GetInt32(WorkCenterIDColumnIndex);
+			
+			int WorkCenterNameColumnIndex = reader.GetOrdinal("WorkCenterName");
+			if (!reader.IsDBNull(WorkCenterNameColumnIndex)) domainObject.WorkCenterName = reader.GetString(WorkCenterNameColumnIndex);
+			
+			int WorkCenterTypeIDColumnIndex = reader.GetOrdinal("WorkCenterTypeID");
+			if (!reader.IsDBNull(WorkCenterTypeIDColumnIndex)) domainObject.WorkCenterTypeID = reader.GetInt32(WorkCenterTypeIDColumnIndex);
+			
+			int RoutingColumnIndex = reader.GetOrdinal("Routing");
+			if (!reader.IsDBNull(RoutingColumnIndex)) domainObject.Routing = reader.GetString(RoutingColumnIndex);
+			
+			int LocationIDColumnIndex = reader.GetOrdinal("LocationID");
+			if (!reader.IsDBNull(LocationIDColumnIndex)) domainObject.LocationID = reader.GetInt32(LocationIDColumnIndex);
+			
+			int PreviousWorkCenterIDColumnIndex = reader.GetOrdinal("PreviousWorkCenterID");
+			if (!reader.IsDBNull(PreviousWorkCenterIDColumnIndex)) domainObject.PreviousWorkCenterID = reader.GetInt32(PreviousWorkCenterIDColumnIndex);
+			
+			int NextWorkCenterIDColumnIndex = reader.GetOrdinal("NextWorkCenterID");
+			if (!reader.IsDBNull(NextWorkCenterIDColumnIndex)) domainObject.NextWorkCenterID = reader.GetInt32(NextWorkCenterIDColumnIndex);
+			
+			int ActiveColumnIndex = reader.GetOrdinal("Active");
+			// GetBoolean requires a bit column. Other types throw rather than convert.
+			if (!reader.IsDBNull(ActiveColumnIndex)) domainObject.Active = reader.GetBoolean(ActiveColumnIndex);
+			
+			int FlagsColumnIndex = reader.GetOrdinal("Flags");
+			if (!reader.IsDBNull(FlagsColumnIndex)) domainObject.Flags = reader.GetInt32(FlagsColumnIndex);
+			
+			int LastUpdatedOnColumnIndex = reader.GetOrdinal("LastUpdatedOn");
+			if (!reader.IsDBNull(LastUpdatedOnColumnIndex)) domainObject.LastUpdatedOn = reader.GetDateTime(LastUpdatedOnColumnIndex);
+			
+			int LastUpdatedByColumnIndex = reader.GetOrdinal("LastUpdatedBy");
+			if (!reader.IsDBNull(LastUpdatedByColumnIndex)) domainObject.LastUpdatedBy = reader.GetString(LastUpdatedByColumnIndex);
+			
+			int CreatedOnColumnIndex = reader.GetOrdinal("CreatedOn");
+			if (!reader.IsDBNull(CreatedOnColumnIndex)) domainObject.CreatedOn = reader.GetDateTime(CreatedOnColumnIndex);
+			
+			int CreatedByColumnIndex = reader.GetOrdinal("CreatedBy");
+			if (!reader.IsDBNull(CreatedByColumnIndex)) domainObject.CreatedBy = reader.GetString(CreatedByColumnIndex);
+			
+			// A DBNull value leaves Capacity at its default, so callers cannot tell a missing
+			// capacity from that default.
+			int CapacityColumnIndex = reader.GetOrdinal("Capacity");
+			if (!reader.IsDBNull(CapacityColumnIndex)) domainObject.Capacity = reader.GetInt32(CapacityColumnIndex);
+			
+			return domainObject;
+		}
+	}
+}

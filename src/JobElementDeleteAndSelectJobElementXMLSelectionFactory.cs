@@ -1,0 +1,39 @@
+using System.Data.Common;
+using Microsoft.Practices.EnterpriseLibrary.Data;
+
+namespace BraveNor.LIMS.DAL.DataAccess
+{
+    /// <summary>
+    /// Encapsulates the <b>DeleteAndSelectJobElementXML</b> stored procedure
+    /// </summary>
+    internal sealed class JobElementDeleteAndSelectJobElementXMLSelectionFactory : IDeleteFactory<string>, IDbToBusinessEntityNameMapper
+    {
+        /// <summary>
+        /// The whole XML document is passed as a single string parameter named XML. Building and
+        /// parsing the XML happen outside this class.
+        /// </summary>
+        public DbCommand ConstructDeleteCommand(Database db, string xml)
+        {
+            DbCommand dbCommand = db.GetStoredProcCommand("DeleteAndSelectJobElementXML");
+            db.AddInParameter(dbCommand, "XML", System.Data.DbType.String, xml);
+            return dbCommand;
+        }
+
+        /// <summary>
+        /// The case key is the lower-case "xml", while the parameter added above is named "XML".
+        /// Because the match is case-sensitive, only "xml" maps.
+        /// </summary>
+        public string MapDbParameterToBusinessEntityProperty(string dbParameter)
+        {
+            ///Default mapping.
+            switch (dbParameter)
+            {
+                case "xml":
+                    return "XML";
+                default:
+                    throw new System.ArgumentException(dbParameter);
+            }
+
+        }
+    }
+}

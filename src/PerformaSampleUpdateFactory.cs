@@ -1,0 +1,168 @@
+using BraveNor.LIMS.DAL.BusinessEntities;
+using BraveNor.LIMS.DAL.DataAccess.Generic;
+using Microsoft.Practices.EnterpriseLibrary.Data;
+using System;
+using System.Data;
+using System.Data.Common;
+using System.Globalization;
+
+namespace BraveNor.LIMS.DAL.DataAccess
+{
+    /// <summary>
+    /// Builds the "UpdatePerformaSample" command. PerformaSampleID picks the row that gets updated.
+    /// </summary>
+    internal class PerformaSampleUpdateFactory : IDbToBusinessEntityNameMapper, IUpdateFactory<PerformaSample>
+    {
+        public PerformaSampleUpdateFactory()
+        {
+        }
+
+        public DbCommand ConstructUpdateCommand(Database db, PerformaSample performaSample)
+        {
+            DbCommand command = db.GetStoredProcCommand("UpdatePerformaSample");
+            // The ids and SampleCategoryID are always sent with their value. The other fields send
+            // a parameter with no value when they are null.
+            db.AddInParameter(command, "performaSampleID", DbType.Int32, performaSample.PerformaSampleID);
+            db.AddInParameter(command, "performaID", DbType.Int32, performaSample.PerformaID);
+            if (performaSample.SampleName == null)
+            {
+                // These names are capitalized, as in the insert factory, while the mapper below
+                // matches lower-camel names only.
+                db.AddInParameter(command, "SampleName", DbType.String);
+            }
+            else
+            {
+                db.AddInParameter(command, "SampleName", DbType.String, performaSample.SampleName);
+            }
+            db.AddInParameter(command, "SampleCategoryID", DbType.Int32, performaSample.SampleCategoryID);
+            if (!performaSample.SampleSequence.HasValue)
+            {
+                db.AddInParameter(command, "SampleSequence", DbType.Int32);
+            }
+            else
+            {
+                db.AddInParameter(command, "SampleSequence", DbType.Int32, performaSample.SampleSequence);
+            }
+            if (performaSample.CreatedBy == null)
+            {
+                db.AddInParameter(command, "createdBy", DbType.String);
+            }
+            else
+            {
+                db.AddInParameter(command, "createdBy", DbType.String, performaSample.CreatedBy);
+            }
+            if (!performaSample.CreatedOn.HasValue)
+            {
+                db.AddInParameter(command, "createdOn", DbType.DateTime);
+            }
+            else
+            {
+                db.AddInParameter(command, "createdOn", DbType.DateTime, performaSample.CreatedOn);
+            }
+            if (!performaSample.Flags.HasValue)
+            {
+                db.AddInParameter(command, "flags", DbType.Int32);
+            }
+            else
+            {
+                db.AddInParameter(command, "flags", DbType.Int32, performaSample.Flags);
+            }
+            if (performaSample.LastUpdatedBy == null)
+            {
+                db.AddInParameter(command, "lastUpdatedBy", DbType.String);
+            }
+            else
+            {
+                db.AddInParameter(command, "lastUpdatedBy", DbType.String, performaSample.LastUpdatedBy);
+            }
+            if (!performaSample.LastUpdatedOn.HasValue)
+            {
+                db.AddInParameter(command, "lastUpdatedOn", DbType.DateTime);
+            }
+            else
+            {
+                db.AddInParameter(command, "lastUpdatedOn", DbType.DateTime, performaSample.LastUpdatedOn);
+            }
+            if (performaSample.SampleNameValue == null)
+            {
+                db.AddInParameter(command, "sampleNameValue", DbType.String);
+            }
+            else
+            {
+                db.AddInParameter(command, "sampleNameValue", DbType.String, performaSample.SampleNameValue);
+            }
+            return command;
+        }
+
+        /// <summary>
+        /// Same mapping as the insert factory. An unknown or null name throws ArgumentException.
+        /// </summary>
+        public string MapDbParameterToBusinessEntityProperty(string dbParameter)
+        {
+            string propertyName;
+            if (dbParameter != null)
+            {
+                switch (dbParameter)
+                {
+                    case "createdBy":
+                        {
+                            propertyName = "CreatedBy";
+                            return propertyName;
+                        }
+                    case "createdOn":
+                        {
+                            propertyName = "CreatedOn";
+                            return propertyName;
+                        }
+                    case "flags":
+                        {
+                            propertyName = "Flags";
+                            return propertyName;
+                        }
+                    case "lastUpdatedBy":
+                        {
+                            propertyName = "LastUpdatedBy";
+                            return propertyName;
+                        }
+                    case "lastUpdatedOn":
+                        {
+                            propertyName = "LastUpdatedOn";
+                            return propertyName;
+                        }
+                    case "locationID":
+                        {
+                            propertyName = "LocationID";
+                            return propertyName;
+                        }
+                    case "performaSampleID":
+                        {
+                            propertyName = "PerformaSampleID";
+                            return propertyName;
+                        }
+                    case "sampleCategoryID":
+                        {
+                            propertyName = "SampleCategoryID";
+                            return propertyName;
+                        }
+                    case "sampleName":
+                        {
+                            propertyName = "SampleName";
+                            return propertyName;
+                        }
+                    case "sampleNameValue":
+                        {
+                            propertyName = "SampleNameValue";
+                            return propertyName;
+                        }
+                    case "sampleSequence":
+                        {
+                            propertyName = "SampleSequence";
+                            return propertyName;
+                        }
+                }
+            }
+            object[] formatArgs = new object[0];
+            throw new ArgumentException(string.Format(CultureInfo.CurrentCulture, GenericResources.InvalidParameterName, formatArgs), dbParameter);
+        }
+    }
+}

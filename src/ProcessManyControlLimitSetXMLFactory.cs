@@ -1,0 +1,128 @@
+using System;
+using System.Data;
+using BraveNor.LIMS.DAL.BusinessEntities;
+
+namespace BraveNor.LIMS.DAL.DataAccess
+{
+    // Populate ControlLimitSet from the database via the ProcessManyControlLimitSetXML
+    internal class ProcessManyControlLimitSetXMLFactory : IDomainObjectFactory<ControlLimitSet>
+    {
+        // Build an ControlLimitSet
+        public ControlLimitSet Construct(IDataReader reader)
+        {
+            // The bulk procedure must return ActionRequired in addition to the regular entity
+            // columns, or GetOrdinal throws.
+            ControlLimitSet controlLimitSet = new ControlLimitSet();
+
+            int ControlLimitSetIDIndex = reader.GetOrdinal("ControlLimitSetID");
+            if (!reader.IsDBNull(ControlLimitSetIDIndex))
+            {
+                controlLimitSet.ControlLimitSetID = (System.Int64)reader.GetInt64(ControlLimitSetIDIndex);
+            }
+
+            int ChartIDIndex = reader.GetOrdinal("ChartID");
+            if (!reader.IsDBNull(ChartIDIndex))
+            {
+                controlLimitSet.ChartID = (System.Int64)reader.GetInt64(ChartIDIndex);
+            }
+
+            int ChartDataIDIndex = reader.GetOrdinal("ChartDataID");
+            if (!reader.IsDBNull(ChartDataIDIndex))
+            {
+                controlLimitSet.ChartDataID = (System.Int64)reader.GetInt64(ChartDataIDIndex);
+            }
+
+            int ChartTypeIDIndex = reader.GetOrdinal("ChartTypeID");
+            if (!reader.IsDBNull(ChartTypeIDIndex))
+            {
+                controlLimitSet.ChartTypeID = (System.Int32)reader.GetInt32(ChartTypeIDIndex);
+            }
+
+            int DescriptionIndex = reader.GetOrdinal("Description");
+            if (!reader.IsDBNull(DescriptionIndex))
+            {
+                controlLimitSet.Description = (System.String)reader.GetString(DescriptionIndex);
+            }
+
+            int StatisticalAnalysisIDIndex = reader.GetOrdinal("StatisticalAnalysisID");
+            if (!reader.IsDBNull(StatisticalAnalysisIDIndex))
+            {
+                controlLimitSet.StatisticalAnalysisID = (System.Int64)reader.GetInt64(StatisticalAnalysisIDIndex);
+            }
+
+            int SequenceIndex = reader.GetOrdinal("Sequence");
+            if (!reader.IsDBNull(SequenceIndex))
+            {
+                controlLimitSet.Sequence = (System.Int32)reader.GetInt32(SequenceIndex);
+            }
+
+            int GroupIDIndex = reader.GetOrdinal("GroupID");
+            if (!reader.IsDBNull(GroupIDIndex))
+            {
+                controlLimitSet.GroupID = (System.Int32)reader.GetInt32(GroupIDIndex);
+            }
+
+            int DivisionIDIndex = reader.GetOrdinal("DivisionID");
+            if (!reader.IsDBNull(DivisionIDIndex))
+            {
+                // DivisionID must be a 16-bit integer column for GetInt16.
+                controlLimitSet.DivisionID = (System.Int16)reader.GetInt16(DivisionIDIndex);
+            }
+
+            int LocationIDIndex = reader.GetOrdinal("LocationID");
+            if (!reader.IsDBNull(LocationIDIndex))
+            {
+                controlLimitSet.LocationID = (System.Int32)reader.GetInt32(LocationIDIndex);
+            }
+
+            int ActiveIndex = reader.GetOrdinal("Active");
+            if (!reader.IsDBNull(ActiveIndex))
+            {
+                // Active must be a bit column for GetBoolean.
+                controlLimitSet.Active = (System.Boolean)reader.GetBoolean(ActiveIndex);
+            }
+
+            int FlagsIndex = reader.GetOrdinal("Flags");
+            if (!reader.IsDBNull(FlagsIndex))
+            {
+                controlLimitSet.Flags = (System.Int32)reader.GetInt32(FlagsIndex);
+            }
+
+            int CreatedOnIndex = reader.GetOrdinal("CreatedOn");
+            if (!reader.IsDBNull(CreatedOnIndex))
+            {
+                controlLimitSet.CreatedOn = (System.DateTime)reader.GetDateTime(CreatedOnIndex);
+            }
+
+            int CreatedByIndex = reader.GetOrdinal("CreatedBy");
+            if (!reader.IsDBNull(CreatedByIndex))
+            {
+                controlLimitSet.CreatedBy = (System.String)reader.GetString(CreatedByIndex);
+            }
+
+            int LastUpdatedOnIndex = reader.GetOrdinal("LastUpdatedOn");
+            if (!reader.IsDBNull(LastUpdatedOnIndex))
+            {
+                controlLimitSet.LastUpdatedOn = (System.DateTime)reader.GetDateTime(LastUpdatedOnIndex);
+            }
+
+            int LastUpdatedByIndex = reader.GetOrdinal("LastUpdatedBy");
+            if (!reader.IsDBNull(LastUpdatedByIndex))
+            {
+                controlLimitSet.LastUpdatedBy = (System.String)reader.GetString(LastUpdatedByIndex);
+            }
+
+            // ActionRequired is read last and only by this mapper; it exists only in the
+            // bulk-processing result.
+            int ActionRequiredIndex = reader.GetOrdinal("ActionRequired");
+            if (!reader.IsDBNull(ActionRequiredIndex))
+            {
+                // A NULL ActionRequired leaves the property at the default of a new
+                // ControlLimitSet.
+                controlLimitSet.ActionRequired = (System.String)reader.GetString(ActionRequiredIndex);
+            }
+
+            return controlLimitSet;
+        }
+    }
+}

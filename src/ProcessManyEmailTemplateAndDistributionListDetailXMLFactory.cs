@@ -1,0 +1,103 @@
+namespace BraveNor.LIMS.DAL.DataAccess
+{
+    #region
+
+    using System;
+    using System.Data;
+    using System.Data.Common;
+    using System.Text;
+    using BraveNor.LIMS.DAL.BusinessEntities;
+    using BraveNor.LIMS.DAL.DataAccess.Generic;
+    using BraveNor.LIMS.GenericComponents.Diagnostics;
+    using Microsoft.Practices.EnterpriseLibrary.Data;
+
+    #endregion
+
+    /// <summary>
+    ///     Factory for creating entity type <see cref="EmailTemplateAndDistributionListDetail" />
+    /// </summary>
+    internal class ProcessManyEmailTemplateAndDistributionListDetailXMLFactory : IDomainObjectFactory<EmailTemplateAndDistributionListDetail>
+    {
+        #region Public Methods and Operators
+
+        /// <summary>
+        /// Maps a row returned by the bulk XML processing procedure. It reads the ten entity
+        /// columns plus ActionRequired, so the result set must include all eleven.
+        /// </summary>
+        public EmailTemplateAndDistributionListDetail Construct(IDataReader reader)
+        {
+            EmailTemplateAndDistributionListDetail emailTemplateAndDistributionListDetail = new EmailTemplateAndDistributionListDetail();
+            int ordinal;
+            ordinal = reader.GetOrdinal("EmailTemplateAndDistributionListDetailID");
+            if (!reader.IsDBNull(ordinal))
+            {
+                emailTemplateAndDistributionListDetail.EmailTemplateAndDistributionListDetailID = reader.GetInt32(ordinal);
+            }
+
+            ordinal = reader.GetOrdinal("BelongsTo");
+            if (!reader.IsDBNull(ordinal))
+            {
+                emailTemplateAndDistributionListDetail.BelongsTo = reader.GetString(ordinal);
+            }
+
+            ordinal = reader.GetOrdinal("RecordID");
+            if (!reader.IsDBNull(ordinal))
+            {
+                emailTemplateAndDistributionListDetail.RecordID = reader.GetString(ordinal);
+            }
+
+            ordinal = reader.GetOrdinal("DetailType");
+            if (!reader.IsDBNull(ordinal))
+            {
+                emailTemplateAndDistributionListDetail.DetailType = reader.GetString(ordinal);
+            }
+
+            ordinal = reader.GetOrdinal("Value");
+            if (!reader.IsDBNull(ordinal))
+            {
+                emailTemplateAndDistributionListDetail.Value = reader.GetString(ordinal);
+            }
+
+            ordinal = reader.GetOrdinal("Flags");
+            if (!reader.IsDBNull(ordinal))
+            {
+                emailTemplateAndDistributionListDetail.Flags = reader.GetInt32(ordinal);
+            }
+
+            ordinal = reader.GetOrdinal("CreatedOn");
+            if (!reader.IsDBNull(ordinal))
+            {
+                emailTemplateAndDistributionListDetail.CreatedOn = reader.GetDateTime(ordinal);
+            }
+
+            ordinal = reader.GetOrdinal("CreatedBy");
+            if (!reader.IsDBNull(ordinal))
+            {
+                emailTemplateAndDistributionListDetail.CreatedBy = reader.GetString(ordinal);
+            }
+
+            ordinal = reader.GetOrdinal("LastUpdatedOn");
+            if (!reader.IsDBNull(ordinal))
+            {
+                emailTemplateAndDistributionListDetail.LastUpdatedOn = reader.GetDateTime(ordinal);
+            }
+
+            ordinal = reader.GetOrdinal("LastUpdatedBy");
+            if (!reader.IsDBNull(ordinal))
+            {
+                emailTemplateAndDistributionListDetail.LastUpdatedBy = reader.GetString(ordinal);
+            }
+
+            // ActionRequired is read only here; the other factories do not read it.
+            ordinal = reader.GetOrdinal("ActionRequired");
+            if (!reader.IsDBNull(ordinal))
+            {
+                emailTemplateAndDistributionListDetail.ActionRequired = reader.GetString(ordinal);
+            }
+
+            return emailTemplateAndDistributionListDetail;
+        }
+
+        #endregion
+    }
+}

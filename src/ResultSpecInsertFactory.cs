@@ -1,0 +1,329 @@
+using BraveNor.LIMS.DAL.BusinessEntities;
+using Microsoft.Practices.EnterpriseLibrary.Data;
+using System;
+using System.Data;
+using System.Data.Common;
+using System.Globalization;
+
+namespace BraveNor.LIMS.DAL.DataAccess
+{
+    /// <summary>
+    /// Builds the InsertResultSpec command from a ResultSpec. It then copies the identity that the
+    /// procedure generates back onto the entity through SetNewID.
+    /// </summary>
+    internal sealed class ResultSpecInsertFactory : IDbToBusinessEntityNameMapper, IInsertFactory<ResultSpec>
+    {
+
+      #region IInsertFactory<ResultSpec> Members
+
+        public DbCommand ConstructInsertCommand(Database db, ResultSpec resultSpec)
+        {
+            DbCommand dbCommand = db.GetStoredProcCommand("InsertResultSpec");
+            // Every nullable property is handled the same way. When there is no value, the
+            // parameter is added with only a type and no value. This keeps the procedure's
+            // parameter list complete whether each field is null or not.
+            if (!resultSpec.ResultID.HasValue)
+            {
+                    db.AddInParameter(dbCommand, "resultID", DbType.Int64);
+            }
+            else
+            {
+                    db.AddInParameter(dbCommand, "resultID", DbType.Int64, resultSpec.ResultID);
+            }
+            if (!resultSpec.SpecID.HasValue)
+            {
+                    db.AddInParameter(dbCommand, "specID", DbType.Int32);
+            }
+            else
+            {
+                    db.AddInParameter(dbCommand, "specID", DbType.Int32, resultSpec.SpecID);
+            }
+            if (resultSpec.SpecVersionNo == null)
+            {
+                    db.AddInParameter(dbCommand, "specVersionNo", DbType.String);
+            }
+            else
+            {
+                    db.AddInParameter(dbCommand, "specVersionNo", DbType.String, resultSpec.SpecVersionNo);
+            }
+            if (resultSpec.SpecName == null)
+            {
+                    db.AddInParameter(dbCommand, "specName", DbType.String);
+            }
+            else
+            {
+                    db.AddInParameter(dbCommand, "specName", DbType.String, resultSpec.SpecName);
+            }
+            if (!resultSpec.SpecElementLimitID.HasValue)
+            {
+                    db.AddInParameter(dbCommand, "specElementLimitID", DbType.Int32);
+            }
+            else
+            {
+                    db.AddInParameter(dbCommand, "specElementLimitID", DbType.Int32, resultSpec.SpecElementLimitID);
+            }
+            if (resultSpec.ElementCondition == null)
+            {
+                    db.AddInParameter(dbCommand, "elementCondition", DbType.String);
+            }
+            else
+            {
+                    db.AddInParameter(dbCommand, "elementCondition", DbType.String, resultSpec.ElementCondition);
+            }
+            if (resultSpec.ElementConditionAlias == null)
+            {
+                    db.AddInParameter(dbCommand, "elementConditionAlias", DbType.String);
+            }
+            else
+            {
+                    db.AddInParameter(dbCommand, "elementConditionAlias", DbType.String, resultSpec.ElementConditionAlias);
+            }
+            if (resultSpec.ElementConditionColour == null)
+            {
+                    db.AddInParameter(dbCommand, "elementConditionColour", DbType.String);
+            }
+            else
+            {
+                    db.AddInParameter(dbCommand, "elementConditionColour", DbType.String, resultSpec.ElementConditionColour);
+            }
+            if (resultSpec.ElementComment == null)
+            {
+                    db.AddInParameter(dbCommand, "elementComment", DbType.String);
+            }
+            else
+            {
+                    db.AddInParameter(dbCommand, "elementComment", DbType.String, resultSpec.ElementComment);
+            }
+            if (resultSpec.ElementReason == null)
+            {
+                    db.AddInParameter(dbCommand, "elementReason", DbType.String);
+            }
+            else
+            {
+                    db.AddInParameter(dbCommand, "elementReason", DbType.String, resultSpec.ElementReason);
+            }
+            if (!resultSpec.SubGroupID.HasValue)
+            {
+                    db.AddInParameter(dbCommand, "subGroupID", DbType.Int32);
+            }
+            else
+            {
+                    db.AddInParameter(dbCommand, "subGroupID", DbType.Int32, resultSpec.SubGroupID);
+            }
+            if (resultSpec.GroupCondition == null)
+            {
+                    db.AddInParameter(dbCommand, "groupCondition", DbType.String);
+            }
+            else
+            {
+                    db.AddInParameter(dbCommand, "groupCondition", DbType.String, resultSpec.GroupCondition);
+            }
+            if (resultSpec.GroupConditionAlias == null)
+            {
+                    db.AddInParameter(dbCommand, "groupConditionAlias", DbType.String);
+            }
+            else
+            {
+                    db.AddInParameter(dbCommand, "groupConditionAlias", DbType.String, resultSpec.GroupConditionAlias);
+            }
+            if (resultSpec.GroupConditionColour == null)
+            {
+                    db.AddInParameter(dbCommand, "groupConditionColour", DbType.String);
+            }
+            else
+            {
+                    db.AddInParameter(dbCommand, "groupConditionColour", DbType.String, resultSpec.GroupConditionColour);
+            }
+            if (resultSpec.GroupComment == null)
+            {
+                    db.AddInParameter(dbCommand, "groupComment", DbType.String);
+            }
+            else
+            {
+                    db.AddInParameter(dbCommand, "groupComment", DbType.String, resultSpec.GroupComment);
+            }
+            if (resultSpec.GroupReason == null)
+            {
+                    db.AddInParameter(dbCommand, "groupReason", DbType.String);
+            }
+            else
+            {
+                    db.AddInParameter(dbCommand, "groupReason", DbType.String, resultSpec.GroupReason);
+            }
+            if (!resultSpec.Flags.HasValue)
+            {
+                    db.AddInParameter(dbCommand, "flags", DbType.Int32);
+            }
+            else
+            {
+                    db.AddInParameter(dbCommand, "flags", DbType.Int32, resultSpec.Flags);
+            }
+            if (resultSpec.CreatedBy == null)
+            {
+                    db.AddInParameter(dbCommand, "createdBy", DbType.String);
+            }
+            else
+            {
+                    db.AddInParameter(dbCommand, "createdBy", DbType.String, resultSpec.CreatedBy);
+            }
+            if (!resultSpec.CreatedOn.HasValue)
+            {
+                    db.AddInParameter(dbCommand, "createdOn", DbType.DateTime);
+            }
+            else
+            {
+                    db.AddInParameter(dbCommand, "createdOn", DbType.DateTime, resultSpec.CreatedOn);
+            }
+            if (resultSpec.LastUpdatedBy == null)
+            {
+                    db.AddInParameter(dbCommand, "lastUpdatedBy", DbType.String);
+            }
+            else
+            {
+                    db.AddInParameter(dbCommand, "lastUpdatedBy", DbType.String, resultSpec.LastUpdatedBy);
+            }
+            if (!resultSpec.LastUpdatedOn.HasValue)
+            {
+                    db.AddInParameter(dbCommand, "lastUpdatedOn", DbType.DateTime);
+            }
+            else
+            {
+                    db.AddInParameter(dbCommand, "lastUpdatedOn", DbType.DateTime, resultSpec.LastUpdatedOn);
+            }
+            if (resultSpec.ReportFormat == null)
+            {
+                    db.AddInParameter(dbCommand, "reportFormat", DbType.String);
+            }
+            else
+            {
+                    db.AddInParameter(dbCommand, "reportFormat", DbType.String, resultSpec.ReportFormat);
+            }
+            if (resultSpec.Operator1 == null)
+            {
+                    db.AddInParameter(dbCommand, "operator1", DbType.String);
+            }
+            else
+            {
+                    db.AddInParameter(dbCommand, "operator1", DbType.String, resultSpec.Operator1);
+            }
+            if (resultSpec.Operand1 == null)
+            {
+                    db.AddInParameter(dbCommand, "operand1", DbType.String);
+            }
+            else
+            {
+                    db.AddInParameter(dbCommand, "operand1", DbType.String, resultSpec.Operand1);
+            }
+            if (resultSpec.Operator2 == null)
+            {
+                    db.AddInParameter(dbCommand, "operator2", DbType.String);
+            }
+            else
+            {
+                    db.AddInParameter(dbCommand, "operator2", DbType.String, resultSpec.Operator2);
+            }
+            if (resultSpec.Operand2 == null)
+            {
+                    db.AddInParameter(dbCommand, "operand2", DbType.String);
+            }
+            else
+            {
+                    db.AddInParameter(dbCommand, "operand2", DbType.String, resultSpec.Operand2);
+            }
+            if (!resultSpec.UnitID.HasValue)
+            {
+                    db.AddInParameter(dbCommand, "unitID", DbType.Int32);
+            }
+            else
+            {
+                    db.AddInParameter(dbCommand, "unitID", DbType.Int32, resultSpec.UnitID);
+            }
+            // The new ID comes back through an Int64 output parameter with size 8. ResultSpecID
+            // itself is never sent as an input, so any value already on the entity is ignored.
+            db.AddOutParameter(dbCommand, "resultSpecID", DbType.Int64, 8);
+            return dbCommand;
+        }
+
+        /// <summary>
+        /// Call this only after the insert command has run, because the output parameter is empty
+        /// before execution.
+        /// </summary>
+        public void SetNewID(Database db, DbCommand command, ResultSpec resultSpec)
+        {
+            // The lookup uses ResultSpecID with a capital R, while the output parameter was added
+            // as resultSpecID. The cast to long throws if the procedure leaves the output as
+            // DBNull.
+            long resultSpecID = (long)(db.GetParameterValue(command, "ResultSpecID"));
+            resultSpec.ResultSpecID = resultSpecID;
+        }
+        #endregion
+
+        /// <summary>
+        /// Each insert parameter name maps to the ResultSpec property it came from, and any other
+        /// name throws ArgumentException.
+        /// </summary>
+        public string MapDbParameterToBusinessEntityProperty(string dbParameter)
+        {
+            switch (dbParameter)
+            {
+                case "resultSpecID":
+                    return "ResultSpecID";
+                case "resultID":
+                    return "ResultID";
+                case "specID":
+                    return "SpecID";
+                case "specVersionNo":
+                    return "SpecVersionNo";
+                case "specName":
+                    return "SpecName";
+                case "specElementLimitID":
+                    return "SpecElementLimitID";
+                case "elementCondition":
+                    return "ElementCondition";
+                case "elementConditionAlias":
+                    return "ElementConditionAlias";
+                case "elementConditionColour":
+                    return "ElementConditionColour";
+                case "elementComment":
+                    return "ElementComment";
+                case "elementReason":
+                    return "ElementReason";
+                case "subGroupID":
+                    return "SubGroupID";
+                case "groupCondition":
+                    return "GroupCondition";
+                case "groupConditionAlias":
+                    return "GroupConditionAlias";
+                case "groupConditionColour":
+                    return "GroupConditionColour";
+                case "groupComment":
+                    return "GroupComment";
+                case "groupReason":
+                    return "GroupReason";
+                case "flags":
+                    return "Flags";
+                case "createdBy":
+                    return "CreatedBy";
+                case "createdOn":
+                    return "CreatedOn";
+                case "lastUpdatedBy":
+                    return "LastUpdatedBy";
+                case "lastUpdatedOn":
+                    return "LastUpdatedOn";
+                case "reportFormat":
+                    return "ReportFormat";
+                case "operator1":
+                    return "Operator1";
+                case "operand1":
+                    return "Operand1";
+                case "operator2":
+                    return "Operator2";
+                case "operand2":
+                    return "Operand2";
+                case "unitID":
+                    return "UnitID";
+            }
+            throw new ArgumentException (string.Format(CultureInfo.CurrentCulture, Generic.GenericResources.InvalidParameterName), dbParameter);
+        }
+    }
+}

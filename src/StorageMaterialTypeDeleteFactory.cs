@@ -1,0 +1,37 @@
+using System;
+using System.Data;
+using BraveNor.LIMS.DAL.BusinessEntities;
+using Microsoft.Practices.EnterpriseLibrary.Data;
+using System.Data.Common;
+using System.Globalization;
+using BraveNor.LIMS.DAL.DataAccess.Generic;
+
+namespace BraveNor.LIMS.DAL.DataAccess
+{
+	/// <summary>
+	/// Builds the delete call for a storage material type, keyed by the given ID.
+	/// </summary>
+	internal sealed class StorageMaterialTypeDeleteFactory : IDeleteFactory<int>, IDbToBusinessEntityNameMapper
+	{
+		public DbCommand ConstructDeleteCommand(Database db, int storageActionID)
+		{
+			DbCommand command = db.GetStoredProcCommand("DeleteStorageMaterialType");			
+					
+            // The ID is sent under the name storageActionID, so the procedure has to declare a
+            // parameter with that name.
+            db.AddInParameter(command, "storageActionID", DbType.Int32, storageActionID);
+			return command;
+		}
+
+		public string MapDbParameterToBusinessEntityProperty(string dbParameter)
+		{
+			switch (dbParameter)
+			{
+				case "storageActionID":
+                    return "storageActionID";
+				default:
+					throw new ArgumentException(string.Format(CultureInfo.CurrentCulture, GenericResources.InvalidParameterName), dbParameter);
+			}
+		}
+	}
+}
