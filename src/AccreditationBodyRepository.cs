@@ -466,6 +466,8 @@ namespace BraveNor.LIMS.DAL.DataAccess
         public string SortBy {get;set;}
     }
 
+#if false // Repeats: GetAccreditationBodySearchSelectionFactory.cs, ProcessManyAccreditationBodyXMLFactory.cs, ProcessManyAccreditationBodyXMLSelectionFactory.cs,
+// GetAllFromAccreditationBodyFactory.cs and GetAllFromAccreditationBodySelectionFactory.cs build the fuller copies (name mappers, ActionRequired).
     // * GetAccreditationBodySearchSelectionFactory //
     internal class GetAccreditationBodySearchSelectionFactory:ISelectionFactory<GetAccreditationBodySearchIdentity>
     {
@@ -637,6 +639,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
         #endregion
     }
+#endif
 
     /// <summary>
     /// Public entry point for accreditation body data. Each method pairs a command factory with a

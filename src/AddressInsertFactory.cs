@@ -240,9 +240,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                     return "BelongsTo";
                 case "recordID":
                     return "RecordID";
-                // The match is case-sensitive, so this key only matches a reported name of exactly
-                // "Latitude", while the parameter added above is "latitude".
-                case "Latitude":
+                case "latitude":
                     return "Latitude";
                 case "longitude":
                     return "Longitude";

@@ -29,8 +29,8 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			db.AddInParameter(cmd, "addressID", DbType.Int32, addressToPhoneEmail.AddressID);
 			
 			int? addressToPhoneEmailIDParameter = addressToPhoneEmail.AddressToPhoneEmailID;
-			// Sent as an ordinary input parameter; SetNewID then reads the new ID back from it.
-			db.AddInParameter(cmd, "addressToPhoneEmailID", DbType.Int32, addressToPhoneEmail.AddressToPhoneEmailID);
+			// The output parameter that SetNewID reads the new ID back from.
+			db.AddOutParameter(cmd, "addressToPhoneEmailID", DbType.Int32, sizeof(int));
 			
 			int? phoneEmailIDParameter = addressToPhoneEmail.PhoneEmailID;
 			db.AddInParameter(cmd, "phoneEmailID", DbType.Int32, addressToPhoneEmail.PhoneEmailID);

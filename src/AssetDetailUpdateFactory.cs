@@ -167,7 +167,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 					return "CompanyName";
 				case "invoiceAddress":
 					return "InvoiceAddress";
-				case "clientID":
+				case "ClientID":
 					return "ClientID";
 				case "locationID":
 					return "LocationID";

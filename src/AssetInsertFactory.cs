@@ -6,7 +6,6 @@ using System.Data;
 using BraveNor.LIMS.DAL.BusinessEntities;
 using BraveNor.LIMS.DAL.DataAccess;
 
-using BraveNor.LIMS.DAL.DataAccess.Properties;
 using BraveNor.LIMS.DAL.DataAccess.Generic;
 
 using Microsoft.Practices.EnterpriseLibrary.Data;

@@ -1,10 +1,8 @@
 using System;
 using BraveNor.LIMS.DAL.DataAccess.Generic;
-using BraveNor.LIMS.DAL.DataAccess.Pagination;
 using System.Data;
 using System.Data.SqlClient;
 using Microsoft.Practices.EnterpriseLibrary.Data;
-using DbOperation = BraveNor.LIMS.DAL.DataAccess.Generic.Database;
 using System.Data.Common;
 using System.Globalization;
 using BraveNor.LIMS.DAL.BusinessEntities;

@@ -298,7 +298,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// Purpose : Method comstruct the select command to get all the Category objects        
         /// Return value : returns the select command
         /// </summary>                 
-        public DbCommand ConstructSelectCommand(Database db, Generic.NullableIdentity nullableIdentity)
+        public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
         {
             // The procedure has no parameters, so the identity argument is ignored.
             return db.GetStoredProcCommand("GetAllFromCategory");      

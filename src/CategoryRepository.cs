@@ -44,7 +44,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             {
                 // The stored procedure takes no parameters, so an empty identity is passed only to
                 // satisfy the generic Find signature.
-                Generic.NullableIdentity domainObject = new NullableIdentity();
+                NullableIdentity domainObject = new NullableIdentity();
    
                 return Find (selectionFactory, new GetAllFromCategoryFactory(), domainObject);
             }

@@ -3,8 +3,6 @@ using System.Data;
 using System.Data.Common;
 using System.Globalization;
 using BraveNor.LIMS.DAL.BusinessEntities;
-using BraveNor.LIMS.DAL.DataAccess.BusinessRules;
-using BraveNor.LIMS.DAL.DataAccess.ConcurrencyResolutionStrategies;
 using BraveNor.LIMS.DAL.DataAccess.Generic;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 using System.Data.SqlClient;

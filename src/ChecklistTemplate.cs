@@ -114,6 +114,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 	}
 	#endregion
 
+#if false // Repeat: ChecklistTemplateUpdateFactory.cs builds (same procedure and parameters).
 	#region ChecklistTemplateUpdateFactory
 
 	/// <summary>
@@ -196,6 +197,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		}
 	}
 	#endregion
+#endif
 
 	#region ChecklistTemplateDeleteFactory
 
@@ -237,6 +239,9 @@ namespace BraveNor.LIMS.DAL.DataAccess
 	}
 	#endregion
 
+#if false // Repeats: GetAllFromChecklistTemplateFactory.cs, GetAllFromChecklistTemplateSelectionFactory.cs, GetChecklistTemplateByChecklistTemplateIDFactory.cs,
+// GetChecklistTemplateByChecklistTemplateIDSelectionFactory.cs, GetChecklistTemplateSearchFactory.cs (factory, identity, selection factory),
+// ProcessManyChecklistTemplateXMLFactory.cs (the fuller copy: it reads ActionRequired) and ProcessManyChecklistTemplateXMLSelectionFactory.cs build.
 	#region GetAllFromChecklistTemplateFactory
 
 	/// <summary>
@@ -676,6 +681,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		#endregion
 	}
 	#endregion
+#endif
 
 	#region ChecklistTemplateRepository
 

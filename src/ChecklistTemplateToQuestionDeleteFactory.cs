@@ -4,8 +4,6 @@ using System.Data.Common;
 using System.Globalization;
 using System.Linq;
 using BraveNor.LIMS.DAL.DataAccess.Generic;
-using BraveNor.LIMS.DAL.DataAccess.BusinessRules;
-using BraveNor.LIMS.DAL.DataAccess.ConcurrencyResolutionStrategies;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 
 namespace BraveNor.LIMS.DAL.DataAccess

@@ -1,5 +1,4 @@
 using BraveNor.LIMS.DAL.DataAccess.Generic;
-using BraveNor.LIMS.DAL.DataAccess.Resources;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 using System;
 using System.Data;

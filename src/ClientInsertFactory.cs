@@ -1,5 +1,4 @@
 using BraveNor.LIMS.DAL.DataAccess.Generic;
-using BraveNor.LIMS.DAL.DataAccess.Resources;
 using BraveNor.LIMS.DAL.BusinessEntities;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 using System;
@@ -165,9 +164,6 @@ namespace BraveNor.LIMS.DAL.DataAccess
                 db.AddInParameter(dbCommand, "InvoiceMerge", DbType.Boolean, client.RequiresInvoiceMerge);
             }
 
-            // The parameter is named "TAT", but the mapper only has a case for "tat". String
-            // matching is case-sensitive, so a validation message on "TAT" throws
-            // ArgumentException.
             if (client.TAT == null)
             {
                 db.AddInParameter(dbCommand, "TAT", DbType.Int32);
@@ -288,7 +284,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                     return "CashClient";
                 case "InvoiceMerge":
                     return "InvoiceMerge";
-                case "tat":
+                case "TAT":
                     return "TAT";
                 case "shortName":
                     return "ShortName";

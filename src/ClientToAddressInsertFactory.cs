@@ -40,7 +40,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                 db.AddInParameter(cmd, "clientID", DbType.Int32, clientToAddress.ClientID);
             // clientToAddressID is read back after execution by SetNewID, so its direction must
             // allow the procedure to return the new key.
-            db.AddInParameter(cmd, "clientToAddressID", DbType.Int32, clientToAddress.ClientToAddressID);
+            db.AddOutParameter(cmd, "clientToAddressID", DbType.Int32, sizeof(int));
 
             return cmd;
         }

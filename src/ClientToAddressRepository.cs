@@ -138,10 +138,10 @@ namespace BraveNor.LIMS.DAL.DataAccess
 					// The first error message must contain a colon, in the form parameter:message.
 					// Without a colon, messageParts[1] throws IndexOutOfRangeException. An
 					// unmapped parameter throws ArgumentException from the mapper.
-					case (byte)RepositoryErrorType.RuleViolation:
+					case (byte)SQLServer.ErrorCodes.ValidationError:
 						string[] messageParts = ex.Errors[0].Message.Split(':');
 						throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(messageParts[0]), messageParts[1], ex);
-					case (byte)RepositoryErrorType.ConcurrencyViolation:
+					case (byte)SQLServer.ErrorCodes.ConcurrencyViolationError:
 						throw new ConcurrencyViolationException(ex.Message, ex);
 				}
 			}

@@ -270,9 +270,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                     return "CashClient";
                 case "InvoiceMerge":
                     return "InvoiceMerge";
-                // The case is "tat", while the parameter sent is "TAT". An error that names "TAT"
-                // therefore falls through to the default case.
-                case "tat":
+                case "TAT":
                     return "TAT";
                 case "shortName":
                     return "ShortName";

@@ -503,10 +503,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             DbCommand commandWrapper = db.GetStoredProcCommand(CoalTypeResources.GetCoalTypeByCoalTypeID);
 
-            // The parameter is named "documentID" here, while the mapper below only knows
-            // ParameterCoalTypeID, so a validation error naming "documentID" ends in an
-            // ArgumentException.
-            db.AddInParameter(commandWrapper, "documentID", DbType.Int32, coalTypeID);
+            db.AddInParameter(commandWrapper, CoalTypeResources.ParameterCoalTypeID, DbType.Int32, coalTypeID);
 
             return commandWrapper;
         }

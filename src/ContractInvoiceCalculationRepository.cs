@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Data.SqlClient;
 using BraveNor.LIMS.DAL.BusinessEntities;
 using BraveNor.LIMS.DAL.DataAccess.Generic;
-using BraveNor.LIMS.DAL.DataAccess.Factory;
 using BraveNor.LIMS.DAL.DataAccess;
 
 namespace BraveNor.LIMS.DAL.DataAccess
@@ -140,12 +139,12 @@ namespace BraveNor.LIMS.DAL.DataAccess
 								// factory's switch cases.
 								throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(errorText[0]), errorText[1], ex);
 							case 2:
-								throw new Exceptions.ConcurrencyViolationException(ex.Message, ex);
+								throw new ConcurrencyViolationException(ex.Message, ex);
 						}
 						// Any other state for 50000 falls through to the failure exception below.
 						break;
 				}
-			throw new Exceptions.RepositoryFailureException(ex);
+			throw new RepositoryFailureException(ex);
 		}
 		/// <summary>
 		/// Sends a whole batch as one XML string and returns the rows the procedure yields.

@@ -826,4 +826,106 @@ using BraveNor.LIMS.DAL.DataAccess.Generic;
         }
         #endregion
     }
+    /// <summary>
+    /// Class GetCustomFunctionSearchIdentity.
+    /// </summary>
+    internal class GetCustomFunctionSearchIdentity
+    {
+        public GetCustomFunctionSearchIdentity(int? roleID, string customFunctionName, string roleName, string userName, int? currentPage, int? pageSize, string sortBy)
+        {
+            RoleID = roleID;
+            CustomFunctionName = customFunctionName;
+            RoleName = roleName;
+            UserName = userName;
+            CurrentPage = currentPage;
+            PageSize = pageSize;
+            SortBy = sortBy;
+        }
+
+        public int? RoleID { get; set; }
+        public string CustomFunctionName { get; set; }
+        public string RoleName { get; set; }
+        public string UserName { get; set; }
+        public int? CurrentPage { get; set; }
+        public int? PageSize { get; set; }
+        public string SortBy { get; set; }
+    }
+
+    /// <summary>
+    /// Class GetCustomFunctionSearchSelectionFactory.
+    /// </summary>
+    internal sealed class GetCustomFunctionSearchSelectionFactory : ISelectionFactory<GetCustomFunctionSearchIdentity>, IDbToBusinessEntityNameMapper
+    {
+
+        #region ISelectionFactory Members
+
+        /// <summary>
+        /// Constructs the SelectCommand.
+        /// </summary>
+        /// <param name="database">The database.</param>
+        /// <param name="identity">The search filters and paging.</param>
+        /// <returns>A SqlCommand object.</returns>
+        public DbCommand ConstructSelectCommand(Database database, GetCustomFunctionSearchIdentity identity)
+        {
+            DbCommand command = null;
+
+            command = database
+                .GetStoredProcCommand("GetCustomFunctionSearch");
+            database.AddInParameter(command, "roleID", DbType.Int32, identity.RoleID);
+            database.AddInParameter(command, "customFunctionName", DbType.String, identity.CustomFunctionName);
+            database.AddInParameter(command, "roleName", DbType.String, identity.RoleName);
+            database.AddInParameter(command, "userName", DbType.String, identity.UserName);
+            database.AddInParameter(command, "currentPage", DbType.Int32, identity.CurrentPage);
+            database.AddInParameter(command, "pageSize", DbType.Int32, identity.PageSize);
+            database.AddInParameter(command, "sortBy", DbType.String, identity.SortBy);
+
+            return command;
+        }
+
+        /// <summary>
+        /// Maps the name of the db parameter to business entity property.
+        /// </summary>
+        /// <param name="dbParameter">The db parameter.</param>
+        /// <returns>The Name of the BusinessEntity Property</returns>
+        public string MapDbParameterToBusinessEntityProperty(string dbParameter)
+        {
+            switch (dbParameter)
+            {
+                case "roleID": return "RoleID";
+                case "customFunctionName": return "CustomFunctionName";
+                case "roleName": return "RoleName";
+                case "userName": return "UserName";
+                case "currentPage": return "CurrentPage";
+                case "pageSize": return "PageSize";
+                case "sortBy": return "SortBy";
+            }
+            throw new ArgumentException( String.Format(CultureInfo.CurrentCulture, GenericResources.InvalidParameterName ),  dbParameter);
+        }
+        #endregion
+    }
+
+    /// <summary>
+    /// Class GetCustomFunctionSearchFactory.
+    /// </summary>
+    internal sealed class GetCustomFunctionSearchFactory : IDomainObjectFactory<CustomFunction>
+    {
+        #region IDomainObjectFactory Members
+
+        /// <summary>
+        /// Constructs a CustomFunction.
+        /// </summary>
+        /// <param name="reader">The reader.</param>
+        public CustomFunction Construct(IDataReader reader)
+        {
+            // A search row holds the GetAllFromCustomFunction columns plus RCount, the number of matches.
+            CustomFunction customFunction = new GetAllFromCustomFunctionFactory().Construct(reader);
+            int ordinalRCount = reader.GetOrdinal("RCount");
+            if (!reader.IsDBNull(ordinalRCount))
+            {
+                customFunction.RCount = reader.GetInt32(ordinalRCount);
+            }
+            return customFunction;
+        }
+        #endregion
+    }
 }

@@ -8,7 +8,6 @@ using System.Globalization;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 
 using BraveNor.LIMS.DAL.DataAccess.Generic;
-using BraveNor.LIMS.DAL.DataAccess.Generic.Helpers;
 
 #endregion //using directives
 

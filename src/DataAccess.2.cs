@@ -7,7 +7,6 @@ using System.Data.SqlClient;
 using System.Data;
 using System.ServiceModel;
 using BraveNor.LIMS.DAL.DataAccess.Generic;
-using BraveNor.LIMS.DAL.BusinessEntities.Exceptions;
 using Bravenor.LIMS.DAL.DataAccess;
 
 namespace BraveNor.LIMS.DAL.DataAccess

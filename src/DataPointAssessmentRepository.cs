@@ -5,7 +5,6 @@ using System.Data.SqlClient;
 
 using BraveNor.LIMS.DAL.BusinessEntities;
 using BraveNor.LIMS.DAL.DataAccess.Generic;
-using BraveNor.LIMS.DAL.Foundation.Interfaces;
 
 using Microsoft.Practices.EnterpriseLibrary.Data;
 

@@ -6,7 +6,6 @@ using System.Globalization;
 
 using BraveNor.LIMS.DAL.BusinessEntities;
 using BraveNor.LIMS.DAL.DataAccess.Generic;
-using BraveNor.LIMS.DAL.Foundation.Interfaces;
 
 using Microsoft.Practices.EnterpriseLibrary.Data;
 

@@ -4,7 +4,6 @@ using System.Data.SqlClient;
 using System.Data;
 using System.Data.Common;
 using BraveNor.LIMS.DAL.BusinessEntities;
-using BraveNor.LIMS.DAL.DataAccess.BusinessEntities;
 using BraveNor.LIMS.DAL.DataAccess.Generic;
 using System.Globalization;
 

@@ -511,8 +511,6 @@ namespace BraveNor.LIMS.DAL.DataAccess
         public DbCommand ConstructSelectCommand(Database db, String digestCode)
         {
             DbCommand getElementByDigestCodeCommand = db.GetStoredProcCommand("GetElementByDigestCode");
-            // The parameter is added as "DigestCode", while the mapper below only accepts
-            // "digestCode"; the switch is case-sensitive.
             db.AddInParameter(getElementByDigestCodeCommand, "DigestCode", DbType.String, digestCode);
             return getElementByDigestCodeCommand;
         }
@@ -521,7 +519,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             switch (dbParameter)
             {
-                case "digestCode":
+                case "DigestCode":
                     // Returns the name unchanged in lower camel case, unlike the update mapper,
                     // which returns "DigestCode".
                     return "digestCode";

@@ -23,9 +23,8 @@ namespace BraveNor.LIMS.DAL.DataAccess
         public EmailSpoolerRepository(string databaseName)
             : base(databaseName)
         {
-            // mDatabaseName is assigned here in addition to passing databaseName to the base
-            // constructor.
-            this.mDatabaseName = databaseName;
+            // databaseName is assigned here in addition to passing it to the base constructor.
+            this.databaseName = databaseName;
         }
 
         #endregion Class Constructors

@@ -23,9 +23,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             switch (dbParameter)
             {
-                // The match is case-sensitive, so a validation error that reports the parameter as
-                // "XML" does not hit this lowercase case.
-                case "xml":
+                case "XML":
                     return "XML";
                 default:
                     throw new ArgumentException(dbParameter);

@@ -8,7 +8,6 @@ namespace BraveNor.LIMS.DAL.DataAccess
     using System.Globalization;
     using BraveNor.LIMS.DAL.BusinessEntities;
     using BraveNor.LIMS.DAL.DataAccess.Generic;
-    using BraveNor.LIMS.GenericComponents.Diagnostics;
     using Microsoft.Practices.EnterpriseLibrary.Data;
 
     #endregion

@@ -7,7 +7,6 @@ namespace BraveNor.LIMS.DAL.DataAccess
     using System.Data.Common;
     using System.Globalization;
     using BraveNor.LIMS.DAL.BusinessEntities;
-    using BraveNor.LIMS.GenericComponents.Diagnostics;
     using Microsoft.Practices.EnterpriseLibrary.Data;
 
     #endregion

@@ -158,7 +158,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             {
                 // The insert factory doubles as the name mapper when the procedure reports a
                 // validation error.
-                this.Add<EmailTemplate>(insertFactory, emailTemplate);
+                this.Add(insertFactory, emailTemplate);
             }
             catch (SqlException ex)
             {
@@ -198,7 +198,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             {
                 // A concurrency failure here surfaces as ConcurrencyViolationException when the
                 // procedure raises error 50000 with state 2.
-                this.Save<EmailTemplate>(updateFactory, emailTemplate);
+                this.Save(updateFactory, emailTemplate);
             }
             catch (SqlException ex)
             {

@@ -71,9 +71,8 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			{
 				db.AddInParameter(command, "equationType", DbType.String, equationType.EquationTypeName);
 			}
-			// This is added as an input parameter, yet SetNewID reads it back after execution. A
-			// generated key only appears there if the parameter's direction allows output.
-			db.AddInParameter(command, "equationTypeID", DbType.Int32, equationType.EquationTypeID);
+			// The new key comes back through this output parameter, which SetNewID reads after execution.
+			db.AddOutParameter(command, "equationTypeID", DbType.Int32, 4);
 			if (!equationType.Flags.HasValue)
 			{
 				db.AddInParameter(command, "flags", DbType.Int32);

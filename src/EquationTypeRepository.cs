@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data.Common;
 using System.Data.SqlClient;
 using BraveNor.LIMS.DAL.BusinessEntities;
-using BraveNor.LIMS.DAL.DataAccess.DataAccessResources.EquationType;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 namespace BraveNor.LIMS.DAL.DataAccess
 {
@@ -188,11 +187,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			{
 				switch (ex.State)
 				{
-					case (byte)SqlState.Business:
+					case (byte)SQLServer.ErrorCodes.ValidationError:
 						string[] errors = ex.Errors[0].Message.Split(':');
 
 						throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(errors[0]), errors[1], ex);
-					case (byte)SqlState.OptimisticConcurrency:
+					case (byte)SQLServer.ErrorCodes.ConcurrencyViolationError:
 						throw new ConcurrencyViolationException(ex.Message, ex);
 				}
 			}

@@ -71,10 +71,8 @@ namespace BraveNor.LIMS.DAL.DataAccess
                 db.AddInParameter(cmd, "destinationPath", DbType.String, fileParser.DestinationPath);
             }
 
-            // fileParserID is an input parameter here, yet SetNewID reads it back after the
-            // insert, so it returns the value that was sent unless the procedure or base class
-            // sets it.
-            db.AddInParameter(cmd, "fileParserID", DbType.Int32, fileParser.FileParserID);
+            // SetNewID reads the new key back from this output parameter after the insert.
+            db.AddOutParameter(cmd, "fileParserID", DbType.Int32, 4);
 
             if (!fileParser.Flags.HasValue)
             {

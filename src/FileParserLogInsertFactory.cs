@@ -58,9 +58,8 @@ namespace BraveNor.LIMS.DAL.DataAccess
             // passed without a null check.
             db.AddInParameter(dbCommand, "fileParserID", DbType.Int32, fileParserLog.FileParserID);
             
-            // fileParserLogID is added as an input parameter, yet SetNewID later reads the new key
-            // back from this same parameter.
-            db.AddInParameter(dbCommand, "fileParserLogID", DbType.Int32, fileParserLog.FileParserLogID);
+            // SetNewID reads the new key back from this output parameter.
+            db.AddOutParameter(dbCommand, "fileParserLogID", DbType.Int32, 4);
             
             if (fileParserLog.FileParserType == null)
             {

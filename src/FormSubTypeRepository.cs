@@ -202,18 +202,18 @@ namespace BraveNor.LIMS.DAL.DataAccess
 						string[] parts = ex.Errors[0].Message.Split(':');
 						// parts[0] must be one of the names the given mapper recognises, or this
 						// line throws ArgumentException instead of the validation exception.
-						throw new BraveNor.LIMS.DAL.DataAccess.Generic.RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(parts[0]), parts[1], ex);
+						throw new BraveNor.LIMS.DAL.DataAccess.RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(parts[0]), parts[1], ex);
 
 					// State 2 carries the server's whole message text, unparsed.
 					case 2:	
 						// Concurrency Control
-						throw new BraveNor.LIMS.DAL.DataAccess.Generic.ConcurrencyViolationException(ex.Message, ex);
+						throw new BraveNor.LIMS.DAL.DataAccess.ConcurrencyViolationException(ex.Message, ex);
 				}
 			}
 
 			// This is the fallback for every other SqlException, so the method never returns
 			// normally.
-			throw new BraveNor.LIMS.DAL.DataAccess.Generic.RepositoryFailureException(ex);
+			throw new BraveNor.LIMS.DAL.DataAccess.RepositoryFailureException(ex);
 		}
 	}
 		#region FormSubTypeUpdateFactory

@@ -189,18 +189,18 @@ namespace BraveNor.LIMS.DAL.DataAccess
 						string[] parts = ex.Errors[0].Message.Split(':');
 						// parts[0] must be known to the given mapper, or this throws
 						// ArgumentException instead.
-						throw new BraveNor.LIMS.DAL.DataAccess.Generic.RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(parts[0]), parts[1], ex);
+						throw new BraveNor.LIMS.DAL.DataAccess.RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(parts[0]), parts[1], ex);
 
 					// State 2 passes the server's whole message through, unparsed.
 					case 2:	
 						// Concurrency Control
-						throw new BraveNor.LIMS.DAL.DataAccess.Generic.ConcurrencyViolationException(ex.Message, ex);
+						throw new BraveNor.LIMS.DAL.DataAccess.ConcurrencyViolationException(ex.Message, ex);
 				}
 			}
 
 			// This is the fallback for every other SqlException, so the method never returns
 			// normally.
-			throw new BraveNor.LIMS.DAL.DataAccess.Generic.RepositoryFailureException(ex);
+			throw new BraveNor.LIMS.DAL.DataAccess.RepositoryFailureException(ex);
 		}
 	}
 		#region FormTypeUpdateFactory

@@ -33,10 +33,8 @@ namespace BraveNor.LIMS.DAL.DataAccess
                 db.AddInParameter(insertCommand, "createdOn", DbType.DateTime, functionalityToPermission.CreatedOn);
 
             db.AddInParameter(insertCommand, "functionalityID", DbType.Int32, functionalityToPermission.FunctionalityID);
-            // The key is added as an input parameter here, while SetNewID reads the same parameter
-            // back. The new key is only picked up if the procedure returns it through that
-            // parameter.
-            db.AddInParameter(insertCommand, "functionalityToPermissionID", DbType.Int32, functionalityToPermission.FunctionalityToPermissionID);
+            // The new key comes back through this output parameter, which SetNewID reads.
+            db.AddOutParameter(insertCommand, "functionalityToPermissionID", DbType.Int32, 4);
             if (functionalityToPermission.LastUpdatedBy == null)
                 db.AddInParameter(insertCommand, "lastUpdatedBy", DbType.String);
             else

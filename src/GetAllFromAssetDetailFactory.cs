@@ -102,7 +102,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			if (!reader.IsDBNull(siteIDIndex)) 
 			assetDetail.SiteID = reader.GetInt32(siteIDIndex);
 
-			int operationIndex = reader.GetOrdinal("CompanyName");
+			int operationIndex = reader.GetOrdinal("Operation");
 			if (!reader.IsDBNull(operationIndex)) 
 			assetDetail.Operation = reader.GetString(operationIndex);
 

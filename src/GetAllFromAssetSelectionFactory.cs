@@ -7,7 +7,6 @@ using Microsoft.Practices.EnterpriseLibrary.Data;
 using BraveNor.LIMS.DAL.BusinessEntities;
 using BraveNor.LIMS.DAL.DataAccess;
 
-using BraveNor.LIMS.DAL.DataAccess.Properties;
 using BraveNor.LIMS.DAL.DataAccess.Generic;
 
 namespace BraveNor.LIMS.DAL.DataAccess

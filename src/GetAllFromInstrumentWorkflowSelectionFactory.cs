@@ -5,7 +5,6 @@ namespace BraveNor.LIMS.DAL.DataAccess
     using Microsoft.Practices.EnterpriseLibrary.Data;
     using BraveNor.LIMS.DAL.BusinessEntities;
     using BraveNor.LIMS.DAL.DataAccess.Generic;
-    using BraveNor.LIMS.DAL.DataAccess.Properties;
 
     /// <summary>
     /// Builds the command for the all-workflows procedure, which takes no parameters.

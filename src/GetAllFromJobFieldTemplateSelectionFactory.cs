@@ -1,8 +1,6 @@
 using System;
 using System.Data.Common;
 using Microsoft.Practices.EnterpriseLibrary.Data;
-using BraveNor.Common.DomainModel;
-using Bravenor.LIMS.DAL.LoggingService.Logging;
 using System.Globalization;
 using BraveNor.LIMS.DAL.DataAccess.Generic;
 

@@ -4,7 +4,6 @@
 
 using BraveNor.LIMS.DAL.BusinessEntities;
 using BraveNor.LIMS.DAL.DataAccess.Generic;
-using BraveNor.LIMS.DAL.DataAccess.Interfaces;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 using System;
 using System.Data.Common;

@@ -1,7 +1,6 @@
 using Microsoft.Practices.EnterpriseLibrary.Data;
 using System;
 using System.Data.Common;
-using BraveNor.LIMS.BusinessServices.Generic;
 using BraveNor.LIMS.DAL.BusinessEntities;
 
 namespace BraveNor.LIMS.DAL.DataAccess

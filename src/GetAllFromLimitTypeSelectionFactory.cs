@@ -1,7 +1,6 @@
 using System;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 using System.Data.Common;
-using Microsoft.Practices.EnterpriseLibrary.Data.Sql;
 using BraveNor.LIMS.DAL.DataAccess.Generic;
 
 namespace BraveNor.LIMS.DAL.DataAccess

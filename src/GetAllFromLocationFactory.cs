@@ -3,7 +3,6 @@ using System.Data;
 using BraveNor.LIMS.DAL;
 using BraveNor.LIMS.DAL.BusinessEntities;
 using GenericRes = BraveNor.LIMS.DAL.DataAccess.Generic.GenericResources;
-using BraveNor.LIMS.BusinessServices.Generic;
 
 namespace BraveNor.LIMS.DAL.DataAccess
 {

@@ -1,7 +1,6 @@
 using System;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 using System.Data.Common;
-using BraveNor.LIMS.DAL.Repository;
 
 namespace BraveNor.LIMS.DAL.DataAccess
 {

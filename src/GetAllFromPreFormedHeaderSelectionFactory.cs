@@ -2,7 +2,6 @@
 
 using BraveNor.LIMS.DAL.BusinessEntities;
 using BraveNor.LIMS.DAL.DataAccess.Generic;
-using BraveNor.LIMS.DAL.DataAccess.Generic.Exceptions;
 
 using System;
 using System.Data.Common;

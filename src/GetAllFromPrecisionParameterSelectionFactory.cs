@@ -2,7 +2,6 @@
 
 using System.Data.Common;
 using Microsoft.Practices.EnterpriseLibrary.Data;
-using DALException = BraveNor.LIMS.DAL.Exceptions.DataAccessException;
 using DALResources = BraveNor.LIMS.DAL.DataAccess.Generic.GenericResources;
 using System;
 

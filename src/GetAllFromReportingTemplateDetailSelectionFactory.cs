@@ -4,7 +4,6 @@ using Microsoft.Practices.EnterpriseLibrary.Data;
 using System;
 using System.Data.Common;
 using System.Globalization;
-using BraveNor.LIMS.DAL.DataAccess.MsSql;
 
 namespace BraveNor.LIMS.DAL.DataAccess
 {

@@ -6,9 +6,6 @@ using System.Data.Common;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 using BraveNor.LIMS.DAL.BusinessEntities;
 using BraveNor.LIMS.DAL.DataAccess.Generic;
-using BraveNor.LIMS.DAL.DataAccess.QueryFactories;
-using BraveNor.LIMS.DAL.Framework;
-using BraveNor.LIMS.DAL.Framework.Completeness;
 
 #endregion //Using Directives
 

@@ -6,7 +6,6 @@ using BraveNor.LIMS.DAL.BusinessEntities;
 
 using Microsoft.Practices.EnterpriseLibrary.Data;
 using BraveNor.LIMS.DAL.DataAccess.Generic;
-using Microsoft.Practices.EnterpriseLibrary.Data.Sql;
 
 namespace BraveNor.LIMS.DAL.DataAccess
 { 

@@ -3,7 +3,6 @@ namespace BraveNor.LIMS.DAL.DataAccess
     using System;
     using System.Data.Common;
     using System.Globalization;
-    using BraveNor.LIMS.DAL.Common;
     using Microsoft.Practices.EnterpriseLibrary.Data;
     using Resources = BraveNor.LIMS.DAL.DataAccess.Generic.GenericResources;
 

@@ -4,7 +4,6 @@ namespace BraveNor.LIMS.DAL.DataAccess
     using System.Data.Common;
     using System.Globalization;
     using global::BraveNor.LIMS.DAL.DataAccess.Generic;
-    using global::BraveNor.LIMS.DAL.DataAccess.Properties;
     using Microsoft.Practices.EnterpriseLibrary.Data;
 
     /// <summary>

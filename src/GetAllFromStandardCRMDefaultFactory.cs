@@ -2,7 +2,6 @@ using System;
 using System.Data;
 
 using BraveNor.LIMS.DAL.BusinessEntities;
-using BraveNor.LIMS.DAL.ExceptionHandling;
 
 namespace BraveNor.LIMS.DAL.DataAccess
 {

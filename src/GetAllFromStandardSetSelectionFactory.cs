@@ -2,7 +2,6 @@ using System;
 using System.Data.Common;
 using System.Globalization;
 using BraveNor.LIMS.DAL.BusinessEntities;
-using Microsoft.Practices.EnterpriseLibrary.Common;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 
 namespace BraveNor.LIMS.DAL.DataAccess

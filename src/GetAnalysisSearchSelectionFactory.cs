@@ -51,9 +51,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                 case "active":
                     return "Active";
 
-                // This case uses a capital first letter while the command adds "analysisCode", so
-                // the lower-case name falls through to the exception.
-                case "AnalysisCode":
+                case "analysisCode":
                     return "AnalysisCode";
 
                 case "analysisName":

@@ -5,8 +5,7 @@ using System.Text;
 namespace BraveNor.LIMS.DAL.DataAccess
 {
     /// <summary>
-    /// Reads only six columns. Active and AnalysisTypeID are not mapped, so the returned object
-    /// keeps its defaults for both.
+    /// Reads the eight AnalysisType columns, as the other AnalysisType readers do.
     /// </summary>
     internal sealed class GetAnalysisTypeByAnalysisTypeIDFactory : IDomainObjectFactory<AnalysisType>
     {
@@ -15,7 +14,17 @@ namespace BraveNor.LIMS.DAL.DataAccess
         public AnalysisType Construct(IDataReader reader)
         {
             AnalysisType analysisType = new AnalysisType();
-            // All six columns named here must exist in the result, or GetOrdinal throws.
+            // All eight columns named here must exist in the result, or GetOrdinal throws.
+            int ordinal6 = reader.GetOrdinal("Active");
+            if (!reader.IsDBNull(ordinal6))
+            {
+                analysisType.Active = reader.GetBoolean(ordinal6);
+            }
+            int ordinal7 = reader.GetOrdinal("AnalysisTypeID");
+            if (!reader.IsDBNull(ordinal7))
+            {
+                analysisType.AnalysisTypeID = reader.GetInt32(ordinal7);
+            }
             int ordinal0 = reader.GetOrdinal("AnalysisTypeName");
             if (!reader.IsDBNull(ordinal0))
             {

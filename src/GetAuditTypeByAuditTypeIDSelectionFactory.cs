@@ -48,9 +48,9 @@ namespace BraveNor.LIMS.DAL.DataAccess
         ///<returns> Details for GetAuditTypeByAuditTypeID</returns>
         public string MapDbParameterToBusinessEntityProperty(string dbParameter)
         {
-            // "auditTypeID" is the only name this factory translates. Any other parameter name in
+            // "audittypeid" is the only name this factory translates. Any other parameter name in
             // a validation message throws ArgumentException.
-            if (dbParameter == "auditTypeID")
+            if (dbParameter == "audittypeid")
             {
                 return "auditTypeID";
             }

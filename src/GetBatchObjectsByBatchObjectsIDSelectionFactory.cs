@@ -24,9 +24,8 @@ namespace BraveNor.LIMS.DAL.DataAccess
         public DbCommand ConstructSelectCommand(Database db, int batchObjectsID)
         {
             DbCommand cmd = db.GetStoredProcCommand("GetBatchObjectsByBatchObjectsID");
-            // The value is sent under the name "documentID" as Int32, so the procedure must
-            // declare a parameter of that name and ids above Int32.MaxValue cannot be passed.
-            db.AddInParameter(cmd, "documentID", DbType.Int32, batchObjectsID);
+            // The value is sent as Int32, so ids above Int32.MaxValue cannot be passed.
+            db.AddInParameter(cmd, "batchObjectsID", DbType.Int32, batchObjectsID);
             return cmd;
         }
 
@@ -44,8 +43,6 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             String propertyName = String.Empty;
 
-            // The mapper recognises "batchObjectsID", which is not the name given to the command
-            // above, so the command's parameter name is not accepted here.
             if (dbParameter == "batchObjectsID")
             {
                 propertyName = "BatchObjectsID";

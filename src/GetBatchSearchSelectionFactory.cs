@@ -60,8 +60,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 
         /// <summary>
         /// Converts a parameter name taken from a database validation error into the matching
-        /// property name. The match is case-sensitive. For example, "createdBy" is passed in the
-        /// command, but only "CreatedBy" is mapped here. Any name not listed, such as "runNumber",
+        /// property name. The match is case-sensitive. Any name not listed, such as "runNumber",
         /// throws ArgumentException.
         /// </summary>
         public String MapDbParameterToBusinessEntityProperty(String dbParameter)
@@ -106,9 +105,9 @@ namespace BraveNor.LIMS.DAL.DataAccess
                     return "ExPrepLabFlag";
                 case "SchemeID":
                     return "SchemeID";
-                case "CreatedBy":
+                case "createdBy":
                     return "CreatedBy";
-                case "JobName":
+                case "jobName":
                     return "JobName";
                 case "departmentID":
                     return "DepartmentID";

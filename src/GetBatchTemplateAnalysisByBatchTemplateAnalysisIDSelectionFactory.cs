@@ -17,10 +17,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         public DbCommand ConstructSelectCommand(Database db, int batchTemplateAnalysisID)
         {
             DbCommand command = db.GetStoredProcCommand("GetBatchTemplateAnalysisByBatchTemplateAnalysisID");
-            // The procedure receives the id under the name "documentID". The mapper below knows
-            // only "batchTemplateAnalysisID", so a validation error raised for "documentID" ends
-            // in an ArgumentException.
-            db.AddInParameter(command,"documentID", DbType.Int32, batchTemplateAnalysisID);
+            db.AddInParameter(command,"batchTemplateAnalysisID", DbType.Int32, batchTemplateAnalysisID);
             return command;
         }
 

@@ -29,9 +29,9 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             switch (dbParameter)
             {
-                // The mapper matches only the lower-case "calibrationID", returns it unchanged,
+                // The mapper matches only "CalibrationID", returns "calibrationID",
                 // and throws ArgumentException for any other name.
-                case "calibrationID":
+                case "CalibrationID":
                     return "calibrationID";
                 default:
                     throw new ArgumentException(dbParameter);

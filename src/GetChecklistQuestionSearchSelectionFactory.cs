@@ -4,7 +4,6 @@ using System.Data.Common;
 using System.Globalization;
 using System.Linq;
 using BraveNor.LIMS.DAL.BusinessEntities;
-using BraveNor.LIMS.DAL.DataAccess.ConcurrencyResolutionStrategies;
 using BraveNor.LIMS.DAL.DataAccess.Generic;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 

@@ -25,8 +25,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			if(!reader.IsDBNull(clientIDIndex))
 				clientConfiguration.ClientID = reader.GetInt32(clientIDIndex);
 			
-			// The column is named ClientConfigurationTypeID but fills ClientConfigTypeID.
-			int clientConfigTypeIDIndex = reader.GetOrdinal("ClientConfigurationTypeID");
+			int clientConfigTypeIDIndex = reader.GetOrdinal("ClientConfigTypeID");
 			if(!reader.IsDBNull(clientConfigTypeIDIndex))
 				clientConfiguration.ClientConfigTypeID = reader.GetInt32(clientConfigTypeIDIndex);
 			

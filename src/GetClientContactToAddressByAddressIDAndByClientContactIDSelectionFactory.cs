@@ -17,9 +17,6 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
                     
             DbCommand command = db.GetStoredProcCommand("GetClientContactToAddressByAddressIDAndByClientContactID");
-            // The parameter names here start with a capital letter, while the mapper below matches
-            // lower-case names. A validation message that quotes them in this form would not match
-            // and would throw ArgumentException.
             db.AddInParameter(
                    command, "AddressID", DbType.Int32, objContactToAddress.AddressID);
             db.AddInParameter(
@@ -40,10 +37,10 @@ namespace BraveNor.LIMS.DAL.DataAccess
             switch (dbParameter)
             {
                                
-                case "addressID":
+                case "AddressID":
                     return "addressID";
 
-                case "clientContactID":
+                case "ClientContactID":
                     return "clientContactID";
                 #endregion
                 default:

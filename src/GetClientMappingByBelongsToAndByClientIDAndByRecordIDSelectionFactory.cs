@@ -1,5 +1,4 @@
 using BraveNor.LIMS.DAL.DataAccess.Generic;
-using BraveNor.LIMS.DAL.DataAccess.Resources;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 using System;
 using System.Data;
@@ -33,8 +32,6 @@ namespace BraveNor.LIMS.DAL.DataAccess
             // takes its name from the resources.
             DbCommand dbCommand = db.GetStoredProcCommand("GetClientMappingByBelongsToAndByClientIDAndByRecordID");
 
-            // The parameter names here are Pascal case, but the mapper below matches camel-case
-            // names.
             db.AddInParameter(dbCommand, "BelongsTo", DbType.String, objClientMapping.BelongsTo);
             db.AddInParameter(dbCommand, "ClientID", DbType.Int32, objClientMapping.ClientID);
             db.AddInParameter(dbCommand, "RecordID", DbType.Int32, objClientMapping.RecordID);
@@ -45,15 +42,13 @@ namespace BraveNor.LIMS.DAL.DataAccess
         public string MapDbParameterToBusinessEntityProperty(string dbParameter)
         {
 
-            // A message naming "BelongsTo" exactly as sent would not match these cases and would
-            // throw ArgumentException.
             switch (dbParameter)
             {
-                case "belongsTo":
+                case "BelongsTo":
                     return "belongsTo";
-                case "clientID":
+                case "ClientID":
                     return "clientID";
-                case "recordID":
+                case "RecordID":
                     return "recordID";
 
                 default:

@@ -1,5 +1,4 @@
 using BraveNor.LIMS.DAL.DataAccess.Generic;
-using BraveNor.LIMS.DAL.DataAccess.Resources;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 using System;
 using System.Data;
@@ -46,9 +45,9 @@ namespace BraveNor.LIMS.DAL.DataAccess
 
             switch (dbParameter)
             {
-                case "belongsTo":
+                case "BelongsTo":
                     return "belongsTo";
-                case "clientID":
+                case "ClientID":
                     return "clientID";
                 case "recordID":
                     return "recordID";

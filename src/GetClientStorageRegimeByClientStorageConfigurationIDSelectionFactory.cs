@@ -22,10 +22,9 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// <param name="clientStorageConfigurationID">ClientStorageConfigurationID</param>
         public DbCommand ConstructSelectCommand(Database db, int clientStorageConfigurationID)
         {
-            // This builds the same command as the configuration lookup, so it returns
-            // configuration rows rather than regime rows.
-            DbCommand cmd = db.GetStoredProcCommand("GetClientStorageConfigurationByClientStorageConfigurationID");
-            db.AddInParameter(cmd, "clientStorageConfigurationID", System.Data.DbType.Int32, clientStorageConfigurationID);
+            // The argument is a regime id, as in ClientStorageRegimeDeleteFactory.
+            DbCommand cmd = db.GetStoredProcCommand("GetClientStorageRegimeByClientStorageRegimeID");
+            db.AddInParameter(cmd, "clientStorageRegimeID", System.Data.DbType.Int32, clientStorageConfigurationID);
 
             return cmd;
         }
@@ -43,8 +42,8 @@ namespace BraveNor.LIMS.DAL.DataAccess
             // throw ArgumentException.
             switch (dbParameter)
             {
-                case "clientStorageConfigurationID":
-                    return "clientStorageConfigurationID";
+                case "clientStorageRegimeID":
+                    return "clientStorageRegimeID";
                 default:
                     throw new System.ArgumentException(
                         string.Format(CultureInfo.CurrentCulture, GenericResources.InvalidParameterName),

@@ -49,18 +49,15 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// </summary>
         public string MapDbParameterToBusinessEntityProperty(string dbParameter)
         {
-            // The mapper cases are written with a leading capital while the command uses lowercase
-            // parameter names. A switch on strings is case-sensitive, so a lowercase name from the
-            // database throws ArgumentException.
             switch (dbParameter)
             {
-                case "ClientID":
+                case "clientID":
                     return "ClientID";
-                case "SampleTypeID":
+                case "sampleTypeID":
                     return "SampleTypeID";
-                case "Flags":
+                case "flags":
                     return "Flags";
-                case "FlagsOperator":
+                case "flagsOperator":
                     return "FlagsOperator";
                 case "storageConfigurationName":
                     return "storageConfigurationName";

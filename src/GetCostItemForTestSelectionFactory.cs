@@ -25,8 +25,6 @@ namespace BraveNor.LIMS.DAL.DataAccess
             // match the procedure's own parameter names, since they are bound by name.
             DbCommand storedProcCommand = db.GetStoredProcCommand("GetCostItemForTest");
             db.AddInParameter(storedProcCommand, "jobID", System.Data.DbType.Int64, domainObject.JobID);
-            // The parameter is added as "InvoiceBasis" with a capital I, while the mapper below
-            // expects "invoiceBasis"; keep the two spellings in mind when matching names.
             db.AddInParameter(storedProcCommand, "InvoiceBasis", System.Data.DbType.String, domainObject.InvoiceBasis);
             db.AddInParameter(storedProcCommand, "contractID", System.Data.DbType.Int32, domainObject.ContractID);
             db.AddInParameter(storedProcCommand, "parentContractID", System.Data.DbType.Int32, domainObject.ParentContractID);
@@ -52,7 +50,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             {
                 case "jobID":
                     return "JobID";
-                case "invoiceBasis":
+                case "InvoiceBasis":
                     return "InvoiceBasis";
                 case "contractID":
                     return "ContractID";

@@ -5,7 +5,6 @@ using System.Data.Common;
 using BraveNor.LIMS.DAL.DataAccess.Generic;
 using BraveNor.LIMS.DAL.BusinessEntities;
 using System.Data;
-using BraveNor.LIMS.DAL.DataAccess.BusinessEntities;
 using System.Globalization;
 
 namespace BraveNor.LIMS.DAL.DataAccess

@@ -88,12 +88,9 @@ namespace BraveNor.LIMS.DAL.DataAccess
                     return "sentDateFrom";
                 case "sentDateTo":
                     return "sentDateTo";
-                // These cases are lowercase ("createdby", "sentby") and the match is
-                // case-sensitive, so the "createdBy" and "sentBy" names added above fall through
-                // to the default and throw.
-                case "createdby":
+                case "createdBy":
                     return "createdby";
-                case "sentby":
+                case "sentBy":
                     return "sentby";
                 case "belongsTo":
                     return "belongsTo";

@@ -62,8 +62,6 @@ namespace BraveNor.LIMS.DAL.DataAccess
             // procedure's signature often needs the same change here.
             DbCommand storedProcCommand = db.GetStoredProcCommand("GetFixedNPrepNPakgInvoices");
             db.AddInParameter(storedProcCommand, "jobID", System.Data.DbType.Int64, domainObject.JobID);
-            // Added as "InvoiceBasis", though the mapper matches "invoiceBasis"; the lookup is
-            // case-sensitive.
             db.AddInParameter(storedProcCommand, "InvoiceBasis", System.Data.DbType.String, domainObject.InvoiceBasis);
             db.AddInParameter(storedProcCommand, "contractID", System.Data.DbType.Int32, domainObject.ContractID);
             db.AddInParameter(storedProcCommand, "parentContractID", System.Data.DbType.Int32, domainObject.ParentContractID);
@@ -87,7 +85,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             {
                 case "jobID":
                     return "JobID";
-                case "invoiceBasis":
+                case "InvoiceBasis":
                     return "InvoiceBasis";
                 case "contractID":
                     return "ContractID";

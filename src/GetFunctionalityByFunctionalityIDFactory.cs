@@ -22,7 +22,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// <returns></returns>
         public Functionality Construct(IDataReader reader)
         {
-            var @Functionality = new Functionality();
+            var @Functionality = new BraveNor.LIMS.DAL.BusinessEntities.Functionality();
 
             var indexFunctionalityID = reader.GetOrdinal("FunctionalityID");
             if (!reader.IsDBNull(indexFunctionalityID))

@@ -18,8 +18,6 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             var command = db.GetStoredProcCommand("GetFunctionalityByLocationIDAndByModuleID");
 
-            // Sent as "LocationID" and "ModuleID", while the mapper below matches "locationID" and
-            // "moduleID"; the switch in C# compares case-sensitively.
             db.AddInParameter(command, "LocationID", DbType.Int32, getFunctionalityByLocationIDAndByModuleIDIdentity.LocationID);
             db.AddInParameter(command, "ModuleID", DbType.Int32, getFunctionalityByLocationIDAndByModuleIDIdentity.ModuleID);
 
@@ -33,11 +31,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
             switch (dbParameter)
             {
                 // Returns the parameter name itself rather than a property name.
-                case "locationID":
+                case "LocationID":
                     {
                         return "locationID";
                     }
-                case "moduleID":
+                case "ModuleID":
                     {
                         return "moduleID";
                     }

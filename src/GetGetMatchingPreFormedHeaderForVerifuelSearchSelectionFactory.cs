@@ -3,7 +3,6 @@ using System.Data;
 using System.Data.Common;
 using System.Globalization;
 using BraveNor.LIMS.DAL.BusinessEntities;
-using BraveNor.LIMS.DAL.BusinessEntities.Generic;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 
 namespace BraveNor.LIMS.DAL.DataAccess

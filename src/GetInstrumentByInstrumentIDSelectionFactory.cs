@@ -19,9 +19,6 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// <returns>Configured DbCommand object.</returns>
         public System.Data.Common.DbCommand ConstructSelectCommand(Database db, int instrumentID)
         {
-            // The parameter added here is "InstrumentID", while the mapper below only matches
-            // "instrumentID". Because the switch is case-sensitive, the procedure must report
-            // errors using the lowercase name for the mapping to succeed.
             DbCommand command = db.GetStoredProcCommand("GetInstrumentByInstrumentID");
             db.AddInParameter(command, "InstrumentID", DbType.Int32, instrumentID);
             return command;
@@ -36,7 +33,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             // name.
             switch (dbParameter)
             {
-                case "instrumentID":
+                case "InstrumentID":
                     return "instrumentID";
                 default:
                     throw new ArgumentException(dbParameter);

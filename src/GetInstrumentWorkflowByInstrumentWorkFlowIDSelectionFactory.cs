@@ -6,7 +6,6 @@ namespace BraveNor.LIMS.DAL.DataAccess
     using Microsoft.Practices.EnterpriseLibrary.Data;
     using BraveNor.LIMS.DAL.BusinessEntities;
     using BraveNor.LIMS.DAL.DataAccess.Generic;
-    using BraveNor.LIMS.DAL.DataAccess.Properties;
 
     /// <summary>
     /// Builds the command that looks up one instrument workflow by its ID.

@@ -5,7 +5,6 @@ namespace BraveNor.LIMS.DAL.DataAccess
     using System.Data.Common;
     using Microsoft.Practices.EnterpriseLibrary.Data;
     using BraveNor.LIMS.DAL.DataAccess.Generic;
-    using BraveNor.LIMS.DAL.DataAccess.Properties;
 
     /// <summary>
     /// Builds the paged search command for instrument workflow managers and maps the procedure's

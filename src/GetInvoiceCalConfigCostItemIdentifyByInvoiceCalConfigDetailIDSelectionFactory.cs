@@ -29,9 +29,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             switch (dbParameter)
             {
-            // The mapper only matches the lower-case spelling, so the upper-case name added above
-            // falls through to the exception.
-            case "invoiceCalConfigDetailID":
+            case "InvoiceCalConfigDetailID":
                 return "InvoiceCalConfigDetailID";
             default:
                 throw new ArgumentException(string.Format(CultureInfo.CurrentCulture, GenericResources.InvalidParameterName), dbParameter);

@@ -14,8 +14,6 @@ namespace BraveNor.LIMS.DAL.DataAccess
         public DbCommand ConstructSelectCommand(Database db, Int32 invoiceCalConfigDetailID)
         {
             DbCommand dbCommand = db.GetStoredProcCommand("GetInvoiceCalConfigDetailCriteriaByInvoiceCalConfigDetailID");
-            // The parameter is added in capitalised form, but the mapper only knows the lower-case
-            // form, so the name in a validation message decides whether it maps.
             db.AddInParameter(dbCommand, "InvoiceCalConfigDetailID", DbType.Int32, invoiceCalConfigDetailID);
             return dbCommand;
         }
@@ -24,7 +22,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             switch (dbParameter)
             {
-                case "invoiceCalConfigDetailID":
+                case "InvoiceCalConfigDetailID":
                     return "InvoiceCalConfigDetailID";
                 default:
                     throw new ArgumentException(

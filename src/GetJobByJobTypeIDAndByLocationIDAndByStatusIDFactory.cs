@@ -3,7 +3,6 @@ using System.Data;
 using System.Data.SqlClient;
 
 using BraveNor.LIMS.DAL.BusinessEntities;
-using BraveNor.LIMS.DAL.Exceptions;
 
 namespace BraveNor.LIMS.DAL.DataAccess
 {

@@ -12,14 +12,14 @@ namespace BraveNor.LIMS.DAL.DataAccess
 	{ 
         #region ISelectionFactory Members
 
-        /// <summary>
-        /// The command is built with no parameters; the three filter values must be supplied
-        /// elsewhere through the parameter-to-property mapping below.
-        /// </summary>
         public DbCommand ConstructSelectCommand(Database db, GetJobByJobTypeIDAndByLocationIDAndByStatusIDIdentity getJobByJobTypeIDAndByLocationIDAndByStatusIDIdentity)
 		{
             // create a command which calls the sproc.
-            return db.GetStoredProcCommand("GetJobByJobTypeIDAndByLocationIDAndByStatusID");
+            DbCommand command = db.GetStoredProcCommand("GetJobByJobTypeIDAndByLocationIDAndByStatusID");
+            db.AddInParameter(command, "jobTypeID", System.Data.DbType.Int32, getJobByJobTypeIDAndByLocationIDAndByStatusIDIdentity.JobTypeID);
+            db.AddInParameter(command, "locationID", System.Data.DbType.Int32, getJobByJobTypeIDAndByLocationIDAndByStatusIDIdentity.LocationID);
+            db.AddInParameter(command, "statusID", System.Data.DbType.Int32, getJobByJobTypeIDAndByLocationIDAndByStatusIDIdentity.StatusID);
+            return command;
         }
 
         /// <summary>

@@ -2,7 +2,6 @@ using Microsoft.Practices.EnterpriseLibrary.Data;
 using System;
 using System.Data;
 using BraveNor.LIMS.DAL.BusinessEntities;
-using BraveNor.LIMS.DAL.DataAccess.Properties;
 using BraveNor.LIMS.DAL.DataAccess.Generic;
 using System.Data.Common;
 using System.Text;

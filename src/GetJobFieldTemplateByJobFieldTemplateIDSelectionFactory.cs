@@ -2,8 +2,6 @@ using System;
 using System.Data;
 using System.Data.Common;
 using Microsoft.Practices.EnterpriseLibrary.Data;
-using BraveNor.Common.DomainModel;
-using Bravenor.LIMS.DAL.LoggingService.Logging;
 using System.Globalization;
 using BraveNor.LIMS.DAL.DataAccess.Generic;
 

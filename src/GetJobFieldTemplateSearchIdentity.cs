@@ -1,4 +1,3 @@
-using BraveNor.Common.DomainModel;
 using BraveNor.LIMS.DAL.BusinessEntities;
 using BraveNor.LIMS.DAL.DataAccess.Generic;
 

@@ -1,7 +1,6 @@
 namespace BraveNor.LIMS.DAL.DataAccess
 {
     using System;
-    using BraveNor.LIMS.DAL.DataAccess.Project;
     using Microsoft.Practices.EnterpriseLibrary.Data;
     /// <summary>
     /// Carries every filter, paging and sorting value for one job search, so the repository can

@@ -2,7 +2,6 @@ namespace BraveNor.LIMS.DAL.DataAccess
 {
     using System;
     using System.Globalization;
-    using BraveNor.LIMS.DAL.DataAccess.Project;
     using Microsoft.Practices.EnterpriseLibrary.Data;
     using System.Data;
 

@@ -31,11 +31,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// <returns></returns>
         public string MapDbParameterToBusinessEntityProperty(string dbParameter)
         {
-            // Lowercases the name first; anything that is not listed throws, so the repository's
-            // error handling then fails with an ArgumentException.
-            switch (dbParameter.ToLower())
+            // Anything that is not listed throws, so the repository's error handling then fails
+            // with an ArgumentException.
+            switch (dbParameter)
             {
-                case "jobID": return "jobID";
+                case "JobID": return "jobID";
                 default: throw new ArgumentException(dbParameter);
             }
         }

@@ -29,9 +29,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             int orginalIntColPosJobID = reader.GetOrdinal("JobID");
             if (!reader.IsDBNull(orginalIntColPosJobID))
             {
-                // JobID is read with GetInt32 here, while the list factory reads it with GetInt64;
-                // the column type this procedure returns must suit this call.
-                businessEntity.JobID = reader.GetInt32(orginalIntColPosJobID);
+                businessEntity.JobID = reader.GetInt64(orginalIntColPosJobID);
             }
             int orginalIntColPosQCRuleSetID = reader.GetOrdinal("QCRuleSetID");
             if (!reader.IsDBNull(orginalIntColPosQCRuleSetID))

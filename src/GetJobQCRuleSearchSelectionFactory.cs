@@ -36,17 +36,16 @@ namespace BraveNor.LIMS.DAL.DataAccess
 
         public string MapDbParameterToBusinessEntityProperty(string dbParameter)
         {
-            // Lowercases the name before matching; an unknown name throws with the resource
-            // message and the name as the parameter.
-            switch (dbParameter.ToLower())
+            // An unknown name throws with the resource message and the name as the parameter.
+            switch (dbParameter)
             {
-                case "jobID": return "jobID";
+                case "JobID": return "jobID";
 				case "QCRuleSetID" : return "QCRuleSetID";
 				case "QCRuleSetDetailID" : return "QCRuleSetDetailID";
 				case "DepartmentID" : return "DepartmentID";
 				case "SampleCategoryID" : return "SampleCategoryID";
 				case "FlagColour": return "FlagColour";
-				case "EquationPrefix": return "EquationPrefix";
+				case "equationPrefix": return "EquationPrefix";
 				case "equation": return "Equation";
                 case "currentPage": return "currentPage";
                 case "pageSize": return "pageSize";

@@ -70,11 +70,9 @@ namespace BraveNor.LIMS.DAL.DataAccess
                     return "Active";
                 case "clientID":
                     return "ClientID";
-                // The procedure uses the "cOA" casing, so the match is case-sensitive and must
-                // keep that spelling.
-                case "cOAFileName":
+                case "coaFileName":
                     return "COAFileName";
-                case "cOAOutputPath":
+                case "coaOutputPath":
                     return "COAOutputPath";
                 case "createdBy":
                     return "CreatedBy";

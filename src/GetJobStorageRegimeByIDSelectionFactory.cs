@@ -38,8 +38,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             switch (dbParameter)
             {
-                // The key is the lower-case name, and the value is returned unchanged.
-                case "jobStorageRegimeID":
+                case "JobStorageRegimeID":
                     return "jobStorageRegimeID";
 
                 default:

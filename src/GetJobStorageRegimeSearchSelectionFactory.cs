@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 using System.Data.Common;
-using BraveNor.LIMS.DAL.Common;
 using System.Globalization;
 using BraveNor.LIMS.DAL.DataAccess.Generic;
 
@@ -96,7 +95,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                 case "SampleID":
                     return "sampleID";
 
-                case "StorageMaterialTypeID":
+                case "storageMaterialTypeID":
                     return "storageMaterialTypeID";
 
                 case "currentPage":

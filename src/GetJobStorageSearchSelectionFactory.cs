@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 using System.Data.Common;
-using BraveNor.LIMS.DAL.Common;
 using System.Globalization;
 using BraveNor.LIMS.DAL.DataAccess.Generic;
 
@@ -66,23 +65,22 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// </summary>
         public string MapDbParameterToBusinessEntityProperty(string dbParameter)
         {
-            // The match is case-sensitive. The keys here follow their own casing, not the casing
-            // used in ConstructSelectCommand.
+            // The match is case-sensitive.
             switch (dbParameter)
             {
-                case "JobID":
+                case "jobID":
                     return "JobID";
 
-                case "ClientStorageConfigurationID":
+                case "clientStorageConfigurationID":
                     return "ClientStorageConfigurationID";
 
                 case "jobStorageDescription":
                     return "jobStorageDescription";
 
-                case "Flags":
+                case "flags":
                     return "Flags";
 
-                case "FlagsOperator":
+                case "flagsOperator":
                     return "FlagsOperator";
 
                 case "SampleID":

@@ -37,15 +37,14 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		#region IDbToBusinessEntityNameMapper Members
 		/// <summary>
 		/// Translates a parameter name reported in a database business-rule error into the matching
-		/// Identity property name. Names are case sensitive, so "StatusID" here must match the case
-		/// the procedure reports; any other name throws.
+		/// Identity property name. Names are case sensitive; any other name throws.
 		/// </summary>
 		public string MapDbParameterToBusinessEntityProperty(string dbParameter)
 		{
 
 			switch(dbParameter)
 			{
-				case "StatusID":
+				case "statusID":
 					return "StatusID";
 				case "clientID":
 					return "ClientID";

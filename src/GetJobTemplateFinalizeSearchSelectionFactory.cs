@@ -46,9 +46,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			switch ( dbParameter )
 			{
 				
-				// This case is upper-case while the parameter is added as "jobTemplateFinalizeID",
-				// so that name is not matched and throws.
-				case "JobTemplateFinalizeID":
+				case "jobTemplateFinalizeID":
 					return "JobTemplateFinalizeID";
 				
 				case "jobTemplateID":

@@ -34,10 +34,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 
 		public string MapDbParameterToBusinessEntityProperty(string dbParameter)
 		{
-			// This check uses an upper-case first letter, but the command adds
-			// "jobTemplateWorksheetMessageID", so an error naming that parameter throws
-			// ArgumentException. The comparison is case-sensitive.
-			if (dbParameter == "JobTemplateWorksheetMessageID")
+			if (dbParameter == "jobTemplateWorksheetMessageID")
 			{
 				return "JobTemplateWorksheetMessageID";
 			}

@@ -18,9 +18,8 @@ namespace BraveNor.LIMS.DAL.DataAccess
 
         public DbCommand ConstructSelectCommand(Database db, long jobTrackingWorkflowID)
         {
-            // No jobTrackingWorkflowID parameter is added, so the argument is never sent to the
-            // procedure.
             DbCommand command = db.GetStoredProcCommand("GetJobTrackingWorkflowByJobTrackingWorkflowID");
+            db.AddInParameter(command, "jobTrackingWorkflowID", System.Data.DbType.Int64, jobTrackingWorkflowID);
             return command;
         }
         #endregion

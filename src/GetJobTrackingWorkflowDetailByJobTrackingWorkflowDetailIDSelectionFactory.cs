@@ -23,9 +23,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
         public string MapDbParameterToBusinessEntityProperty(string dbParameter)
         {
-            // The check is case-sensitive, and this name differs in case from the parameter added
-            // above.
-            if (dbParameter == "JobTrackingWorkflowDetailID")
+            if (dbParameter == "jobTrackingWorkflowDetailID")
             {
                 return "JobTrackingWorkflowDetailID";
             }

@@ -1,5 +1,4 @@
 using BraveNor.LIMS.DAL;
-using BraveNor.LIMS.BusinessServices;
 using BraveNor.LIMS.DAL.BusinessEntities;
 
 namespace BraveNor.LIMS.DAL.DataAccess

@@ -1,7 +1,6 @@
 using Microsoft.Practices.EnterpriseLibrary.Data;
 using System;
 using System.Data.Common;
-using BraveNor.LIMS.BusinessServices.Generic;
 using BraveNor.LIMS.DAL.BusinessEntities;
 
 namespace BraveNor.LIMS.DAL.DataAccess
@@ -10,13 +9,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
     {
         #region ISelectionFactory Members
 
-        /// <summary>
-        /// The identity is not added as a parameter, so the department and location ids never reach
-        /// the stored procedure.
-        /// </summary>
         public DbCommand ConstructSelectCommand(Database db, GetLabSectionByDepartmentIDAndByLocationIDIdentity getLabSectionByDepartmentIDAndByLocationIDIdentity)
         {
             DbCommand cmd = db.GetStoredProcCommand("GetLabSectionByDepartmentIDAndByLocationID");
+            db.AddInParameter(cmd, "departmentID", System.Data.DbType.Int32, getLabSectionByDepartmentIDAndByLocationIDIdentity.DepartmentID);
+            db.AddInParameter(cmd, "locationID", System.Data.DbType.Int32, getLabSectionByDepartmentIDAndByLocationIDIdentity.LocationID);
             return cmd;
         }
 

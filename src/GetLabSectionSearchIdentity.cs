@@ -1,6 +1,5 @@
 using System;
 using BraveNor.LIMS.DAL;
-using BraveNor.LIMS.BusinessServices;
 using BraveNor.LIMS.DAL.BusinessEntities;
 
 namespace BraveNor.LIMS.DAL.DataAccess

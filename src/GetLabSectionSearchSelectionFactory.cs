@@ -3,7 +3,6 @@ using System;
 using System.Data;
 using System.Data.Common;
 using System.Globalization;
-using BraveNor.LIMS.BusinessServices.Generic;
 using BraveNor.LIMS.DAL.BusinessEntities;
 using GenericRes = BraveNor.LIMS.DAL.DataAccess.Generic.GenericResources;
 
@@ -38,9 +37,8 @@ namespace BraveNor.LIMS.DAL.DataAccess
         #endregion
         #region IDbToBusinessEntityNameMapper Members
         /// <summary>
-        /// Most names come back unchanged in camel case. Two cases differ: "DefaultPrinterID"
-        /// matches only that exact casing, and "labSectionCode" maps to the Pascal case
-        /// "LabSectionCode".
+        /// Most names come back unchanged in camel case; "defaultPrinterID" and "labSectionCode"
+        /// map to the Pascal case property names.
         /// </summary>
         public string MapDbParameterToBusinessEntityProperty(string dbParameter)
         {
@@ -62,7 +60,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                     return "pageSize";
                 case "sortBy":
                     return "sortBy";
-                case "DefaultPrinterID":
+                case "defaultPrinterID":
                     return "DefaultPrinterID";
                 case "labSectionCode":
                     return "LabSectionCode";

@@ -61,7 +61,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             switch (dbParameter)
             {
-                case "ListTypeID":
+                case "listTypeID":
                     return "ListTypeID";
                 case "locationID":
                     return "LocationID";

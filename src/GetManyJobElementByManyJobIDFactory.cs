@@ -2,9 +2,7 @@ using System;
 using System.Data;
 using System.Data.Common;
 using Microsoft.Practices.EnterpriseLibrary.Data;
-using BraveNor.Common.DomainModel;
 using BraveNor.LIMS.DAL.BusinessEntities;
-using Bravenor.LIMS.DAL.LoggingService.Logging;
 using BraveNor.LIMS.DAL.DataAccess.Generic;
 using System.Transactions;
 

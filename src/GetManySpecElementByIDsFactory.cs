@@ -5,7 +5,6 @@ using System.Text;
 
 using Microsoft.Practices.EnterpriseLibrary.Data;
 using BraveNor.LIMS.DAL.BusinessEntities;
-using BraveNor.LIMS.DAL.DataAccess.Exceptions;
 using BraveNor.LIMS.DAL.DataAccess.Generic;
 
 namespace BraveNor.LIMS.DAL.DataAccess

@@ -18,9 +18,8 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// <returns>A DbCommand which is used to perform the intended operation.</returns>
         public DbCommand ConstructSelectCommand(Database database, int millsID)
         {
-            // No millsID parameter is added here, so the millsID argument never reaches
-            // GetMillsByMillsID.
             DbCommand cmd = database.GetStoredProcCommand("GetMillsByMillsID");
+            database.AddInParameter(cmd, "millsID", System.Data.DbType.Int32, millsID);
             return cmd;
         }
 

@@ -1,5 +1,4 @@
 using System.Data;
-using BraveNor.LIMS.DAL.Repository;
 using BraveNor.LIMS.DAL.BusinessEntities;
 namespace BraveNor.LIMS.DAL.DataAccess
 {

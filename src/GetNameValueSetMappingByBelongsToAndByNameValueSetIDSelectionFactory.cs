@@ -32,9 +32,8 @@ namespace BraveNor.LIMS.DAL.DataAccess
             DbCommand dbCommand = null;
 
             dbCommand = db.GetStoredProcCommand("GetNameValueSetMappingByBelongsToAndByNameValueSetID");
-            // This parameter is named "BelongsTo" with a capital letter, while the mapper below
-            // expects "belongsTo", so the two spellings differ. The value is added without a null
-            // check.
+            // This parameter is named "BelongsTo" with a capital letter, as the mapper below expects.
+            // The value is added without a null check.
             db.AddInParameter(dbCommand, "BelongsTo", DbType.String, objNameValueSetMapping.BelongsTo);
 
             db.AddInParameter(dbCommand, "nameValueSetID", DbType.Int32, objNameValueSetMapping.NameValueSetID);
@@ -53,7 +52,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             // names that the other mappers return. An unknown name throws ArgumentException.
             switch (dbParameter)
             {
-                case "belongsTo":
+                case "BelongsTo":
                     return "belongsTo";
                 case "nameValueSetID":
                     return "nameValueSetID";

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using BraveNor.LIMS.DAL.BusinessEntities;
-using BraveNor.LIMS.DAL.Generic;
 using BraveNor.LIMS.DAL.DataAccess.Generic;
 namespace BraveNor.LIMS.DAL.DataAccess
 {

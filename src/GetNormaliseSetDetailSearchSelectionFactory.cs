@@ -2,7 +2,6 @@ using System;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 using System.Data.Common;
 using System.Data;
-using BraveNor.LIMS.DAL.Generic;
 using BraveNor.LIMS.DAL.DataAccess.Generic;
 namespace BraveNor.LIMS.DAL.DataAccess
 {

@@ -2,7 +2,6 @@ using System;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 using System.Data;
 using System.Data.Common;
-using BraveNor.LIMS.DAL.Repository;
 
 namespace BraveNor.LIMS.DAL.DataAccess
 {
@@ -21,24 +20,24 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// Despite the class name, this calls GetNoteByNoteID with a 64-bit noteID parameter.
+        /// Calls GetNoteTypeByNoteTypeID with a 64-bit noteTypeID parameter.
         /// </summary>
-        public DbCommand ConstructSelectCommand(Database db, long noteID)
+        public DbCommand ConstructSelectCommand(Database db, long noteTypeID)
         {
-            DbCommand command = db.GetStoredProcCommand("GetNoteByNoteID");
-            db.AddInParameter(command, "noteID", DbType.Int64, noteID);
+            DbCommand command = db.GetStoredProcCommand("GetNoteTypeByNoteTypeID");
+            db.AddInParameter(command, "noteTypeID", DbType.Int64, noteTypeID);
             return command;
         }
 
         /// <summary>
-        /// Returns noteID unchanged and throws for any other name.
+        /// Returns noteTypeID unchanged and throws for any other name.
         /// </summary>
         public string MapDbParameterToBusinessEntityProperty(string dbParameter)
         {
             switch (dbParameter)
             {
-                case "noteID":
-                    return "noteID";
+                case "noteTypeID":
+                    return "noteTypeID";
                 default:
                     throw new ArgumentException(dbParameter);
             }

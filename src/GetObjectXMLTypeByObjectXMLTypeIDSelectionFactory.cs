@@ -8,28 +8,27 @@ using BraveNor.LIMS.DAL.DataAccess.Generic;
 namespace BraveNor.LIMS.DAL.DataAccess
 {
     /// <summary>
-    /// Despite its type name, this builds GetObjectXMLByObjectXMLID with a 64-bit ObjectXMLID
-    /// parameter.
+    /// Builds GetObjectXMLTypeByObjectXMLTypeID with a 64-bit ObjectXMLTypeID parameter.
     /// </summary>
     internal sealed class GetObjectXMLTypeByObjectXMLTypeIDSelectionFactory : ISelectionFactory<long>,
                                                               IDbToBusinessEntityNameMapper
     {
-        public DbCommand ConstructSelectCommand(Database db,long ObjectXMLID)
+        public DbCommand ConstructSelectCommand(Database db,long ObjectXMLTypeID)
         {
-            DbCommand dbCommand = db.GetStoredProcCommand("GetObjectXMLByObjectXMLID");
-            db.AddInParameter(dbCommand, "ObjectXMLID", DbType.Int64, ObjectXMLID);
+            DbCommand dbCommand = db.GetStoredProcCommand("GetObjectXMLTypeByObjectXMLTypeID");
+            db.AddInParameter(dbCommand, "ObjectXMLTypeID", DbType.Int64, ObjectXMLTypeID);
             return dbCommand;
         }
 
         /// <summary>
-        /// Only ObjectXMLID is known; any other name throws ArgumentException.
+        /// Only ObjectXMLTypeID is known; any other name throws ArgumentException.
         /// </summary>
         public string MapDbParameterToBusinessEntityProperty(string dbParameter)
         {
             switch (dbParameter)
             {
-                case "ObjectXMLID":
-                    return "ObjectXMLID";
+                case "ObjectXMLTypeID":
+                    return "ObjectXMLTypeID";
                 default:
                     throw new ArgumentException(dbParameter);
             }

@@ -1,5 +1,4 @@
 using System;
-using BraveNor.LIMS.DAL.BusinessEntities.Generic;
 
 namespace BraveNor.LIMS.DAL.DataAccess
 {

@@ -1,7 +1,6 @@
 #region Using Directives
 
 using Microsoft.Practices.EnterpriseLibrary.Data;
-using DALException = BraveNor.LIMS.DAL.Exceptions.DataAccessException;
 
 
 #endregion

@@ -34,8 +34,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 
         public string MapDbParameterToBusinessEntityProperty(string dbParameter)
         {
-            // Matching is case-sensitive, so "flags" maps but "Flags", the name sent above, does
-            // not.
+            // Matching is case-sensitive, so each case uses the name sent above.
             switch (dbParameter)
             {
                 case "locationID":
@@ -46,9 +45,9 @@ namespace BraveNor.LIMS.DAL.DataAccess
                     return "QCRuleSetName";
                 case "QCRuleSetDescription":
                     return "QCRuleSetDescription";
-                case "flags":
+                case "Flags":
                     return "Flags";
-                case "flagsOperator":
+                case "FlagsOperator":
                     return "FlagsOperator";
                 case "active":
                     return "active";

@@ -2,7 +2,6 @@ using BraveNor.LIMS.DAL.BusinessEntities;
 using System;
 using System.Data;
 using System.Data.Common;
-using BraveNor.LIMS.DAL.DataAccess.MsSql;
 
 namespace BraveNor.LIMS.DAL.DataAccess
 {

@@ -2,7 +2,6 @@
 
 using System;
 using System.Data;
-using BraveNor.LIMS.DAL.Framework;
 using BraveNor.LIMS.DAL.BusinessEntities;
 
 #endregion //Using Directives

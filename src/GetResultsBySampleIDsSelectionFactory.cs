@@ -24,9 +24,9 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             switch (dbParameter)
             {
-                // The case label is sampleIDs while the command parameter is sampleIds; the switch
-                // compares case-sensitively, so sampleIds falls to the default and throws.
-                case "sampleIDs":
+                // The case label is the command parameter's own spelling, sampleIds; the switch
+                // compares case-sensitively.
+                case "sampleIds":
                     return "SampleIDs";
                 
                 default:

@@ -19,12 +19,12 @@ namespace BraveNor.LIMS.DAL.DataAccess
         #region ISelectionFactory Members
 
         /// <summary>
-        /// No parameter is added here, so sampleCategoryID does not reach the procedure through
-        /// this command.
+        /// Adds sampleCategoryID as the procedure's key parameter.
         /// </summary>
         public DbCommand ConstructSelectCommand(Database db, int sampleCategoryID)
         {
             DbCommand dbCommand = db.GetStoredProcCommand("GetSampleCategoryBySampleCategoryID");
+            db.AddInParameter(dbCommand, "sampleCategoryID", System.Data.DbType.Int32, sampleCategoryID);
 
             return dbCommand;
         }

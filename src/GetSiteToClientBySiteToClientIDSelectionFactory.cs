@@ -16,9 +16,8 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		/// </summary>
 		public DbCommand ConstructSelectCommand(Database db, int siteToClientID)
 		{
-			// Only the procedure name is set here. siteToClientID is not added as a parameter in
-			// this method.
 			DbCommand dbCommand = db.GetStoredProcCommand("GetSiteToClientBySiteToClientID");
+			db.AddInParameter(dbCommand, "siteToClientID", System.Data.DbType.Int32, siteToClientID);
 			return dbCommand;
 		}
 		public string MapDbParameterToBusinessEntityProperty(string dbParameter)

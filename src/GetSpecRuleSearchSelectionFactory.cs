@@ -4,7 +4,6 @@ namespace BraveNor.LIMS.DAL.DataAccess
     using System.Data;
     using System.Data.Common;
     using System.Globalization;
-    using BraveNor.LIMS.DAL.Common;
     using Microsoft.Practices.EnterpriseLibrary.Data;
     using Resources = BraveNor.LIMS.DAL.DataAccess.Generic.GenericResources;
 

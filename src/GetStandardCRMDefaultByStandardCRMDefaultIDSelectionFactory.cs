@@ -7,7 +7,6 @@ using Microsoft.Practices.EnterpriseLibrary.Data;
 
 using BraveNor.LIMS.DAL.BusinessEntities;
 using BraveNor.LIMS.DAL.DataAccess.Generic;
-using BraveNor.LIMS.DAL.ExceptionHandling;
 
 namespace BraveNor.LIMS.DAL.DataAccess
 {

@@ -18,6 +18,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		/// <returns>A DbCommand.</returns>
 		public DbCommand ConstructSelectCommand(Database db, int statusTypeID) {
 			DbCommand getStatusTypeByStatusTypeIDCommand = db.GetStoredProcCommand("GetStatusTypeByStatusTypeID");
+			db.AddInParameter(getStatusTypeByStatusTypeIDCommand, "statusTypeID", System.Data.DbType.Int32, statusTypeID);
 
 			return getStatusTypeByStatusTypeIDCommand;
 		}

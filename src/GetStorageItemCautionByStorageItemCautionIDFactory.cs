@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Data.Common;
 using System.Linq;
-using BraveNor.LIMS.DAL.DataAccess.MassDataAccess;
 using BraveNor.LIMS.DAL.DataAccess.Generic;
 using BraveNor.LIMS.DAL.BusinessEntities;
 using Microsoft.Practices.EnterpriseLibrary.Data;

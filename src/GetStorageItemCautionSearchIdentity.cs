@@ -1,5 +1,4 @@
 using System.Data.Common;
-using BraveNor.LIMS.DAL.DataAccess.MassDataAccess;
 using BraveNor.LIMS.DAL.DataAccess.Generic;
 using BraveNor.LIMS.DAL.BusinessEntities;
 using Microsoft.Practices.EnterpriseLibrary.Data;

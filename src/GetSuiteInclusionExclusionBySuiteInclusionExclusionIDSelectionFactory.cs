@@ -46,13 +46,12 @@ namespace BraveNor.LIMS.DAL.DataAccess
 
 
         /// <summary>
-        /// The ID is bound to the parameter named documentID, so that is the name the procedure
-        /// must declare.
+        /// The ID is bound to the parameter suiteInclusionExclusionID, the name the mapper knows.
         /// </summary>
         public DbCommand ConstructSelectCommand(Database db, int suiteInclusionExclusionID)
         {
             DbCommand dbCommand = db.GetStoredProcCommand("GetSuiteInclusionExclusionBySuiteInclusionExclusionID");
-            db.AddInParameter(dbCommand, "documentID", DbType.Int32, suiteInclusionExclusionID);
+            db.AddInParameter(dbCommand, "suiteInclusionExclusionID", DbType.Int32, suiteInclusionExclusionID);
 
             return dbCommand;
         }

@@ -27,10 +27,7 @@ namespace BraveNor.LIMS.DAL.DataAccess {
             // is tried.
             DbCommand command = db.GetStoredProcCommand(
                                       "GetTestByTestID");
-            // The value is passed under the name "documentID" while the mapper below only accepts
-            // "testID", so a lookup by this parameter name through
-            // MapDbParameterToBusinessEntityProperty throws ArgumentException.
-            db.AddInParameter(command, "documentID", DbType.Int64, testID);
+            db.AddInParameter(command, "testID", DbType.Int64, testID);
             return command;
         }
 

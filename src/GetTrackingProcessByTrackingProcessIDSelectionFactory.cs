@@ -10,12 +10,10 @@ namespace BraveNor.LIMS.DAL.DataAccess
     {
         #region ISelectionFactory<Int32> Members
 
-        /// <summary>
-        /// The ID argument is never added to the command.
-        /// </summary>
         public DbCommand ConstructSelectCommand(Database db,   int trackingProcessID)
         {
             DbCommand command = db.GetStoredProcCommand("GetTrackingProcessByTrackingProcessID");
+            db.AddInParameter(command, "trackingProcessID", System.Data.DbType.Int32, trackingProcessID);
             return command;
         }
 

@@ -6,10 +6,6 @@ using Microsoft.Practices.EnterpriseLibrary.Data;
 namespace BraveNor.LIMS.DAL.DataAccess
 {
 
-    /// <summary>
-    /// The ID argument is never added to the command, so the procedure runs without a
-    /// trackingProcessWorkflowID parameter.
-    /// </summary>
     internal sealed class GetTrackingProcessWorkflowByTrackingProcessWorkflowIDSelectionFactory  : ISelectionFactory< Int32>, IDbToBusinessEntityNameMapper
     {
         #region ISelectionFactory<Int32> Members
@@ -17,6 +13,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         public DbCommand ConstructSelectCommand(Database db,   int trackingProcessWorkflowID)
         {
             DbCommand command = db.GetStoredProcCommand("GetTrackingProcessWorkflowByTrackingProcessWorkflowID");
+            db.AddInParameter(command, "trackingProcessWorkflowID", System.Data.DbType.Int32, trackingProcessWorkflowID);
             return command;
         }
 

@@ -47,7 +47,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                     return "JobID";
                 }
 
-                case "xML": 
+                case "XML": 
                 {
                     return "XML";
                 }

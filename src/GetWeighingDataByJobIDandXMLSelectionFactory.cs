@@ -33,7 +33,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                     return "JobID";
                 }
 
-                case "xML": 
+                case "XML": 
                 {
                     return "XML";
                 }

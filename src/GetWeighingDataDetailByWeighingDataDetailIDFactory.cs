@@ -5,8 +5,6 @@ using System.Data;
 using System.Data.SqlTypes;
 using BraveNor.LIMS.DAL.BusinessEntities;
 using Microsoft.Practices.EnterpriseLibrary.Data;
-using BraveNor.LIMS.DAL.BusinessEntities.Common;
-using BraveNor.LIMS.DAL.BusinessEntities.DataMapper;
 
 #endregion
 

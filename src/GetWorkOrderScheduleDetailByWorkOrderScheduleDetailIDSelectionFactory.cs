@@ -2,7 +2,6 @@ using System;
 using System.Data.Common;
 using System.Globalization;
 using Microsoft.Practices.EnterpriseLibrary.Data;
-using BraveNor.LIMS.DAL.IDataAccess.Generic;
 using BraveNor.LIMS.DAL.DataAccess.Generic;
 using BraveNor.LIMS.DAL.BusinessEntities;
 

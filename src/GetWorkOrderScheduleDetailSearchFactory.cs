@@ -4,7 +4,6 @@ using System.Text;
 
 using BraveNor.LIMS.DAL.DataAccess.Generic;
 using BraveNor.LIMS.DAL.BusinessEntities;
-using BraveNor.LIMS.DAL.IDataAccess.Generic;
 
 namespace BraveNor.LIMS.DAL.DataAccess
 {

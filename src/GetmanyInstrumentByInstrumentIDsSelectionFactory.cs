@@ -31,11 +31,10 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// </summary>
         public string MapDbParameterToBusinessEntityProperty(string dbParameter)
         {
-            // Only "instrumentIDs" is mapped, and the match is case-sensitive. The command's own
-            // parameter, "InstrumentIDs", would not match.
+            // Only "InstrumentIDs", the command's own parameter, is mapped; the match is case-sensitive.
             switch (dbParameter)
             {
-                case "instrumentIDs":
+                case "InstrumentIDs":
                     return "instrumentIDs";
                 default:
                     throw new ArgumentException(dbParameter);

@@ -27,8 +27,8 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             switch (dbParameter.ToLower())
             {
-                case "jobID": return "jobID";
-				case "qCRuleSetID" : return "QCRuleSetID";
+                case "jobid": return "jobID";
+				case "qcrulesetid" : return "QCRuleSetID";
                 default: throw new ArgumentException(dbParameter);
             }
         }

@@ -3,10 +3,7 @@ using System.Data;
 using System.Data.Common;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 using BraveNor.LIMS.DAL.BusinessEntities;
-using BraveNor.LIMS.DAL.DataAccess.Factory;
 using BraveNor.LIMS.DAL.DataAccess.Generic;
-using BraveNor.LIMS.DAL.DataAccess.Properties;
-using BraveNor.LIMS.DAL.DataAccess.Queries;
 using BraveNor.LIMS.DAL.DataAccess;
 
 namespace BraveNor.LIMS.DAL.DataAccess

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 using System.Data.Common;
-using BraveNor.LIMS.DAL.Common;
 using BraveNor.LIMS.DAL.DataAccess.Generic;
 
 namespace BraveNor.LIMS.DAL.DataAccess

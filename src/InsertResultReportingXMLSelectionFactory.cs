@@ -32,14 +32,13 @@ namespace BraveNor.LIMS.DAL.DataAccess
         #region IDBToBusinessEntityNameMapper Members
 
         /// <summary>
-        /// The switch compares case-sensitively, so the "XML" parameter added above does not match
-        /// the "xml" case and throws ArgumentException.
+        /// The switch compares case-sensitively; the "XML" parameter added above is its only case.
         /// </summary>
         public string MapDbParameterToBusinessEntityProperty(string dbParameter)
         {
             switch (dbParameter)
             {
-                case "xml":
+                case "XML":
                     return "XML";
                 case "jobID":
                     return "JobID";

@@ -6,7 +6,6 @@ namespace BraveNor.LIMS.DAL.DataAccess
     using Microsoft.Practices.EnterpriseLibrary.Data;
     using BraveNor.LIMS.DAL.BusinessEntities;
     using BraveNor.LIMS.DAL.DataAccess.Generic;
-    using BraveNor.LIMS.DAL.DataAccess.Properties;
 
     /// <summary>
     /// Builds the update command. It sends the same parameters as the insert, but the ID goes in as

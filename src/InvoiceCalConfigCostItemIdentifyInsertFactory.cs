@@ -72,11 +72,9 @@ namespace BraveNor.LIMS.DAL.DataAccess
                 return "LocationID";
             case "sourceQuery":
                 return "SourceQuery";
-            // The mapper matches "flags" and "labelText", but the command adds them as "Flags" and
-            // "LabelText".
-            case "flags":
+            case "Flags":
                 return "Flags";
-            case "labelText":
+            case "LabelText":
                 return "LabelText";
             default:
                 throw new ArgumentException(string.Format(CultureInfo.CurrentCulture, GenericResources.InvalidParameterName), dbParameter);

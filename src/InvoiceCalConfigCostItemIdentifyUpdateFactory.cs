@@ -65,8 +65,6 @@ namespace BraveNor.LIMS.DAL.DataAccess
             }
             if (!invoiceCalConfigCostItemIdentify.Flags.HasValue)
             {
-                // The parameter is added as "Flags", but the mapper only knows "flags", so
-                // matching depends on the exact case the procedure uses in its messages.
                 db.AddInParameter(dbCommand, "Flags", DbType.Int32);
             }
             else
@@ -106,9 +104,9 @@ namespace BraveNor.LIMS.DAL.DataAccess
                     return "LocationID";
                 case "sourceQuery":
                     return "SourceQuery";
-                case "flags":
+                case "Flags":
                     return "Flags";
-                case "labelText":
+                case "LabelText":
                     return "LabelText";
                 default:
                     // An unknown name raises ArgumentException, which takes the place of the

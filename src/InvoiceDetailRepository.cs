@@ -5,13 +5,9 @@ using System.Data.Common;
 using System.Globalization;
 
 using Microsoft.Practices.EnterpriseLibrary.Data;
-using BraveNor.LIMS.DAL.Data;
 using BraveNor.LIMS.DAL.BusinessEntities;
 using BraveNor.LIMS.DAL.DataAccess.Generic;
 using System.Data.SqlClient;
-using BraveNor.LIMS.DAL.DataAccess.Helper;
-using BraveNor.LIMS.DAL.DataAccess.EntityConfiguration;
-using BraveNor.LIMS.DAL.DataAccess.CommonIdentityAndFactory;
 
 
 namespace BraveNor.LIMS.DAL.DataAccess

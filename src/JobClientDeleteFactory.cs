@@ -60,31 +60,30 @@ namespace BraveNor.LIMS.DAL.DataAccess
         #region IDbToBusinessEntityNameMapper Members
 
         /// <summary>
-        /// These cases are in Pascal case while the command uses lower camel case names such as
-        /// "jobID". A server error naming a parameter as sent will not match and throws
-        /// ArgumentException.
+        /// Maps the lower camel case names the command uses to the Pascal case property names; any
+        /// other name throws ArgumentException.
         /// </summary>
         public String MapDbParameterToBusinessEntityProperty(String dbParameter)
         {
 
             switch (dbParameter)
             {
-                case "JobID":
+                case "jobID":
                 {
                     return "JobID";
                 }
 
-                case "ClientID":
+                case "clientID":
                 {
                     return "ClientID";
                 }
 
-                case "BelongsTo":
+                case "belongsTo":
                 {
                     return "BelongsTo";
                 }
 
-                case "RecordID":
+                case "recordID":
                 {
                     return "RecordID";
                 }

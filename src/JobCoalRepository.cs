@@ -289,7 +289,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             ISelectionFactory<string> selectionFactory = new GetManyJobByJobNameSelectionFactory();
             try
             {
-                return Find(selectionFactory, new GetJobByJobNameFactory(), jobName);
+                return Find(selectionFactory, new GetJobByJobIDFactory(), jobName);
             }
             catch (SqlException ex)
             {
@@ -307,7 +307,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			ISelectionFactory<string> selectionFactory = new GetManyJobByJobIDSelectionFactory();
 			try
 			{
-				return Find(selectionFactory, new GetJobByJobNameFactory(), jobIDs);
+				return Find(selectionFactory, new GetJobByJobIDFactory(), jobIDs);
 			}
 			catch (SqlException ex)
 			{
@@ -326,7 +326,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             ISelectionFactory<string> selectionFactory = new GetManyJobByJsonJobIDsSelectionFactory();
             try
             {
-                return FindWithTransaction(selectionFactory, new GetJobByJobNameFactory(), jsonJobIDs);
+                return FindWithTransaction(selectionFactory, new GetJobByJobIDFactory(), jsonJobIDs);
             }
             catch (SqlException ex)
             {

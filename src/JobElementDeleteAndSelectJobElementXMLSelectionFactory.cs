@@ -20,15 +20,14 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// The case key is the lower-case "xml", while the parameter added above is named "XML".
-        /// Because the match is case-sensitive, only "xml" maps.
+        /// The match is case-sensitive, so only "XML" maps.
         /// </summary>
         public string MapDbParameterToBusinessEntityProperty(string dbParameter)
         {
             ///Default mapping.
             switch (dbParameter)
             {
-                case "xml":
+                case "XML":
                     return "XML";
                 default:
                     throw new System.ArgumentException(dbParameter);

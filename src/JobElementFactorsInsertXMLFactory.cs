@@ -27,9 +27,7 @@ namespace BraveNor.LIMS.DAL.DataAccess {
         /// </summary>
         /// <param name="dbParameter">the name of the DB Parameter to be mapped to the JobElementFactors</param>
         public string MapDbParameterToBusinessEntityProperty(string dbParameter) {
-            // Expects the lowercase name xml, while the command parameter is named XML, so a
-            // validation message naming XML throws ArgumentException.
-            if (dbParameter == "xml")
+            if (dbParameter == "XML")
                 return "XML";
             else
                 throw new ArgumentException(dbParameter);

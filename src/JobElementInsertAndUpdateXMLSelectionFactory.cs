@@ -20,14 +20,14 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// The match is case-sensitive, so "xml" maps to XML and the upper-case "XML" throws.
+        /// The match is case-sensitive, so only "XML" maps.
         /// </summary>
         public string MapDbParameterToBusinessEntityProperty(string dbParameter)
         {
             ///Default mapping.
             switch (dbParameter)
             {
-                case "xml":
+                case "XML":
                     return "XML";
                 default:
                     throw new System.ArgumentException(dbParameter);

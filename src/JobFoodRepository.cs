@@ -4,7 +4,6 @@ using System.Linq;
 using BraveNor.LIMS.DAL.BusinessEntities;
 using BraveNor.LIMS.DAL.DataAccess.Generic;
 using System.Data.SqlClient;
-using BraveNor.LIMS.DAL.HostAdapter;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 using System.Data.Common;
 

@@ -65,8 +65,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			db.AddInParameter(_Command, "jobName", DbType.String, job.JobName);
 			db.AddInParameter(_Command, "siteID", DbType.Int32, job.SiteID);
 			// ClientAddressID, ContractID, GroupCount and SchemeID start with a capital letter
-			// here, but the mapper below matches their camel-case forms, so the mapper does not
-			// resolve these names.
+			// here, and the mapper below matches these exact spellings.
 			db.AddInParameter(_Command, "ClientAddressID", DbType.Int32, job.ClientAddressID);			
 			db.AddInParameter(_Command, "ContractID", DbType.Int32, job.ContractID);
 			db.AddInParameter(_Command, "GroupCount", DbType.Int32, job.GroupCount);
@@ -331,11 +330,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
 					{
 						return "JobName";
 					}
-				case "clientAddressID":
+				case "ClientAddressID":
 					{
 						return "ClientAddressID";
 					}
-				case "contractID":
+				case "ContractID":
 					{
 						return "ContractID";
 					}
@@ -343,7 +342,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 					{
 						return "SiteID";
 					}
-				case "groupCount":
+				case "GroupCount":
 					{
 						return "GroupCount";
 					}
@@ -359,7 +358,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 					{
 						return "LockedOn";
 					}
-				case "schemeID":
+				case "SchemeID":
 					{
 						return "SchemeID";
 					}
@@ -379,10 +378,8 @@ namespace BraveNor.LIMS.DAL.DataAccess
 					{
 						return "WebSubmissionID";
 					}
-				// From here on, several keys are Pascal case and differ from the parameter names
-				// added above; for example, Buyer does not match buyerID. Names that match no key
-				// reach the default and throw.
-				case "OriginalDateFinished":
+				// Names that match no key reach the default and throw.
+				case "originalDateFinished":
 					{
 						return "originalDateFinished";
 					}
@@ -390,7 +387,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 					{
 						return "buyer";
 					}
-				case "AnalysisTonnage":
+				case "analysisTonnage":
 					{
 						return "analysisTonnage";
 					}
@@ -402,7 +399,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 					{
 						return "coalType";
 					}
-				case "CustomerRef":
+				case "customerRef":
 					{
 						return "customerRef";
 					}
@@ -410,11 +407,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
 					{
 						return "exportCoalType";
 					}
-				case "LoadingStartDate":
+				case "loadingStartDate":
 					{
 						return "loadingStartDate";
 					}
-				case "LoadingFinishDate":
+				case "loadingFinishDate":
 					{
 						return "loadingFinishDate";
 					}
@@ -422,15 +419,15 @@ namespace BraveNor.LIMS.DAL.DataAccess
 					{
 						return "loadPort";
 					}
-				case "LotSize":
+				case "lotSize":
 					{
 						return "lotSize";
 					}
-				case "CompositeMass":
+				case "compositeMass":
 					{
 						return "compositeMass";
 					}
-				case "NumberOfLots":
+				case "numberOfLots":
 					{
 						return "numberOfLots";
 					}
@@ -438,23 +435,23 @@ namespace BraveNor.LIMS.DAL.DataAccess
 					{
 						return "berth";
 					}
-				case "RemnantTon":
+				case "remnantTon":
 					{
 						return "remnantTon";
 					}
-				case "TaskCode":
+				case "taskCode":
 					{
 						return "taskCode";
 					}
-				case "TurnAroundTime":
+				case "turnAroundTime":
 					{
 						return "turnAroundTime";
 					}
-				case "VesselName":
+				case "vesselName":
 					{
 						return "vesselName";
 					}
-				case "VesselTonnage":
+				case "vesselTonnage":
 					{
 						return "vesselTonnage";
 					}
@@ -462,19 +459,19 @@ namespace BraveNor.LIMS.DAL.DataAccess
 					{
 						return "workType";
 					}
-				case "ZigProductCode":
+				case "zigProductCode":
 					{
 						return "zigProductCode";
 					}
-				case "ZigContractNo":
+				case "zigContractNo":
 					{
 						return "zigContractNo";
 					}
-				case "ClientContact":
+				case "clientContact":
 					{
 						return "clientContact";
 					}
-				case "CoreDiameter":
+				case "coreDiameter":
 					{
 						return "coreDiameter";
 					}

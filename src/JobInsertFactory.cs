@@ -328,16 +328,16 @@ namespace BraveNor.LIMS.DAL.DataAccess
                 case "jobName" :
                     return "JobName";
 
-                case "clientAddressID" :
+                case "ClientAddressID" :
                     return "ClientAddressID";
 
-                case "contractID" :
+                case "ContractID" :
                     return "ContractID";
 
                 case "siteID" :
                     return "SiteID";
 
-                case "groupCount" :
+                case "GroupCount" :
                     return "GroupCount";
 
                 case "isLocked" :
@@ -349,7 +349,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                 case "lockedOn" :
                     return "LockedOn";
 
-                case "schemeID" :
+                case "SchemeID" :
                     return "SchemeID";
 
                 case "dateFinished":
@@ -364,16 +364,13 @@ namespace BraveNor.LIMS.DAL.DataAccess
                 case "webSubmissionID" :
                     return "WebSubmissionID";
 
-                // From here the cases accept names that start with a capital letter and return
-                // names that start with a lowercase letter. This reverses the direction used in
-                // the cases above.
-                case "OriginalDateFinished" :
+                case "originalDateFinished" :
                     return "originalDateFinished";
 
                 case "Buyer" :
                     return "buyer";
 
-                case "AnalysisTonnage" :
+                case "analysisTonnage" :
                     return "analysisTonnage";
 
                 case "BusinessUnit" :
@@ -382,61 +379,61 @@ namespace BraveNor.LIMS.DAL.DataAccess
                 case "CoalType" :
                     return "coalType";
 
-                case "CustomerRef" :
+                case "customerRef" :
                     return "customerRef";
 
                 case "ExportCoalType" :
                     return "exportCoalType";
 
-                case "LoadingStartDate" :
+                case "loadingStartDate" :
                     return "loadingStartDate";
 
-                case "LoadingFinishDate" :
+                case "loadingFinishDate" :
                     return "loadingFinishDate";
 
                 case "LoadPort" :
                     return "loadPort";
 
-                case "LotSize" :
+                case "lotSize" :
                     return "lotSize";
 
-                case "CompositeMass" :
+                case "compositeMass" :
                     return "compositeMass";
 
-                case "NumberOfLots" :
+                case "numberOfLots" :
                     return "numberOfLots";
 
                 case "Berth" :
                     return "berth";
 
-                case "RemnantTon" :
+                case "remnantTon" :
                     return "remnantTon";
 
-                case "TaskCode" :
+                case "taskCode" :
                     return "taskCode";
 
-                case "TurnAroundTime" :
+                case "turnAroundTime" :
                     return "turnAroundTime";
 
-                case "VesselName" :
+                case "vesselName" :
                     return "vesselName";
 
-                case "VesselTonnage" :
+                case "vesselTonnage" :
                     return "vesselTonnage";
 
                 case "WorkType" :
                     return "workType";
 
-                case "ZigProductCode" :
+                case "zigProductCode" :
                     return "zigProductCode";
 
-                case "ZigContractNo" :
+                case "zigContractNo" :
                     return "zigContractNo";
 
-                case "ClientContact" :
+                case "clientContact" :
                     return "clientContact";
 
-                case "CoreDiameter" :
+                case "coreDiameter" :
                     return "coreDiameter";
 
                 case "divisionID" :

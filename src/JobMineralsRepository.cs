@@ -251,7 +251,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 
             try
             {
-                return Find(factoryBool, new GetJobByJobNameFactory(), jobName);
+                return Find(factoryBool, new GetJobByJobIDFactory(), jobName);
             }
             catch (SqlException ex)
             {
@@ -269,7 +269,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             {
                 // jobIDs is passed through as a single string. Its format is defined by the stored
                 // procedure, not checked here.
-                return Find(factoryBool, new GetJobByJobNameFactory(), jobIDs);
+                return Find(factoryBool, new GetJobByJobIDFactory(), jobIDs);
             }
             catch (SqlException ex)
             {
@@ -287,7 +287,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             {
                 // This is the only search that uses FindWithTransaction. The result rows are built
                 // with the job-name factory.
-                return FindWithTransaction(factoryBool, new GetJobByJobNameFactory(), jsonJobIDs);
+                return FindWithTransaction(factoryBool, new GetJobByJobIDFactory(), jsonJobIDs);
             }
             catch (SqlException ex)
             {

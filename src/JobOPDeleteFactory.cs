@@ -1,7 +1,6 @@
 using System;
 using System.Globalization;
 using BraveNor.LIMS.DAL.BusinessEntities;
-using BraveNor.LIMS.DAL.DataAccess.Project;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 using System.Data;
 

@@ -5,7 +5,6 @@ namespace BraveNor.LIMS.DAL.DataAccess
     using System.Data.Common;
     using System.Data.SqlClient;
     using BraveNor.LIMS.DAL.BusinessEntities;
-    using BraveNor.LIMS.DAL.DataAccess.Project;
     using Microsoft.Practices.EnterpriseLibrary.Data;
 
     /// <summary>

@@ -52,9 +52,8 @@ namespace BraveNor.LIMS.DAL.DataAccess
         
         public string MapDbParameterToBusinessEntityProperty(string dbParameter)
         {
-            // Lowercases the incoming name; names that are not listed throw ArgumentException, and
-            // jobQCRuleID has no entry.
-            switch (dbParameter.ToLower())
+            // Names that are not listed throw ArgumentException, and jobQCRuleID has no entry.
+            switch (dbParameter)
             {
                 case "comments": return "Comments";
                 case "createdBy": return "CreatedBy";

@@ -41,9 +41,8 @@ namespace BraveNor.LIMS.DAL.DataAccess
         
         public string MapDbParameterToBusinessEntityProperty(string dbParameter)
         {
-            // Lowercases the name before matching; any name that is not listed throws
-            // ArgumentException.
-            switch (dbParameter.ToLower())
+            // Any name that is not listed throws ArgumentException.
+            switch (dbParameter)
             {
                 case "comments": return "Comments";
                 case "createdBy": return "CreatedBy";

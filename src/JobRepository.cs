@@ -404,9 +404,9 @@ namespace BraveNor.LIMS.DAL.DataAccess
             var selectionFactory = new GetManyJobByJobNameSelectionFactory();
             try
             {
-                // Rows are built with GetJobByJobNameFactory, so the query's columns must match
+                // Rows are built with GetJobByJobIDFactory, so the query's columns must match
                 // what that factory reads.
-                return Find(selectionFactory, new GetJobByJobNameFactory(), jobName);
+                return Find(selectionFactory, new GetJobByJobIDFactory(), jobName);
             }
             catch (SqlException ex)
             {
@@ -424,7 +424,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                 // jobIDs is a single string handed to the command as is, and its format is set by
                 // the command. This query runs through FindWithTransaction, unlike the plain Find
                 // lookups.
-                return (FindWithTransaction(selectionFactory, new GetJobByJobNameFactory(), jobIDs));
+                return (FindWithTransaction(selectionFactory, new GetJobByJobIDFactory(), jobIDs));
             }
             catch (SqlException ex)
             {
@@ -440,7 +440,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             {
                 // Takes the ids as a JSON string and builds rows with the same factory as the
                 // obsolete method, so both queries must return matching columns.
-                return (FindWithTransaction(selectionFactory, new GetJobByJobNameFactory(), jsonJobIDs));
+                return (FindWithTransaction(selectionFactory, new GetJobByJobIDFactory(), jsonJobIDs));
             }
             catch (SqlException ex)
             {

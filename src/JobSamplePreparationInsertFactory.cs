@@ -219,19 +219,19 @@ namespace BraveNor.LIMS.DAL.DataAccess
 					return "Flags";
 				case "sampleID":
 					return "SampleID";
-				case "prepFinishedDate":
+				case "PrepFinishedDate":
 					return "PrepFinishedDate";
-				case "setupBy":
+				case "SetupBy":
 					return "SetupBy";
-				case "setupOn":
+				case "SetupOn":
 					return "SetupOn";
-				case "preppedBy":
+				case "PreppedBy":
 					return "PreppedBy";
-				case "preppedOn":
+				case "PreppedOn":
 					return "PreppedOn";
-				case "checkedBy":
+				case "CheckedBy":
 					return "CheckedBy";
-				case "checkedOn":
+				case "CheckedOn":
 					return "CheckedOn";
 				case "storageItemID":
 					return "StorageItemID";

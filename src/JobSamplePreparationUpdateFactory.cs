@@ -190,9 +190,8 @@ namespace BraveNor.LIMS.DAL.DataAccess
                 db.AddInParameter(cmd, "sampleID", DbType.Int64, jobSamplePreparation.SampleID);
             }
 
-            // The parameters from here on start with a capital letter.
-            // MapDbParameterToBusinessEntityProperty looks them up in lower camel case, so a
-            // validation error raised with these names must match the mapper's spelling.
+            // The parameters from here on start with a capital letter, and
+            // MapDbParameterToBusinessEntityProperty looks them up in that spelling.
             if (!jobSamplePreparation.PrepFinishedDate.HasValue)
             {
                 db.AddInParameter(cmd, "PrepFinishedDate", DbType.DateTime);
@@ -340,21 +339,21 @@ namespace BraveNor.LIMS.DAL.DataAccess
                     return "Flags";
                 case "sampleID":
                     return "SampleID";
-                case "prepFinishedDate":
+                case "PrepFinishedDate":
                     return "PrepFinishedDate";
-                case "prepFinishedBy":
+                case "PrepFinishedBy":
                     return "PrepFinishedBy";
-                case "setupBy":
+                case "SetupBy":
                     return "SetupBy";
-                case "setupOn":
+                case "SetupOn":
                     return "SetupOn";
-                case "preppedBy":
+                case "PreppedBy":
                     return "PreppedBy";
-                case "preppedOn":
+                case "PreppedOn":
                     return "PreppedOn";
-                case "checkedBy":
+                case "CheckedBy":
                     return "CheckedBy";
-                case "checkedOn":
+                case "CheckedOn":
                     return "CheckedOn";
                 case "storageItemID":
                     return "StorageItemID";

@@ -26,9 +26,8 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             switch (dbParameter)
             {
-                // Only lowercase xml maps; the parameter itself is named XML, and any other
-                // spelling throws.
-                case "xml":
+                // Only XML, the parameter's own name, maps; any other spelling throws.
+                case "XML":
                     return "XML";
                 
                 default:

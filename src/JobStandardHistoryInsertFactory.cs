@@ -72,9 +72,9 @@ namespace BraveNor.LIMS.DAL.DataAccess
                 db.AddInParameter(command, "jobName", DbType.String, jobStandardHistory.JobName);
             }
 
-            // The key is always sent, even for a new entity, because SetNewID reads this same
-            // parameter back after execution.
-            db.AddInParameter(command, "jobStandardHistoryID", DbType.Int64, jobStandardHistory.JobStandardHistoryID);
+            // The new key comes back through this output parameter, which SetNewID reads after
+            // execution.
+            db.AddOutParameter(command, "jobStandardHistoryID", DbType.Int64, 8);
 
             if (jobStandardHistory.ReportedFormattedEntry == null)
             {

@@ -42,9 +42,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             switch (dbParameter)
             {
-                // The case is "xml" in lower case while the command parameter is "XML". A database
-                // error naming "XML" falls to the default branch and throws ArgumentException.
-                case "xml":
+                case "XML":
                     return "XML";
 
                 default:

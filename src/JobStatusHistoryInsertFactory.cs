@@ -65,9 +65,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             // The cast to Int64 fails if the procedure leaves the output parameter as DBNull.
             Int64 jobStatusHistoryID = (Int64)db.GetParameterValue(command, DatabaseParameterNames.JobStatusHistoryID);
-            // The new history ID is written into JobID, not into a separate history ID property,
-            // so after insert the entity's JobID holds the generated history ID.
-            jobStatusHistory.JobID = jobStatusHistoryID;
+            jobStatusHistory.JobStatusHistoryID = jobStatusHistoryID;
         }
         #endregion
 

@@ -33,9 +33,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             db.AddInParameter(command, DatabaseParameterNames.JobStatusHistoryTypeID, DbType.Int32, jobStatusHistory.JobStatusHistoryTypeID);
             db.AddInParameter(command, DatabaseParameterNames.UserName, DbType.String, jobStatusHistory.UserName);
             db.AddInParameter(command, DatabaseParameterNames.RecordDateTime, DbType.DateTime, jobStatusHistory.RecordDateTime);           
-            // The history ID parameter is filled from JobID, matching the way SetNewID in the
-            // insert factory stores the generated ID in JobID.
-            db.AddInParameter(command, DatabaseParameterNames.JobStatusHistoryID, DbType.Int64, jobStatusHistory.JobID);
+            db.AddInParameter(command, DatabaseParameterNames.JobStatusHistoryID, DbType.Int64, jobStatusHistory.JobStatusHistoryID);
             
             // Missing OldID or NewID are still sent as parameters with no value, so the procedure
             // always receives both.

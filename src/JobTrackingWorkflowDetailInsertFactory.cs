@@ -57,8 +57,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         #region IDbToBusinessEntityNameMapper Members
 
         /// <summary>
-        /// Only isValid and jobTrackingWorkflowDetailID match the lower-case names the command
-        /// uses. The other cases are keyed by capitalised names and return lower-case text.
+        /// The cases are keyed by the lower-case names the command uses.
         /// </summary>
         public string MapDbParameterToBusinessEntityProperty(string dbParameter)
         {
@@ -68,15 +67,15 @@ namespace BraveNor.LIMS.DAL.DataAccess
                     return "IsValid";
                 case "jobTrackingWorkflowDetailID":
                     return "JobTrackingWorkflowDetailID";
-                case "JobTrackingWorkflowID":
+                case "jobTrackingWorkflowID":
                     return "jobTrackingWorkflowID";
-                case "StatusID":
+                case "statusID":
                     return "statusID";
-                case "UpdatedBy":
+                case "updatedBy":
                     return "updatedBy";
-                case "UpdatedOn":
+                case "updatedOn":
                     return "updatedOn";
-                case "Flag":
+                case "flag":
                     return "flag";                
             }
             throw new ArgumentException(dbParameter);

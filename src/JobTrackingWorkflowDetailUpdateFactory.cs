@@ -43,8 +43,8 @@ namespace BraveNor.LIMS.DAL.DataAccess
         #region IDbToBusinessEntityNameMapper Members
 
         /// <summary>
-        /// The cases are keyed the same way as the insert factory, so only isValid and
-        /// jobTrackingWorkflowDetailID map from the lower-case names the command uses.
+        /// The cases are keyed the same way as the insert factory, by the lower-case names the
+        /// command uses.
         /// </summary>
         public string MapDbParameterToBusinessEntityProperty(string dbParameter)
         {
@@ -54,15 +54,15 @@ namespace BraveNor.LIMS.DAL.DataAccess
                     return "IsValid";
                 case "jobTrackingWorkflowDetailID":
                     return "JobTrackingWorkflowDetailID";
-                case "JobTrackingWorkflowID":
+                case "jobTrackingWorkflowID":
                     return "jobTrackingWorkflowID";
-                case "StatusID":
+                case "statusID":
                     return "statusID";
-                case "UpdatedBy":
+                case "updatedBy":
                     return "updatedBy";
-                case "UpdatedOn":
+                case "updatedOn":
                     return "updatedOn";
-                case "Flag":
+                case "flag":
                     return "flag";
             }
             throw new ArgumentException(dbParameter);

@@ -10,7 +10,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 	/// <summary>
 	/// Provides data access methods for retrieving, saving, updating and deleting <see cref="JobTrackingWorkflow" /> business entities.
 	/// </summary>
-	public sealed class JobTrackingWorkflowRepository : DataAccess.Generic.Repository<JobTrackingWorkflow>
+	public sealed class JobTrackingWorkflowRepository : Repository<JobTrackingWorkflow>
 	{
 		/// <summary>
 		/// Stores the name of the database connection used by all data access methods in this repository.

@@ -9,7 +9,6 @@ using System.Globalization;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 
 using BraveNor.LIMS.DAL.DataAccess.Generic;
-using BraveNor.LIMS.DAL.IDataAccess;
 
 namespace BraveNor.LIMS.DAL.DataAccess
 {
@@ -648,7 +647,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                 // State 2 is reported as a concurrency conflict and carries the full SQL message.
                 if (ex.State == 2)
                 {
-                    throw new BraveNor.LIMS.DAL.IDataAccess.ConcurrencyViolationException(
+                    throw new BraveNor.LIMS.DAL.DataAccess.ConcurrencyViolationException(
                         ex.Message,
                         ex);
                 }

@@ -18,8 +18,6 @@ namespace BraveNor.LIMS.DAL.DataAccess
         public DbCommand ConstructDeleteCommand(Database db, Int32 JobWorkflowNodeID)
         {
             DbCommand cmd = db.GetStoredProcCommand("DeleteJobWorkflowNodeCustom");
-            // The parameter is spelt "JobworkflowNodeID" (lower-case w), which does not equal the
-            // "JobWorkflowNodeID" mapping key below.
             db.AddInParameter(cmd, "JobworkflowNodeID", DbType.Int32, JobWorkflowNodeID);
 
             return cmd;
@@ -34,9 +32,9 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             switch (dbParameter)
             {
-                // The match is case-sensitive, so only an error naming "JobWorkflowNodeID" exactly
+                // The match is case-sensitive, so only an error naming "JobworkflowNodeID" exactly
                 // is mapped.
-                case "JobWorkflowNodeID":
+                case "JobworkflowNodeID":
                     return "JobWorkflowNodeID";
                 default:
 					throw new ArgumentException(string.Format(CultureInfo.CurrentCulture, Generic.GenericResources.InvalidParameterName), dbParameter);

@@ -16,7 +16,6 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// </summary>
         public DbCommand ConstructDeleteCommand(Database db, string xml)
         {
-            // The parameter name "XML" differs in case from the "xml" key mapped below.
             DbCommand cmd = db.GetStoredProcCommand("UpdateJobWorkflowNodesXML");
             // The whole document is sent as one DbType.String parameter, with no size or schema
             // check here.
@@ -34,9 +33,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             switch (dbParameter)
             {
-                // Only lower-case "xml" is mapped, so an error naming "XML" throws
-                // ArgumentException.
-                case "xml":
+                case "XML":
                     return "XML";
                 default:
                     // Unlike the other factories, the message here is only the parameter name.

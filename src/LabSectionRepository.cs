@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using BraveNor.LIMS.DAL;
 using BraveNor.LIMS.DAL.BusinessEntities;
-using BraveNor.LIMS.BusinessServices.Generic;
 using System.Data.SqlClient;
 
 namespace BraveNor.LIMS.DAL.DataAccess

@@ -8,8 +8,6 @@ using System.Data.SqlClient;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 
 using BraveNor.LIMS.DAL.BusinessEntities;
-using BraveNor.LIMS.DAL.BusinessEntities.Contracts;
-using BraveNor.LIMS.DAL.DataAccess.Base;
 using BraveNor.LIMS.DAL.DataAccess.Generic;
 
 namespace BraveNor.LIMS.DAL.DataAccess

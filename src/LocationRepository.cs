@@ -59,11 +59,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
 
         public List<BraveNor.LIMS.DAL.BusinessEntities.Location> GetLocationsByLocationIDs(string locationIDs)
 		{
-			Bravenor.LIMS.DAL.DataAccess.GetLocationsByLocationIDsSelectionFactory factory = new Bravenor.LIMS.DAL.DataAccess.GetLocationsByLocationIDsSelectionFactory();
+			BraveNor.LIMS.DAL.DataAccess.GetLocationsByLocationIDsSelectionFactory factory = new BraveNor.LIMS.DAL.DataAccess.GetLocationsByLocationIDsSelectionFactory();
 			try
 			{
-				Bravenor.LIMS.DAL.DataAccess.GetLocationsByLocationIDsIdentity identity = new Bravenor.LIMS.DAL.DataAccess.GetLocationsByLocationIDsIdentity(locationIDs);
-				return this.Find(factory, new Bravenor.LIMS.DAL.DataAccess.GetLocationsByLocationIDsFactory(), identity);
+				BraveNor.LIMS.DAL.DataAccess.GetLocationsByLocationIDsIdentity identity = new BraveNor.LIMS.DAL.DataAccess.GetLocationsByLocationIDsIdentity(locationIDs);
+				return this.Find(factory, new BraveNor.LIMS.DAL.DataAccess.GetLocationsByLocationIDsFactory(), identity);
 			}
 			catch(SqlException sqlEx)
 			{

@@ -5,7 +5,7 @@ using Microsoft.Practices.EnterpriseLibrary.Data;
 using System.Data.SqlClient;
 using System.Data.Common;
 using BraveNor.LIMS.DAL.BusinessEntities;
-using BraveNor.LIMS.DAL.DataAccess.BusinessEntities.MillRepositoryArtifacts;
+using BraveNor.LIMS.DAL.DataAccess.MillRepositoryArtifacts;
 
 namespace BraveNor.LIMS.DAL.DataAccess
 {

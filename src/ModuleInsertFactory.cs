@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Data.Common;
 using Microsoft.Practices.EnterpriseLibrary.Data;
-using BraveNor.LIMS.DAL.Repository;
 using BraveNor.LIMS.DAL.BusinessEntities;
 using BraveNor.LIMS.DAL.DataAccess.Generic;
 namespace BraveNor.LIMS.DAL.DataAccess

@@ -2,7 +2,6 @@ using System;
 using System.Data.SqlClient;
 using System.Collections.Generic;
 using BraveNor.LIMS.DAL.BusinessEntities;
-using BraveNor.LIMS.DAL.Repository;
 namespace BraveNor.LIMS.DAL.DataAccess
 {
     #region Header

@@ -42,8 +42,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 
             db.AddInParameter(dbCommand, "nameValueSetID", DbType.Int32, nameValueSetMapping.NameValueSetID);
 
-            // The new key comes back in this output parameter, but SetNewID below is empty, so the
-            // value is never copied onto the entity.
+            // The new key comes back in this output parameter; SetNewID copies it onto the entity.
             db.AddOutParameter(dbCommand, "nameValueSetMappingID", DbType.Int32, nameValueSetMapping.NameValueSetMappingID);
 
             // A null RecordID is sent as a parameter with no value, so the procedure always
@@ -68,6 +67,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// <param name="nameValueSetMapping">The NameValueSetMapping to insert.</param>
         public void SetNewID(Database db, DbCommand command, NameValueSetMapping nameValueSetMapping)
         {
+            nameValueSetMapping.NameValueSetMappingID = (int)db.GetParameterValue(command, "nameValueSetMappingID");
         }
 
         /// <summary>

@@ -168,10 +168,10 @@ namespace BraveNor.LIMS.DAL.DataAccess
             if (ex.Number == 50000)
             {
                 // The error state raised by the procedure selects the exception type, so the
-                // procedures and RepositoryExceptionState must agree on these state values.
+                // procedures and ErrorCodes must agree on these state values.
                 switch (ex.State)
                 {
-                    case (byte)RepositoryExceptionState.ValidationException:
+                    case (byte)SQLServer.ErrorCodes.ValidationError:
                         // A validation message is expected in the form "parameterName:text". The
                         // part before the first colon is mapped to a property name, and the part
                         // after it becomes the message.
@@ -179,7 +179,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                         // The parameter name must be one the mapper knows. Otherwise the mapper
                         // throws ArgumentException instead of the validation exception.
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(exMessage[0]), exMessage[1] , ex);
-                    case (byte)RepositoryExceptionState.ConcurrencyViolationException:
+                    case (byte)SQLServer.ErrorCodes.ConcurrencyViolationError:
                         throw new ConcurrencyViolationException(ex.Message , ex);
                 }
             }

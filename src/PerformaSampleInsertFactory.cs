@@ -27,9 +27,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             if (performaSample.SampleName == null)
             {
                 // The parameter names change case here ("SampleName", "SampleSequence", "Flags"
-                // next to "createdBy"). The mapper below uses lower-camel keys, so an error
-                // reported under one of these capitalized names finds no match and throws
-                // ArgumentException.
+                // next to "createdBy"); the mapper below uses the same spellings.
                 db.AddInParameter(command, "SampleName", DbType.String);
             }
             else
@@ -119,7 +117,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                             propertyName = "CreatedOn";
                             return propertyName;
                         }
-                    case "flags":
+                    case "Flags":
                         {
                             propertyName = "Flags";
                             return propertyName;
@@ -144,12 +142,12 @@ namespace BraveNor.LIMS.DAL.DataAccess
                             propertyName = "PerformaSampleID";
                             return propertyName;
                         }
-                    case "sampleCategoryID":
+                    case "SampleCategoryID":
                         {
                             propertyName = "SampleCategoryID";
                             return propertyName;
                         }
-                    case "sampleName":
+                    case "SampleName":
                         {
                             propertyName = "SampleName";
                             return propertyName;
@@ -159,7 +157,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                             propertyName = "SampleNameValue";
                             return propertyName;
                         }
-                    case "sampleSequence":
+                    case "SampleSequence":
                         {
                             propertyName = "SampleSequence";
                             return propertyName;

@@ -26,8 +26,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             db.AddInParameter(command, "performaID", DbType.Int32, performaSample.PerformaID);
             if (performaSample.SampleName == null)
             {
-                // These names are capitalized, as in the insert factory, while the mapper below
-                // matches lower-camel names only.
+                // These names are capitalized, as in the insert factory and in the mapper below.
                 db.AddInParameter(command, "SampleName", DbType.String);
             }
             else
@@ -139,12 +138,12 @@ namespace BraveNor.LIMS.DAL.DataAccess
                             propertyName = "PerformaSampleID";
                             return propertyName;
                         }
-                    case "sampleCategoryID":
+                    case "SampleCategoryID":
                         {
                             propertyName = "SampleCategoryID";
                             return propertyName;
                         }
-                    case "sampleName":
+                    case "SampleName":
                         {
                             propertyName = "SampleName";
                             return propertyName;
@@ -154,7 +153,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                             propertyName = "SampleNameValue";
                             return propertyName;
                         }
-                    case "sampleSequence":
+                    case "SampleSequence":
                         {
                             propertyName = "SampleSequence";
                             return propertyName;

@@ -66,8 +66,8 @@ using System.Linq;
 		{
 			db.AddInParameter(cmd, "preFormedHeaderDetailTypeID", DbType.Int32, preFormedHeaderDetail.PreFormedHeaderDetailTypeID);
 		}
-                // The parameter name "CatchWeight" is capitalised, unlike the other parameters and
-                // unlike the "catchWeight" case in the mapper.
+                // The parameter name "CatchWeight" is capitalised, unlike the other parameters; the
+                // mapper uses the same spelling.
                 if (preFormedHeaderDetail.CatchWeight == null)
 		{
 			// CatchWeight is sent as DbType.Currency, although the readers in this folder read it
@@ -182,7 +182,7 @@ using System.Linq;
 				return "PreFormedHeaderDetailTypeID";
 			case "preFormedHeaderID":
 				return "PreFormedHeaderID";
-			case "catchWeight":
+			case "CatchWeight":
 				return "CatchWeight";
 			case "recordID":
 				return "RecordID";

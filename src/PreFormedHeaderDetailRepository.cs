@@ -2,7 +2,6 @@
 
 using BraveNor.LIMS.DAL.BusinessEntities;
 using BraveNor.LIMS.DAL.DataAccess.Generic;
-using BraveNor.LIMS.DAL.DataAccess.Generic.Exceptions;
 using System;
 using System.Collections.Generic;
 using System.Data.Common;
@@ -142,7 +141,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             {
                 switch (ex.State)
                 {
-                    case (int)DbActionResult.SaveValidationFailediTrak:
+                    case (int)SQLServer.ErrorCodes.ValidationError:
                         // The first error message is expected as "parameter:text", for example
                         // "digestCode:Required" gives the property DigestCode and the message
                         // "Required". A message without a colon makes s[1] throw
@@ -150,7 +149,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                         // throw.
                         string[] s = ex.Errors[0].Message.Split(':');
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(s[0]), s[1], ex);
-                    case (int)DbActionResult.SaveConcurrencyFailure:
+                    case (int)SQLServer.ErrorCodes.ConcurrencyViolationError:
                         // A concurrency state maps to its own exception type so callers can tell
                         // it apart from validation errors.
                         throw new ConcurrencyViolationException(ex.Message, ex);

@@ -66,9 +66,8 @@ namespace BraveNor.LIMS.DAL.DataAccess
             }
             if (!preFormedHeaderDetail.CatchWeight.HasValue)
             {
-                // The parameter is named "CatchWeight" here, while the mapper's case is
-                // "catchWeight". The switch compares strings exactly, so the two spellings are
-                // treated as different names.
+                // The parameter is named "CatchWeight" here and in the mapper's case; the switch
+                // compares strings exactly.
                 db.AddInParameter(dbCommand, "CatchWeight", DbType.Currency);
             }
             else
@@ -152,7 +151,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                 case "preFormedHeaderDetailID": return "PreFormedHeaderDetailID";
                 case "preFormedHeaderDetailTypeID": return "PreFormedHeaderDetailTypeID";
                 case "preFormedHeaderID": return "PreFormedHeaderID";
-                case "catchWeight": return "CatchWeight";
+                case "CatchWeight": return "CatchWeight";
                 case "recordID": return "RecordID";
                 case "product": return "Product";
                 case "invoiceGroupID": return "InvoiceGroupID";

@@ -146,14 +146,14 @@ currentPage, pageSize, sortBy );
 		private void HandleSqlException( SqlException ex, IDbToBusinessEntityNameMapper mapper ) {
 			if( ex.Number == 50000 ) {
 				switch( ex.State ) {
-					case ( byte )SqlErrorStates.Validation : 
+					case ( byte )SQLServer.ErrorCodes.ValidationError : 
 						// Validation messages are expected as "parameter:message"; a message with
 						// no colon leaves only one part and indexing the second one fails.
 						string[] messageParts = ex.Errors[0].Message.Split(':');
 						// The parameter name is translated through the factory's mapper, so a name
 						// the mapper does not know raises ArgumentException instead.
 						throw new RepositoryValidationException( mapper.MapDbParameterToBusinessEntityProperty( messageParts[0] ), messageParts[1], ex );
-					case ( byte )SqlErrorStates.Concurrency :
+					case ( byte )SQLServer.ErrorCodes.ConcurrencyViolationError :
 						throw new ConcurrencyViolationException( ex.Message, ex );
 					default :
 						throw new RepositoryFailureException( ex );

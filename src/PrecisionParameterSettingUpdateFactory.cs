@@ -3,7 +3,6 @@
 using System.Data.Common;
 using System.Data;
 using Microsoft.Practices.EnterpriseLibrary.Data;
-using DALException = BraveNor.LIMS.DAL.Exceptions.DataAccessException;
 using DALResources = BraveNor.LIMS.DAL.DataAccess.Generic.GenericResources;
 using System;
 using BraveNor.LIMS.DAL.BusinessEntities;

@@ -47,7 +47,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 
         public List<BraveNor.LIMS.DAL.BusinessEntities.PreformaDetailSchemeElement> GetPreformaDetailSchemeElementsByPreformedHeaderIDs(string commaSeparatedPreformedHeaderIDs, DbTransaction dbTransaction = null)
         {
-            ISelectionFactory<string> selectFactory = new Bravenor.LIMS.DAL.DataAccess.GetPreformaDetailSchemeElementsByPreformedHeaderIDsSelectionFactory();
+            ISelectionFactory<string> selectFactory = new BraveNor.LIMS.DAL.DataAccess.GetPreformaDetailSchemeElementsByPreformedHeaderIDsSelectionFactory();
             try
             {
                 return Find(selectFactory, new GetAllFromPreformaDetailSchemeElementFactory(), commaSeparatedPreformedHeaderIDs, dbTransaction);

@@ -110,13 +110,12 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		public string MapDbParameterToBusinessEntityProperty(string dbParameter)
 		{
 			// Keys are the parameter names a stored procedure reports before the colon of a
-			// validation message; lookup is case-sensitive, so "prepAdminID" would not match
-			// "PrepAdminID".
+			// validation message; lookup is case-sensitive.
 			switch (dbParameter)
 			{
 				case "active":
 					return "Active";
-				case "PrepAdminID":
+				case "prepAdminID":
 					return "PrepAdminID";
 				case "PrepAdminName":
 					return "PrepAdminName";

@@ -1,5 +1,4 @@
 using BraveNor.LIMS.DAL.BusinessEntities;
-using BraveNor.LIMS.DAL.DataAccess.Project;
 using System;
 using System.Data;
 

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Data.Common;
 using BraveNor.LIMS.DAL.BusinessEntities;
-using BraveNor.LIMS.DAL.BusinessEntities.Generic;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 
 namespace BraveNor.LIMS.DAL.DataAccess

@@ -1,5 +1,4 @@
 using BraveNor.LIMS.DAL.BusinessEntities;
-using BraveNor.LIMS.DAL.DataAccess.Shared;
 using System;
 using System.Data;
 

@@ -390,11 +390,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
             {
                 domainObject.JobWorkflowID = reader.GetInt32(ordinal);
             }
-            // The lower-case name "thickness" is used for both the column lookup and the property.
+            // The column is looked up as "thickness"; the value fills Thickness.
             ordinal = reader.GetOrdinal("thickness");
             if (!reader.IsDBNull(ordinal))
             {
-                domainObject.thickness = reader.GetDecimal(ordinal);
+                domainObject.Thickness = reader.GetDecimal(ordinal);
             }
             ordinal = reader.GetOrdinal("ComposedSampleIDs");
             if (!reader.IsDBNull(ordinal))

@@ -137,10 +137,8 @@ namespace BraveNor.LIMS.DAL.DataAccess
                 db.AddInParameter(cmd, "processName", DbType.String, processStep.ProcessName);
             }
 
-            // Added as an input parameter with the entity's current value, usually 0 for a new
-            // step. SetNewID later reads this same parameter back, so the procedure must write the
-            // new identity into it for the read to return the generated ID.
-            db.AddInParameter(cmd, "processStepID", DbType.Int32, processStep.ProcessStepID);
+            // The procedure writes the new identity into this output parameter; SetNewID reads it back.
+            db.AddOutParameter(cmd, "processStepID", DbType.Int32, 4);
             db.AddInParameter(cmd, "processStepTypeID", DbType.Int32, processStep.ProcessStepTypeID);
 
             if (null == processStep.ViewModelType)

@@ -78,10 +78,8 @@ namespace BraveNor.LIMS.DAL.DataAccess
             // LocationID is added directly, with no null branch.
             db.AddInParameter(command, "locationID", DbType.Int32, processStepType.LocationID);
 
-            // This is added as an input parameter, yet SetNewID reads the new ID back from it;
-            // that needs the procedure to hand the value back through this parameter, which an
-            // input parameter does not do unless its direction is changed.
-            db.AddInParameter(command, "processStepTypeID", DbType.Int32, processStepType.ProcessStepTypeID);
+            // The procedure hands the new ID back through this output parameter; SetNewID reads it.
+            db.AddOutParameter(command, "processStepTypeID", DbType.Int32, 4);
 
             if (processStepType.ProcessStepTypeName == null) 
             {

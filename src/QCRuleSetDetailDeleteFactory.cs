@@ -32,9 +32,8 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// <returns>The correct business entity field name</returns>
         public string MapDbParameterToBusinessEntityProperty(string dbParameter)
         {
-            // The match is case-sensitive and expects "qCRuleSetDetailID", which differs in case
-            // from the "qcRuleSetDetailID" parameter added above.
-            if (dbParameter == "qCRuleSetDetailID")
+            // The match is case-sensitive and expects "qcRuleSetDetailID", the parameter added above.
+            if (dbParameter == "qcRuleSetDetailID")
             {
                 return "qCRuleSetDetailID";
 

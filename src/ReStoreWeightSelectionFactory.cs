@@ -26,7 +26,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
                 
         /// <summary>
-        /// Only "jobID" and "xML" are recognised; any other name raised by the procedure throws
+        /// Only "jobID" and "XML" are recognised; any other name raised by the procedure throws
         /// ArgumentException with that name.
         /// </summary>
         public string MapDbParameterToBusinessEntityProperty(string dbParameter)
@@ -34,7 +34,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             switch (dbParameter)
             {
                 case "jobID": return "JobID";
-                case "xML": return "XML";
+                case "XML": return "XML";
                 default:
                     throw new System.ArgumentException(dbParameter);
             }

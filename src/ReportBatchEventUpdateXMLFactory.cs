@@ -35,9 +35,8 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// <exception cref="ArgumentException"></exception>
         public string MapDbParameterToBusinessEntityProperty(string dbParameter)
         {
-            // Only lowercase "xml" is accepted although the command adds "XML", so the parameter
-            // name passed back from that command would throw here.
-            if (dbParameter == "xml")
+            // Only "XML", the parameter the command adds, is accepted.
+            if (dbParameter == "XML")
             {
                 return "XML";
             }

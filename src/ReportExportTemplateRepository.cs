@@ -6,7 +6,6 @@ using System.Linq;
 using System.Resources;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 using BraveNor.LIMS.DAL.BusinessEntities;
-using BraveNor.LIMS.DAL.CustomExceptions;
 using BraveNor.LIMS.DAL.DataAccess.Generic;
 using Bravenor.LIMS.DAL.DataAccess;
 

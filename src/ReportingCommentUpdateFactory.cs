@@ -5,7 +5,6 @@ using System;
 using System.Data;
 using System.Data.Common;
 using System.Globalization;
-using BraveNor.LIMS.DAL.DataAccess.MsSql;
 
 namespace BraveNor.LIMS.DAL.DataAccess
 {

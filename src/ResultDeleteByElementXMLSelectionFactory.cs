@@ -42,9 +42,8 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             switch (dbParameter)
             {
-                // The mapper matches lower-case "xml" while the bound parameter is "XML"; the
-                // switch is case-sensitive, so a message naming "XML" throws ArgumentException.
-                case "xml":
+                // The mapper matches the bound parameter "XML"; the switch is case-sensitive.
+                case "XML":
                     return "XML";
 
                 default:

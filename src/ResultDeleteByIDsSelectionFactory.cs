@@ -28,9 +28,8 @@ namespace BraveNor.LIMS.DAL.DataAccess
 
         public string MapDbParameterToBusinessEntityProperty(string dbParameter)
         {
-            // The match is case sensitive, so "resultIDs" is mapped while the parameter is added
-            // as "ResultIDs".
-            if (dbParameter == "resultIDs") return "ResultIDs";
+            // The match is case sensitive: "ResultIDs" is mapped as the parameter is added.
+            if (dbParameter == "ResultIDs") return "ResultIDs";
 
             throw new ArgumentException(dbParameter);
         }

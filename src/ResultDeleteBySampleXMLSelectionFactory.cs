@@ -42,9 +42,8 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             switch (dbParameter)
             {
-                // The switch is case-sensitive: only "xml" maps, so a message naming the bound
-                // parameter "XML" throws ArgumentException.
-                case "xml":
+                // The switch is case-sensitive: only the bound parameter "XML" maps.
+                case "XML":
                     return "XML";
 
                 default:

@@ -27,14 +27,13 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// Only "xml", in lower case, is mapped. The parameter is added as "XML", and that name
-        /// throws ArgumentException here.
+        /// Only "XML", the name the parameter is added under, is mapped.
         /// </summary>
         public string MapDbParameterToBusinessEntityProperty(string dbParameter)
         {
             switch (dbParameter)
             {
-                case "xml":
+                case "XML":
                     return "XML";
 
                 default:

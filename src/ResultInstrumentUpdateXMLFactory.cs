@@ -35,8 +35,8 @@ namespace BraveNor.LIMS.DAL.DataAccess
             db.AddInParameter(dbCommand, "startSampleSequanceFromJob", DbType.Int32, domainObject.StartSampleSequanceFromJob);
             db.AddInParameter(dbCommand, "numberOfSampleSkipfromRaw", DbType.Int32, domainObject.NumberOfSampleSkipfromRaw);
             db.AddInParameter(dbCommand, "numberOfsampleCountinJob", DbType.Int32, domainObject.NumberOfsampleCountinJob);
-            // JobID is bound with an upper-case J, but the mapper below matches "jobID"; the
-            // switch is case-sensitive.
+            // JobID is bound with an upper-case J, as the mapper below matches it; the switch is
+            // case-sensitive.
             db.AddInParameter(dbCommand, "JobID", DbType.Int64, domainObject.JobID);
             
             return dbCommand;
@@ -60,7 +60,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                     return "NumberOfSampleSkipfromRaw";
                 case "numberOfsampleCountinJob":
                     return "NumberOfsampleCountinJob";
-                case "jobID":
+                case "JobID":
                     return "jobID";
 
                 default:

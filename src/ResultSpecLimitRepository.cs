@@ -5,9 +5,6 @@ using System.Collections.Generic;
 using System.Data.Common;
 using System.Data.SqlClient;
 using Microsoft.Practices.EnterpriseLibrary.Data;
-using BraveNor.LIMS.DAL.Framework;
-using BraveNor.LIMS.DAL.Framework.DefaultData;
-using BraveNor.LIMS.DAL.Framework.SqlServer.Pagination;
 using BraveNor.LIMS.DAL.BusinessEntities;
 using BraveNor.LIMS.DAL.DataAccess.Generic;
 

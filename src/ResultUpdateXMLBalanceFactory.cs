@@ -21,11 +21,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// The match is case-sensitive, so only "xml" maps; other names throw.
+        /// The match is case-sensitive, so only "XML" maps; other names throw.
         /// </summary>
         public string MapDbParameterToBusinessEntityProperty(string dbParameter)
         {
-            if (dbParameter == "xml")
+            if (dbParameter == "XML")
             {
                 return "XML";
             }

@@ -20,8 +20,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		public DbCommand ConstructDeleteCommand(Database db, string xml)
 		{
 			const string uPDATE_RESULT_XML_STORED_PROCEDURE = "UpdateResultXML";
-			// The command parameter is named "XML", but the mapper below matches only "xml". The
-			// two are compared case-sensitively.
+			// The command parameter is named "XML", as the mapper below matches it (case-sensitively).
 			const string XML_DB_PARAMETER = "XML";
 
 			DbCommand dataAccessQuery;
@@ -41,9 +40,8 @@ namespace BraveNor.LIMS.DAL.DataAccess
 
 		public string MapDbParameterToBusinessEntityProperty(string dbParameter)
 		{
-			// A lowercase name here is needed for the match to succeed. "XML" in upper case falls
-			// through to the exception.
-			const string XML_DB_PARAMETER = "xml";
+			// The name the command adds; any other name falls through to the exception.
+			const string XML_DB_PARAMETER = "XML";
 
 			switch (dbParameter)
 			{

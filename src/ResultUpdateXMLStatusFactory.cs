@@ -41,7 +41,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			// as the message.
 			switch (dbParameter)
 			{
-				case "xml":
+				case "XML":
 					return "XML";
 				default:
 					throw new ArgumentException(dbParameter);

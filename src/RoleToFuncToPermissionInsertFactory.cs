@@ -5,7 +5,6 @@ using System.Data.Common;
 using BraveNor.LIMS.DAL.BusinessEntities;
 
 using Microsoft.Practices.EnterpriseLibrary.Data;
-using Microsoft.Practices.EnterpriseLibrary.Data.Sql;
 using BraveNor.LIMS.DAL.DataAccess.Generic;
 
 using System.Globalization;
@@ -76,10 +75,8 @@ namespace BraveNor.LIMS.DAL.DataAccess
             
             db.AddInParameter(cmd, "locationID", DbType.Int32, roleToFuncToPermission.LocationID);
             db.AddInParameter(cmd, "roleID", DbType.Int32, roleToFuncToPermission.RoleID);
-            // Added as an input parameter, while SetNewID reads it back after the command runs.
-            // The value read is therefore whatever the parameter holds after execution, not a
-            // value the procedure is shown to return.
-            db.AddInParameter(cmd, "roleToFuncToPermissionID", DbType.Int32, roleToFuncToPermission.RoleToFuncToPermissionID);
+            // The new key comes back in this output parameter, which SetNewID reads after the command runs.
+            db.AddOutParameter(cmd, "roleToFuncToPermissionID", DbType.Int32, 4);
             
             return cmd;
         }

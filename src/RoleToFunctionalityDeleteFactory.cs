@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Data.Common;
 using Microsoft.Practices.EnterpriseLibrary.Data;
-using Microsoft.Practices.EnterpriseLibrary.Data.Sql;
 
 using BraveNor.LIMS.DAL.DataAccess.Generic;
 

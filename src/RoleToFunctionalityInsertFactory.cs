@@ -5,7 +5,6 @@ using System.Data.Common;
 using BraveNor.LIMS.DAL.BusinessEntities;
 
 using Microsoft.Practices.EnterpriseLibrary.Data;
-using Microsoft.Practices.EnterpriseLibrary.Data.Sql;
 using BraveNor.LIMS.DAL.DataAccess.Generic;
 
 using System.Globalization;

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using BraveNor.LIMS.DAL.BusinessEntities;
-using BraveNor.LIMS.DAL.DataAccess.BusinessEntities.RolloverRepositoryArtifacts;
+using BraveNor.LIMS.DAL.DataAccess.RolloverRepositoryArtifacts;
 
 
 namespace BraveNor.LIMS.DAL.DataAccess

@@ -5,7 +5,6 @@ using System.Data;
 using System.Data.Common;
 using System.Globalization;
 using BraveNor.LIMS.DAL.DataAccess.Generic;
-using Microsoft.Practices.EnterpriseLibrary.Data.Sql;
 
 namespace BraveNor.LIMS.DAL.DataAccess
 {

@@ -191,9 +191,9 @@ namespace BraveNor.LIMS.DAL.DataAccess
             // numbers are treated as general failures.
             if (ex.Number == 50000)
             {
-                switch ((SQLStateValues)ex.State)    //ex.State here is the # we enter in our RaisError code. This means - if there is a timeout - the state will MASK the ERROR
+                switch (ex.State)    //ex.State here is the # we enter in our RaisError code. This means - if there is a timeout - the state will MASK the ERROR
                 {
-                    case SQLStateValues.RepositoryValidation:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // The message must look like "parameterName:text". Without a colon,
                         // parts[1] throws IndexOutOfRangeException in place of the validation
                         // exception. Any text after a second colon is dropped.
@@ -201,7 +201,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                         // The mapper turns the parameter name into a property name; an unknown
                         // name makes it throw ArgumentException.
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(parts[0]), parts[1], ex);
-                    case SQLStateValues.ConcurrencyViolation:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         throw new ConcurrencyViolationException(ex.Message, ex);
                 }
             }

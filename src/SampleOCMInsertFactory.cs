@@ -3,7 +3,6 @@ using System.Data;
 using System.Data.Common;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 using BraveNor.LIMS.DAL.BusinessEntities;
-using ValueType = BraveNor.LIMS.DAL.BusinessEntities.ValueType;
 using BraveNor.LIMS.DAL.DataAccess.Generic;
 using System.Globalization;
 namespace BraveNor.LIMS.DAL.DataAccess

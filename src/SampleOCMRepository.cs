@@ -4,7 +4,6 @@ using Microsoft.Practices.EnterpriseLibrary.Data;
 using System.Data.SqlClient;
 using BraveNor.LIMS.DAL.BusinessEntities;
 using BraveNor.LIMS.DAL.DataAccess.Generic;
-using BraveNor.LIMS.DAL.DataAccess.Util;
 
 
 namespace BraveNor.LIMS.DAL.DataAccess

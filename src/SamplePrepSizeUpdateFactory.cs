@@ -41,18 +41,17 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// <returns>The DbCommand instance used for updating the SamplePrepSize.</returns>
         public DbCommand ConstructUpdateCommand(Microsoft.Practices.EnterpriseLibrary.Data.Database db, SamplePrepSize samplePrepSize)
         {
-  // Parameters are bound by name to UpdateSamplePrepSize; this command sends createdBy and
-  // createdOn but not lastUpdatedBy.
+  // Parameters are bound by name to UpdateSamplePrepSize.
   DbCommand dbCommand = db.GetStoredProcCommand("UpdateSamplePrepSize");
   
  
-  if (samplePrepSize.CreatedBy == null) 
+  if (samplePrepSize.LastUpdatedBy == null) 
  { 
- db.AddInParameter(dbCommand, "createdBy", DbType.String);
+ db.AddInParameter(dbCommand, "lastUpdatedBy", DbType.String);
  } 
  else
  { 
- db.AddInParameter(dbCommand, "createdBy", DbType.String, samplePrepSize.CreatedBy);
+ db.AddInParameter(dbCommand, "lastUpdatedBy", DbType.String, samplePrepSize.LastUpdatedBy);
  } 
 if (samplePrepSize.CreatedOn == null) 
  { 

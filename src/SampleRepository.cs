@@ -424,7 +424,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             // Fully qualified, because SampleUpdateFactory is reached through the
             // SampleRepositoryArtifacts namespace, which this file does not import.
-            var updateFactory = new BraveNor.LIMS.DAL.DataAccess.BusinessEntities.SampleRepositoryArtifacts.SampleUpdateFactory();
+            var updateFactory = new BraveNor.LIMS.DAL.DataAccess.SampleRepositoryArtifacts.SampleUpdateFactory();
             try
             {
                 Save(updateFactory, sample, dbTransaction);
@@ -441,7 +441,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// <param name="sampleIdsStr">The comma-separated values of sample ids.</param>
         public void UpdateFinalSampleCondition(string sampleIdsStr)
         {
-            var updateFinalConditionFactory = new BraveNor.LIMS.DAL.DataAccess.BusinessEntities.SampleRepositoryArtifacts.SampleUpdateFinalConditionFactory();
+            var updateFinalConditionFactory = new BraveNor.LIMS.DAL.DataAccess.SampleRepositoryArtifacts.SampleUpdateFinalConditionFactory();
             try
             {
                 // Remove is used only because it runs a command that returns no rows; this call

@@ -1,6 +1,5 @@
 using BraveNor.LIMS.DAL.BusinessEntities;
 using BraveNor.LIMS.DAL.DataAccess.Generic;
-using BraveNor.LIMS.DAL.DataAccess.Shared;
 using System;
 using System.Data.Common;
 using Microsoft.Practices.EnterpriseLibrary.Data;

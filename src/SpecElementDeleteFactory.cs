@@ -6,7 +6,6 @@ using System.Globalization;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 
 using BraveNor.LIMS.DAL.BusinessEntities;
-using BraveNor.LIMS.DAL.DataAccess.Exceptions;
 using BraveNor.LIMS.DAL.DataAccess.Generic;
 
 

@@ -5,7 +5,6 @@ namespace BraveNor.LIMS.DAL.DataAccess
     using System.Data.Common;
     using System.Globalization;
     using Microsoft.Practices.EnterpriseLibrary.Data;
-    using Common;
     using BraveNor.LIMS.DAL.BusinessEntities;
     using Resources = BraveNor.LIMS.DAL.DataAccess.Generic.GenericResources;
 

@@ -7,9 +7,6 @@ using Microsoft.Practices.EnterpriseLibrary.Data;
 using BraveNor.LIMS.DAL.BusinessEntities;
 using BraveNor.LIMS.DAL.DataAccess.Generic;
 using System.Globalization;
-using BraveNor.LIMS.DAL.DataAccess.Sql;
-using BraveNor.LIMS.DAL.DataAccess.Validators;
-using BraveNor.LIMS.DAL.DataAccess.Exceptions;
 
 namespace BraveNor.LIMS.DAL.DataAccess
 {

@@ -5,7 +5,6 @@ namespace BraveNor.LIMS.DAL.DataAccess
     using System.Data.SqlClient;
     using BraveNor.LIMS.DAL.BusinessEntities;
     using global::BraveNor.LIMS.DAL.DataAccess.Generic;
-    using global::BraveNor.LIMS.DAL.DataAccess.Properties;
     using Microsoft.Practices.EnterpriseLibrary.Data;
 
     /// <summary>

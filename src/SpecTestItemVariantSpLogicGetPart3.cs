@@ -6,7 +6,6 @@ namespace BraveNor.LIMS.DAL.DataAccess
     using System.Globalization;
     using BraveNor.LIMS.DAL.BusinessEntities;
     using global::BraveNor.LIMS.DAL.DataAccess.Generic;
-    using global::BraveNor.LIMS.DAL.DataAccess.Properties;
     using Microsoft.Practices.EnterpriseLibrary.Data;
 
     /// <summary>

@@ -4,7 +4,6 @@ namespace BraveNor.LIMS.DAL.DataAccess
     using System.Collections.Generic;
     using System.Data.SqlClient;
     using BraveNor.LIMS.DAL.BusinessEntities;
-    using Microsoft.Practices.EnterpriseLibrary.Common;
     /// <summary>
     /// Repository for the entries of a standard set. Every public method catches SqlException and
     /// rethrows it through HandleSqlException, so callers only ever see repository exceptions,

@@ -5,7 +5,6 @@ namespace BraveNor.LIMS.DAL.DataAccess
     using System.Data.Common;
     using System.Globalization;
     using BraveNor.LIMS.DAL.BusinessEntities;
-    using Microsoft.Practices.EnterpriseLibrary.Common;
     using Microsoft.Practices.EnterpriseLibrary.Data;
     using BraveNor.LIMS.DAL.DataAccess.Generic;
     /// <summary>

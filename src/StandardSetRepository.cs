@@ -4,7 +4,6 @@ namespace BraveNor.LIMS.DAL.DataAccess
     using System.Collections.Generic;
     using System.Data.SqlClient;
     using BraveNor.LIMS.DAL.BusinessEntities;
-    using Microsoft.Practices.EnterpriseLibrary.Common;
     /// <summary>
     /// Repository for standard sets. Every SqlException is rethrown as a repository exception
     /// through HandleSqlException.

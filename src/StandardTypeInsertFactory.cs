@@ -88,9 +88,9 @@ namespace BraveNor.LIMS.DAL.DataAccess
             }
 
 
-            // SetNewID reads this parameter back after execution, so the stored procedure must set
-            // it. The cast there assumes a non-null int.
-            db.AddInParameter(dbCommand, "standardTypeID", DbType.Int32, standardType.StandardTypeID);
+            // SetNewID reads this output parameter back after execution. The cast there assumes a
+            // non-null int.
+            db.AddOutParameter(dbCommand, "standardTypeID", DbType.Int32, 4);
 
             return dbCommand;
         }

@@ -1,4 +1,3 @@
-using BraveNor.LIMS.DAL.DataAccess.MassDataAccess;
 using BraveNor.LIMS.DAL.BusinessEntities;
 using System;
 using System.Collections.Generic;

@@ -17,9 +17,8 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		{
 			DbCommand command = db.GetStoredProcCommand("DeleteStorageMaterialType");			
 					
-            // The ID is sent under the name storageActionID, so the procedure has to declare a
-            // parameter with that name.
-            db.AddInParameter(command, "storageActionID", DbType.Int32, storageActionID);
+            // The ID is sent as the procedure's key parameter, storageMaterialTypeID.
+            db.AddInParameter(command, "storageMaterialTypeID", DbType.Int32, storageActionID);
 			return command;
 		}
 
@@ -27,8 +26,8 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		{
 			switch (dbParameter)
 			{
-				case "storageActionID":
-                    return "storageActionID";
+				case "storageMaterialTypeID":
+                    return "StorageMaterialTypeID";
 				default:
 					throw new ArgumentException(string.Format(CultureInfo.CurrentCulture, GenericResources.InvalidParameterName), dbParameter);
 			}

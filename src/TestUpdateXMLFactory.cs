@@ -28,9 +28,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             switch (dbParameter)
             {
-                // The key is lower-case "xml" while the command parameter is "XML", and the switch
-                // is case-sensitive, so an error naming "XML" throws.
-                case "xml":
+                case "XML":
                     return "XML";
                 default:
                     throw new ArgumentException(dbParameter);

@@ -41,12 +41,12 @@ namespace BraveNor.LIMS.DAL.DataAccess
             	    DbType.Int32,
             	    trackingProcess.ProcessTypeID);
             	// SetNewID reads this same parameter back after execution, so it must keep this
-            	// name; the new identity is expected to come back through it.
-            	db.AddInParameter(
+            	// name; the new identity comes back through it.
+            	db.AddOutParameter(
             	    dbCommand,
             	    "trackingProcessID",
             	    DbType.Int32,
-            	    trackingProcess.TrackingProcessID);
+            	    4);
             	// A null name is added without a value, so the database receives no name value
             	// rather than a C# null.
             	if (trackingProcess.TrackingProcessName == null)

@@ -17,14 +17,14 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		#region IInsertFactory<TrackingProcessTemplateMaster> Members
 
 		/// <summary>
-		/// The ID is sent as a plain input parameter. The name checks in the branches below send
+		/// The new ID comes back through an output parameter. The name checks in the branches below send
 		/// null either way, so both paths send the same value.
 		/// </summary>
 		public DbCommand ConstructInsertCommand(Database db, TrackingProcessTemplateMaster trackingProcessTemplateMaster)
 		{
 			DbCommand command = db.GetStoredProcCommand("InsertTrackingProcessTemplateMaster");
 
-			db.AddInParameter(command, "trackingProcessTemplateID", DbType.Int32, trackingProcessTemplateMaster.TrackingProcessTemplateID);
+			db.AddOutParameter(command, "trackingProcessTemplateID", DbType.Int32, 4);
 
 			if (trackingProcessTemplateMaster.TrackingProcessTemplateName == null)
 			{
@@ -106,10 +106,9 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		}
 
 		/// <summary>
-		/// Reads "TrackingProcessTemplateID" back from the command. That is a different name from
-		/// the camelCase parameter added above and is not an output parameter, so the lookup
-		/// depends on how the database treats parameter names. The cast throws if the value comes
-		/// back as DBNull.
+		/// Reads "TrackingProcessTemplateID" back from the command. That is the camelCase output
+		/// parameter added above, found whatever the case of its name. The cast throws if the value
+		/// comes back as DBNull.
 		/// </summary>
 		public void SetNewID(Database db, DbCommand command, TrackingProcessTemplateMaster trackingProcessTemplateMaster)
 		{

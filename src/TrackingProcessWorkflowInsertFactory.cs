@@ -27,9 +27,8 @@ namespace BraveNor.LIMS.DAL.DataAccess
  db.AddInParameter (command, "parentTrackingProcessID", DbType.Int32, trackingProcessWorkflow.ParentTrackingProcessID); 
  db.AddInParameter (command, "sequence", DbType.Int32, trackingProcessWorkflow.Sequence); 
  db.AddInParameter (command, "trackingProcessID", DbType.Int32, trackingProcessWorkflow.TrackingProcessID); 
- // trackingProcessWorkflowID is added as an input parameter. SetNewID later reads its value back
- // from the command.
- db.AddInParameter (command, "trackingProcessWorkflowID", DbType.Int32, trackingProcessWorkflow.TrackingProcessWorkflowID); 
+ // SetNewID later reads the new key back from this output parameter.
+ db.AddOutParameter (command, "trackingProcessWorkflowID", DbType.Int32, 4); 
  db.AddInParameter (command, "useTemplate", DbType.Boolean, trackingProcessWorkflow.UseTemplate); 
  
             return command;

@@ -209,9 +209,9 @@ namespace BraveNor.LIMS.DAL.DataAccess
             {
                 // The error state selects the kind of failure; any other state falls through to
                 // the general failure below.
-                switch ((UserDefinedSqlError.StateCode)ex.State)
+                switch (ex.State)
                 {
-                    case UserDefinedSqlError.StateCode.Validation:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // The message is expected as "parameter:text". Without a colon,
                         // splitError[1] throws IndexOutOfRangeException; extra colons cut the text
                         // at the second one.
@@ -221,7 +221,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(splitError[0]),
                             splitError[1], ex);
 
-                    case UserDefinedSqlError.StateCode.ConcurrencyViolation:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         throw new ConcurrencyViolationException(ex.Message, ex);
                 }
             }

@@ -39,11 +39,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		}
 
 		/// <summary>
-		/// The match is case-sensitive on "xml", while the parameter added above is named "XML".
+		/// The match is case-sensitive on "XML", the parameter added above.
 		/// </summary>
 		public string MapDbParameterToBusinessEntityProperty(string dbParameter)
 		{
-			if (dbParameter == "xml")
+			if (dbParameter == "XML")
 				return "XML";
 			else
 				throw new ArgumentException(dbParameter);

@@ -31,9 +31,8 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		/// <returns>The business entity property name.</returns>
 		public string MapDbParameterToBusinessEntityProperty(string dbParameter)
 		{
-			// The check is for lower-case "xml", while the command's parameter is named "XML", so
-			// the command's own parameter name is not matched here.
-			if (dbParameter == @"xml")
+			// The check is for "XML", the command's own parameter name.
+			if (dbParameter == @"XML")
 			{	
 				return "XML";
 			}

@@ -47,10 +47,8 @@ namespace BraveNor.LIMS.DAL.DataAccess
                 db.AddInParameter(cmdInsert, "userName", DbType.String, userProfile.UserName);
             }
             
-            // userProfileId is added as an input parameter, but SetNewID reads the new key back
-            // from it; the value read there is whatever the parameter holds once the command has
-            // run.
-            db.AddInParameter(cmdInsert, "userProfileId", DbType.Int64, userProfile.UserProfileId);
+            // SetNewID reads the new key back from this output parameter once the command has run.
+            db.AddOutParameter(cmdInsert, "userProfileId", DbType.Int64, 8);
             
             return cmdInsert;
         }

@@ -183,16 +183,16 @@ namespace BraveNor.LIMS.DAL.DataAccess
             // 50000; everything else becomes a general failure.
             if (ex.Number == 50000)
             {
-                switch ((UserDefinedSqlError.StateCode)ex.State)
+                switch (ex.State)
                 {
-                    case UserDefinedSqlError.StateCode.Validation:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // Expects "parameter:text"; a message with no colon makes splitError[1]
                         // throw instead of raising the validation exception.
                         string[] splitError = ex.Errors[0].Message.Split(new char[] { ':' });
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(splitError[0]),
                             splitError[1], ex);
 
-                    case UserDefinedSqlError.StateCode.ConcurrencyViolation:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         throw new ConcurrencyViolationException(ex.Message, ex);
                 }
             }

@@ -6,8 +6,6 @@ using System.Data.Common;
 using System.Globalization;
 using BraveNor.LIMS.DAL.BusinessEntities;
 using Microsoft.Practices.EnterpriseLibrary.Data;
-using BraveNor.LIMS.DAL.BusinessEntities.Common;
-using BraveNor.LIMS.DAL.BusinessEntities.DataMapper;
 using BraveNor.LIMS.DAL.DataAccess.Generic;
 
 #endregion

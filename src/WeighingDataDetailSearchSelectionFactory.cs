@@ -104,7 +104,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                     return "ElementSymbol";
                 }
 
-                case "clientSampleNo": 
+                case "ClientSampleNo": 
                 {
                     return "ClientSampleNo";
                 }

@@ -6,7 +6,6 @@ using System.Data.SqlClient;
 using System.Globalization;
 using System.Xml.Serialization;
 using Microsoft.Practices.EnterpriseLibrary.Data;
-using CustomDatabaseFactory = BraveNor.LIMS.DAL.DataAccess.Generic.CustomDatabaseFactory;
 using BraveNor.LIMS.DAL.DataAccess.Generic;
 using BraveNor.LIMS.DAL.BusinessEntities;
 
@@ -936,12 +935,12 @@ namespace BraveNor.LIMS.DAL.DataAccess
             if (ex.Number == 50000)
             {
                 // The stored procedure picks the error category through the RAISERROR state
-                // argument, which must match an ErrorHandlingType value cast to byte. A 50000
+                // argument, which must match an ErrorCodes value cast to byte. A 50000
                 // error whose state matches neither case is not silently dropped. It falls out of
                 // the switch and becomes a RepositoryFailureException.
                 switch (ex.State)
                 {
-                    case (byte)ErrorHandlingType.Validation:
+                    case (byte)SQLServer.ErrorCodes.ValidationError:
                         // Only the first error in the collection is read. Its message must have
                         // the form "parameterName:text", for example "jobID:Job does not exist".
                         // That example yields parts[0] = "jobID" and parts[1] = "Job does not
@@ -952,7 +951,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                         // ArgumentException from inside this handler, and that exception replaces
                         // the validation error.
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(parts[0]), parts[1], ex);
-                    case (byte)ErrorHandlingType.ConcurrencyViolation:
+                    case (byte)SQLServer.ErrorCodes.ConcurrencyViolationError:
                         // The caller receives the whole server message here, not a single property
                         // name, because a concurrency violation concerns the record rather than
                         // one field.

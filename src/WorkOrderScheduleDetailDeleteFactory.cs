@@ -3,7 +3,6 @@ using System.Globalization;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 using System.Data.Common;
 using BraveNor.LIMS.DAL.BusinessEntities;
-using BraveNor.LIMS.DAL.IDataAccess.Generic;
 using BraveNor.LIMS.DAL.DataAccess.Generic;
 
 namespace BraveNor.LIMS.DAL.DataAccess

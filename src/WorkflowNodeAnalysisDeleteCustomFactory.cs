@@ -22,9 +22,6 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             // This calls a separate custom delete procedure, not DeleteWorkflowNodeAnalysis.
             var command = db.GetStoredProcCommand("DeleteWorkflowNodeAnalysisCustom");
-            // The parameter is added in camel case, but the mapper below only accepts
-            // "WorkflowNodeAnalysisID", so an error naming this lowercase parameter makes the
-            // mapper throw.
             db.AddInParameter(command, "workflowNodeAnalysisID", DbType.Int32, WorkflowNodeAnalysisID);
             return command;
         }
@@ -36,8 +33,8 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// <returns>String.</returns>
         public string MapDbParameterToBusinessEntityProperty(string dbParameter)
         {
-            // The comparison is case sensitive and only "WorkflowNodeAnalysisID" is accepted.
-            if (dbParameter == "WorkflowNodeAnalysisID")
+            // The comparison is case sensitive and only "workflowNodeAnalysisID" is accepted.
+            if (dbParameter == "workflowNodeAnalysisID")
             {
                 return "WorkflowNodeAnalysisID";
             }

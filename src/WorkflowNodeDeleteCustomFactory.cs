@@ -23,7 +23,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		}
 		public string MapDbParameterToBusinessEntityProperty(string dbParameter)
 		{
-            if (dbParameter == "WorkflowNodeID")
+            if (dbParameter == "workflowNodeID")
             {
                 return "workflowNodeID";
             }

@@ -28,8 +28,6 @@ namespace BraveNor.LIMS.DAL.DataAccess
             // This class fills the delete-factory contract but the command it builds runs the bulk
             // update procedure, with the whole node list passed as a single XML string.
             DbCommand updateWorkflowNodeXMLCommand = db.GetStoredProcCommand("UpdateWorkflowNodesXML");
-            // The parameter is added as "XML", while the mapper below only knows "xml", and string
-            // switches compare case-sensitively.
             db.AddInParameter(updateWorkflowNodeXMLCommand, "XML", DbType.String, xml);
             return updateWorkflowNodeXMLCommand;
         }
@@ -41,11 +39,10 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// <returns>The property name of a class.</returns>
         public string MapDbParameterToBusinessEntityProperty(string dbParameter)
         {
-            // Only the lowercase "xml" maps; every other name, including "XML", throws.
             switch (dbParameter)
             {
                 
-                case "xml":
+                case "XML":
                     return "XML";
                 
                 default:

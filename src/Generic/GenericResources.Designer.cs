@@ -60,6 +60,12 @@ namespace BraveNor.LIMS.DAL.DataAccess.Generic
             }
         }
         
+        internal static string RowCount {
+            get {
+                return ResourceManager.GetString("RowCount", resourceCulture);
+            }
+        }
+        
         internal static string ValidationFailed {
             get {
                 return ResourceManager.GetString("ValidationFailed", resourceCulture);

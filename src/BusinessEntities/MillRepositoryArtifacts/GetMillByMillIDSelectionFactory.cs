@@ -2,7 +2,7 @@ using System;
 using System.Data.Common;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 
-namespace BraveNor.LIMS.DAL.DataAccess.BusinessEntities.MillRepositoryArtifacts
+namespace BraveNor.LIMS.DAL.DataAccess.MillRepositoryArtifacts
 {
     /// <summary>
     /// Select factory for a mill, keyed by an Int32 identity. It also maps stored-procedure
@@ -15,6 +15,7 @@ namespace BraveNor.LIMS.DAL.DataAccess.BusinessEntities.MillRepositoryArtifacts
         public DbCommand ConstructSelectCommand(Database db, Int32 millID)
         {
             DbCommand command = db.GetStoredProcCommand("GetMillByMillID");
+            db.AddInParameter(command, "millID", System.Data.DbType.Int32, millID);
             return command;
         }
 

@@ -2,7 +2,7 @@ using System;
 using System.Data.Common;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 
-namespace BraveNor.LIMS.DAL.DataAccess.BusinessEntities.RolloverRepositoryArtifacts
+namespace BraveNor.LIMS.DAL.DataAccess.RolloverRepositoryArtifacts
 {
     /// <summary>
     /// Select factory for a rollover record, keyed by an Int32 identity.
@@ -14,6 +14,7 @@ namespace BraveNor.LIMS.DAL.DataAccess.BusinessEntities.RolloverRepositoryArtifa
         public DbCommand ConstructSelectCommand(Database db, Int32 rolloverID)
         {
             DbCommand command = db.GetStoredProcCommand("GetRolloverByRollerID");
+            db.AddInParameter(command, "rollerID", System.Data.DbType.Int32, rolloverID);
             return command;
         }
 
@@ -22,10 +23,10 @@ namespace BraveNor.LIMS.DAL.DataAccess.BusinessEntities.RolloverRepositoryArtifa
 
         public string MapDbParameterToBusinessEntityProperty(string dbParameter)
         {
-            // Only "rolloverID" maps, unchanged. Any other parameter name throws ArgumentException
+            // Only "rollerID" maps, unchanged. Any other parameter name throws ArgumentException
             // with the name as its message.
-            if (dbParameter == "rolloverID")
-                return "rolloverID";
+            if (dbParameter == "rollerID")
+                return "rollerID";
             else
                 throw new ArgumentException(dbParameter);
         }

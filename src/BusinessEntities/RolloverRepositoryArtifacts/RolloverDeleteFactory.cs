@@ -3,7 +3,7 @@ using System.Data;
 using System.Data.Common;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 
-namespace BraveNor.LIMS.DAL.DataAccess.BusinessEntities.RolloverRepositoryArtifacts
+namespace BraveNor.LIMS.DAL.DataAccess.RolloverRepositoryArtifacts
 {
     /// <summary>
     /// Builds the command that deletes one rollover, identified by an Int32 value.
@@ -29,9 +29,9 @@ namespace BraveNor.LIMS.DAL.DataAccess.BusinessEntities.RolloverRepositoryArtifa
 
         public string MapDbParameterToBusinessEntityProperty(string dbParameter)
         {
-            // Only "rolloverID" maps. Other names throw ArgumentException.
-            if (dbParameter == "rolloverID")
-                return "rolloverID";
+            // Only "rollerID" maps. Other names throw ArgumentException.
+            if (dbParameter == "rollerID")
+                return "rollerID";
             else
                 throw new ArgumentException(dbParameter);
         }

@@ -4,9 +4,8 @@ using System.Data.Common;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 using BraveNor.LIMS.DAL.BusinessEntities;
 using System.Data.SqlTypes;
-using DataAccess;
 
-namespace BraveNor.LIMS.DAL.DataAccess.BusinessEntities.SampleRepositoryArtifacts
+namespace BraveNor.LIMS.DAL.DataAccess.SampleRepositoryArtifacts
 {
     /// <summary>
     /// Builds the "UpdateSample" stored procedure command from a Sample and maps each procedure

@@ -1,0 +1,19 @@
+using System;
+using System.Collections.Generic;
+
+namespace BraveNor.LIMS.DAL.BusinessEntities
+{
+    public class AssetType
+    {
+        public int AssetTypeID { get; set; }
+        public string AssetTypeName { get; set; }
+        public int? Flags { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public string CreatedBy { get; set; }
+        public DateTime? LastUpdatedOn { get; set; }
+        public string LastUpdatedBy { get; set; }
+        public short? DivisionID { get; set; }
+        public bool? Active { get; set; }
+        public int RCount { get; set; }
+    }
+}

@@ -1,0 +1,20 @@
+using System;
+using System.Collections.Generic;
+
+namespace BraveNor.LIMS.DAL.BusinessEntities
+{
+    public class Berth
+    {
+        public int BerthID { get; set; }
+        public bool? Active { get; set; }
+        public string BerthDescription { get; set; }
+        public string BerthName { get; set; }
+        public string CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public string LastUpdatedBy { get; set; }
+        public DateTime? LastUpdatedOn { get; set; }
+        public int LoadPortID { get; set; }
+        public short? OrderNumber { get; set; }
+        public int RCount { get; set; }
+    }
+}

@@ -1,0 +1,20 @@
+using System;
+using System.Collections.Generic;
+
+namespace BraveNor.LIMS.DAL.BusinessEntities
+{
+    public class Category
+    {
+        public int CategoryID { get; set; }
+        public string CategoryName { get; set; }
+        public string BelongTo { get; set; }
+        public short DivisionID { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public string CreatedBy { get; set; }
+        public DateTime? LastUpdatedOn { get; set; }
+        public string LastUpdatedBy { get; set; }
+        public string Description { get; set; }
+        public int RCount { get; set; }
+        public string ActionRequired { get; set; }
+    }
+}

@@ -1,0 +1,34 @@
+using System;
+using System.Collections.Generic;
+
+namespace BraveNor.LIMS.DAL.BusinessEntities
+{
+    public class Client
+    {
+        public int ClientID { get; set; }
+        public bool? Active { get; set; }
+        public string ClientName { get; set; }
+        public int? ClientZigNo { get; set; }
+        public string CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int? Flags { get; set; }
+        public string LastUpdatedBy { get; set; }
+        public DateTime? LastUpdatedOn { get; set; }
+        public int? LocationID { get; set; }
+        public string SplitSuffix { get; set; }
+        public int? MakeSplitStandardCount { get; set; }
+        public bool? IncludeSubJobPLog { get; set; }
+        public string SieveSpecification { get; set; }
+        public bool? IsCashClient { get; set; }
+        public bool? RequiresInvoiceMerge { get; set; }
+        public int? TAT { get; set; }
+        public string ShortName { get; set; }
+        public string ResponsibleUnit { get; set; }
+        public string TaxCode { get; set; }
+        public string ClientFlexNo { get; set; }
+        public string TaxCode2 { get; set; }
+        public string Rating { get; set; }
+        public int? StatusID { get; set; }
+        public int RCount { get; set; }
+    }
+}

@@ -1,0 +1,19 @@
+using System;
+using System.Collections.Generic;
+
+namespace BraveNor.LIMS.DAL.BusinessEntities
+{
+    public class ClientConsolidationReq
+    {
+        public int ClientConsolidationReqID { get; set; }
+        public int ClientID { get; set; }
+        public string ClientConsolidationReqName { get; set; }
+        public string ConsolidationType { get; set; }
+        public string ConsolidationBasis { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public string CreatedBy { get; set; }
+        public DateTime? LastUpdatedOn { get; set; }
+        public string LastUpdatedBy { get; set; }
+        public int RCount { get; set; }
+    }
+}

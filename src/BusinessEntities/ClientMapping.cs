@@ -1,0 +1,13 @@
+using System;
+using System.Collections.Generic;
+
+namespace BraveNor.LIMS.DAL.BusinessEntities
+{
+    public class ClientMapping
+    {
+        public string BelongsTo { get; set; }
+        public int ClientID { get; set; }
+        public DateTime? LastUpdatedOn { get; set; }
+        public int RecordID { get; set; }
+    }
+}

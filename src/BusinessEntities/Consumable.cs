@@ -1,0 +1,18 @@
+using System;
+using System.Collections.Generic;
+
+namespace BraveNor.LIMS.DAL.BusinessEntities
+{
+    public class Consumable
+    {
+        public int ConsumableID { get; set; }
+        public bool IsPurchased { get; set; }
+        public string UNNumber { get; set; }
+        public string Type { get; set; }
+        public string Concentration { get; set; }
+        public int? ConcentrationUnitID { get; set; }
+        public int RCount { get; set; }
+        public Item Item { get; set; }
+        public string ActionRequired { get; set; }
+    }
+}

@@ -1,0 +1,22 @@
+using System;
+using System.Collections.Generic;
+
+namespace BraveNor.LIMS.DAL.BusinessEntities
+{
+    public class ContractDetailExtended
+    {
+        public int ContractDetailExtendedID { get; set; }
+        public int ContractID { get; set; }
+        public string BelongsTo { get; set; }
+        public string RecordID { get; set; }
+        public short? SequenceNo { get; set; }
+        public bool? Active { get; set; }
+        public int? Flags { get; set; }
+        public string CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public string LastUpdatedBy { get; set; }
+        public DateTime? LastUpdatedOn { get; set; }
+        public int RCount { get; set; }
+        public string ActionRequired { get; set; }
+    }
+}

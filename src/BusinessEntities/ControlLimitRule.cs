@@ -1,0 +1,25 @@
+using System;
+using System.Collections.Generic;
+
+namespace BraveNor.LIMS.DAL.BusinessEntities
+{
+    public class ControlLimitRule
+    {
+        public long ControlLimitRuleID { get; set; }
+        public long? ControlLimitID { get; set; }
+        public short? EvaluartionOrder { get; set; }
+        public int? LimitTypeID { get; set; }
+        public string Operator { get; set; }
+        public int? Operand { get; set; }
+        public string Value1 { get; set; }
+        public string Value2 { get; set; }
+        public bool? Active { get; set; }
+        public int? Flags { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public string CreatedBy { get; set; }
+        public DateTime? LastUpdatedOn { get; set; }
+        public string LastUpdatedBy { get; set; }
+        public int RCount { get; set; }
+        public string ActionRequired { get; set; }
+    }
+}

@@ -1,0 +1,29 @@
+using System;
+using System.Collections.Generic;
+
+namespace BraveNor.LIMS.DAL.BusinessEntities
+{
+    public class CostItemExtended
+    {
+        public int CostItemExtendedID { get; set; }
+        public string CostCode { get; set; }
+        public string BelongsTo { get; set; }
+        public string RecordID { get; set; }
+        public string CostDesc { get; set; }
+        public decimal? FromQty { get; set; }
+        public decimal? ToQty { get; set; }
+        public decimal? CostAmount { get; set; }
+        public decimal? PortionSize { get; set; }
+        public decimal? MinCostAmount { get; set; }
+        public decimal? MaxCostAmount { get; set; }
+        public int? PriceByValueUnit { get; set; }
+        public int? Sequence { get; set; }
+        public int? Flags { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public string CreatedBy { get; set; }
+        public DateTime? LastUpdatedOn { get; set; }
+        public string LastUpdatedBy { get; set; }
+        public int RCount { get; set; }
+        public string ActionRequired { get; set; }
+    }
+}

@@ -1,0 +1,22 @@
+using System;
+using System.Collections.Generic;
+
+namespace BraveNor.LIMS.DAL.BusinessEntities
+{
+    public class CrossStandardCalculationTemplate
+    {
+        public long CrossStandardCalculationTemplateID { get; set; }
+        public string TemplateName { get; set; }
+        public int DependentSchemeID { get; set; }
+        public long? JobID { get; set; }
+        public long? SourceCrossStandardCalculationTemplateID { get; set; }
+        public bool? Active { get; set; }
+        public int? Flags { get; set; }
+        public int? LocationID { get; set; }
+        public string CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public string LastUpdatedBy { get; set; }
+        public DateTime? LastUpdatedOn { get; set; }
+        public int RCount { get; set; }
+    }
+}

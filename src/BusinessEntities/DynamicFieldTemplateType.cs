@@ -1,0 +1,18 @@
+using System;
+using System.Collections.Generic;
+
+namespace BraveNor.LIMS.DAL.BusinessEntities
+{
+    public class DynamicFieldTemplateType
+    {
+        public int DynamicFieldTemplateTypeID { get; set; }
+        public string CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public string DynamicFieldTemplateTypeName { get; set; }
+        public int? Flags { get; set; }
+        public string LastUpdatedBy { get; set; }
+        public DateTime? LastUpdatedOn { get; set; }
+        public int LocationID { get; set; }
+        public int RCount { get; set; }
+    }
+}

@@ -1,0 +1,29 @@
+using System;
+using System.Collections.Generic;
+
+namespace BraveNor.LIMS.DAL.BusinessEntities
+{
+    public class EmailSpooler
+    {
+        public long EmailSpoolerID { get; set; }
+        public string Body { get; set; }
+        public string CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int? Flags { get; set; }
+        public string FromAddress { get; set; }
+        public bool? IsSent { get; set; }
+        public string LastUpdatedBy { get; set; }
+        public DateTime? LastUpdatedOn { get; set; }
+        public int LocationID { get; set; }
+        public string ResponseMessage { get; set; }
+        public string SentBy { get; set; }
+        public DateTime? SentOn { get; set; }
+        public string Subject { get; set; }
+        public string ToAddress { get; set; }
+        public string EmailAttachment { get; set; }
+        public string BelongsTo { get; set; }
+        public string CCAddress { get; set; }
+        public string BCCAddress { get; set; }
+        public int RCount { get; set; }
+    }
+}

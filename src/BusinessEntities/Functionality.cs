@@ -1,0 +1,21 @@
+using System;
+using System.Collections.Generic;
+
+namespace BraveNor.LIMS.DAL.BusinessEntities
+{
+    public class Functionality
+    {
+        public int FunctionalityID { get; set; }
+        public bool? Active { get; set; }
+        public string CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public string Description { get; set; }
+        public string FunctionalityName { get; set; }
+        public byte[] Icon { get; set; }
+        public string LastUpdatedBy { get; set; }
+        public DateTime? LastUpdatedOn { get; set; }
+        public int? Flags { get; set; }
+        public int LocationID { get; set; }
+        public int ModuleID { get; set; }
+    }
+}

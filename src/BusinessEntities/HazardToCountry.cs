@@ -1,0 +1,14 @@
+using System;
+using System.Collections.Generic;
+
+namespace BraveNor.LIMS.DAL.BusinessEntities
+{
+    public class HazardToCountry
+    {
+        public int HazardToCountryID { get; set; }
+        public int HazardID { get; set; }
+        public string Country { get; set; }
+        public int RCount { get; set; }
+        public string ActionRequired { get; set; }
+    }
+}

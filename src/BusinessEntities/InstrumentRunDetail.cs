@@ -1,0 +1,24 @@
+using System;
+using System.Collections.Generic;
+
+namespace BraveNor.LIMS.DAL.BusinessEntities
+{
+    public class InstrumentRunDetail
+    {
+        public int InstrumentRunDetailID { get; set; }
+        public string CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public string FileName { get; set; }
+        public int? Flags { get; set; }
+        public int InstrumentRunID { get; set; }
+        public string LastUpdatedBy { get; set; }
+        public DateTime? LastUpdatedOn { get; set; }
+        public int ProcessStepID { get; set; }
+        public string ProcessStepMode { get; set; }
+        public int? SequenceNo { get; set; }
+        public int? StatusID { get; set; }
+        public bool Active { get; set; }
+        public string ProcessFile { get; set; }
+        public int RCount { get; set; }
+    }
+}

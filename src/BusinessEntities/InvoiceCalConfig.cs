@@ -1,0 +1,16 @@
+using System;
+using System.Collections.Generic;
+
+namespace BraveNor.LIMS.DAL.BusinessEntities
+{
+    public class InvoiceCalConfig
+    {
+        public int InvoiceCalConfigID { get; set; }
+        public int CostItemCategoryID { get; set; }
+        public int WorkTypeID { get; set; }
+        public int? Flags { get; set; }
+        public string CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int RCount { get; set; }
+    }
+}

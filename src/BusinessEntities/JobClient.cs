@@ -1,0 +1,23 @@
+using System;
+using System.Collections.Generic;
+
+namespace BraveNor.LIMS.DAL.BusinessEntities
+{
+    public class JobClient
+    {
+        public long? JobID { get; set; }
+        public int ClientID { get; set; }
+        public string ReportedClientName { get; set; }
+        public int? Flags { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public string CreatedBy { get; set; }
+        public string BelongsTo { get; set; }
+        public string RecordID { get; set; }
+        public int? AddressID { get; set; }
+        public string SourceSystemClientID { get; set; }
+        public string ClientRefNo { get; set; }
+        public string ReportedTitle { get; set; }
+        public int RCount { get; set; }
+        public string ActionRequired { get; set; }
+    }
+}

@@ -1,0 +1,22 @@
+using System;
+using System.Collections.Generic;
+
+namespace BraveNor.LIMS.DAL.BusinessEntities
+{
+    public class JobLabSection
+    {
+        public long JobLabSectionID { get; set; }
+        public int RCount { get; set; }
+        public string CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public long JobID { get; set; }
+        public int LabSectionID { get; set; }
+        public string LastUpdatedBy { get; set; }
+        public DateTime? LastUpdatedOn { get; set; }
+        public DateTime? TargetDate { get; set; }
+        public int? TotalScheme { get; set; }
+        public int? SuiteLabSectionID { get; set; }
+        public string Reason { get; set; }
+        public int? Flags { get; set; }
+    }
+}

@@ -1,0 +1,22 @@
+using System;
+using System.Collections.Generic;
+
+namespace BraveNor.LIMS.DAL.BusinessEntities
+{
+    public class JobReportsDetail
+    {
+        public long JobReportsDetailID { get; set; }
+        public int JobReportsID { get; set; }
+        public int LocationID { get; set; }
+        public string BelongsTo { get; set; }
+        public long? RecordID { get; set; }
+        public int? Flags { get; set; }
+        public bool Active { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public string CreatedBy { get; set; }
+        public DateTime? LastUpdatedOn { get; set; }
+        public string LastUpdatedBy { get; set; }
+        public int RCount { get; set; }
+        public string ActionRequired { get; set; }
+    }
+}

@@ -1,0 +1,17 @@
+using System;
+using System.Collections.Generic;
+
+namespace BraveNor.LIMS.DAL.BusinessEntities
+{
+    public class JobStatusHistory
+    {
+        public long JobStatusHistoryID { get; set; }
+        public long JobID { get; set; }
+        public int LocationID { get; set; }
+        public int JobStatusHistoryTypeID { get; set; }
+        public string UserName { get; set; }
+        public DateTime RecordDateTime { get; set; }
+        public int? OldID { get; set; }
+        public int? NewID { get; set; }
+    }
+}

@@ -1,0 +1,19 @@
+using System;
+using System.Collections.Generic;
+
+namespace BraveNor.LIMS.DAL.BusinessEntities
+{
+    public class JobTrackingWorkflowDependency
+    {
+        public long JobTrackingWorkflowDependencyID { get; set; }
+        public long JobTrackingWorkflowID { get; set; }
+        public int StatusID { get; set; }
+        public string BelongsTo { get; set; }
+        public string RecordID { get; set; }
+        public string Description { get; set; }
+        public string CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int RCount { get; set; }
+        public string ActionRequired { get; set; }
+    }
+}

@@ -1,0 +1,20 @@
+using System;
+using System.Collections.Generic;
+
+namespace BraveNor.LIMS.DAL.BusinessEntities
+{
+    public class LinkTable
+    {
+        public string Source { get; set; }
+        public string SourceID { get; set; }
+        public string Target { get; set; }
+        public string TargetID { get; set; }
+        public bool? Active { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public string CreatedBy { get; set; }
+        public DateTime? LastUpdatedOn { get; set; }
+        public string LastUpdatedBy { get; set; }
+        public int? Flags { get; set; }
+        public int RCount { get; set; }
+    }
+}

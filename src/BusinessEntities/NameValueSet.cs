@@ -1,0 +1,21 @@
+using System;
+using System.Collections.Generic;
+
+namespace BraveNor.LIMS.DAL.BusinessEntities
+{
+    public class NameValueSet
+    {
+        public int NameValueSetID { get; set; }
+        public bool? Active { get; set; }
+        public string CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int? Flags { get; set; }
+        public string LastUpdatedBy { get; set; }
+        public DateTime? LastUpdatedOn { get; set; }
+        public int LocationID { get; set; }
+        public string NameValueSetDescription { get; set; }
+        public string NameValueSetName { get; set; }
+        public int? NameValueSetTypeID { get; set; }
+        public int RCount { get; set; }
+    }
+}

@@ -1,0 +1,22 @@
+using System;
+using System.Collections.Generic;
+
+namespace BraveNor.LIMS.DAL.BusinessEntities
+{
+    public class NameValueSetDetail
+    {
+        public int NameValueSetDetailID { get; set; }
+        public string CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public string LastUpdatedBy { get; set; }
+        public DateTime? LastUpdatedOn { get; set; }
+        public string NameValueSetDetailName { get; set; }
+        public int NameValueSetID { get; set; }
+        public int? Sequance { get; set; }
+        public string Value1 { get; set; }
+        public string Value2 { get; set; }
+        public string Value3 { get; set; }
+        public string Value4 { get; set; }
+        public int RCount { get; set; }
+    }
+}

@@ -1,0 +1,20 @@
+using System;
+using System.Collections.Generic;
+
+namespace BraveNor.LIMS.DAL.BusinessEntities
+{
+    public class NormaliseSetDetail
+    {
+        public int NormaliseSetDetailID { get; set; }
+        public int RCount { get; set; }
+        public string CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public string ElementSymbol { get; set; }
+        public string Equation { get; set; }
+        public int? Flags { get; set; }
+        public bool? Include { get; set; }
+        public string LastUpdatedBy { get; set; }
+        public DateTime? LastUpdatedOn { get; set; }
+        public int NormaliseSetID { get; set; }
+    }
+}

@@ -1,0 +1,19 @@
+using System;
+using System.Collections.Generic;
+
+namespace BraveNor.LIMS.DAL.BusinessEntities
+{
+    public class NotificationTempQueue
+    {
+        public int NotificationTempQueueID { get; set; }
+        public string NotificationCategoryName { get; set; }
+        public string NotificationTriggerName { get; set; }
+        public string BelongsTo { get; set; }
+        public string RecordID { get; set; }
+        public bool? IsProcessing { get; set; }
+        public int? Flags { get; set; }
+        public int RCount { get; set; }
+        public short DivisionID { get; set; }
+        public string ActionRequired { get; set; }
+    }
+}

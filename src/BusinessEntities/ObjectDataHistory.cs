@@ -1,0 +1,22 @@
+using System;
+using System.Collections.Generic;
+
+namespace BraveNor.LIMS.DAL.BusinessEntities
+{
+    public class ObjectDataHistory
+    {
+        public long ObjectDataHistoryID { get; set; }
+        public string BelongsTo { get; set; }
+        public string RecordID { get; set; }
+        public string FieldName { get; set; }
+        public int FieldDataType { get; set; }
+        public string FieldValue { get; set; }
+        public string Reason { get; set; }
+        public int? Flags { get; set; }
+        public string CreatedFrom { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public string CreatedBy { get; set; }
+        public int RCount { get; set; }
+        public string ActionRequired { get; set; }
+    }
+}

@@ -1,0 +1,22 @@
+using System;
+using System.Collections.Generic;
+
+namespace BraveNor.LIMS.DAL.BusinessEntities
+{
+    public class PrepLog
+    {
+        public int PrepLogID { get; set; }
+        public int? MillsID { get; set; }
+        public long JobID { get; set; }
+        public long? SubJobID { get; set; }
+        public DateTime PrepLogDate { get; set; }
+        public DateTime? LastUpdatedOn { get; set; }
+        public string LastUpdatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public string CreatedBy { get; set; }
+        public int LocationID { get; set; }
+        public int? Value { get; set; }
+        public string CostCode { get; set; }
+        public int? Flags { get; set; }
+    }
+}

@@ -1,0 +1,26 @@
+using System;
+using System.Collections.Generic;
+
+namespace BraveNor.LIMS.DAL.BusinessEntities
+{
+    public class ProcessStep
+    {
+        public int ProcessStepID { get; set; }
+        public bool? Active { get; set; }
+        public string AssemblyNameSpace { get; set; }
+        public string AssemblyURL { get; set; }
+        public string CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int? Flags { get; set; }
+        public string LastUpdatedBy { get; set; }
+        public DateTime? LastUpdatedOn { get; set; }
+        public int LocationID { get; set; }
+        public string Mode { get; set; }
+        public int? PreProcessStepID { get; set; }
+        public string ProcessDescription { get; set; }
+        public string ProcessName { get; set; }
+        public int ProcessStepTypeID { get; set; }
+        public string ViewModelType { get; set; }
+        public string ViewType { get; set; }
+    }
+}

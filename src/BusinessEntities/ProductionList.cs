@@ -1,0 +1,38 @@
+using System;
+using System.Collections.Generic;
+
+namespace BraveNor.LIMS.DAL.BusinessEntities
+{
+    public class ProductionList
+    {
+        public int StatusID { get; set; }
+        public long JobID { get; set; }
+        public string JobName { get; set; }
+        public int ClientID { get; set; }
+        public string ClientName { get; set; }
+        public DateTime DateFinished { get; set; }
+        public DateTime DateReceived { get; set; }
+        public int EstimatedDaysToFinish { get; set; }
+        public int TargetDaysToFinish { get; set; }
+        public int PriorityStatusID { get; set; }
+        public int Age { get; set; }
+        public int Flags { get; set; }
+        public int ProductionListPriority { get; set; }
+        public int SampleTypeID { get; set; }
+        public int ProductID { get; set; }
+        public int GradeID { get; set; }
+        public string ProductName { get; set; }
+        public string GradeName { get; set; }
+        public int JobTypeID { get; set; }
+        public DateTime ActivatedOn { get; set; }
+        public DateTime ReceivedDateFromOMS { get; set; }
+        public DateTime TargetDate { get; set; }
+        public DateTime TargetDateApprovedOn { get; set; }
+        public int JobMessageCount { get; set; }
+        public DateTime CreatedOn { get; set; }
+        public string FirstClientSampleNo { get; set; }
+        public string LastClientSampleNo { get; set; }
+        public int JobSampleCount { get; set; }
+        public int JobElementCount { get; set; }
+    }
+}

@@ -1,0 +1,22 @@
+using System;
+using System.Collections.Generic;
+
+namespace BraveNor.LIMS.DAL.BusinessEntities
+{
+    public class QCTemplate
+    {
+        public int QCTemplateID { get; set; }
+        public bool? Active { get; set; }
+        public string AnalysisCodes { get; set; }
+        public string Blank1STDCode { get; set; }
+        public string CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public string DigestCodes { get; set; }
+        public int? Flags { get; set; }
+        public string LastUpdatedBy { get; set; }
+        public DateTime? LastUpdatedOn { get; set; }
+        public int LocationID { get; set; }
+        public string QCTemplateDescription { get; set; }
+        public string QCTemplateName { get; set; }
+    }
+}

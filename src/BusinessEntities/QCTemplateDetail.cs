@@ -1,0 +1,13 @@
+using System;
+using System.Collections.Generic;
+
+namespace BraveNor.LIMS.DAL.BusinessEntities
+{
+    public class QCTemplateDetail
+    {
+        public int QCTemplateDetailID { get; set; }
+        public int QCTemplateCalculationID { get; set; }
+        public int QCTemplateID { get; set; }
+        public int Sequence { get; set; }
+    }
+}

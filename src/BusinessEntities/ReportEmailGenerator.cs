@@ -1,0 +1,26 @@
+using System;
+using System.Collections.Generic;
+
+namespace BraveNor.LIMS.DAL.BusinessEntities
+{
+    public class ReportEmailGenerator
+    {
+        public int ReportEmailGeneratorID { get; set; }
+        public int? SorbySchedulerID { get; set; }
+        public bool? Active { get; set; }
+        public string Emails { get; set; }
+        public string ReportSetting { get; set; }
+        public string FrequencySetting { get; set; }
+        public string ExecutedBy { get; set; }
+        public DateTime? ExecutedOn { get; set; }
+        public DateTime? StartDateTime { get; set; }
+        public DateTime? EndDateTime { get; set; }
+        public int? Flags { get; set; }
+        public string CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public string LastUpdatedBy { get; set; }
+        public DateTime? LastUpdatedOn { get; set; }
+        public int RCount { get; set; }
+        public string ActionRequired { get; set; }
+    }
+}

@@ -1,0 +1,26 @@
+using System;
+using System.Collections.Generic;
+
+namespace BraveNor.LIMS.DAL.BusinessEntities
+{
+    public class ReportEventOrder
+    {
+        public int ReportEventOrderID { get; set; }
+        public int ReportEventItemID { get; set; }
+        public int ReportEventID { get; set; }
+        public int ReportBatchEventID { get; set; }
+        public short? ItemOrder { get; set; }
+        public string BelongsTo { get; set; }
+        public long? RecordID { get; set; }
+        public string SchemeName { get; set; }
+        public string DigestCode { get; set; }
+        public string ElementSymbol { get; set; }
+        public int? Flags { get; set; }
+        public string CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public string LastUpdatedBy { get; set; }
+        public DateTime? LastUpdatedOn { get; set; }
+        public int RCount { get; set; }
+        public string ActionRequired { get; set; }
+    }
+}

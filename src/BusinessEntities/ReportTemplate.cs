@@ -1,0 +1,23 @@
+using System;
+using System.Collections.Generic;
+
+namespace BraveNor.LIMS.DAL.BusinessEntities
+{
+    public class ReportTemplate
+    {
+        public int ReportTemplateID { get; set; }
+        public bool? Active { get; set; }
+        public string CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public string Description { get; set; }
+        public int? Flags { get; set; }
+        public string LastUpdatedBy { get; set; }
+        public DateTime? LastUpdatedOn { get; set; }
+        public int LocationID { get; set; }
+        public string ReportFormat { get; set; }
+        public int MaxTubeNumber { get; set; }
+        public string SqlQuery { get; set; }
+        public string HtmlTemplate { get; set; }
+        public int RCount { get; set; }
+    }
+}

@@ -1,0 +1,20 @@
+using System;
+using System.Collections.Generic;
+
+namespace BraveNor.LIMS.DAL.BusinessEntities
+{
+    public class SQCActivity
+    {
+        public long SQCActivityID { get; set; }
+        public long? ChartSetID { get; set; }
+        public long? SampleID { get; set; }
+        public string ActivityType { get; set; }
+        public string AlertAgent { get; set; }
+        public string AlertAgentIDs { get; set; }
+        public int? Flags { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public string CreatedBy { get; set; }
+        public int RCount { get; set; }
+        public string ActionRequired { get; set; }
+    }
+}

@@ -1,0 +1,24 @@
+using System;
+using System.Collections.Generic;
+
+namespace BraveNor.LIMS.DAL.BusinessEntities
+{
+    public class SQCWorksheetStaging
+    {
+        public long SQCWorksheetStagingID { get; set; }
+        public long? SampleID { get; set; }
+        public long? ChartConfigurationID { get; set; }
+        public string ResponseMessage { get; set; }
+        public bool? IsProcessed { get; set; }
+        public DateTime? ProcessedOn { get; set; }
+        public string ProcessedBy { get; set; }
+        public string ExtraSetting { get; set; }
+        public int? Flags { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public string CreatedBy { get; set; }
+        public DateTime? LastUpdatedOn { get; set; }
+        public string LastUpdatedBy { get; set; }
+        public int RCount { get; set; }
+        public string ActionRequired { get; set; }
+    }
+}

@@ -1,0 +1,19 @@
+using System;
+using System.Collections.Generic;
+
+namespace BraveNor.LIMS.DAL.BusinessEntities
+{
+    public class SampleCategory
+    {
+        public int SampleCategoryID { get; set; }
+        public bool? Active { get; set; }
+        public string CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public string LastUpdatedBy { get; set; }
+        public DateTime? LastUpdatedOn { get; set; }
+        public int LocationID { get; set; }
+        public string SampleCategoryDescription { get; set; }
+        public string SampleCategoryName { get; set; }
+        public int? SampleCategoryFlags { get; set; }
+    }
+}

@@ -1,0 +1,20 @@
+using System;
+using System.Collections.Generic;
+
+namespace BraveNor.LIMS.DAL.BusinessEntities
+{
+    public class SamplesJobCrossStandardCalculation
+    {
+        public long SamplesJobCrossStandardCalculationID { get; set; }
+        public long CrossStandardCalculationTemplateID { get; set; }
+        public long JobID { get; set; }
+        public long SampleID { get; set; }
+        public int? Flags { get; set; }
+        public int? LocationID { get; set; }
+        public string CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public string LastUpdatedBy { get; set; }
+        public DateTime? LastUpdatedOn { get; set; }
+        public int RCount { get; set; }
+    }
+}

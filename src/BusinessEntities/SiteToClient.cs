@@ -1,0 +1,12 @@
+using System;
+using System.Collections.Generic;
+
+namespace BraveNor.LIMS.DAL.BusinessEntities
+{
+    public class SiteToClient
+    {
+        public int SiteToClientID { get; set; }
+        public int? ClientID { get; set; }
+        public int? SiteID { get; set; }
+    }
+}

@@ -1,0 +1,23 @@
+using System;
+using System.Collections.Generic;
+
+namespace BraveNor.LIMS.DAL.BusinessEntities
+{
+    public class SpecElementRule
+    {
+        public int SpecElementRuleID { get; set; }
+        public int SpecGroupRuleID { get; set; }
+        public int SpecID { get; set; }
+        public int SpecElementID { get; set; }
+        public short? DisplayOrder { get; set; }
+        public bool? UpdateCondition { get; set; }
+        public bool? UpdateComment { get; set; }
+        public int? Flags { get; set; }
+        public string CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public string LastUpdatedBy { get; set; }
+        public DateTime? LastUpdatedOn { get; set; }
+        public int RCount { get; set; }
+        public string ActionRequired { get; set; }
+    }
+}

@@ -1,0 +1,37 @@
+using System;
+using System.Collections.Generic;
+
+namespace BraveNor.LIMS.DAL.BusinessEntities
+{
+    public class StandardCRM
+    {
+        public int StandardCRMID { get; set; }
+        public string CertifiedSTDDEV { get; set; }
+        public string CertifiedValue { get; set; }
+        public int? CertifiedValueUnitID { get; set; }
+        public string CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public string DetectionLimit { get; set; }
+        public string DigestCode { get; set; }
+        public string ElementSymbol { get; set; }
+        public string LastUpdateBy { get; set; }
+        public DateTime? LastUpdatedOn { get; set; }
+        public string LCL { get; set; }
+        public string MeanValue { get; set; }
+        public string NominalValue { get; set; }
+        public int? NominalValueUnit { get; set; }
+        public int? NoOfDets { get; set; }
+        public string ResultIncrement { get; set; }
+        public int? SignificantFigure { get; set; }
+        public int StandardID { get; set; }
+        public string STDDEV { get; set; }
+        public string UCL { get; set; }
+        public string UnCertifiedValue { get; set; }
+        public int? UnCertifiedValueUnitID { get; set; }
+        public int? UnitID { get; set; }
+        public int? LocationID { get; set; }
+        public int Level { get; set; }
+        public double OxideFactor { get; set; }
+        public int RCount { get; set; }
+    }
+}

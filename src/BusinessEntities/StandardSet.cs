@@ -1,0 +1,22 @@
+using System;
+using System.Collections.Generic;
+
+namespace BraveNor.LIMS.DAL.BusinessEntities
+{
+    public class StandardSet
+    {
+        public int StandardSetID { get; set; }
+        public bool? Active { get; set; }
+        public string CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public string LastUpdatedBy { get; set; }
+        public DateTime? LastUpdatedOn { get; set; }
+        public int LocationID { get; set; }
+        public string StandardSetName { get; set; }
+        public int? Flags { get; set; }
+        public int? StandardTypeID { get; set; }
+        public short? DivisionID { get; set; }
+        public int RCount { get; set; }
+        public string Standards { get; set; }
+    }
+}

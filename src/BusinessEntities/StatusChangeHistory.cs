@@ -1,0 +1,18 @@
+using System;
+using System.Collections.Generic;
+
+namespace BraveNor.LIMS.DAL.BusinessEntities
+{
+    public class StatusChangeHistory
+    {
+        public int StatusChangeHistoryID { get; set; }
+        public string TableName { get; set; }
+        public long? RecordID { get; set; }
+        public string FieldName { get; set; }
+        public int? OldStatusID { get; set; }
+        public int? NewStatusID { get; set; }
+        public string ActionedBy { get; set; }
+        public DateTime? ActionedOn { get; set; }
+        public int RCount { get; set; }
+    }
+}

@@ -1,0 +1,16 @@
+using System;
+using System.Collections.Generic;
+
+namespace BraveNor.LIMS.DAL.BusinessEntities
+{
+    public class TrackingProcessWorkflow
+    {
+        public int TrackingProcessWorkflowID { get; set; }
+        public int LocationID { get; set; }
+        public int ParentTrackingProcessID { get; set; }
+        public int Sequence { get; set; }
+        public int TrackingProcessID { get; set; }
+        public bool UseTemplate { get; set; }
+        public int RCount { get; set; }
+    }
+}

@@ -1,0 +1,15 @@
+using System;
+using System.Collections.Generic;
+
+namespace BraveNor.LIMS.DAL.BusinessEntities
+{
+    public class VendorItem
+    {
+        public int VendorItemID { get; set; }
+        public int ItemID { get; set; }
+        public int VendorID { get; set; }
+        public string VendorPartNumber { get; set; }
+        public int RCount { get; set; }
+        public string ActionRequired { get; set; }
+    }
+}

@@ -1,0 +1,10 @@
+using System;
+using System.Collections.Generic;
+
+namespace BraveNor.LIMS.DAL.BusinessEntities
+{
+    /// <summary>Marker that some files alias as IDomainObject.</summary>
+    public interface iBase
+    {
+    }
+}

@@ -1,0 +1,279 @@
+// Part of the stand-in for SQL Server holding the LIMS database: the procedures outside the naming conventions
+// that the repositories of part A-C call (audits, batches, batch objects, caveats, clients, cross standard
+// calculation templates, custom functions). Each computes its answer from its inputs and the tables. Where the rule
+// cannot be read from the callers, the comment at the procedure says which plain reading of its name is taken.
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Globalization;
+using System.Linq;
+
+namespace LimsSqlServer
+{
+    internal static partial class Procedures
+    {
+        // ---- helpers of this part (prefixed AC, the class is shared by every part) ----
+
+        static bool ACHas(string table, string column)
+        {
+            return Schema.Tables.TryGetValue(table, out Table t) && (column == null || t.Find(column) != null);
+        }
+
+        static string ACArg(object value, List<object> args)
+        {
+            args.Add(value);
+            return "@p" + (args.Count - 1);
+        }
+
+        /// <summary>"(@pN, ...)" for the values, which are appended to args; "(NULL)" for none.</summary>
+        static string ACIn(IEnumerable<object> values, List<object> args)
+        {
+            List<string> names = values.Select(v => ACArg(v, args)).ToList();
+            return names.Count == 0 ? "(NULL)" : "(" + string.Join(", ", names) + ")";
+        }
+
+        /// <summary>A date given as text (any invariant form); null for none; SQL Server's conversion error for other text.</summary>
+        static DateTime? ACDate(ProcedureCall call, string parameterName)
+        {
+            string text = call[parameterName] as string ?? (call[parameterName] == null ? null : Convert.ToString(call[parameterName], CultureInfo.InvariantCulture));
+            if (string.IsNullOrWhiteSpace(text)) return null;
+            if (!DateTime.TryParse(text, CultureInfo.InvariantCulture, DateTimeStyles.None, out DateTime date))
+                throw Errors.Create(241, 1, "Conversion failed when converting date and/or time from character string.", call.Name);
+            return date;
+        }
+
+        /// <summary>The rows of the table whose column named by fieldName ("ID" or none for the key) holds one of the
+        /// IDs of the list parameter (comma-separated, a JSON array or an XML list), with RCount when asked for.</summary>
+        static DataTable ACManyByField(ProcedureCall call, string table, string listParameter, bool count)
+        {
+            Table t = Schema.Get(table);
+            string fieldName = call["fieldName"] as string;
+            Column column = string.IsNullOrEmpty(fieldName) || fieldName.Equals("ID", StringComparison.OrdinalIgnoreCase) ? t.Key : t.Find(fieldName);
+            if (column == null) throw Errors.Create(207, 1, "Invalid column name '" + fieldName + "'.", call.Name);
+            List<object> args = new List<object>();
+            string ids = ACIn(ProcedureCall.ListValues(Convert.ToString(call[listParameter], CultureInfo.InvariantCulture)).Select(v => Engine.Convert(v, column, listParameter)), args);
+            return call.Query("SELECT *" + (count ? ", COUNT(*) OVER () AS RCount" : "") + " FROM [" + table + "] WHERE [" + column.Name + "] IN " + ids
+                + " ORDER BY " + (t.Key != null ? "[" + t.Key.Name + "]" : "rowid"), args.ToArray());
+        }
+
+        /// <summary>The assets whose fieldName column holds one of the xmlIDS; AssetRepository reads them with the
+        /// search row factory, so each row carries RCount.</summary>
+        [Procedure("GetManyAssetByFieldIDs")]
+        static DataTable GetManyAssetByFieldIDs(ProcedureCall call) { return ACManyByField(call, "Asset", "xmlIDS", true); }
+
+        /// <summary>The extended cost items whose fieldName column holds one of the xmlIDS, read with the search row
+        /// factory (RCount). extraParameter, sent only when given, has no rule the callers show; it is not applied.</summary>
+        [Procedure("GetManyCostItemExtendedsByField")]
+        static DataTable GetManyCostItemExtendedsByField(ProcedureCall call) { return ACManyByField(call, "CostItemExtended", "xmlIDS", true); }
+
+        // ---- clients ----
+
+        /// <summary>The clients that a ClientMapping or JobClient row links to the given BelongsTo and RecordID. Both
+        /// tables carry the pair; the plain reading of the name takes the clients named by either.</summary>
+        [Procedure("GetClientListByBelongsToAndRecordID")]
+        static DataTable GetClientListByBelongsToAndRecordID(ProcedureCall call)
+        {
+            List<object> args = new List<object>();
+            string belongsTo = ACArg(call["belongsTo"], args), recordID = ACArg(Convert.ToString(call["recordID"], CultureInfo.InvariantCulture), args);
+            List<string> sources = new List<string>();
+            foreach (string link in new[] { "ClientMapping", "JobClient" })
+                if (ACHas(link, "ClientID") && ACHas(link, "BelongsTo") && ACHas(link, "RecordID"))
+                    sources.Add("SELECT ClientID FROM [" + link + "] WHERE BelongsTo = " + belongsTo + " AND CAST(RecordID AS TEXT) = " + recordID);
+            if (sources.Count == 0) sources.Add("SELECT NULL");
+            return call.Query("SELECT t.* FROM [Client] t WHERE t.ClientID IN (" + string.Join(" UNION ", sources) + ") ORDER BY t.ClientID", args.ToArray());
+        }
+
+        /// <summary>The clients of the job: the client the job row names, and those its JobClient rows add.</summary>
+        [Procedure("GetClientListByJobID")]
+        static DataTable GetClientListByJobID(ProcedureCall call)
+        {
+            string sources = "SELECT ClientID FROM [Job] WHERE JobID = @p0";
+            if (ACHas("JobClient", "JobID")) sources += " UNION SELECT ClientID FROM [JobClient] WHERE JobID = @p0";
+            return call.Query("SELECT t.* FROM [Client] t WHERE t.ClientID IN (" + sources + ") ORDER BY t.ClientID", call["jobID"]);
+        }
+
+        /// <summary>The clients of the jobs that have a digest of the given code created between startDate and endDate
+        /// (each bound left out when not given; an end date without a time takes in that whole day). The date the
+        /// name speaks of is read as the digest's CreatedOn.</summary>
+        [Procedure("GetClientByDigestSearch")]
+        static DataTable GetClientByDigestSearch(ProcedureCall call)
+        {
+            List<object> args = new List<object>();
+            string where = "d.DigestCode = " + ACArg(call["digestCode"], args);
+            DateTime? start = ACDate(call, "startDate"), end = ACDate(call, "endDate");
+            if (start != null) where += " AND d.CreatedOn >= " + ACArg(start.Value, args);
+            if (end != null)
+                where += end.Value.TimeOfDay == TimeSpan.Zero ? " AND d.CreatedOn < " + ACArg(end.Value.AddDays(1), args) : " AND d.CreatedOn <= " + ACArg(end.Value, args);
+            return call.Query("SELECT t.* FROM [Client] t WHERE t.ClientID IN (SELECT j.ClientID FROM [JobDigest] d JOIN [Job] j ON j.JobID = d.JobID WHERE "
+                + where + ") ORDER BY t.ClientID", args.ToArray());
+        }
+
+        // ---- analyses ----
+
+        /// <summary>The analysis of that ID. An analysis is keyed by its code and location and has no ID column, so the
+        /// ID is read as the row's identity number (its order of insertion, SQLite's rowid).</summary>
+        [Procedure("GetAnalysisByAnalysisID")]
+        static DataTable GetAnalysisByAnalysisID(ProcedureCall call)
+        {
+            return call.Query("SELECT * FROM [Analysis] WHERE rowid = @p0", call["analysisID"]);
+        }
+
+        // ---- audits ----
+
+        /// <summary>DeletedAudit, the removed audits: created with the columns of Audit, and given any Audit column it
+        /// lacks. Returns the column list of Audit.</summary>
+        static string ACDeletedAudit(ProcedureCall call)
+        {
+            call.Execute("CREATE TABLE IF NOT EXISTS [DeletedAudit] AS SELECT * FROM [Audit] WHERE 0");
+            HashSet<string> have = new HashSet<string>(call.Query("SELECT name FROM pragma_table_info('DeletedAudit')").Rows.Cast<DataRow>().Select(r => (string)r[0]), StringComparer.OrdinalIgnoreCase);
+            foreach (Column column in Schema.Get("Audit").Columns.Where(c => !have.Contains(c.Name)))
+                call.Execute("ALTER TABLE [DeletedAudit] ADD COLUMN [" + column.Name + "] " + column.SqlType);
+            return string.Join(", ", Schema.Get("Audit").Columns.Select(c => "[" + c.Name + "]"));
+        }
+
+        /// <summary>DeleteAudit, as the convention does it (by key; state 2 when the audit is not there), keeping the
+        /// removed row in DeletedAudit so that RecoverAudit can restore it.</summary>
+        [Procedure("DeleteAudit")]
+        static DataTable DeleteAudit(ProcedureCall call)
+        {
+            object auditID = call["auditID"];
+            string columns = ACDeletedAudit(call);
+            call.Execute("DELETE FROM [DeletedAudit] WHERE AuditID = @p0", auditID);
+            call.Execute("INSERT INTO [DeletedAudit] (" + columns + ") SELECT " + columns + " FROM [Audit] WHERE AuditID = @p0", auditID);
+            if (call.Execute("DELETE FROM [Audit] WHERE AuditID = @p0", auditID) == 0)
+                throw call.ConcurrencyError("Audit " + auditID + " was not found: it was deleted already or its key is wrong.");
+            return null;
+        }
+
+        /// <summary>Restores a removed audit (kept by DeleteAudit) under its own AuditID; state 2 when no removed audit
+        /// has that key.</summary>
+        [Procedure("RecoverAudit")]
+        static DataTable RecoverAudit(ProcedureCall call)
+        {
+            object auditID = call["auditID"];
+            string columns = ACDeletedAudit(call);
+            if (call.Execute("INSERT INTO [Audit] (" + columns + ") SELECT " + columns + " FROM [DeletedAudit] WHERE AuditID = @p0"
+                + " AND NOT EXISTS (SELECT 1 FROM [Audit] WHERE AuditID = @p0)", auditID) == 0)
+                throw call.ConcurrencyError("Audit " + auditID + " was not found among the removed audits.");
+            call.Execute("DELETE FROM [DeletedAudit] WHERE AuditID = @p0", auditID);
+            return null;
+        }
+
+        // ---- batches ----
+
+        /// <summary>"the batch is in the scheme": a BatchTemplateAnalysis row of the batch names the scheme (any batch
+        /// when no scheme is given).</summary>
+        static string ACInScheme(ProcedureCall call, List<object> args)
+        {
+            if (call["schemeID"] == null) return "";
+            string scheme = ACArg(call["schemeID"], args);
+            string viaTemplate = "EXISTS (SELECT 1 FROM [BatchTemplateAnalysis] a WHERE a.BatchID = t.BatchID AND a.SchemeID = " + scheme + ")";
+            return " AND " + (ACHas("Batch", "SchemeID") ? "(t.SchemeID = " + scheme + " OR " + viaTemplate + ")" : viaTemplate);
+        }
+
+        /// <summary>The batch of that key, when it is in the scheme.</summary>
+        [Procedure("GetBatchByBatchIDAndSchemeID")]
+        static DataTable GetBatchByBatchIDAndSchemeID(ProcedureCall call)
+        {
+            List<object> args = new List<object>();
+            string where = "t.BatchID = " + ACArg(call["batchID"], args);
+            where += ACInScheme(call, args);
+            return call.Query("SELECT t.* FROM [Batch] t WHERE " + where + " ORDER BY t.BatchID", args.ToArray());
+        }
+
+        /// <summary>The batches of that name (whatever its case) that are in the scheme.</summary>
+        [Procedure("GetBatchByBatchNameAndSchemeID")]
+        static DataTable GetBatchByBatchNameAndSchemeID(ProcedureCall call)
+        {
+            List<object> args = new List<object>();
+            string where = "lower(t.Name) = lower(" + ACArg(call["batchName"], args) + ")";
+            where += ACInScheme(call, args);
+            return call.Query("SELECT t.* FROM [Batch] t WHERE " + where + " ORDER BY t.BatchID", args.ToArray());
+        }
+
+        /// <summary>Each row element of the XML is a batch object to add; they are inserted into BatchObjects and
+        /// returned as they now stand.</summary>
+        [Procedure("InsertManyBatchObjects")]
+        static DataTable InsertManyBatchObjects(ProcedureCall call)
+        {
+            List<Dictionary<string, string>> rows;
+            try { rows = ProcedureCall.XmlRows(call["XML"] as string); }
+            catch (System.Xml.XmlException ex) { throw call.ValidationError("XML", ex.Message); }
+            List<object> keys = rows.Select(row => (object)call.Insert("BatchObjects", row.ToDictionary(p => p.Key, p => (object)p.Value, StringComparer.OrdinalIgnoreCase))).ToList();
+            List<object> args = new List<object>();
+            return call.Query("SELECT * FROM [BatchObjects] WHERE BatchObjectsID IN " + ACIn(keys, args) + " ORDER BY BatchObjectsID", args.ToArray());
+        }
+
+        // ---- caveats ----
+
+        /// <summary>The caveats that ObjectToCaveat links to the reporting templates of the list (BelongsTo
+        /// 'ReportingTemplate', RecordID the template's ID), each with the ReportingTemplateID it came by. The link
+        /// table is read as the plain meaning of the name: it is the only table joining caveats to other objects.</summary>
+        [Procedure("GetCaveatsByReportingTemplateIDs")]
+        static DataTable GetCaveatsByReportingTemplateIDs(ProcedureCall call)
+        {
+            List<object> args = new List<object>();
+            string ids = ACIn(ProcedureCall.ListValues(Convert.ToString(call["reportingTemplateIDs"], CultureInfo.InvariantCulture)), args);
+            string columns = string.Join(", ", Schema.Get("Caveat").Columns.Where(c => !c.Name.Equals("ReportingTemplateID", StringComparison.OrdinalIgnoreCase)).Select(c => "c.[" + c.Name + "]"));
+            return call.Query("SELECT " + columns + ", CAST(o.RecordID AS INTEGER) AS ReportingTemplateID FROM [ObjectToCaveat] o JOIN [Caveat] c ON c.CaveatID = o.CaveatID"
+                + " WHERE o.BelongsTo = 'ReportingTemplate' AND CAST(o.RecordID AS TEXT) IN " + ids
+                + " ORDER BY CAST(o.RecordID AS INTEGER), o.SequenceNo, c.Sequence, c.CaveatID", args.ToArray());
+        }
+
+        // ---- cross standard calculation templates ----
+
+        /// <summary>The template details whose column named by fieldName ("ID" for the key) holds one of the IDs
+        /// (a comma-separated list, a JSON array or an XML list).</summary>
+        [Procedure("GetManyCrossStandardCalculationTemplateDetailsByIDs")]
+        static DataTable GetManyCrossStandardCalculationTemplateDetailsByIDs(ProcedureCall call)
+        {
+            return ACManyByField(call, "CrossStandardCalculationTemplateDetail", "iDs", false);
+        }
+
+        // ---- calibrations ----
+
+        /// <summary>The calibration of that key. CalibrationRepository reads it with the row factory of
+        /// GetAllFromCalibration, which also takes RCount, so the row carries RCount as that procedure's rows do.</summary>
+        [Procedure("GetCalibrationByCalibrationID")]
+        static DataTable GetCalibrationByCalibrationID(ProcedureCall call)
+        {
+            return call.Query("SELECT *, COUNT(*) OVER () AS RCount FROM [Calibration] WHERE CalibrationID = @p0", call["calibrationID"]);
+        }
+
+        // ---- custom functions ----
+
+        /// <summary>GetCustomFunctionSearch: custom functions whose name contains customFunctionName; roleID, roleName
+        /// and userName keep those that an ObjectCustomFunction row gives to that role or user (its Value equal to the
+        /// role's ID or name, or the user name), the only table that joins custom functions to other objects. Sorted
+        /// by sortBy ("Col [ASC|DESC], ..."), paged when pageSize > 0 (pages from 1), each row with RCount.</summary>
+        [Procedure("GetCustomFunctionSearch")]
+        static DataTable GetCustomFunctionSearch(ProcedureCall call)
+        {
+            List<object> args = new List<object>();
+            List<string> where = new List<string>();
+            if (call["customFunctionName"] != null)
+                where.Add("instr(lower(t.CustomFunctionName), lower(" + ACArg(call["customFunctionName"], args) + ")) > 0");
+            foreach (string name in new[] { "roleID", "roleName", "userName" })
+                if (call[name] != null)
+                    where.Add("EXISTS (SELECT 1 FROM [ObjectCustomFunction] o WHERE o.CustomFunctionID = t.CustomFunctionID AND CAST(o.Value AS TEXT) = "
+                        + ACArg(Convert.ToString(call[name], CultureInfo.InvariantCulture), args) + ")");
+            Table table = Schema.Get("CustomFunction");
+            List<string> order = new List<string>();
+            foreach (string item in ((call["sortBy"] as string) ?? "").Split(',').Select(s => s.Trim()).Where(s => s.Length > 0))
+            {
+                string[] words = item.Split((char[])null, StringSplitOptions.RemoveEmptyEntries);
+                Column column = table.Find(words[0]);
+                if (column == null || words.Length > 2 || (words.Length == 2 && !new[] { "ASC", "DESC" }.Contains(words[1].ToUpperInvariant())))
+                    throw call.ValidationError("sortBy", "Invalid sort '" + item + "'.");
+                order.Add("t.[" + column.Name + "]" + (words.Length == 2 ? " " + words[1].ToUpperInvariant() : ""));
+            }
+            order.Add("t.CustomFunctionID");
+            string sql = "SELECT t.*, COUNT(*) OVER () AS RCount FROM [CustomFunction] t" + (where.Count > 0 ? " WHERE " + string.Join(" AND ", where) : "")
+                + " ORDER BY " + string.Join(", ", order);
+            int pageSize = call["pageSize"] == null ? 0 : Convert.ToInt32(call["pageSize"], CultureInfo.InvariantCulture);
+            if (pageSize > 0)
+                sql += " LIMIT " + pageSize + " OFFSET " + (long)(Math.Max(1, call["currentPage"] == null ? 1 : Convert.ToInt32(call["currentPage"], CultureInfo.InvariantCulture)) - 1) * pageSize;
+            return call.Query(sql, args.ToArray());
+        }
+    }
+}

@@ -1,0 +1,849 @@
+// Part of the stand-in for SQL Server holding the LIMS database (see Engine.cs): the procedures outside the naming
+// conventions that the repositories of part S call (Sample, SampleMill, SampleMMT, Scheme, SchemeElement, Spec,
+// Standard, StandardCRM, StandardCRMCustom, StandardCRMDefault, StandardItem, StandardRevisionToAccreditationBody,
+// StandardSetDetail, StorageItem, StorageItemList, SubmissionEmailEvent, SuiteInclusionExclusion, Summary).
+// The XML batches InsertAndUpdateSampleXML, DeleteAndSelectSampleXML, InsertSampleMillXML, UpdateSpecsXML,
+// UpdateSubContractsXML and UpdateSampleTemplateConfigurationsXML, and GetManySamplesByJsonSampleIDs,
+// GetManySampleOCMsByJsonSampleIDs, GetManySampleOPsByJsonSampleIDs, GetSamplesByManyJobIDs and
+// GetStandardCertByStandardIDAndCertNo, are run by the engine's conventions.
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Globalization;
+using System.Linq;
+
+namespace LimsSqlServer
+{
+    internal static partial class Procedures
+    {
+        /// <summary>Helpers of the part S procedures: rows of a table, typed result tables, values of a row.</summary>
+        static class PartS
+        {
+            public static DataTable Rows(ProcedureCall call, string table, string where = null, params object[] args)
+            {
+                return call.Query("SELECT * FROM [" + table + "]" + (where == null ? "" : " WHERE " + where), args);
+            }
+
+            /// <summary>An empty table with the columns (and types) of a table of the schema.</summary>
+            public static DataTable Shape(ProcedureCall call, string table) { return Rows(call, table, "0"); }
+
+            /// <summary>The rows of a table that pass a test, in a table of the same columns.</summary>
+            public static DataTable Where(DataTable table, Func<DataRow, bool> test)
+            {
+                DataTable result = table.Clone();
+                foreach (DataRow row in table.Rows) if (test(row)) result.ImportRow(row);
+                return result;
+            }
+
+            /// <summary>Adds a row; each column takes the value named like it (whatever the case), converted to its type.</summary>
+            public static void Add(DataTable table, IDictionary<string, object> values)
+            {
+                Dictionary<string, object> byName = new Dictionary<string, object>(values, StringComparer.OrdinalIgnoreCase);
+                DataRow row = table.NewRow();
+                foreach (DataColumn column in table.Columns)
+                {
+                    object value;
+                    if (byName.TryGetValue(column.ColumnName, out value) && value != null && !(value is DBNull))
+                        row[column] = Schema.ToClr(value, column.DataType);
+                }
+                table.Rows.Add(row);
+            }
+
+            /// <summary>The values of a row by column name (null for DBNull); none for a null row.</summary>
+            public static Dictionary<string, object> Values(DataRow row)
+            {
+                Dictionary<string, object> values = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
+                if (row != null)
+                    foreach (DataColumn column in row.Table.Columns) values[column.ColumnName] = row[column] is DBNull ? null : row[column];
+                return values;
+            }
+
+            public static object Get(DataRow row, string column)
+            {
+                return row == null || !row.Table.Columns.Contains(column) || row[column] is DBNull ? null : row[column];
+            }
+
+            public static long? Long(object value) { return value == null ? (long?)null : Convert.ToInt64(value, CultureInfo.InvariantCulture); }
+            public static string Text(object value) { return value == null ? null : Convert.ToString(value, CultureInfo.InvariantCulture); }
+            public static DateTime? Date(object value)
+            {
+                if (value == null) return null;
+                if (value is DateTime) return (DateTime)value;
+                DateTime date;
+                return DateTime.TryParse(Text(value), CultureInfo.InvariantCulture, DateTimeStyles.None, out date) ? date : (DateTime?)null;
+            }
+            public static bool Flag(object value) { return value != null && Convert.ToBoolean(value, CultureInfo.InvariantCulture); }
+
+            /// <summary>The items of a list parameter (comma-separated, JSON or XML), empty for none.</summary>
+            public static List<string> List(object value) { return ProcedureCall.ListValues(Text(value)); }
+
+            /// <summary>An empty list lets every value through; otherwise the value must be one of the items.</summary>
+            public static bool In(List<string> items, object value)
+            {
+                return items.Count == 0 || (value != null && items.Contains(Text(value).Trim(), StringComparer.OrdinalIgnoreCase));
+            }
+
+            /// <summary>A text filter: null or empty lets every value through; otherwise the value contains it.</summary>
+            public static bool Contains(object filter, object value)
+            {
+                string text = Text(filter);
+                return string.IsNullOrEmpty(text) || (value != null && Text(value).IndexOf(text, StringComparison.OrdinalIgnoreCase) >= 0);
+            }
+
+            /// <summary>A key filter: null lets every value through; otherwise the two are equal.</summary>
+            public static bool Same(object filter, object value)
+            {
+                return filter == null || (value != null && Long(filter) == Long(value));
+            }
+
+            public static Dictionary<long, DataRow> ByKey(DataTable table, string key)
+            {
+                Dictionary<long, DataRow> rows = new Dictionary<long, DataRow>();
+                foreach (DataRow row in table.Rows) { long? id = Long(Get(row, key)); if (id != null) rows[id.Value] = row; }
+                return rows;
+            }
+
+            public static DataRow Find(Dictionary<long, DataRow> rows, object key)
+            {
+                long? id = Long(key);
+                DataRow row;
+                return id != null && rows.TryGetValue(id.Value, out row) ? row : null;
+            }
+
+            /// <summary>The kind of a sample from the name of its category: Standard, CheckSTD, Check, Repeat, Split, Blank,
+            /// Missing, DamPrep, DamTran, Cavity, or null for an ordinary sample.</summary>
+            public static string Kind(string categoryName)
+            {
+                string n = new string((categoryName ?? "").ToLowerInvariant().Where(char.IsLetter).ToArray());
+                if (n.Contains("cavity")) return "Cavity";
+                if (n.Contains("dam") && n.Contains("prep")) return "DamPrep";
+                if (n.Contains("dam") && n.Contains("tran")) return "DamTran";
+                if (n.Contains("missing")) return "Missing";
+                if (n.Contains("check") && (n.Contains("std") || n.Contains("standard"))) return "CheckSTD";
+                if (n.Contains("check")) return "Check";
+                if (n.Contains("repeat") || n.Contains("duplicate")) return "Repeat";
+                if (n.Contains("split")) return "Split";
+                if (n.Contains("blank")) return "Blank";
+                if (n.Contains("standard") || n.Contains("std")) return "Standard";
+                return null;
+            }
+
+            /// <summary>The rows of the XML parameter; XML that does not parse is a validation error on that parameter.</summary>
+            public static List<Dictionary<string, string>> Xml(ProcedureCall call, string parameterName)
+            {
+                try { return ProcedureCall.XmlRows(Text(call[parameterName])); }
+                catch (System.Xml.XmlException ex) { throw call.ValidationError(parameterName, ex.Message); }
+            }
+
+            /// <summary>Writes the rows of an XML batch into a table by key: a row whose key names a stored row updates
+            /// the columns it gives, any other row is inserted. Returns the keys in the order of the rows.</summary>
+            public static List<long> Save(ProcedureCall call, string table, string parameterName)
+            {
+                Table t = Schema.Get(table);
+                List<long> keys = new List<long>();
+                foreach (Dictionary<string, string> row in Xml(call, parameterName))
+                {
+                    string keyText;
+                    long? key = row.TryGetValue(t.Key.Name, out keyText) && keyText.Length > 0 ? Long(keyText) : null;
+                    if (key != null && call.Query("SELECT 1 FROM [" + t.Name + "] WHERE [" + t.Key.Name + "] = @p0", key).Rows.Count > 0)
+                    {
+                        List<object> args = new List<object> { key };
+                        List<string> sets = new List<string>();
+                        foreach (KeyValuePair<string, string> pair in row)
+                        {
+                            Column column = t.Find(pair.Key);
+                            if (column == null || column == t.Key) continue;
+                            args.Add(Engine.Convert(pair.Value.Length == 0 ? null : pair.Value, column, pair.Key));
+                            sets.Add("[" + column.Name + "] = @p" + (args.Count - 1));
+                        }
+                        if (sets.Count > 0)
+                            call.Execute("UPDATE [" + t.Name + "] SET " + string.Join(", ", sets) + " WHERE [" + t.Key.Name + "] = @p0", args.ToArray());
+                        keys.Add(key.Value);
+                    }
+                    else keys.Add(call.Insert(t.Name, row.ToDictionary(p => p.Key, p => (object)(p.Value.Length == 0 ? null : p.Value))));
+                }
+                return keys;
+            }
+        }
+
+        // ---- Summary and storage lists ----
+
+        /// <summary>One row a job received between startDate and endDate (clientid: a client ID or a list of them;
+        /// locationID 0 and an empty jobTypeIDs list take every location and job type), counted from its samples,
+        /// results, job elements and charges. The sample columns count the samples by the kind their category's name
+        /// names (standard, repeat, split, blank, check, check STD, missing, damaged in preparation or in transit,
+        /// cavity); SampleBreakUp and DigestDetCount list "name:count" a category and a digest; TotalPrepWeights counts
+        /// the samples with an initial mass; DeterminationNR/IS/TF count the results whose formatted entry is NR, IS or TF (the
+        /// plainest reading of those codes); JobInvoice sums the totals of the job's charges.</summary>
+        [Procedure("GetJobSummary")]
+        static DataTable GetJobSummary(ProcedureCall call)
+        {
+            DateTime? start = PartS.Date(call["startDate"]), end = PartS.Date(call["endDate"]);
+            List<string> clients = PartS.List(call["clientid"]), jobTypes = PartS.List(call["jobTypeIDs"]);
+            long location = PartS.Long(call["locationID"]) ?? 0;
+            Dictionary<long, DataRow> categories = PartS.ByKey(PartS.Rows(call, "SampleCategory"), "SampleCategoryID");
+            DataTable result = PartS.Shape(call, "Summary");
+            foreach (DataRow job in PartS.Rows(call, "Job", "1 ORDER BY [JobID]").Rows)
+            {
+                DateTime? received = PartS.Date(PartS.Get(job, "DateReceived"));
+                if (received == null || (start != null && received < start) || (end != null && received > end)) continue;
+                if (!PartS.In(clients, PartS.Get(job, "ClientID")) || !PartS.In(jobTypes, PartS.Get(job, "JobTypeID"))) continue;
+                if (location != 0 && PartS.Long(PartS.Get(job, "LocationID")) != location) continue;
+                object jobID = job["JobID"];
+                DataTable samples = PartS.Rows(call, "Sample", "[JobID] = @p0", jobID);
+                DataTable results = PartS.Rows(call, "Result", "[JobID] = @p0", jobID);
+                DataTable elements = PartS.Rows(call, "JobElement", "[JobID] = @p0", jobID);
+                DataTable charges = PartS.Rows(call, "JobCharge", "[JobID] = @p0", jobID);
+                List<string> sampleCategories = samples.Rows.Cast<DataRow>()
+                    .Select(s => PartS.Text(PartS.Get(PartS.Find(categories, PartS.Get(s, "SampleCategoryID")), "SampleCategoryName")) ?? "").ToList();
+                Func<string, int> kind = k => sampleCategories.Count(c => PartS.Kind(c) == k);
+                Func<string, int> entered = code => results.Rows.Cast<DataRow>()
+                    .Count(r => string.Equals((PartS.Text(PartS.Get(r, "FormatedEntry")) ?? "").Trim(), code, StringComparison.OrdinalIgnoreCase));
+                PartS.Add(result, new Dictionary<string, object>
+                {
+                    { "JobId", jobID }, { "DateReceived", received }, { "DateFinished", PartS.Get(job, "DateFinished") },
+                    { "SubJob", PartS.Get(job, "ParentJobID") != null },
+                    { "PreBooked", (PartS.Long(PartS.Get(job, "PrebookSummaryOrder")) ?? 0) != 0 },
+                    { "TotalSample", samples.Rows.Count },
+                    { "TotalPrepWeights", samples.Rows.Cast<DataRow>().Count(s => PartS.Get(s, "InitialMass") != null) },
+                    { "SampleBreakUp", string.Join(", ", sampleCategories.GroupBy(c => c.Length == 0 ? "None" : c).Select(g => g.Key + ":" + g.Count())) },
+                    { "StandardSamples", kind("Standard") }, { "RepeatSamples", kind("Repeat") }, { "SplitSamples", kind("Split") },
+                    { "BlankSamples", kind("Blank") }, { "CheckSamples", kind("Check") }, { "CheckSTDSamples", kind("CheckSTD") },
+                    { "MissingSamples", kind("Missing") }, { "DamPrepSamples", kind("DamPrep") }, { "DamTranSamples", kind("DamTran") },
+                    { "CavitySamples", kind("Cavity") },
+                    { "TotalElements", elements.Rows.Count },
+                    { "ReportableElements", elements.Rows.Cast<DataRow>().Count(e => PartS.Flag(PartS.Get(e, "Reported"))) },
+                    { "Determinations", results.Rows.Count },
+                    { "DeterminationNR", entered("NR") }, { "DeterminationIS", entered("IS") }, { "DeterminationTF", entered("TF") },
+                    { "DigestDetCount", string.Join(", ", results.Rows.Cast<DataRow>().GroupBy(r => PartS.Text(PartS.Get(r, "DigestCode")) ?? "")
+                        .Select(g => g.Key + ":" + g.Count())) },
+                    { "JobInvoice", charges.Rows.Cast<DataRow>().Sum(c => Convert.ToDecimal(PartS.Get(c, "Total") ?? 0m, CultureInfo.InvariantCulture)) },
+                    { "JobTypeID", PartS.Get(job, "JobTypeID") }
+                });
+            }
+            return result;
+        }
+
+        /// <summary>One row a storage movement (a sample, a sample container or a job put into a storage item), with its
+        /// storage item, the sample, job and client it names, and the job's storage regime (the sample's own regime
+        /// first, else the job's): days held up to the movement out of store (or now), days billable beyond the regime's
+        /// free days; SampleMessageCount counts the job's worksheet messages. The filters left null take every row; names
+        /// match when they contain the text given.</summary>
+        [Procedure("GetStorageItemList")]
+        static DataTable GetStorageItemList(ProcedureCall call)
+        {
+            return StorageItemList(call, false);
+        }
+
+        /// <summary>GetStorageItemList with the report's filters: storageActionIDList (the regime's action), asOfDate (in store
+        /// on that date; days are counted up to it), locationID (the storage item's), fromDate/toDate (put into store
+        /// between), inStorage (still in store, or taken out), storageItemStateType (the name or ID of the storage item's
+        /// status), clientSampleNo (contained). returnReport: taken as "only the movements taken out of store again" when
+        /// true, the plainest reading of the name; null or false takes every row.</summary>
+        [Procedure("GetStorageItemListReport")]
+        static DataTable GetStorageItemListReport(ProcedureCall call)
+        {
+            return StorageItemList(call, true);
+        }
+
+        static DataTable StorageItemList(ProcedureCall call, bool report)
+        {
+            Dictionary<long, DataRow> items = PartS.ByKey(PartS.Rows(call, "StorageItem"), "StorageItemID");
+            Dictionary<long, DataRow> samples = PartS.ByKey(PartS.Rows(call, "Sample"), "SampleID");
+            Dictionary<long, DataRow> jobs = PartS.ByKey(PartS.Rows(call, "Job"), "JobID");
+            Dictionary<long, DataRow> clients = PartS.ByKey(PartS.Rows(call, "Client"), "ClientID");
+            Dictionary<long, DataRow> containers = PartS.ByKey(PartS.Rows(call, "SampleContainer"), "SampleContainerID");
+            Dictionary<long, DataRow> statuses = PartS.ByKey(PartS.Rows(call, "Status"), "StatusID");
+            List<DataRow> regimes = PartS.Rows(call, "JobStorageRegime").Rows.Cast<DataRow>().ToList();
+            List<DataRow> messages = PartS.Rows(call, "JobWorksheetMessage").Rows.Cast<DataRow>().ToList();
+            DateTime? asOf = report ? PartS.Date(call["asOfDate"]) : null;
+            DateTime? from = report ? PartS.Date(call["fromDate"]) : null, to = report ? PartS.Date(call["toDate"]) : null;
+            List<string> actions = report ? PartS.List(call["storageActionIDList"]) : new List<string>();
+            DataTable result = PartS.Shape(call, "StorageItemList");
+            foreach (DataRow movement in PartS.Rows(call, "StorageMovement", "1 ORDER BY [StorageMovementID]").Rows)
+            {
+                DataRow item = PartS.Find(items, PartS.Get(movement, "StorageItemID"));
+                if (item == null) continue;
+                string belongsTo = (PartS.Text(PartS.Get(movement, "BelongsTo")) ?? "").ToLowerInvariant();
+                object record = PartS.Get(movement, "RecordID");
+                DataRow container = belongsTo.Contains("container") ? PartS.Find(containers, record) : null;
+                DataRow sample = container != null ? PartS.Find(samples, PartS.Get(container, "SampleID"))
+                    : belongsTo.Contains("sample") ? PartS.Find(samples, record) : null;
+                DataRow job = sample != null ? PartS.Find(jobs, PartS.Get(sample, "JobID")) : belongsTo.Contains("job") ? PartS.Find(jobs, record) : null;
+                DataRow client = PartS.Find(clients, PartS.Get(job, "ClientID"));
+                DataRow regime = regimes.FirstOrDefault(r => sample != null && PartS.Same(PartS.Get(r, "SampleID") ?? -1, sample["SampleID"]))
+                    ?? regimes.FirstOrDefault(r => job != null && PartS.Get(r, "SampleID") == null && PartS.Same(PartS.Get(r, "JobID") ?? -1, job["JobID"]));
+                DateTime? inStore = PartS.Date(PartS.Get(movement, "InToStore")), outOfStore = PartS.Date(PartS.Get(movement, "OutOfStore"));
+
+                if (!PartS.Same(call["jobID"], PartS.Get(job, "JobID")) || !PartS.Same(call["storageItemID"], item["StorageItemID"])
+                    || !PartS.Same(call["clientID"], PartS.Get(job, "ClientID") ?? PartS.Get(item, "ClientID"))
+                    || !PartS.Same(call["storageMaterialTypeID"], PartS.Get(item, "StorageMaterialTypeID") ?? PartS.Get(regime, "StorageMaterialTypeID"))
+                    || !PartS.Contains(call["jobName"], PartS.Get(job, "JobName")) || !PartS.Contains(call["storageItemName"], PartS.Get(item, "StorageItemName"))
+                    || !PartS.Contains(call["clientName"], PartS.Get(client, "ClientName")) || !PartS.Same(call["sampleID"], PartS.Get(sample, "SampleID")))
+                    continue;
+                if (report)
+                {
+                    if (!PartS.In(actions, PartS.Get(regime, "StorageActionID"))) continue;
+                    if (asOf != null && (inStore == null || inStore > asOf || (outOfStore != null && outOfStore <= asOf))) continue;
+                    if (!PartS.Same(call["locationID"], PartS.Get(item, "LocationID"))) continue;
+                    if ((from != null && (inStore == null || inStore < from)) || (to != null && (inStore == null || inStore > to))) continue;
+                    if (call["inStorage"] != null && PartS.Flag(call["inStorage"]) != (outOfStore == null)) continue;
+                    if (PartS.Flag(call["returnReport"]) && outOfStore == null) continue;
+                    string state = PartS.Text(call["storageItemStateType"]);
+                    if (!string.IsNullOrEmpty(state) && state != PartS.Text(PartS.Get(item, "StatusID"))
+                        && !string.Equals(state, PartS.Text(PartS.Get(PartS.Find(statuses, PartS.Get(item, "StatusID")), "StatusName")), StringComparison.OrdinalIgnoreCase))
+                        continue;
+                    if (!PartS.Contains(call["clientSampleNo"], PartS.Get(sample, "ClientSampleNo"))) continue;
+                }
+
+                int? daysHeld = inStore == null ? (int?)null : (int)Math.Floor(((outOfStore ?? asOf ?? DateTime.Now) - inStore.Value).TotalDays);
+                long freeDays = PartS.Long(PartS.Get(regime, "FreeDays")) ?? 0;
+                Dictionary<string, object> values = PartS.Values(item);
+                values["StorageMovementID"] = movement["StorageMovementID"];
+                values["BelongsTo"] = PartS.Get(movement, "BelongsTo");
+                values["RecordID"] = record;
+                values["BarcodeStorageMovement"] = PartS.Get(movement, "Barcode");
+                values["PreviousStorageItemID"] = PartS.Get(movement, "PreviousStorageItemID");
+                values["StatusStorageMovementID"] = PartS.Get(movement, "StatusID");
+                values["OutOfStore"] = outOfStore;
+                values["OutOfStoreBy"] = PartS.Get(movement, "OutOfStoreBy");
+                values["InToStore"] = inStore;
+                values["InToStoreBy"] = PartS.Get(movement, "InToStoreBy");
+                values["Description"] = PartS.Get(movement, "Description");
+                values["FlagsStorageMovement"] = PartS.Get(movement, "Flags");
+                values["CreatedStorageMovementBy"] = PartS.Get(movement, "CreatedBy");
+                values["CreatedStorageMovementOn"] = PartS.Get(movement, "CreatedOn");
+                values["LastUpdatedStorageMovementBy"] = PartS.Get(movement, "LastUpdatedBy");
+                values["LastUpdatedStorageMovementOn"] = PartS.Get(movement, "LastUpdatedOn");
+                values["DateAction"] = outOfStore ?? inStore ?? PartS.Date(PartS.Get(movement, "CreatedOn"));
+                values["DaysHeld"] = daysHeld;
+                values["DaysBillable"] = daysHeld == null ? (long?)null : Math.Max(0, daysHeld.Value - freeDays);
+                values["JobID"] = PartS.Get(job, "JobID");
+                values["JobName"] = PartS.Get(job, "JobName");
+                values["ClientOrderNo"] = PartS.Get(job, "ClientOrderNO");
+                values["ProjectNo"] = PartS.Get(job, "Project");
+                values["DateFinished"] = PartS.Get(job, "DateFinished");
+                values["SampleID"] = PartS.Get(sample, "SampleID");
+                values["ClientSampleNo"] = PartS.Get(sample, "ClientSampleNo");
+                values["SampleTypeID"] = PartS.Get(sample, "SampleTypeID") ?? PartS.Get(regime, "SampleTypeID");
+                values["SampleCnt"] = job != null ? samples.Values.Count(s => PartS.Same(job["JobID"], PartS.Get(s, "JobID"))) : sample != null ? 1 : 0;
+                values["SampleContainerID"] = PartS.Get(container, "SampleContainerID");
+                values["ClientID"] = PartS.Get(job, "ClientID") ?? PartS.Get(item, "ClientID");
+                values["ClientName"] = PartS.Get(client, "ClientName");
+                values["StorageItemClientName"] = PartS.Get(PartS.Find(clients, PartS.Get(item, "ClientID")), "ClientName");
+                values["FreeDays"] = PartS.Get(regime, "FreeDays");
+                values["HoldDays"] = PartS.Get(regime, "HoldDays");
+                values["StorageActionID"] = PartS.Get(regime, "StorageActionID");
+                values["StorageMaterialTypeID"] = PartS.Get(item, "StorageMaterialTypeID") ?? PartS.Get(regime, "StorageMaterialTypeID");
+                values["SampleMessageCount"] = job == null ? 0 : messages.Count(m => PartS.Same(job["JobID"], PartS.Get(m, "JobID")));
+                values["JsrBelongsTo"] = PartS.Get(regime, "BelongsTo");
+                values["JsrRecordID"] = PartS.Text(PartS.Get(regime, "RecordID"));
+                PartS.Add(result, values);
+            }
+            return result;
+        }
+
+        // ---- Samples ----
+
+        /// <summary>The samples whose barcode the XML lists (the SampleBarcode or Barcode of each row, else the text of
+        /// each element).</summary>
+        [Procedure("GetManySampleIDFromBarcodeXML")]
+        static DataTable GetManySampleIDFromBarcodeXML(ProcedureCall call)
+        {
+            string xml = PartS.Text(call["XML"]);
+            List<string> barcodes = (xml ?? "").TrimStart().StartsWith("<") ? PartS.Xml(call, "XML").Select(r => r.ContainsKey("SampleBarcode") ? r["SampleBarcode"] : r.ContainsKey("Barcode") ? r["Barcode"] : null)
+                .Where(b => b != null).ToList() : new List<string>();
+            if (barcodes.Count == 0) barcodes = ProcedureCall.ListValues(xml);
+            return PartS.Where(PartS.Rows(call, "Sample", "1 ORDER BY [SampleID]"),
+                s => barcodes.Contains(PartS.Text(PartS.Get(s, "SampleBarcode")) ?? "\0", StringComparer.OrdinalIgnoreCase));
+        }
+
+        /// <summary>The listed samples (sampleIds: a list of keys). With shouldCalculateRootClientSampleNum, RootClientSampleNo
+        /// is the client sample number of the sample's root (its ParentSampleID followed up to a sample that has none).</summary>
+        [Procedure("GetSamplesBySampleIDs")]
+        static DataTable GetSamplesBySampleIDs(ProcedureCall call)
+        {
+            List<string> ids = PartS.List(call["sampleIds"]);
+            return SamplesWithRoot(call, s => ids.Count > 0 && PartS.In(ids, s["SampleID"]));
+        }
+
+        /// <summary>The samples with the listed client sample numbers (clientSampleNos), with RootClientSampleNo as in
+        /// GetSamplesBySampleIDs.</summary>
+        [Procedure("GetSamplesByClientSampleNos")]
+        static DataTable GetSamplesByClientSampleNos(ProcedureCall call)
+        {
+            List<string> numbers = PartS.List(call["clientSampleNos"]);
+            return SamplesWithRoot(call, s => numbers.Count > 0 && PartS.In(numbers, PartS.Get(s, "ClientSampleNo")));
+        }
+
+        static DataTable SamplesWithRoot(ProcedureCall call, Func<DataRow, bool> test)
+        {
+            DataTable all = PartS.Rows(call, "Sample", "1 ORDER BY [SampleID]");
+            Dictionary<long, DataRow> byKey = PartS.ByKey(all, "SampleID");
+            DataTable result = PartS.Where(all, test);
+            if (!PartS.Flag(call["shouldCalculateRootClientSampleNum"])) return result;
+            foreach (DataRow row in result.Rows)
+            {
+                DataRow root = byKey[PartS.Long(row["SampleID"]).Value];
+                for (int depth = 0; depth < 100 && PartS.Find(byKey, PartS.Get(root, "ParentSampleID")) != null; depth++)
+                    root = PartS.Find(byKey, root["ParentSampleID"]);
+                row["RootClientSampleNo"] = PartS.Get(root, "ClientSampleNo") ?? (object)DBNull.Value;
+            }
+            return result;
+        }
+
+        /// <summary>The samples of the job, in sample sequence, for its preparation list and weighing.</summary>
+        [Procedure("GetPrepLOVAndWeighingSamplesByJobID")]
+        static DataTable GetPrepLOVAndWeighingSamplesByJobID(ProcedureCall call)
+        {
+            return PartS.Rows(call, "Sample", "[JobID] = @p0 ORDER BY [SampleSequence], [SampleID]", call["JobID"]);
+        }
+
+        /// <summary>The samples of the job with no result of the digest (and of the listed elements, when given) carrying
+        /// any of the listed result flags (a list of flag values, OR-ed; an empty list means any flag).</summary>
+        [Procedure("GetSampleWithNoFlags")]
+        static DataTable GetSampleWithNoFlags(ProcedureCall call)
+        {
+            return SamplesWithNoFlags(call, call["ElementSymbol"], false);
+        }
+
+        /// <summary>GetSampleWithNoFlags without the standards: PrepValue, when given, lists the sample categories (IDs or
+        /// names, as a preparation setting holds them) that are standards; else a category whose name names a standard
+        /// (or check standard) is one. The plainest reading of the two names.</summary>
+        [Procedure("GetSampleWithNoFlagsAndExcludeStd")]
+        static DataTable GetSampleWithNoFlagsAndExcludeStd(ProcedureCall call)
+        {
+            return SamplesWithNoFlags(call, call["elementSymbol"], true);
+        }
+
+        /// <summary>The samples of the job whose results of the digest carry no flag, for printing.</summary>
+        [Procedure("GetSampleWithNoFlagsForPrinting")]
+        static DataTable GetSampleWithNoFlagsForPrinting(ProcedureCall call)
+        {
+            return SamplesWithNoFlags(call, null, false);
+        }
+
+        static DataTable SamplesWithNoFlags(ProcedureCall call, object elementSymbols, bool excludeStandards)
+        {
+            string digest = PartS.Text(call["DigestCode"]);
+            List<string> elements = PartS.List(elementSymbols);
+            long mask = PartS.List(call["resultflags"]).Aggregate(0L, (m, f) => { long v; return long.TryParse(f, out v) ? m | v : m; });
+            HashSet<long> flagged = new HashSet<long>();
+            foreach (DataRow r in PartS.Rows(call, "Result", "[JobID] = @p0", call["JobID"]).Rows)
+            {
+                if (!string.IsNullOrEmpty(digest) && !string.Equals(digest, PartS.Text(PartS.Get(r, "DigestCode")), StringComparison.OrdinalIgnoreCase)) continue;
+                if (!PartS.In(elements, PartS.Get(r, "ElementSymbol"))) continue;
+                long flags = PartS.Long(PartS.Get(r, "Flags")) ?? 0;
+                if (mask == 0 ? flags != 0 : (flags & mask) != 0) flagged.Add(PartS.Long(PartS.Get(r, "SampleID")) ?? 0);
+            }
+            Dictionary<long, DataRow> categories = PartS.ByKey(PartS.Rows(call, "SampleCategory"), "SampleCategoryID");
+            List<string> standards = PartS.List(call["PrepValue"]);
+            Func<DataRow, bool> standard = s =>
+            {
+                DataRow category = PartS.Find(categories, PartS.Get(s, "SampleCategoryID"));
+                string name = PartS.Text(PartS.Get(category, "SampleCategoryName"));
+                if (standards.Count > 0) return PartS.Get(s, "SampleCategoryID") != null && (PartS.In(standards, PartS.Get(s, "SampleCategoryID")) || PartS.In(standards, name ?? "\0"));
+                string kind = PartS.Kind(name);
+                return kind == "Standard" || kind == "CheckSTD";
+            };
+            return PartS.Where(PartS.Rows(call, "Sample", "[JobID] = @p0 ORDER BY [SampleSequence], [SampleID]", call["JobID"]),
+                s => !flagged.Contains(PartS.Long(s["SampleID"]) ?? 0) && !(excludeStandards && standard(s)));
+        }
+
+        /// <summary>Sets the samples of the job to the job's sample status (SampleStatusID), else to the job's status. No
+        /// result set.</summary>
+        [Procedure("UpdateSampleStatusForAcceptedJob")]
+        static DataTable UpdateSampleStatusForAcceptedJob(ProcedureCall call)
+        {
+            call.Execute("UPDATE [Sample] SET [StatusID] = (SELECT COALESCE(j.[SampleStatusID], j.[StatusID]) FROM [Job] j WHERE j.[JobID] = @p0), "
+                + "[LastUpdatedOn] = @p1 WHERE [JobID] = @p0", call["jobID"], DateTime.Now);
+            return null;
+        }
+
+        /// <summary>Sets the final condition of the listed samples (Verifuel) from their seal: "Sealed" when the sample
+        /// has a seal number and its retained seal number is the same or missing, "Seal mismatch" when the two differ,
+        /// "Unsealed" when it has none; the colour green, red or amber. The plainest reading: the code says no more than
+        /// the name. No result set.</summary>
+        [Procedure("VF_UpdateFinalSampleCondition")]
+        static DataTable VF_UpdateFinalSampleCondition(ProcedureCall call)
+        {
+            foreach (string id in PartS.List(call["sampleIDs"]))
+            {
+                DataTable rows = PartS.Rows(call, "Sample", "[SampleID] = @p0", PartS.Long(id));
+                if (rows.Rows.Count == 0) continue;
+                string seal = PartS.Text(PartS.Get(rows.Rows[0], "SealNumber")), retained = PartS.Text(PartS.Get(rows.Rows[0], "RetainedSealNumber"));
+                string condition = string.IsNullOrEmpty(seal) ? "Unsealed" : string.IsNullOrEmpty(retained) || retained == seal ? "Sealed" : "Seal mismatch";
+                string colour = condition == "Sealed" ? "Green" : condition == "Unsealed" ? "Amber" : "Red";
+                call.Execute("UPDATE [Sample] SET [FinalCondition] = @p1, [FinalConditionColor] = @p2 WHERE [SampleID] = @p0", PartS.Long(id), condition, colour);
+            }
+            return null;
+        }
+
+        /// <summary>Sets the initial mass (and any other column given) of the samples the XML names by SampleID, and returns
+        /// them.</summary>
+        [Procedure("UpdateSampleInitialMassXML")]
+        static DataTable UpdateSampleInitialMassXML(ProcedureCall call)
+        {
+            List<long> keys = PartS.Save(call, "Sample", "XML");
+            return PartS.Where(PartS.Rows(call, "Sample", "1 ORDER BY [SampleID]"), s => keys.Contains(PartS.Long(s["SampleID"]) ?? 0));
+        }
+
+        /// <summary>The mill rows of the samples of the job.</summary>
+        [Procedure("GetSampleMillByJobID")]
+        static DataTable GetSampleMillByJobID(ProcedureCall call)
+        {
+            return call.Query("SELECT m.* FROM [SampleMill] m JOIN [Sample] s ON s.[SampleID] = m.[SampleID] WHERE s.[JobID] = @p0 ORDER BY m.[SampleMillID]",
+                PartS.Long(call["jobID"]));
+        }
+
+        /// <summary>The MMT rows of the samples of the job (the job ID comes as text).</summary>
+        [Procedure("GetManySampleMMTsByJobID")]
+        static DataTable GetManySampleMMTsByJobID(ProcedureCall call)
+        {
+            return call.Query("SELECT m.* FROM [SampleMMT] m JOIN [Sample] s ON s.[SampleID] = m.[SampleID] WHERE s.[JobID] = @p0 ORDER BY m.[SampleID]",
+                PartS.Long(call["JobID"]));
+        }
+
+        // ---- Scheme, scheme elements, specs ----
+
+        /// <summary>Changes the structure of the variants of the scheme (the schemes whose ParentID is schemeID) for the listed
+        /// scheme elements of the scheme: changeMethod "Add" (or Insert) copies each element into every variant that lacks
+        /// its element, "Remove" (or Delete) removes the variants' elements of the same element, "Update" copies the
+        /// element's settings onto them. Returns the variants with ActionRequired set to the change made.</summary>
+        [Procedure("UpdateVariantStructureChange")]
+        static DataTable UpdateVariantStructureChange(ProcedureCall call)
+        {
+            object schemeID = call["schemeID"];
+            string method = (PartS.Text(call["changeMethod"]) ?? "").Trim().ToLowerInvariant();
+            string action = method.StartsWith("add") || method.StartsWith("insert") ? "Insert" : method.StartsWith("remove") || method.StartsWith("delete") ? "Delete" : "Update";
+            List<string> ids = PartS.List(call["schemeElementIDs"]);
+            DataTable variants = PartS.Rows(call, "Scheme", "[ParentID] = @p0 ORDER BY [SchemeID]", schemeID);
+            DataTable elements = PartS.Where(PartS.Rows(call, "SchemeElement", "[SchemeID] = @p0", schemeID), e => PartS.In(ids, e["SchemeElementID"]));
+            foreach (DataRow variant in variants.Rows)
+                foreach (DataRow element in elements.Rows)
+                {
+                    DataTable same = call.Query("SELECT * FROM [SchemeElement] WHERE [SchemeID] = @p0 AND [ElementID] IS @p1 AND [DigestCode] IS @p2",
+                        variant["SchemeID"], PartS.Get(element, "ElementID"), PartS.Get(element, "DigestCode"));
+                    Dictionary<string, object> values = PartS.Values(element);
+                    values.Remove("SchemeElementID");
+                    values["SchemeID"] = variant["SchemeID"];
+                    if (action == "Delete")
+                        foreach (DataRow row in same.Rows) call.Execute("DELETE FROM [SchemeElement] WHERE [SchemeElementID] = @p0", row["SchemeElementID"]);
+                    else if (same.Rows.Count == 0) { if (action == "Insert") call.Insert("SchemeElement", values); }
+                    else if (action == "Update")
+                        foreach (DataRow row in same.Rows)
+                        {
+                            values["SchemeElementID"] = row["SchemeElementID"];
+                            call.Call("UpdateSchemeElement", values);
+                        }
+                }
+            DataTable result = variants.Copy();
+            result.Columns.Add("ActionRequired", typeof(string));
+            foreach (DataRow row in result.Rows) row["ActionRequired"] = action;
+            return result;
+        }
+
+        /// <summary>The scheme of the preformed header (its SchemeID) and the schemes its details name (BelongsTo "Scheme"),
+        /// active or not as asked (null takes both), with the columns of the scheme's digest and RCount.</summary>
+        [Procedure("GetSchemeByPreformedHeaderIDSearch")]
+        static DataTable GetSchemeByPreformedHeaderIDSearch(ProcedureCall call)
+        {
+            object header = call["preformedHeaderID"];
+            HashSet<long> ids = new HashSet<long>();
+            foreach (DataRow row in PartS.Rows(call, "PreFormedHeader", "[PreFormedHeaderID] = @p0", header).Rows)
+                if (PartS.Long(PartS.Get(row, "SchemeID")) != null) ids.Add(PartS.Long(row["SchemeID"]).Value);
+            foreach (DataRow row in PartS.Rows(call, "PreFormedHeaderDetail", "[PreFormedHeaderID] = @p0 AND lower([BelongsTo]) = 'scheme'", header).Rows)
+                if (PartS.Long(PartS.Get(row, "RecordID")) != null) ids.Add(PartS.Long(row["RecordID"]).Value);
+            DataTable schemes = PartS.Where(PartS.Rows(call, "Scheme", "1 ORDER BY [SchemeID]"),
+                s => ids.Contains(PartS.Long(s["SchemeID"]) ?? 0) && (call["active"] == null || PartS.Flag(PartS.Get(s, "Active")) == PartS.Flag(call["active"])));
+            Dictionary<string, DataRow> digests = PartS.Rows(call, "Digest").Rows.Cast<DataRow>()
+                .GroupBy(d => PartS.Text(PartS.Get(d, "DigestCode")) ?? "").ToDictionary(g => g.Key, g => g.First(), StringComparer.OrdinalIgnoreCase);
+            DataTable result = schemes.Clone();
+            result.Columns.Add("RCount", typeof(int));
+            foreach (DataRow scheme in schemes.Rows)
+            {
+                Dictionary<string, object> values = PartS.Values(scheme);
+                DataRow digest;
+                if (digests.TryGetValue(PartS.Text(PartS.Get(scheme, "DigestCode")) ?? "", out digest))
+                {
+                    foreach (string column in new[] { "ReportTemplateID", "DigestName", "DigestTypeID", "SamplePerPage", "SamplePerCell", "CatchWeight",
+                        "CommonName", "ASMethod", "CLTReportHeader", "BatchLink", "Description" })
+                        if (values.ContainsKey(column)) values[column] = values[column] ?? PartS.Get(digest, column);
+                    foreach (string column in new[] { "Active", "Flags", "LastUpdatedOn", "LastUpdatedBy", "CreatedOn", "CreatedBy" })
+                        values["Digest" + column] = PartS.Get(digest, column);
+                }
+                values["RCount"] = schemes.Rows.Count;
+                PartS.Add(result, values);
+            }
+            return result;
+        }
+
+        /// <summary>The scheme elements of the analysis (method) code at the location (the location comes as text; null
+        /// takes every location), with the name of their scheme.</summary>
+        [Procedure("GetSchemeElementsByMethodCode")]
+        static DataTable GetSchemeElementsByMethodCode(ProcedureCall call)
+        {
+            DataTable result = PartS.Where(PartS.Rows(call, "SchemeElement", "1 ORDER BY [SchemeElementID]"),
+                e => string.Equals(PartS.Text(PartS.Get(e, "AnalysisCode")), PartS.Text(call["methodName"]), StringComparison.OrdinalIgnoreCase)
+                    && (string.IsNullOrEmpty(PartS.Text(call["locationID"])) || PartS.Same(call["locationID"], PartS.Get(e, "LocationID"))));
+            Dictionary<long, DataRow> schemes = PartS.ByKey(PartS.Rows(call, "Scheme"), "SchemeID");
+            foreach (DataRow row in result.Rows)
+                if (row["SchemeName"] is DBNull && PartS.Get(PartS.Find(schemes, PartS.Get(row, "SchemeID")), "SchemeName") != null)
+                    row["SchemeName"] = PartS.Find(schemes, row["SchemeID"])["SchemeName"];
+            return result;
+        }
+
+        /// <summary>The specs the listed preformed headers name through their details (BelongsTo "Spec"), active or not as
+        /// asked (null takes both). Spec has no Active column: a spec counts as active when it has a status (StatusID not
+        /// null or 0), the plainest reading.</summary>
+        [Procedure("GetSpecByPreformedHeaderIDsSearch")]
+        static DataTable GetSpecByPreformedHeaderIDsSearch(ProcedureCall call)
+        {
+            List<string> headers = PartS.List(call["preformedHeaderIDs"]);
+            HashSet<long> ids = new HashSet<long>(PartS.Rows(call, "PreFormedHeaderDetail", "lower([BelongsTo]) = 'spec'").Rows.Cast<DataRow>()
+                .Where(d => headers.Count > 0 && PartS.In(headers, PartS.Get(d, "PreFormedHeaderID")) && PartS.Long(PartS.Get(d, "RecordID")) != null)
+                .Select(d => PartS.Long(d["RecordID"]).Value));
+            return PartS.Where(PartS.Rows(call, "Spec", "1 ORDER BY [SpecID]"), s => ids.Contains(PartS.Long(s["SpecID"]) ?? 0)
+                && (call["active"] == null || PartS.Flag(call["active"]) == ((PartS.Long(PartS.Get(s, "StatusID")) ?? 0) != 0)));
+        }
+
+        // ---- Standards ----
+
+        /// <summary>The standards the job uses (its JobStandard rows).</summary>
+        [Procedure("GetStandardByJobID")]
+        static DataTable GetStandardByJobID(ProcedureCall call)
+        {
+            return call.Query("SELECT * FROM [Standard] WHERE [StandardID] IN (SELECT [StandardID] FROM [JobStandard] WHERE [JobID] = @p0) ORDER BY [StandardID]",
+                PartS.Long(call["jobID"]));
+        }
+
+        /// <summary>The standards the job uses for the digest (its JobStandard rows of that digest code).</summary>
+        [Procedure("GetStandardByJobIDAndDigestCode")]
+        static DataTable GetStandardByJobIDAndDigestCode(ProcedureCall call)
+        {
+            return call.Query("SELECT * FROM [Standard] WHERE [StandardID] IN (SELECT [StandardID] FROM [JobStandard] WHERE [JobID] = @p0 "
+                + "AND lower([DigestCode]) = lower(@p1)) ORDER BY [StandardID]", PartS.Long(call["jobID"]), PartS.Text(call["digestCode"]));
+        }
+
+        /// <summary>The listed standards, each with the name of its location.</summary>
+        [Procedure("GetLocationsByStandardIDs")]
+        static DataTable GetLocationsByStandardIDs(ProcedureCall call)
+        {
+            List<string> ids = PartS.List(call["standardIDs"]);
+            DataTable result = PartS.Where(PartS.Rows(call, "Standard", "1 ORDER BY [StandardID]"), s => ids.Count > 0 && PartS.In(ids, s["StandardID"]));
+            result.Columns.Add("LocationName", typeof(string));
+            Dictionary<long, DataRow> locations = PartS.ByKey(PartS.Rows(call, "Location"), "LocationID");
+            foreach (DataRow row in result.Rows) row["LocationName"] = PartS.Get(PartS.Find(locations, PartS.Get(row, "LocationID")), "LocationName") ?? (object)DBNull.Value;
+            return result;
+        }
+
+        /// <summary>Removes the StandardSetDetail rows of the pair (standardSetID, standardID); none there is a concurrency
+        /// error, as for the other deletes by key.</summary>
+        [Procedure("DeleteStandardSetDetailExtended")]
+        static DataTable DeleteStandardSetDetailExtended(ProcedureCall call)
+        {
+            if (call.Execute("DELETE FROM [StandardSetDetail] WHERE [StandardSetID] = @p0 AND [StandardID] = @p1", call["standardSetID"], call["standardID"]) == 0)
+                throw call.ConcurrencyError("StandardSetDetail " + call["standardSetID"] + "/" + call["standardID"] + " was not found: it was deleted already or its key is wrong.");
+            return null;
+        }
+
+        /// <summary>Removes every link of the scheme-to-standard revision for the division; a null division takes every
+        /// division (the plainest reading).</summary>
+        [Procedure("DeleteStandardRevisionToAccreditationBodyBySchemeToStandardRevisionIDAndDivision")]
+        static DataTable DeleteStandardRevisionToAccreditationBodyBySchemeToStandardRevisionIDAndDivision(ProcedureCall call)
+        {
+            call.Execute("DELETE FROM [StandardRevisionToAccreditationBody] WHERE [SchemeToStandardRevisionID] = @p0 AND (@p1 IS NULL OR [DivisionID] = @p1)",
+                call["SchemeToStandardRevisionID"], call["DivisionID"]);
+            return null;
+        }
+
+        /// <summary>Saves the settings of the standards the XML names by StandardID (an unknown one is added) and returns them.</summary>
+        [Procedure("ProcessManyStandardSettingsXML")]
+        static DataTable ProcessManyStandardSettingsXML(ProcedureCall call)
+        {
+            List<long> keys = PartS.Save(call, "Standard", "XML");
+            return PartS.Where(PartS.Rows(call, "Standard", "1 ORDER BY [StandardID]"), s => keys.Contains(PartS.Long(s["StandardID"]) ?? 0));
+        }
+
+        /// <summary>The StandardItem rows of a standard read as the job-ID factory reads them (StandradID is the standard).</summary>
+        static DataTable StandardItems(ProcedureCall call, Func<DataRow, bool> test)
+        {
+            DataTable result = PartS.Where(PartS.Rows(call, "StandardItem", "1 ORDER BY [StandardID], [StandardOrder], [StandardItemID]"), test);
+            foreach (DataRow row in result.Rows) row["StandradID"] = row["StandardID"];
+            return result;
+        }
+
+        /// <summary>The items of the standards the job uses (its JobStandard rows).</summary>
+        [Procedure("GetAllFromStandardItemByJobID")]
+        static DataTable GetAllFromStandardItemByJobID(ProcedureCall call)
+        {
+            HashSet<long> standards = new HashSet<long>(PartS.Rows(call, "JobStandard", "[JobID] = @p0", PartS.Long(call["JobID"])).Rows.Cast<DataRow>()
+                .Select(r => PartS.Long(PartS.Get(r, "StandardID")) ?? 0));
+            return StandardItems(call, r => standards.Contains(PartS.Long(PartS.Get(r, "StandardID")) ?? -1));
+        }
+
+        /// <summary>The items of the listed standards for the listed elements and digests (each a list; empty takes all).</summary>
+        [Procedure("GetAllFromStandardItemByElementbyDigestByStandardID")]
+        static DataTable GetAllFromStandardItemByElementbyDigestByStandardID(ProcedureCall call)
+        {
+            List<string> elements = PartS.List(call["elementSymbol"]), digests = PartS.List(call["digestcode"]), standards = PartS.List(call["standardID"]);
+            return StandardItems(call, r => PartS.In(elements, PartS.Get(r, "ElementSymbol")) && PartS.In(digests, PartS.Get(r, "DigestCode"))
+                && PartS.In(standards, PartS.Get(r, "StandardID")));
+        }
+
+        /// <summary>The items of the standard (the parameter is spelt standradID).</summary>
+        [Procedure("GetStandardItemByStandradID")]
+        static DataTable GetStandardItemByStandradID(ProcedureCall call)
+        {
+            return StandardItems(call, r => PartS.Same(call["standradID"] ?? -1, PartS.Get(r, "StandardID")));
+        }
+
+        /// <summary>The StandardCRM rows that pass the list filters given (each a list; empty takes all), with OXIDEFACTOR
+        /// (the stored oxide factor) for the readers that ask for it.</summary>
+        static DataTable StandardCRMs(ProcedureCall call, object elements, object digests, object standards, object locations)
+        {
+            List<string> e = PartS.List(elements), d = PartS.List(digests), s = PartS.List(standards), l = PartS.List(locations);
+            return PartS.Where(PartS.Rows(call, "StandardCRM", "1 ORDER BY [StandardID], [StandardCRMID]"),
+                r => PartS.In(e, PartS.Get(r, "ElementSymbol")) && PartS.In(d, PartS.Get(r, "DigestCode")) && PartS.In(s, PartS.Get(r, "StandardID"))
+                    && PartS.In(l, PartS.Get(r, "LocationID")));
+        }
+
+        [Procedure("GetStandardCRMByElementbyDigestByStandardID")]
+        static DataTable GetStandardCRMByElementbyDigestByStandardID(ProcedureCall call)
+        {
+            return StandardCRMs(call, call["elementSymbol"], call["digestcode"], call["standardID"], call["locationID"]);
+        }
+
+        [Procedure("GetStandardCRMByDigestByStandardID")]
+        static DataTable GetStandardCRMByDigestByStandardID(ProcedureCall call)
+        {
+            return StandardCRMs(call, null, call["digestcode"], call["standardID"], call["locationID"]);
+        }
+
+        [Procedure("GetStandardCRMByManyDigest")]
+        static DataTable GetStandardCRMByManyDigest(ProcedureCall call)
+        {
+            return StandardCRMs(call, null, call["digestcode"], null, call["locationID"]);
+        }
+
+        /// <summary>The certified values of the element (a list) at the location: one row a StandardCRM row, with
+        /// HasCertified telling whether a certified value is stored and oxfactor the stored oxide factor.</summary>
+        [Procedure("GetStandardCRMByElement")]
+        static DataTable GetStandardCRMByElement(ProcedureCall call)
+        {
+            return StandardCRMCustom(call, StandardCRMs(call, call["element"], null, null, call["locationID"]));
+        }
+
+        static DataTable StandardCRMCustom(ProcedureCall call, DataTable crms)
+        {
+            DataTable result = PartS.Shape(call, "StandardCRMCustom");
+            foreach (string column in new[] { "standardid", "certifiedValueUnitId", "NominalValueUnitId", "UncertifiedValueUnitId", "oxfactor", "SignificantFigure" })
+                if (!result.Columns.Contains(column)) result.Columns.Add(column, column == "oxfactor" ? typeof(string) : typeof(int));
+            if (!result.Columns.Contains("digestcode")) result.Columns.Add("digestcode", typeof(string));
+            foreach (DataRow row in crms.Rows)
+            {
+                Dictionary<string, object> values = PartS.Values(row);
+                values["certifiedValueUnitId"] = values["CertifiedValueUnitID"];
+                values["NominalValueUnitId"] = PartS.Get(row, "NominalValueUnitId") ?? PartS.Get(row, "NominalValueUnit");
+                values["UncertifiedValueUnitId"] = values["UnCertifiedValueUnitID"];
+                values["oxfactor"] = PartS.Get(row, "OXIDEFACTOR") ?? PartS.Get(row, "oxfactor");
+                values["HasCertified"] = PartS.Get(row, "CertifiedValue") != null;
+                values["SigFigure"] = values["SignificantFigure"];
+                PartS.Add(result, values);
+            }
+            return result;
+        }
+
+        /// <summary>The certified values of the standard for the element (a list; empty takes all) at the location, in the
+        /// shape of GetStandardCRMByElement.</summary>
+        [Procedure("GetStandardCRMByStandardId")]
+        static DataTable GetStandardCRMByStandardId(ProcedureCall call)
+        {
+            return StandardCRMCustom(call, StandardCRMs(call, call["element"], null, call["standardId"], call["locationID"]));
+        }
+
+        /// <summary>The default CRM values of the listed elements for the listed standards (each a list; empty takes all).</summary>
+        [Procedure("StandardCRMDefaultByElementbyStandardID")]
+        static DataTable StandardCRMDefaultByElementbyStandardID(ProcedureCall call)
+        {
+            List<string> elements = PartS.List(call["elementSymbol"]), standards = PartS.List(call["standardID"]);
+            return PartS.Where(PartS.Rows(call, "StandardCRMDefault", "1 ORDER BY [StandardCRMDefaultID]"),
+                r => PartS.In(elements, PartS.Get(r, "ElementSymbol")) && PartS.In(standards, PartS.Get(r, "StandardID")));
+        }
+
+        // ---- Storage items, submission e-mails, suites ----
+
+        /// <summary>The storage items holding (by a storage movement still in store) a sample of the job or the job itself;
+        /// with a scheme given, only when the job's scheme is that one.</summary>
+        [Procedure("GetStorageItemByJobIDAndSchemeID")]
+        static DataTable GetStorageItemByJobIDAndSchemeID(ProcedureCall call)
+        {
+            return StorageItemsHolding(call, null, PartS.Long(call["jobID"]));
+        }
+
+        /// <summary>The storage items with the barcode (their own, or that of a movement into them); with a scheme given,
+        /// only those holding a sample of a job of that scheme.</summary>
+        [Procedure("GetStorageItemByBarCodeAndSchemeID")]
+        static DataTable GetStorageItemByBarCodeAndSchemeID(ProcedureCall call)
+        {
+            return StorageItemsHolding(call, PartS.Text(call["barCode"]) ?? "", null);
+        }
+
+        static DataTable StorageItemsHolding(ProcedureCall call, string barcode, long? jobID)
+        {
+            long? scheme = string.IsNullOrEmpty(PartS.Text(call["schemeID"])) ? null : PartS.Long(call["schemeID"]);
+            Dictionary<long, DataRow> samples = PartS.ByKey(PartS.Rows(call, "Sample"), "SampleID");
+            Dictionary<long, DataRow> jobs = PartS.ByKey(PartS.Rows(call, "Job"), "JobID");
+            Dictionary<long, DataRow> containers = PartS.ByKey(PartS.Rows(call, "SampleContainer"), "SampleContainerID");
+            Dictionary<long, List<DataRow>> heldJobs = new Dictionary<long, List<DataRow>>();
+            Dictionary<long, List<string>> barcodes = new Dictionary<long, List<string>>();
+            foreach (DataRow movement in PartS.Rows(call, "StorageMovement").Rows)
+            {
+                long item = PartS.Long(PartS.Get(movement, "StorageItemID")) ?? 0;
+                if (!barcodes.ContainsKey(item)) { barcodes[item] = new List<string>(); heldJobs[item] = new List<DataRow>(); }
+                barcodes[item].Add(PartS.Text(PartS.Get(movement, "Barcode")));
+                if (PartS.Get(movement, "OutOfStore") != null) continue;
+                string belongsTo = (PartS.Text(PartS.Get(movement, "BelongsTo")) ?? "").ToLowerInvariant();
+                object record = PartS.Get(movement, "RecordID");
+                DataRow sample = belongsTo.Contains("container") ? PartS.Find(samples, PartS.Get(PartS.Find(containers, record), "SampleID"))
+                    : belongsTo.Contains("sample") ? PartS.Find(samples, record) : null;
+                DataRow job = sample != null ? PartS.Find(jobs, PartS.Get(sample, "JobID")) : belongsTo.Contains("job") ? PartS.Find(jobs, record) : null;
+                if (job != null) heldJobs[item].Add(job);
+            }
+            return PartS.Where(PartS.Rows(call, "StorageItem", "1 ORDER BY [StorageItemID]"), i =>
+            {
+                long id = PartS.Long(i["StorageItemID"]) ?? 0;
+                List<DataRow> held = heldJobs.ContainsKey(id) ? heldJobs[id] : new List<DataRow>();
+                if (barcode != null && !string.Equals(PartS.Text(PartS.Get(i, "Barcode")), barcode, StringComparison.OrdinalIgnoreCase)
+                    && !(barcodes.ContainsKey(id) && barcodes[id].Contains(barcode, StringComparer.OrdinalIgnoreCase))) return false;
+                if (jobID != null) held = held.Where(j => PartS.Same(jobID, j["JobID"])).ToList();
+                if (scheme != null) held = held.Where(j => PartS.Same(scheme, PartS.Get(j, "SchemeID"))).ToList();
+                return (jobID == null && scheme == null) || held.Count > 0;
+            });
+        }
+
+        /// <summary>The events of the submission e-mail: those whose attachment (SubmissionEmailEventAttachmentID) is one of
+        /// the e-mail's attachments.</summary>
+        [Procedure("GetSubmissionEmailEventsBySubmissionEmailID")]
+        static DataTable GetSubmissionEmailEventsBySubmissionEmailID(ProcedureCall call)
+        {
+            return call.Query("SELECT * FROM [SubmissionEmailEvent] WHERE [SubmissionEmailEventAttachmentID] IN (SELECT [SubmissionEmailAttachmentID] "
+                + "FROM [SubmissionEmailAttachment] WHERE [SubmissionEmailID] = @p0) ORDER BY [SubmissionEmailEventID]", call["submissionEmailID"]);
+        }
+
+        /// <summary>Deletes the suite inclusion/exclusion rows whose keys IDs lists, inserts the rows of the XML, and returns
+        /// the inserted rows.</summary>
+        [Procedure("DeleteAndInsertSuiteSelectionFactory")]
+        static DataTable DeleteAndInsertSuiteSelectionFactory(ProcedureCall call)
+        {
+            List<Dictionary<string, string>> rows = PartS.Xml(call, "XML");
+            foreach (string id in PartS.List(call["IDs"]))
+                call.Execute("DELETE FROM [SuiteInclusionExclusion] WHERE [SuiteInclusionExclusionID] = @p0", PartS.Long(id));
+            List<long> keys = rows
+                .Select(row => call.Insert("SuiteInclusionExclusion", row.Where(p => !p.Key.Equals("SuiteInclusionExclusionID", StringComparison.OrdinalIgnoreCase))
+                    .ToDictionary(p => p.Key, p => (object)(p.Value.Length == 0 ? null : p.Value)))).ToList();
+            return PartS.Where(PartS.Rows(call, "SuiteInclusionExclusion", "1 ORDER BY [SuiteInclusionExclusionID]"),
+                r => keys.Contains(PartS.Long(r["SuiteInclusionExclusionID"]) ?? 0));
+        }
+    }
+}

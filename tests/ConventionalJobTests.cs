@@ -1,0 +1,131 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using Xunit;
+
+namespace LIMS.Tests
+{
+    /// <summary>Jobs 2–9 for every repository in the build that offers them; each test names the repository and
+    /// method that broke.</summary>
+    public class ConventionalJobTests
+    {
+        private static void ForEach(Func<RepositoryJobs, MethodInfo> needs, Action<RepositoryJobs, MethodInfo> job, params string[] writtenOtherwise)
+        {
+            List<string> failures = new List<string>();
+            int ran = 0;
+            foreach (RepositoryJobs r in RepositoryJobs.All())
+            {
+                MethodInfo method = needs(r);
+                if (method == null || writtenOtherwise.Contains(r + "." + method.Name)) continue;
+                ran++;
+                try { job(r, method); }
+                catch (Exception ex) { failures.Add(r + "." + method.Name + ": " + ex.GetType().Name + ": " + ex.Message); }
+            }
+            Assert.True(ran > 0, "no repository offers this job");
+            Assert.True(failures.Count == 0, failures.Count + " of " + ran + " failed:\n" + string.Join("\n", failures));
+        }
+
+        private static object Added(RepositoryJobs r, string text)
+        {
+            object entity = r.NewEntity(text);
+            r.Call(r.AddMethod, entity);
+            object key = r.Key.GetValue(entity);
+            if (key == null || key.Equals(Activator.CreateInstance(Nullable.GetUnderlyingType(r.Key.PropertyType) ?? r.Key.PropertyType)))
+                throw new Exception("no new key came back");
+            return entity;
+        }
+
+        [Fact]
+        public void AddGivesTheNewKeyBack()
+        {
+            ForEach(r => r.AddMethod, (r, add) =>
+            {
+                object first = Added(r, "first"), second = Added(r, "second");
+                if (Equals(r.Key.GetValue(first), r.Key.GetValue(second))) throw new Exception("two adds gave the same key");
+            });
+        }
+
+        [Fact]
+        public void ReadByKeyGivesTheStoredEntity()
+        {
+            ForEach(r => r.AddMethod != null ? r.GetByKeyMethod : null, (r, get) =>
+            {
+                object entity = Added(r, "byKey");
+                object read = r.Call(get, r.Key.GetValue(entity));
+                // Some by-key reads leave the key column out; then a stored column tells the row.
+                if (read == null || !Equals(r.Key.GetValue(read), r.Key.GetValue(entity)) && r.StoredProperty(entity, read) == null)
+                    throw new Exception("the stored row did not come back");
+            });
+        }
+
+        [Fact]
+        public void ReadAllHoldsTheStoredEntity()
+        {
+            ForEach(r => r.AddMethod != null && r.Key != null ? r.GetAllMethod : null, (r, all) =>
+            {
+                object key = r.Key.GetValue(Added(r, "all"));
+                IList rows = (IList)r.Call(all);
+                if (!rows.Cast<object>().Any(x => Equals(r.Key.GetValue(x), key))) throw new Exception(rows.Count + " rows, none with the new key");
+            });
+        }
+
+        [Fact]
+        public void SearchFindsByKeyWithItsCount()
+        {
+            ForEach(r => r.AddMethod != null ? r.SearchMethod : null, (r, search) =>
+            {
+                object key = r.Key.GetValue(Added(r, "search"));
+                IList rows = (IList)r.Call(search, r.SearchArguments(search, key, 10));
+                if (!rows.Cast<object>().Any(x => Equals(r.Key.GetValue(x), key))) throw new Exception(rows.Count + " rows, none with the new key");
+                PropertyInfo count = r.Entity.GetProperty("RCount");
+                if (count != null && Convert.ToInt32(count.GetValue(rows[0]) ?? 0) < 1) throw new Exception("RCount " + count.GetValue(rows[0]));
+            },
+            // These searches read their rows with the get-all row factory, which reads no RCount (their comments say so).
+            "TrackingProcessRepository.GetTrackingProcessSearch", "TrackingProcessWorkflowRepository.GetTrackingProcessWorkflowSearch");
+        }
+
+        [Fact]
+        public void SaveStoresTheChange()
+        {
+            ForEach(r => r.AddMethod != null && r.GetByKeyMethod != null ? r.SaveMethod : null, (r, save) =>
+            {
+                object entity = Added(r, "before");
+                PropertyInfo stored = r.StoredProperty(entity, r.Call(r.GetByKeyMethod, r.Key.GetValue(entity)));
+                if (stored == null) throw new Exception("no column reads back as added");
+                object after = stored.PropertyType == typeof(string) ? (object)"after" : 4;
+                stored.SetValue(entity, after);
+                r.Call(save, entity);
+                object read = r.Call(r.GetByKeyMethod, r.Key.GetValue(entity));
+                if (!Equals(stored.GetValue(read), after)) throw new Exception(stored.Name + " reads back as '" + stored.GetValue(read) + "'");
+            });
+        }
+
+        [Fact]
+        public void RemoveDeletesTheEntity()
+        {
+            ForEach(r => r.AddMethod != null && r.GetByKeyMethod != null ? r.RemoveMethod : null, (r, remove) =>
+            {
+                object key = r.Key.GetValue(Added(r, "remove"));
+                r.Call(remove, key);
+                object read = r.Call(r.GetByKeyMethod, key);
+                if (read != null && Equals(r.Key.GetValue(read), key)) throw new Exception("still there after Remove");
+            },
+            // Written to do nothing (its comment says so): a link is removed by site and client.
+            "SiteToClientRepository.Remove");
+        }
+
+        [Fact]
+        public void XmlBatchInsertsUpdatesAndDeletes()
+        {
+            ForEach(r => r.AddMethod != null ? r.BatchMethod : null, (r, batch) =>
+            {
+                object changed = Added(r, "batchUpdate"), gone = Added(r, "batchDelete");
+                string xml = "<Rows>" + r.BatchRow("Insert", r.NewEntity("batchInsert")) + r.BatchRow("Update", changed) + r.BatchRow("Delete", gone) + "</Rows>";
+                IList rows = (IList)r.Call(batch, xml);
+                if (rows.Count != 3) throw new Exception(rows.Count + " rows came back for three actions");
+            });
+        }
+    }
+}

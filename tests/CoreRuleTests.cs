@@ -1,0 +1,153 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.Common;
+using System.Linq;
+using Bravenor.LIMS.DAL.DataAccess;
+using Bravenor.LIMS.DAL.DataAccess.Generic;
+using Microsoft.Practices.EnterpriseLibrary.Data;
+using BraveNor.LIMS.DAL.BusinessEntities;
+using BraveNor.LIMS.DAL.DataAccess;
+using Xunit;
+
+namespace LIMS.Tests
+{
+    /// <summary>Jobs 1, 10, 11, 19 and 20, and the rules under the conventional jobs: paging, sort and RCount,
+    /// a NULL column, the three outcomes of HandleSqlException, a transaction that rolls back.</summary>
+    public class CoreRuleTests
+    {
+        private static AccreditationBody Body(string name, string country)
+        {
+            return new AccreditationBody { AccreditationBodyName = name, Country = country, Active = true };
+        }
+
+        [Fact]
+        public void OpensARepositoryOnAConfiguredDatabaseByNameOnly()
+        {
+            Assert.NotNull(new AccreditationBodyRepository(Lims.Name).GetAllFromAccreditationBody());
+            Assert.ThrowsAny<Exception>(() => new AccreditationBodyRepository("NoSuchDatabase"));
+        }
+
+        [Fact]
+        public void SearchPagesFromOneSortsAndCountsEveryMatch()
+        {
+            AccreditationBodyRepository bodies = new AccreditationBodyRepository(Lims.Name);
+            string country = "Paging" + Guid.NewGuid().ToString("N");
+            foreach (string name in new[] { "b", "e", "a", "d", "c" }) bodies.Add(Body(name, country));
+
+            List<AccreditationBody> page2 = bodies.GetAccreditationBodySearch(null, null, country, null, null, null, null, null, 2, 2, "AccreditationBodyName DESC");
+            Assert.Equal(new[] { "c", "b" }, page2.Select(b => b.AccreditationBodyName));
+            Assert.All(page2, b => Assert.Equal(5, b.RCount));
+
+            List<AccreditationBody> all = bodies.GetAccreditationBodySearch(null, null, country, null, null, null, null, null, 1, 0, "AccreditationBodyName");
+            Assert.Equal(new[] { "a", "b", "c", "d", "e" }, all.Select(b => b.AccreditationBodyName));
+        }
+
+        [Fact]
+        public void ANullColumnLeavesThePropertyUnset()
+        {
+            AccreditationBodyRepository bodies = new AccreditationBodyRepository(Lims.Name);
+            AccreditationBody body = new AccreditationBody { AccreditationBodyName = "NoCountry" };
+            bodies.Add(body);
+            AccreditationBody read = bodies.GetAccreditationBodyByAccreditationBodyID(body.AccreditationBodyID);
+            Assert.Equal("NoCountry", read.AccreditationBodyName);
+            Assert.Null(read.Country);
+            Assert.Null(read.Active);
+        }
+
+        [Fact]
+        public void AValidationErrorNamesTheEntityProperty()
+        {
+            AccreditationBodyRepository bodies = new AccreditationBodyRepository(Lims.Name);
+            RepositoryValidationException ex = Assert.Throws<RepositoryValidationException>(
+                () => bodies.GetAccreditationBodySearch(null, null, null, null, null, null, null, null, 1, 10, "NoSuchColumn"));
+            Assert.Equal("SortBy", ex.PropertyName);
+        }
+
+        [Fact]
+        public void SavingARowThatIsGoneIsAConcurrencyViolation()
+        {
+            AccreditationBodyRepository bodies = new AccreditationBodyRepository(Lims.Name);
+            AccreditationBody body = Body("Gone", "NZ");
+            bodies.Add(body);
+            bodies.Remove(body.AccreditationBodyID);
+            Assert.Throws<ConcurrencyViolationException>(() => bodies.Save(body));
+        }
+
+        [Fact]
+        public void AnyOtherDatabaseErrorIsARepositoryFailure()
+        {
+            AccreditationBodyRepository bodies = new AccreditationBodyRepository(Lims.Name);
+            Database db = DatabaseFactory.CreateDatabase(Lims.Name);
+            db.ExecuteNonQuery(db.GetSqlStringCommand("ALTER TABLE AccreditationBody RENAME TO AccreditationBodyAway"));
+            try
+            {
+                Assert.Throws<RepositoryFailureException>(() => bodies.GetAllFromAccreditationBody());
+            }
+            finally
+            {
+                db.ExecuteNonQuery(db.GetSqlStringCommand("ALTER TABLE AccreditationBodyAway RENAME TO AccreditationBody"));
+            }
+        }
+
+        [Fact]
+        public void AddsManyInOneTransactionAndRollsAllBackOnAFailure()
+        {
+            AccreditationBodyRepository bodies = new AccreditationBodyRepository(Lims.Name);
+            string country = "Tx" + Guid.NewGuid().ToString("N");
+            AccreditationBodyInsertFactory insert = new AccreditationBodyInsertFactory();
+
+            List<AccreditationBody> two = new List<AccreditationBody> { Body("one", country), Body("two", country) };
+            bodies.AddMultipleInTransaction(insert, two);
+            Assert.All(two, b => Assert.NotEqual(0, b.AccreditationBodyID));
+
+            List<AccreditationBody> broken = new List<AccreditationBody> { Body("three", country), null };
+            Assert.ThrowsAny<Exception>(() => bodies.AddMultipleInTransaction(insert, broken));
+            Assert.Equal(new[] { "one", "two" }, bodies.GetAccreditationBodySearch(null, null, country, null, null, null, null, null, 1, 0, "AccreditationBodyName")
+                                                        .Select(b => b.AccreditationBodyName));
+        }
+
+        [Fact]
+        public void ReadsInsideTheCallersTransaction()
+        {
+            AccreditationBodyRepository bodies = new AccreditationBodyRepository(Lims.Name);
+            using (DbConnection connection = bodies.GetDBConnection())
+            {
+                connection.Open();
+                using (DbTransaction transaction = connection.BeginTransaction())
+                {
+                    AccreditationBody body = Body("InTx", "NZ");
+                    bodies.Add(new AccreditationBodyInsertFactory(), body, transaction);
+                    Assert.Equal("InTx", bodies.FindOne(new GetAccreditationBodyByAccreditationBodyIDSelectionFactory(), new GetAccreditationBodyByAccreditationBodyIDFactory(), body.AccreditationBodyID, transaction).AccreditationBodyName);
+                    transaction.Rollback();
+                    Assert.Null(bodies.GetAccreditationBodyByAccreditationBodyID(body.AccreditationBodyID));
+                }
+            }
+        }
+
+        [Fact]
+        public void GetDataValueGivesTheDefaultForNullOrMissingColumns()
+        {
+            AccreditationBody body = new AccreditationBody { AccreditationBodyName = "Columns" };
+            new AccreditationBodyRepository(Lims.Name).Add(body);
+            Database db = DatabaseFactory.CreateDatabase(Lims.Name);
+            DbCommand command = db.GetSqlStringCommand("SELECT AccreditationBodyID, Country FROM AccreditationBody WHERE AccreditationBodyName = 'Columns'");
+            using (IDataReader reader = db.ExecuteReader(command))
+            {
+                Assert.True(reader.Read());
+                Assert.Equal(body.AccreditationBodyID, reader.GetDataValue<int>("AccreditationBodyID"));
+                Assert.Null(reader.GetDataValue<string>("Country"));
+                Assert.Equal(0, reader.GetDataValue<int>("Missing"));
+            }
+        }
+
+        [Fact]
+        public void BulkUploadTableHasAColumnAPropertyAndNullsAsDbNull()
+        {
+            DataTable table = new[] { Body("Bulk", null) }.ToDataTable();
+            Assert.Equal(typeof(bool), table.Columns["Active"].DataType);
+            Assert.Equal("Bulk", table.Rows[0]["AccreditationBodyName"]);
+            Assert.Equal(DBNull.Value, table.Rows[0]["Country"]);
+        }
+    }
+}
