@@ -78,16 +78,10 @@ namespace LIMS.Tests
         public void AnyOtherDatabaseErrorIsARepositoryFailure()
         {
             AccreditationBodyRepository bodies = new AccreditationBodyRepository(Lims.Name);
-            Database db = DatabaseFactory.CreateDatabase(Lims.Name);
-            db.ExecuteNonQuery(db.GetSqlStringCommand("ALTER TABLE AccreditationBody RENAME TO AccreditationBodyAway"));
-            try
-            {
-                Assert.Throws<RepositoryFailureException>(() => bodies.GetAllFromAccreditationBody());
-            }
-            finally
-            {
-                db.ExecuteNonQuery(db.GetSqlStringCommand("ALTER TABLE AccreditationBodyAway RENAME TO AccreditationBody"));
-            }
+            AccreditationBody body = Body("Twice", "NZ");
+            bodies.Add(body);
+            string again = "<Rows><AccreditationBody ActionRequired=\"Insert\" AccreditationBodyID=\"" + body.AccreditationBodyID + "\" /></Rows>";
+            Assert.Throws<RepositoryFailureException>(() => bodies.ProcessManyAccreditationBodyXML(again));
         }
 
         [Fact]

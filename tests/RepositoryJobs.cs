@@ -109,7 +109,7 @@ namespace LIMS.Tests
                          .OrderBy(p => p.PropertyType == typeof(string) ? (p.Name.EndsWith("Name") ? 0 : 1) : 2).FirstOrDefault();
         }
 
-        /// <summary>Arguments for a search: the key filter set to <paramref name="key"/>, paging from page 1.</summary>
+        /// <summary>Arguments for a search: the key filter set to <paramref name="key"/>, newest key first, paging from page 1.</summary>
         public object[] SearchArguments(MethodInfo search, object key, int pageSize)
         {
             return search.GetParameters().Select(p =>
@@ -117,6 +117,7 @@ namespace LIMS.Tests
                 string n = p.Name.ToLowerInvariant();
                 if (n == "currentpage") return (object)1;
                 if (n == "pagesize") return pageSize;
+                if (n == "sortby" && Key != null) return Key.Name + " DESC";
                 if (Key != null && n == Key.Name.ToLowerInvariant() && key != null) return Convert.ChangeType(key, Nullable.GetUnderlyingType(p.ParameterType) ?? p.ParameterType);
                 return p.ParameterType.IsValueType && Nullable.GetUnderlyingType(p.ParameterType) == null ? Activator.CreateInstance(p.ParameterType) : null;
             }).ToArray();

@@ -12,7 +12,9 @@
 //   GetAllFrom{T}, Get{T}By{Cols}, Get{T}sBy{Cols}, GetMany{T}By{Cols}
 //                        each input equals its column; an input {Col}s / json{Col}s / xml{Col}s is a list (comma-
 //                        separated text, JSON array or XML) matched with IN; xmlIDS/jsonIds + fieldName: the list
-//                        matched on the column fieldName names ("ID": the key); extraParameter is not used
+//                        matched on the column fieldName names ("ID": the key), or, where fieldName names no column,
+//                        on the name's {Col}IDs with fieldName the value of its other column (ByBelongsToAndRecordIDs);
+//                        extraParameter, when given, is the value of the name's remaining column
 //   Get{T}Search         non-null filters (text columns contain the value, whatever its case; others equal it);
 //                        sortBy "Col [ASC|DESC], ..." (a name that is no column: 50000 state 1 "sortBy:..."); pages
 //                        from 1 when pageSize > 0; every row carries RCount, the count of all matches (the other reads too)
@@ -28,9 +30,11 @@
 //     letter is enough); without it the procedure's verb decides (ProcessMany, InsertAndUpdate: Update when the
 //     key is given and stands, else Insert). An insert keeps a non-zero key it names; an update sets only the
 //     columns the row names. Returns each row as it now stands (a deleted row as it stood) with its ActionRequired.
+// SQL text runs on SQLite as given; "exec [dbo.]Proc @a = @b, ..." or a procedure's name alone calls the procedure.
 // Errors: SqlException as SQL Server raises them: 50000 state 1 "parameterName:message" (validation), 50000 state 2
 // (the row to update or delete is not there), 2812 (no such procedure), 8114 (a value that does not convert to its
-// column's type), 9400 (malformed XML), SQLite's failures under SQLite's error code (19 for a key given twice).
+// column's type), 9400 (malformed XML), 50001 (a procedure written by hand that fails with another exception, kept
+// as the inner exception), SQLite's failures under SQLite's error code (19 for a key given twice).
 #pragma warning disable CS0618 // System.Data.SqlClient: the package the DAL uses
 using System;
 using System.Collections.Generic;
@@ -252,7 +256,7 @@ namespace LimsSqlServer
     /// <summary>SqlException as SQL Server raises them, built through System.Data.SqlClient's non-public factory.</summary>
     internal static class Errors
     {
-        public static SqlException Create(int number, byte state, string message, string procedure)
+        public static SqlException Create(int number, byte state, string message, string procedure, Exception inner = null)
         {
             const BindingFlags any = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static;
             ConstructorInfo errorConstructor = typeof(SqlError).GetConstructors(any).OrderByDescending(c => c.GetParameters().Length).First();
@@ -269,9 +273,9 @@ namespace LimsSqlServer
             SqlErrorCollection errors = (SqlErrorCollection)Activator.CreateInstance(typeof(SqlErrorCollection), true);
             typeof(SqlErrorCollection).GetMethod("Add", any).Invoke(errors, new object[] { error });
             MethodInfo create = typeof(SqlException).GetMethods(any).Where(m => m.Name == "CreateException")
-                .OrderBy(m => m.GetParameters().Length).First();
+                .OrderBy(m => m.GetParameters().Any(p => p.ParameterType == typeof(Guid)) ? 0 : 1).ThenBy(m => m.GetParameters().Length).First();
             object[] createArgs = create.GetParameters().Select((p, i) => i == 0 ? errors : p.ParameterType == typeof(string) ? "LimsSqlServer"
-                : p.ParameterType.IsValueType ? Activator.CreateInstance(p.ParameterType) : null).ToArray();
+                : p.ParameterType == typeof(Exception) ? inner : p.ParameterType.IsValueType ? Activator.CreateInstance(p.ParameterType) : null).ToArray();
             return (SqlException)create.Invoke(null, createArgs);
         }
 
@@ -330,10 +334,12 @@ namespace LimsSqlServer
                                               string text, IList<DbParameter> parameters, out int recordsAffected)
         {
             List<DataTable> results = new List<DataTable>();
-            Match exec = Regex.Match(text, @"^\s*exec(?:ute)?\s+([\w\.\[\]]+)\s*(.*?);?\s*$", RegexOptions.IgnoreCase | RegexOptions.Singleline);
-            if (type == CommandType.Text && exec.Success)
+            // "exec [dbo.]Proc @a = @b, @c = 'literal', ..." is a procedure call; so is a batch that is a procedure's name
+            // alone (with its arguments), as SQL Server runs it (ILSqlRepository: "a normal SQL text or a SP").
+            Match exec = Regex.Match(text, @"^\s*(?:exec(?:ute)?\s+)?([\w\.\[\]]+)(?:\s+(@.*?))?;?\s*$", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+            if (type == CommandType.Text && exec.Success && (Regex.IsMatch(text, @"^\s*exec", RegexOptions.IgnoreCase)
+                || !Regex.IsMatch(exec.Groups[1].Value, "^(begin|commit|end|rollback|vacuum|analyze|reindex|savepoint|release)$", RegexOptions.IgnoreCase)))
             {
-                // exec [dbo.]Proc @a = @b, @c = 'literal', ...: a procedure call.
                 List<DbParameter> arguments = new List<DbParameter>();
                 foreach (Match a in Regex.Matches(exec.Groups[2].Value, @"@(\w+)\s*=\s*(@\w+|N?'(?:[^']|'')*'|[^,\s]+)"))
                 {
@@ -433,15 +439,20 @@ namespace LimsSqlServer
 
         public static DataTable Run(ProcedureCall call)
         {
-            if (Environment.GetEnvironmentVariable("ENGINE_TRACE") != null) Console.Error.WriteLine("TRACE " + call.Name + " " + string.Join(", ", call.Parameters.Select(p => p.ParameterName + ":" + p.Direction + "=" + p.Value)));
             MethodInfo method;
             if (byHand.TryGetValue(call.Name, out method))
             {
                 try { return (DataTable)method.Invoke(null, new object[] { call }); }
-                catch (TargetInvocationException ex) when (ex.InnerException != null)
+                catch (TargetInvocationException ex) when (ex.InnerException is SqlException)
                 {
                     System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(ex.InnerException).Throw();
                     throw;
+                }
+                catch (TargetInvocationException ex) when (ex.InnerException != null)
+                {
+                    // A procedure that fails reaches the caller as SQL Server's failures do: as a SqlException.
+                    throw Errors.Create(50001, 1, "Procedure " + call.Name + " failed: " + ex.InnerException.GetType().Name + ": "
+                        + ex.InnerException.Message, call.Name, ex.InnerException);
                 }
             }
             return Convention(call);
@@ -507,7 +518,8 @@ namespace LimsSqlServer
             string field = call["fieldName"] as string;
             string bare = Regex.Replace(name, "^(json|xml|many|multiple)(?=[A-Z])", "", RegexOptions.IgnoreCase);
             if (field != null && (name.StartsWith("xml", StringComparison.OrdinalIgnoreCase) || name.StartsWith("json", StringComparison.OrdinalIgnoreCase)))
-                return field.Equals("ID", StringComparison.OrdinalIgnoreCase) ? table.Key : table.Find(field);
+                return field.Equals("ID", StringComparison.OrdinalIgnoreCase) ? table.Key
+                    : table.Find(field) ?? NameColumns(call.Name, table).LastOrDefault(); // fieldName carries a value
             return bare.EndsWith("s", StringComparison.OrdinalIgnoreCase) ? table.Find(bare.Substring(0, bare.Length - 1)) : null;
         }
 
@@ -561,10 +573,39 @@ namespace LimsSqlServer
 
         private static string KeyNames(Table table) { return string.Join(", ", table.Keys.Select(k => k.Name)); }
 
+        /// <summary>The columns the name gives after its last "By" ({A}And{B}IDs: A, B).</summary>
+        private static List<Column> NameColumns(string name, Table table)
+        {
+            int by = name.LastIndexOf("By", StringComparison.OrdinalIgnoreCase);
+            return Regex.Split(name.Substring(by + 2), "(?<=[a-z0-9])(?:And|AND|and)(?=[A-Z])")
+                .Select(part => table.Find(Regex.Replace(part, "IDs$", "ID", RegexOptions.IgnoreCase))).Where(c => c != null).ToList();
+        }
+
         private static DataTable Select(ProcedureCall call, Table table)
         {
             List<string> where = new List<string>();
             List<object> args = new List<object>();
+            if (call.Has("fieldName"))
+            {
+                // The generic GetMany: the list on the column fieldName names; where fieldName names no column, it is the
+                // value of the name's other column (GetMany{T}ByBelongsToAndRecordIDs); extraParameter, when given, is the
+                // value of the name's remaining column (GetManyObjectXMLsByBelongsToANDObjectXMLTypeID).
+                string field = call["fieldName"] as string;
+                List<Column> named = NameColumns(call.Name, table);
+                Column list = ListColumn(call, table, "xmlIDS"), valued = null;
+                if (field != null && !field.Equals("ID", StringComparison.OrdinalIgnoreCase) && table.Find(field) == null
+                    && (valued = named.FirstOrDefault(c => c != list)) != null)
+                {
+                    args.Add(Convert(field, valued, "fieldName"));
+                    where.Add("[" + valued.Name + "] = @p" + (args.Count - 1));
+                }
+                Column extra = named.FirstOrDefault(c => c != list && c != valued);
+                if (call["extraParameter"] is string value && value.Length > 0 && extra != null)
+                {
+                    args.Add(Convert(value, extra, "extraParameter"));
+                    where.Add("[" + extra.Name + "] = @p" + (args.Count - 1));
+                }
+            }
             foreach (DbParameter parameter in Inputs(call))
             {
                 string name = Name(parameter);

@@ -40,10 +40,10 @@ namespace LimsSqlServer
         public override void Open()
         {
             if (Sqlite != null) throw new InvalidOperationException("The connection is already open.");
-            // Unpooled unless the connection string asks: a closed connection lets go of the file.
-            SqliteConnectionStringBuilder builder = new SqliteConnectionStringBuilder(connectionString);
-            if (!connectionString.ToLowerInvariant().Contains("pooling")) builder.Pooling = false;
-            SqliteConnection connection = new SqliteConnection(builder.ToString());
+            // A file deleted since it was last opened must not be reached again through a pooled connection.
+            string file = new SqliteConnectionStringBuilder(connectionString).DataSource;
+            if (file.Length > 0 && file != ":memory:" && !System.IO.File.Exists(file)) SqliteConnection.ClearAllPools();
+            SqliteConnection connection = new SqliteConnection(connectionString);
             try
             {
                 connection.Open();

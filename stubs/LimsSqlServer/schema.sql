@@ -1473,6 +1473,29 @@ CREATE TABLE [DataPointAssessment] (
     [LastUpdatedBy] NVARCHAR(4000) NULL
 );
 
+CREATE TABLE [DeletedAudit] (
+    [AuditID] BIGINT NULL,
+    [AuditDescription] NVARCHAR(4000) NULL,
+    [CreatedBy] NVARCHAR(4000) NULL,
+    [CreatedOn] DATETIME NULL,
+    [JobID] BIGINT NULL,
+    [JobXML] NVARCHAR(4000) NULL,
+    [LocationID] INT NULL,
+    [ResultXML] NVARCHAR(4000) NULL,
+    [SampleXML] NVARCHAR(4000) NULL,
+    [WorkSheetMessageXML] NVARCHAR(4000) NULL,
+    [JobElementXML] NVARCHAR(4000) NULL,
+    [JobStandardXML] NVARCHAR(4000) NULL,
+    [JobSampleConfigurationXML] NVARCHAR(4000) NULL,
+    [JobLabSectionXML] NVARCHAR(4000) NULL,
+    [Flags] INT NULL,
+    [BelongsTo] NVARCHAR(4000) NULL,
+    [auditTypeID] INT NULL,
+    [auditTypeName] NVARCHAR(4000) NULL,
+    [description] NVARCHAR(4000) NULL,
+    [auditDetailID] BIGINT NULL
+);
+
 CREATE TABLE [Department] (
     [DepartmentsID] INT IDENTITY NOT NULL PRIMARY KEY,
     [Active] BIT NULL,
@@ -6451,8 +6474,7 @@ CREATE TABLE [SamplePrepSize] (
     [SamplePrepSizingComplete] BIT NULL,
     [SamplePrepSizingPcReport] DECIMAL(18, 6) NULL,
     [SamplePrepSizeSampleNo] BIGINT NULL,
-    [SamplePrepSizeDate] DATETIME NULL,
-    [CreatedBy] NVARCHAR(4000) NULL
+    [SamplePrepSizeDate] DATETIME NULL
 );
 
 CREATE TABLE [SamplePrepType] (

@@ -120,14 +120,9 @@ namespace LimsSqlServer
 
         // ---- audits ----
 
-        /// <summary>DeletedAudit, the removed audits: created with the columns of Audit, and given any Audit column it
-        /// lacks. Returns the column list of Audit.</summary>
+        /// <summary>The column list of Audit, which DeletedAudit (the removed audits, AC.columns) repeats.</summary>
         static string ACDeletedAudit(ProcedureCall call)
         {
-            call.Execute("CREATE TABLE IF NOT EXISTS [DeletedAudit] AS SELECT * FROM [Audit] WHERE 0");
-            HashSet<string> have = new HashSet<string>(call.Query("SELECT name FROM pragma_table_info('DeletedAudit')").Rows.Cast<DataRow>().Select(r => (string)r[0]), StringComparer.OrdinalIgnoreCase);
-            foreach (Column column in Schema.Get("Audit").Columns.Where(c => !have.Contains(c.Name)))
-                call.Execute("ALTER TABLE [DeletedAudit] ADD COLUMN [" + column.Name + "] " + column.SqlType);
             return string.Join(", ", Schema.Get("Audit").Columns.Select(c => "[" + c.Name + "]"));
         }
 

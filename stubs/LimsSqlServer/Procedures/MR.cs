@@ -542,7 +542,7 @@ namespace LimsSqlServer
                 ["ClientName"] = MRLookup("Client", "ClientName", "ClientID", "t.ClientID"),
                 ["ProductName"] = MRLookup("Product", "ProductName", "ProductID", "t.ProductID"),
                 ["GradeName"] = MRLookup("Grade", "GradeName", "GradeID", "t.GradeID"),
-                ["Age"] = "CAST(julianday('now') - julianday(t.DateReceived) AS INTEGER)",
+                ["Age"] = "CAST(julianday('now', 'localtime') - julianday(t.DateReceived) AS INTEGER)",
                 ["JobMessageCount"] = MRHas("JobWorksheetMessage", "JobID") ? "(SELECT COUNT(*) FROM [JobWorksheetMessage] m WHERE m.JobID = t.JobID)" : "0",
                 ["FirstClientSampleNo"] = "(SELECT s.ClientSampleNo FROM [Sample] s WHERE s.JobID = t.JobID ORDER BY s.SampleID LIMIT 1)",
                 ["LastClientSampleNo"] = "(SELECT s.ClientSampleNo FROM [Sample] s WHERE s.JobID = t.JobID ORDER BY s.SampleID DESC LIMIT 1)",
