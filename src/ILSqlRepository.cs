@@ -84,6 +84,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                             if (SearchFields == null)
                             {
                                 int ireturn = this.db.ExecuteNonQuery(dbCommand, dbTransaction);
+                                dbTransaction.Commit();
                                 objList.Add(new ILSql(ireturn));
                             }
                             else

@@ -24,6 +24,7 @@ namespace LIMS.Tests
             return JsonDocument.Parse(json).RootElement.EnumerateArray().Select(row => row.GetProperty(property).GetString()).ToArray();
         }
 
+        /// <summary>The non-query runs in the repository's own transaction, which must keep its change.</summary>
         [Fact]
         public void RawSqlGivesRowsAsSearchFieldsAndANonQuerysRowCount()
         {
@@ -31,7 +32,7 @@ namespace LIMS.Tests
             ILSqlRepository sql = new ILSqlRepository(Lims.Name);
             List<ILSql> changed = new List<ILSql>();
             string[] none = null;
-            sql.DoSearch(ref changed, "UPDATE AccreditationBody SET Active = 0 WHERE Country = '" + country + "' AND AccreditationBodyName <> 'b'", ref none);
+            sql.DoSearchWithTransaction(ref changed, "UPDATE AccreditationBody SET Active = 0 WHERE Country = '" + country + "' AND AccreditationBodyName <> 'b'", ref none);
             Assert.Equal(2, Assert.Single(changed).ReturnValue);
 
             List<ILSql> rows = new List<ILSql>();
