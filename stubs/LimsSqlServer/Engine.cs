@@ -127,6 +127,13 @@ namespace LimsSqlServer
             return table;
         }
 
+        /// <summary>The table exists and, when a column is named, has that column.</summary>
+        public static bool Has(string table, string column)
+        {
+            Table t;
+            return table != null && Tables.TryGetValue(table.Trim('[', ']'), out t) && (column == null || t.Find(column) != null);
+        }
+
         /// <summary>The SQL Server type of a result column that is no table column: that of a column of that name.</summary>
         public static string TypeOfName(string name)
         {

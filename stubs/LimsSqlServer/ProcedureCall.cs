@@ -51,6 +51,20 @@ namespace LimsSqlServer
             }
         }
 
+        /// <summary>"@pN" for the value, which is appended to args (the arguments of Query and Execute).</summary>
+        public static string Arg(object value, List<object> args)
+        {
+            args.Add(value);
+            return "@p" + (args.Count - 1);
+        }
+
+        /// <summary>"(@pN, ...)" for the values, which are appended to args; "(NULL)" for none.</summary>
+        public static string In(IEnumerable<object> values, List<object> args)
+        {
+            List<string> names = values.Select(v => Arg(v, args)).ToList();
+            return names.Count == 0 ? "(NULL)" : "(" + string.Join(", ", names) + ")";
+        }
+
         /// <summary>The command carries that parameter.</summary>
         public bool Has(string parameterName) { return Find(parameterName) != null; }
 

@@ -14,24 +14,6 @@ namespace LimsSqlServer
     {
         // ---- helpers of this part (prefixed AC, the class is shared by every part) ----
 
-        static bool ACHas(string table, string column)
-        {
-            return Schema.Tables.TryGetValue(table, out Table t) && (column == null || t.Find(column) != null);
-        }
-
-        static string ACArg(object value, List<object> args)
-        {
-            args.Add(value);
-            return "@p" + (args.Count - 1);
-        }
-
-        /// <summary>"(@pN, ...)" for the values, which are appended to args; "(NULL)" for none.</summary>
-        static string ACIn(IEnumerable<object> values, List<object> args)
-        {
-            List<string> names = values.Select(v => ACArg(v, args)).ToList();
-            return names.Count == 0 ? "(NULL)" : "(" + string.Join(", ", names) + ")";
-        }
-
         /// <summary>A date given as text (any invariant form); null for none; SQL Server's conversion error for other text.</summary>
         static DateTime? ACDate(ProcedureCall call, string parameterName)
         {
@@ -51,20 +33,10 @@ namespace LimsSqlServer
             Column column = string.IsNullOrEmpty(fieldName) || fieldName.Equals("ID", StringComparison.OrdinalIgnoreCase) ? t.Key : t.Find(fieldName);
             if (column == null) throw Errors.Create(207, 1, "Invalid column name '" + fieldName + "'.", call.Name);
             List<object> args = new List<object>();
-            string ids = ACIn(ProcedureCall.ListValues(Convert.ToString(call[listParameter], CultureInfo.InvariantCulture)).Select(v => Engine.Convert(v, column, listParameter)), args);
+            string ids = ProcedureCall.In(ProcedureCall.ListValues(Convert.ToString(call[listParameter], CultureInfo.InvariantCulture)).Select(v => Engine.Convert(v, column, listParameter)), args);
             return call.Query("SELECT *" + (count ? ", COUNT(*) OVER () AS RCount" : "") + " FROM [" + table + "] WHERE [" + column.Name + "] IN " + ids
                 + " ORDER BY " + (t.Key != null ? "[" + t.Key.Name + "]" : "rowid"), args.ToArray());
         }
-
-        /// <summary>The assets whose fieldName column holds one of the xmlIDS; AssetRepository reads them with the
-        /// search row factory, so each row carries RCount.</summary>
-        [Procedure("GetManyAssetByFieldIDs")]
-        static DataTable GetManyAssetByFieldIDs(ProcedureCall call) { return ACManyByField(call, "Asset", "xmlIDS", true); }
-
-        /// <summary>The extended cost items whose fieldName column holds one of the xmlIDS, read with the search row
-        /// factory (RCount). extraParameter, sent only when given, has no rule the callers show; it is not applied.</summary>
-        [Procedure("GetManyCostItemExtendedsByField")]
-        static DataTable GetManyCostItemExtendedsByField(ProcedureCall call) { return ACManyByField(call, "CostItemExtended", "xmlIDS", true); }
 
         // ---- clients ----
 
@@ -74,10 +46,10 @@ namespace LimsSqlServer
         static DataTable GetClientListByBelongsToAndRecordID(ProcedureCall call)
         {
             List<object> args = new List<object>();
-            string belongsTo = ACArg(call["belongsTo"], args), recordID = ACArg(Convert.ToString(call["recordID"], CultureInfo.InvariantCulture), args);
+            string belongsTo = ProcedureCall.Arg(call["belongsTo"], args), recordID = ProcedureCall.Arg(Convert.ToString(call["recordID"], CultureInfo.InvariantCulture), args);
             List<string> sources = new List<string>();
             foreach (string link in new[] { "ClientMapping", "JobClient" })
-                if (ACHas(link, "ClientID") && ACHas(link, "BelongsTo") && ACHas(link, "RecordID"))
+                if (Schema.Has(link, "ClientID") && Schema.Has(link, "BelongsTo") && Schema.Has(link, "RecordID"))
                     sources.Add("SELECT ClientID FROM [" + link + "] WHERE BelongsTo = " + belongsTo + " AND CAST(RecordID AS TEXT) = " + recordID);
             if (sources.Count == 0) sources.Add("SELECT NULL");
             return call.Query("SELECT t.* FROM [Client] t WHERE t.ClientID IN (" + string.Join(" UNION ", sources) + ") ORDER BY t.ClientID", args.ToArray());
@@ -88,7 +60,7 @@ namespace LimsSqlServer
         static DataTable GetClientListByJobID(ProcedureCall call)
         {
             string sources = "SELECT ClientID FROM [Job] WHERE JobID = @p0";
-            if (ACHas("JobClient", "JobID")) sources += " UNION SELECT ClientID FROM [JobClient] WHERE JobID = @p0";
+            if (Schema.Has("JobClient", "JobID")) sources += " UNION SELECT ClientID FROM [JobClient] WHERE JobID = @p0";
             return call.Query("SELECT t.* FROM [Client] t WHERE t.ClientID IN (" + sources + ") ORDER BY t.ClientID", call["jobID"]);
         }
 
@@ -99,11 +71,11 @@ namespace LimsSqlServer
         static DataTable GetClientByDigestSearch(ProcedureCall call)
         {
             List<object> args = new List<object>();
-            string where = "d.DigestCode = " + ACArg(call["digestCode"], args);
+            string where = "d.DigestCode = " + ProcedureCall.Arg(call["digestCode"], args);
             DateTime? start = ACDate(call, "startDate"), end = ACDate(call, "endDate");
-            if (start != null) where += " AND d.CreatedOn >= " + ACArg(start.Value, args);
+            if (start != null) where += " AND d.CreatedOn >= " + ProcedureCall.Arg(start.Value, args);
             if (end != null)
-                where += end.Value.TimeOfDay == TimeSpan.Zero ? " AND d.CreatedOn < " + ACArg(end.Value.AddDays(1), args) : " AND d.CreatedOn <= " + ACArg(end.Value, args);
+                where += end.Value.TimeOfDay == TimeSpan.Zero ? " AND d.CreatedOn < " + ProcedureCall.Arg(end.Value.AddDays(1), args) : " AND d.CreatedOn <= " + ProcedureCall.Arg(end.Value, args);
             return call.Query("SELECT t.* FROM [Client] t WHERE t.ClientID IN (SELECT j.ClientID FROM [JobDigest] d JOIN [Job] j ON j.JobID = d.JobID WHERE "
                 + where + ") ORDER BY t.ClientID", args.ToArray());
         }
@@ -161,9 +133,9 @@ namespace LimsSqlServer
         static string ACInScheme(ProcedureCall call, List<object> args)
         {
             if (call["schemeID"] == null) return "";
-            string scheme = ACArg(call["schemeID"], args);
+            string scheme = ProcedureCall.Arg(call["schemeID"], args);
             string viaTemplate = "EXISTS (SELECT 1 FROM [BatchTemplateAnalysis] a WHERE a.BatchID = t.BatchID AND a.SchemeID = " + scheme + ")";
-            return " AND " + (ACHas("Batch", "SchemeID") ? "(t.SchemeID = " + scheme + " OR " + viaTemplate + ")" : viaTemplate);
+            return " AND " + (Schema.Has("Batch", "SchemeID") ? "(t.SchemeID = " + scheme + " OR " + viaTemplate + ")" : viaTemplate);
         }
 
         /// <summary>The batch of that key, when it is in the scheme.</summary>
@@ -171,7 +143,7 @@ namespace LimsSqlServer
         static DataTable GetBatchByBatchIDAndSchemeID(ProcedureCall call)
         {
             List<object> args = new List<object>();
-            string where = "t.BatchID = " + ACArg(call["batchID"], args);
+            string where = "t.BatchID = " + ProcedureCall.Arg(call["batchID"], args);
             where += ACInScheme(call, args);
             return call.Query("SELECT t.* FROM [Batch] t WHERE " + where + " ORDER BY t.BatchID", args.ToArray());
         }
@@ -181,7 +153,7 @@ namespace LimsSqlServer
         static DataTable GetBatchByBatchNameAndSchemeID(ProcedureCall call)
         {
             List<object> args = new List<object>();
-            string where = "lower(t.Name) = lower(" + ACArg(call["batchName"], args) + ")";
+            string where = "lower(t.Name) = lower(" + ProcedureCall.Arg(call["batchName"], args) + ")";
             where += ACInScheme(call, args);
             return call.Query("SELECT t.* FROM [Batch] t WHERE " + where + " ORDER BY t.BatchID", args.ToArray());
         }
@@ -196,7 +168,7 @@ namespace LimsSqlServer
             catch (System.Xml.XmlException ex) { throw call.ValidationError("XML", ex.Message); }
             List<object> keys = rows.Select(row => (object)call.Insert("BatchObjects", row.ToDictionary(p => p.Key, p => (object)p.Value, StringComparer.OrdinalIgnoreCase))).ToList();
             List<object> args = new List<object>();
-            return call.Query("SELECT * FROM [BatchObjects] WHERE BatchObjectsID IN " + ACIn(keys, args) + " ORDER BY BatchObjectsID", args.ToArray());
+            return call.Query("SELECT * FROM [BatchObjects] WHERE BatchObjectsID IN " + ProcedureCall.In(keys, args) + " ORDER BY BatchObjectsID", args.ToArray());
         }
 
         // ---- caveats ----
@@ -208,7 +180,7 @@ namespace LimsSqlServer
         static DataTable GetCaveatsByReportingTemplateIDs(ProcedureCall call)
         {
             List<object> args = new List<object>();
-            string ids = ACIn(ProcedureCall.ListValues(Convert.ToString(call["reportingTemplateIDs"], CultureInfo.InvariantCulture)), args);
+            string ids = ProcedureCall.In(ProcedureCall.ListValues(Convert.ToString(call["reportingTemplateIDs"], CultureInfo.InvariantCulture)), args);
             string columns = string.Join(", ", Schema.Get("Caveat").Columns.Where(c => !c.Name.Equals("ReportingTemplateID", StringComparison.OrdinalIgnoreCase)).Select(c => "c.[" + c.Name + "]"));
             return call.Query("SELECT " + columns + ", CAST(o.RecordID AS INTEGER) AS ReportingTemplateID FROM [ObjectToCaveat] o JOIN [Caveat] c ON c.CaveatID = o.CaveatID"
                 + " WHERE o.BelongsTo = 'ReportingTemplate' AND CAST(o.RecordID AS TEXT) IN " + ids
@@ -225,16 +197,6 @@ namespace LimsSqlServer
             return ACManyByField(call, "CrossStandardCalculationTemplateDetail", "iDs", false);
         }
 
-        // ---- calibrations ----
-
-        /// <summary>The calibration of that key. CalibrationRepository reads it with the row factory of
-        /// GetAllFromCalibration, which also takes RCount, so the row carries RCount as that procedure's rows do.</summary>
-        [Procedure("GetCalibrationByCalibrationID")]
-        static DataTable GetCalibrationByCalibrationID(ProcedureCall call)
-        {
-            return call.Query("SELECT *, COUNT(*) OVER () AS RCount FROM [Calibration] WHERE CalibrationID = @p0", call["calibrationID"]);
-        }
-
         // ---- custom functions ----
 
         /// <summary>GetCustomFunctionSearch: custom functions whose name contains customFunctionName; roleID, roleName
@@ -247,11 +209,11 @@ namespace LimsSqlServer
             List<object> args = new List<object>();
             List<string> where = new List<string>();
             if (call["customFunctionName"] != null)
-                where.Add("instr(lower(t.CustomFunctionName), lower(" + ACArg(call["customFunctionName"], args) + ")) > 0");
+                where.Add("instr(lower(t.CustomFunctionName), lower(" + ProcedureCall.Arg(call["customFunctionName"], args) + ")) > 0");
             foreach (string name in new[] { "roleID", "roleName", "userName" })
                 if (call[name] != null)
                     where.Add("EXISTS (SELECT 1 FROM [ObjectCustomFunction] o WHERE o.CustomFunctionID = t.CustomFunctionID AND CAST(o.Value AS TEXT) = "
-                        + ACArg(Convert.ToString(call[name], CultureInfo.InvariantCulture), args) + ")");
+                        + ProcedureCall.Arg(Convert.ToString(call[name], CultureInfo.InvariantCulture), args) + ")");
             Table table = Schema.Get("CustomFunction");
             List<string> order = new List<string>();
             foreach (string item in ((call["sortBy"] as string) ?? "").Split(',').Select(s => s.Trim()).Where(s => s.Length > 0))

@@ -100,21 +100,6 @@ namespace LimsSqlServer
             return PartDI.Select(call, "DryCalSampleResult", "DryCalSampleResultID", ids);
         }
 
-        /// <summary>InvoiceConfigRepository's read by key: the row by its key with RCount, which its factory reads as the
-        /// search factory does.</summary>
-        [Procedure("GetInvoiceConfigByInvoiceConfigID")]
-        static DataTable GetInvoiceConfigByInvoiceConfigID(ProcedureCall call)
-        {
-            return call.Query("SELECT *, COUNT(*) OVER () AS RCount FROM InvoiceConfig WHERE InvoiceConfigID = @p0", call["invoiceConfigID"]);
-        }
-
-        /// <summary>InvoiceDetailRepository's read by key: the row by its key with RCount, which its factory reads.</summary>
-        [Procedure("GetInvoiceDetailByInvoiceDetailID")]
-        static DataTable GetInvoiceDetailByInvoiceDetailID(ProcedureCall call)
-        {
-            return call.Query("SELECT *, COUNT(*) OVER () AS RCount FROM InvoiceDetail WHERE InvoiceDetailID = @p0", call["invoiceDetailID"]);
-        }
-
         /// <summary>EmailTemplateRepository.SearchReportingTemplateByDivisionIdAndLocationIds: the division's templates whose
         /// LocationID is in the JSON list multipleLocationIDs, with RCount, which the search factory it reuses reads.</summary>
         [Procedure("GetEmailTemplateByDivisionIDAndLocationIDs")]
@@ -126,26 +111,6 @@ namespace LimsSqlServer
             return call.Query("SELECT *, COUNT(*) OVER () AS RCount FROM EmailTemplate WHERE DivisionID = @p0 AND CAST(LocationID AS TEXT) IN (" +
                 (locations.Count == 0 ? "NULL" : string.Join(", ", locations.Select((v, i) => "@p" + (i + 1)))) + ") ORDER BY EmailTemplateID", args.ToArray());
         }
-
-        /// <summary>The many-by-field reads whose factories read RCount: the rows whose column fieldName ("ID": the key)
-        /// holds one of the values listed in xmlIDS, each with RCount, the number of rows.</summary>
-        [Procedure("GetManyElementAdditionalUnitByField")]
-        static DataTable GetManyElementAdditionalUnitByField(ProcedureCall call) { return PartDI.ManyByField(call, "ElementAdditionalUnit"); }
-
-        [Procedure("GetManyFleetByFields")]
-        static DataTable GetManyFleetByFields(ProcedureCall call) { return PartDI.ManyByField(call, "Fleet"); }
-
-        [Procedure("GetManyHazardObjectsByField")]
-        static DataTable GetManyHazardObjectsByField(ProcedureCall call) { return PartDI.ManyByField(call, "HazardObject"); }
-
-        [Procedure("GetManyInstrumentRunsByField")]
-        static DataTable GetManyInstrumentRunsByField(ProcedureCall call) { return PartDI.ManyByField(call, "InstrumentRun"); }
-
-        [Procedure("GetManyInvoiceDetailsByField")]
-        static DataTable GetManyInvoiceDetailsByField(ProcedureCall call) { return PartDI.ManyByField(call, "InvoiceDetail"); }
-
-        [Procedure("GetManyInvoicesByField")]
-        static DataTable GetManyInvoicesByField(ProcedureCall call) { return PartDI.ManyByField(call, "Invoice"); }
 
         /// <summary>EmailSpoolerDetailRepository.GetManyEmailSpoolerDetailByBelongsToAndRecordIDs: the repository sends the
         /// BelongsTo value in fieldName and the record IDs in xmlIDS; the details of that BelongsTo whose RecordID is
@@ -310,16 +275,6 @@ namespace LimsSqlServer
         /// <summary>The helpers of the procedures above.</summary>
         private static class PartDI
         {
-            internal static DataTable ManyByField(ProcedureCall call, string table)
-            {
-                string field = (string)call["fieldName"];
-                string column = field == null || field.Equals("ID", StringComparison.OrdinalIgnoreCase) ? "[" + table + "ID]" : Identifier(call, field, "fieldName", table);
-                List<string> values = ProcedureCall.ListValues((string)call["xmlIDS"]);
-                if (values.Count == 0) return call.Query("SELECT *, 0 AS RCount FROM [" + table + "] WHERE 0");
-                return call.Query("SELECT *, COUNT(*) OVER () AS RCount FROM [" + table + "] WHERE CAST(" + column + " AS TEXT) IN (" + string.Join(", ", values.Select((v, i) => "@p" + i)) + ") ORDER BY [" + table + "ID]",
-                    values.Cast<object>().ToArray());
-            }
-
             internal static string DetailsOf(ProcedureCall call)
             {
                 int count = ProcedureCall.ListValues((string)call["xmlIDS"]).Count;

@@ -62,7 +62,7 @@ namespace LimsSqlServer
             long jobID = JLLong(call["JobID"]);
             string lockedBy = call["LockedBy"] as string;
             DateTime when = call["LockedOn"] == null ? DateTime.Now : Convert.ToDateTime(call["LockedOn"], CultureInfo.InvariantCulture);
-            string set = "[LockedBy] = @p0, [LockedOn] = @p1" + (JLHas("Job", "IsLocked") ? ", [IsLocked] = 1" : "");
+            string set = "[LockedBy] = @p0, [LockedOn] = @p1" + (Schema.Has("Job", "IsLocked") ? ", [IsLocked] = 1" : "");
             if (call.Execute("UPDATE [Job] SET " + set + " WHERE [JobID] = @p2", lockedBy, when, jobID) == 0)
                 throw call.ValidationError("JobID", "Job " + jobID + " does not exist.");
             long auditID = call.Insert("Audit", new Dictionary<string, object>
@@ -89,7 +89,7 @@ namespace LimsSqlServer
             string where = "[StatusID] = @p0";
             if (call["clientID"] != null) { args.Add(call["clientID"]); where += " AND [ClientID] = @p" + (args.Count - 1); }
             if (call["locationID"] != null) { args.Add(call["locationID"]); where += " AND [LocationID] = @p" + (args.Count - 1); }
-            if (!string.IsNullOrEmpty(call["priority"] as string) && JLHas("Job", "PriorityStatusID"))
+            if (!string.IsNullOrEmpty(call["priority"] as string) && Schema.Has("Job", "PriorityStatusID"))
             { args.Add(call["priority"]); where += " AND CAST([PriorityStatusID] AS TEXT) = @p" + (args.Count - 1); }
             DataTable jobs = call.Query("SELECT * FROM [Job] WHERE " + where + " ORDER BY [JobID]", args.ToArray());
             JLCount(call, jobs, "TotalSamples", "Sample");
@@ -376,9 +376,9 @@ namespace LimsSqlServer
                 string jobID;
                 if (!row.TryGetValue("JobID", out jobID) || jobID.Length == 0) throw call.ValidationError("jobXML", "Each row needs JobID.");
                 string order;
-                if (row.TryGetValue("PrepOrder", out order) && JLHas("JobSamplePreparation", "PrepOrder"))
+                if (row.TryGetValue("PrepOrder", out order) && Schema.Has("JobSamplePreparation", "PrepOrder"))
                     call.Execute("UPDATE [JobSamplePreparation] SET [PrepOrder] = @p0 WHERE [JobID] = @p1", order.Length == 0 ? null : (object)long.Parse(order, CultureInfo.InvariantCulture), long.Parse(jobID, CultureInfo.InvariantCulture));
-                if (call["priorityID"] != null && JLHas("Job", "PriorityStatusID"))
+                if (call["priorityID"] != null && Schema.Has("Job", "PriorityStatusID"))
                     call.Execute("UPDATE [Job] SET [PriorityStatusID] = @p0 WHERE [JobID] = @p1", call["priorityID"], long.Parse(jobID, CultureInfo.InvariantCulture));
             }
             return null;
@@ -445,7 +445,7 @@ namespace LimsSqlServer
         {
             object id = call["JobWorkflowNodeID"];
             foreach (string child in new[] { "JobWorkflowNodeAnalysis", "JobWorkflowNodeCostItem", "JobWorkflowNodeLabel" })
-                if (JLHas(child, "JobWorkflowNodeID")) call.Execute("DELETE FROM [" + child + "] WHERE [JobWorkflowNodeID] = @p0", id);
+                if (Schema.Has(child, "JobWorkflowNodeID")) call.Execute("DELETE FROM [" + child + "] WHERE [JobWorkflowNodeID] = @p0", id);
             if (call.Execute("DELETE FROM [JobWorkflowNode] WHERE [JobWorkflowNodeID] = @p0", id) == 0)
                 throw call.ConcurrencyError("JobWorkflowNode " + id + " was not found.");
             return null;
@@ -479,7 +479,7 @@ namespace LimsSqlServer
             Action<string, string, string, bool> match = (input, table, column, day) =>
             {
                 object value = call[input];
-                if (value == null || (value is string text && text.Length == 0) || !JLHas(table, column)) return;
+                if (value == null || (value is string text && text.Length == 0) || !Schema.Has(table, column)) return;
                 args.Add(day ? Convert.ToDateTime(value, CultureInfo.InvariantCulture).ToString("yyyy-MM-dd", CultureInfo.InvariantCulture) : value);
                 string test = (day ? "substr(x.[" + column + "], 1, 10)" : "x.[" + column + "]") + " = @p" + (args.Count - 1);
                 where.Add(table == "Job" ? test.Replace("x.", "j.") : "EXISTS (SELECT 1 FROM [" + table + "] x WHERE x.[JobID] = j.[JobID] AND " + test + ")");
@@ -619,9 +619,9 @@ namespace LimsSqlServer
             JLLookup(call, rows, "JobPriority", "Job", "JobID", "JobID", "PriorityStatusID");
             JLLookup(call, rows, "JobCreatedOn", "Job", "JobID", "JobID", "CreatedOn");
             JLLookup(call, rows, "ClientName", "Client", "ClientID", "ClientID", "ClientName");
-            if (JLHas("Job", "GradeID") && JLHas("Grade", "GradeName"))
+            if (Schema.Has("Job", "GradeID") && Schema.Has("Grade", "GradeName"))
                 JLAggregate(call, rows, "GradeName", "SELECT g.[GradeName] FROM [Job] j JOIN [Grade] g ON g.[GradeID] = j.[GradeID] WHERE j.[JobID] = @p0");
-            if (JLHas("Job", "ProductID") && JLHas("Product", "ProductName"))
+            if (Schema.Has("Job", "ProductID") && Schema.Has("Product", "ProductName"))
                 JLAggregate(call, rows, "ProductName", "SELECT p.[ProductName] FROM [Job] j JOIN [Product] p ON p.[ProductID] = j.[ProductID] WHERE j.[JobID] = @p0");
             JLCount(call, rows, "SampleCount", "Sample");
             JLCount(call, rows, "JobMessageCount", "JobWorksheetMessage");
@@ -631,7 +631,7 @@ namespace LimsSqlServer
             JLAggregate(call, rows, "FirstClientSampleNo", "SELECT MIN([ClientSampleNo]) FROM [Sample] WHERE [JobID] = @p0");
             JLAggregate(call, rows, "LastClientSampleNo", "SELECT MAX([ClientSampleNo]) FROM [Sample] WHERE [JobID] = @p0");
             JLAggregate(call, rows, "SpecType", "SELECT MIN([SpecType]) FROM [Sample] WHERE [JobID] = @p0");
-            if (JLHas("JobToOven", "OvenID") && JLHas("Oven", "OvenName"))
+            if (Schema.Has("JobToOven", "OvenID") && Schema.Has("Oven", "OvenName"))
                 JLAggregate(call, rows, "JobOvens", "SELECT group_concat(o.[OvenName], ', ') FROM [JobToOven] t JOIN [Oven] o ON o.[OvenID] = t.[OvenID] WHERE t.[JobID] = @p0");
             if (rows.Columns.Contains("Age") && rows.Columns.Contains("DateReceived"))
                 foreach (DataRow row in rows.Rows)
@@ -694,12 +694,6 @@ namespace LimsSqlServer
             return name != null && Schema.Tables.TryGetValue(name.Trim('[', ']'), out table) ? table : null;
         }
 
-        static bool JLHas(string table, string column)
-        {
-            Table t = JLTable(table);
-            return t != null && t.Find(column) != null;
-        }
-
         static long JLLong(object value) { return Convert.ToInt64(value, CultureInfo.InvariantCulture); }
 
         /// <summary>The column of that name (added with the type when the table lacks it).</summary>
@@ -713,7 +707,7 @@ namespace LimsSqlServer
         static void JLLookup(ProcedureCall call, DataTable rows, string column, string lookupTable, string lookupKey, string keyColumn, string valueColumn)
         {
             DataColumn target = JLColumn(rows, column, typeof(string));
-            if (!rows.Columns.Contains(keyColumn) || !JLHas(lookupTable, lookupKey) || !JLHas(lookupTable, valueColumn)) return;
+            if (!rows.Columns.Contains(keyColumn) || !Schema.Has(lookupTable, lookupKey) || !Schema.Has(lookupTable, valueColumn)) return;
             foreach (DataRow row in rows.Rows)
             {
                 if (row[keyColumn] is DBNull) continue;

@@ -20,25 +20,6 @@ namespace LimsSqlServer
             return Schema.Tables.TryGetValue(table, out Table t) ? t.Columns.Select(c => c.Name).ToList() : new List<string>();
         }
 
-        static bool MRHas(string table, string column)
-        {
-            return MRColumns(table).Contains(column, StringComparer.OrdinalIgnoreCase);
-        }
-
-        /// <summary>"(@pN, @pN+1, ...)" for the values, which are appended to args; "(NULL)" for none.</summary>
-        static string MRIn(IEnumerable<object> values, List<object> args)
-        {
-            List<string> names = new List<string>();
-            foreach (object value in values) { names.Add("@p" + args.Count); args.Add(value); }
-            return names.Count == 0 ? "(NULL)" : "(" + string.Join(", ", names) + ")";
-        }
-
-        static string MRArg(object value, List<object> args)
-        {
-            args.Add(value);
-            return "@p" + (args.Count - 1);
-        }
-
         /// <summary>The rows of a table (alias t) matching the where clause, with the given extra columns (alias AS name);
         /// a table column named like an extra one is left out, so each name comes once.</summary>
         static DataTable MRSelect(ProcedureCall call, string table, string where, List<object> args,
@@ -58,7 +39,7 @@ namespace LimsSqlServer
         /// NULL when that table or column does not exist.</summary>
         static string MRLookup(string table, string column, string key, string expression)
         {
-            if (!MRHas(table, column) || !MRHas(table, key)) return "NULL";
+            if (!Schema.Has(table, column) || !Schema.Has(table, key)) return "NULL";
             return "(SELECT x.[" + column + "] FROM [" + table + "] x WHERE x.[" + key + "] = " + expression + " LIMIT 1)";
         }
 
@@ -69,10 +50,10 @@ namespace LimsSqlServer
         {
             Dictionary<string, string> extra = new Dictionary<string, string>();
             foreach (string column in new[] { "ClientSampleNo", "SampleCategoryID", "SampleSequence", "SampleBarcode" })
-                extra[column] = MRHas("Sample", column) ? MRLookup("Sample", column, "SampleID", "t.SampleID")
-                    : MRHas("Result", column) ? "t.[" + column + "]" : "NULL";
+                extra[column] = Schema.Has("Sample", column) ? MRLookup("Sample", column, "SampleID", "t.SampleID")
+                    : Schema.Has("Result", column) ? "t.[" + column + "]" : "NULL";
             // SchemeElement keeps no SchemeElementName: the element name of the scheme element of the result's element.
-            extra["SchemeElementName"] = MRLookup("SchemeElement", MRHas("SchemeElement", "SchemeElementName") ? "SchemeElementName" : "ElementName", "ElementID", "t.ElementID");
+            extra["SchemeElementName"] = MRLookup("SchemeElement", Schema.Has("SchemeElement", "SchemeElementName") ? "SchemeElementName" : "ElementName", "ElementID", "t.ElementID");
             return MRSelect(call, "Result", where, args, extra, "t.ResultID", true, "RCOUNT");
         }
 
@@ -90,8 +71,8 @@ namespace LimsSqlServer
         {
             List<string> terms = new List<string>();
             foreach (string key in keys)
-                if (row.TryGetValue(key, out string value) && MRHas(table, key) && !string.IsNullOrEmpty(value))
-                    terms.Add("[" + key + "] = " + MRArg(value, args));
+                if (row.TryGetValue(key, out string value) && Schema.Has(table, key) && !string.IsNullOrEmpty(value))
+                    terms.Add("[" + key + "] = " + ProcedureCall.Arg(value, args));
             return terms.Count == 0 ? null : string.Join(" AND ", terms);
         }
 
@@ -108,10 +89,10 @@ namespace LimsSqlServer
                 Column column = t.Find(pair.Key);
                 if (column == null || string.Equals(column.Name, key, StringComparison.OrdinalIgnoreCase)) continue;
                 if (allowed != null && !allowed(column.Name)) continue;
-                sets.Add("[" + column.Name + "] = " + MRArg(Engine.Convert(pair.Value, column, pair.Key), args));
+                sets.Add("[" + column.Name + "] = " + ProcedureCall.Arg(Engine.Convert(pair.Value, column, pair.Key), args));
             }
             if (sets.Count == 0) return 0;
-            string where = "[" + key + "] = " + MRArg(Engine.Convert(keyValue, t.Find(key), key), args);
+            string where = "[" + key + "] = " + ProcedureCall.Arg(Engine.Convert(keyValue, t.Find(key), key), args);
             return call.Execute("UPDATE [" + table + "] SET " + string.Join(", ", sets) + " WHERE " + where, args.ToArray());
         }
 
@@ -131,7 +112,7 @@ namespace LimsSqlServer
             foreach (Dictionary<string, string> row in ProcedureCall.XmlRows((string)call["XML"]))
                 keys.Add(call.Insert("Result", row.ToDictionary(p => p.Key, p => (object)p.Value)));
             List<object> args = new List<object>();
-            return MRResults(call, "t.ResultID IN " + MRIn(keys, args), args);
+            return MRResults(call, "t.ResultID IN " + ProcedureCall.In(keys, args), args);
         }
 
         /// <summary>The results of the listed samples (sampleXML) for the listed element symbols (elementXML; every
@@ -140,9 +121,9 @@ namespace LimsSqlServer
         static DataTable GetResultForWeighing(ProcedureCall call)
         {
             List<object> args = new List<object>();
-            string where = "t.SampleID IN " + MRIn(ProcedureCall.ListValues((string)call["sampleXML"]), args);
+            string where = "t.SampleID IN " + ProcedureCall.In(ProcedureCall.ListValues((string)call["sampleXML"]), args);
             List<string> elements = ProcedureCall.ListValues((string)call["elementXML"]);
-            if (elements.Count > 0) where += " AND t.ElementSymbol IN " + MRIn(elements, args);
+            if (elements.Count > 0) where += " AND t.ElementSymbol IN " + ProcedureCall.In(elements, args);
             return MRResults(call, where, args);
         }
 
@@ -160,7 +141,7 @@ namespace LimsSqlServer
                 foreach (DataRow element in elements.Rows)
                     MRCreateResult(call, jobID, sample, element, MRValue(sample, "TestID"));
             List<object> args = new List<object>();
-            return MRResults(call, "t.JobID = " + MRArg(jobID, args), args);
+            return MRResults(call, "t.JobID = " + ProcedureCall.Arg(jobID, args), args);
         }
 
         /// <summary>Inserts the result of one sample for one element (a row of JobElement, or of the test info XML) unless the
@@ -209,19 +190,19 @@ namespace LimsSqlServer
                 string testKey = sampleID + "/" + suiteID;
                 if (!tests.TryGetValue(testKey, out object testID))
                 {
-                    Dictionary<string, object> test = row.Where(p => MRHas("Test", p.Key)).ToDictionary(p => p.Key, p => (object)p.Value, StringComparer.OrdinalIgnoreCase);
+                    Dictionary<string, object> test = row.Where(p => Schema.Has("Test", p.Key)).ToDictionary(p => p.Key, p => (object)p.Value, StringComparer.OrdinalIgnoreCase);
                     test["TestID"] = null;
                     test["JobID"] = jobID;
                     test["LocationID"] = MRValue(sample.Rows[0], "LocationID");
                     tests[testKey] = testID = call.Insert("Test", test);
                 }
                 DataTable element = new DataTable();
-                foreach (string name in row.Keys.Where(k => MRHas("Result", k))) element.Columns.Add(name);
-                element.Rows.Add(row.Keys.Where(k => MRHas("Result", k)).Select(k => (object)row[k]).ToArray());
+                foreach (string name in row.Keys.Where(k => Schema.Has("Result", k))) element.Columns.Add(name);
+                element.Rows.Add(row.Keys.Where(k => Schema.Has("Result", k)).Select(k => (object)row[k]).ToArray());
                 MRCreateResult(call, jobID, sample.Rows[0], element.Rows[0], testID);
             }
             List<object> args = new List<object>();
-            return MRResults(call, "t.JobID = " + MRArg(jobID, args), args);
+            return MRResults(call, "t.JobID = " + ProcedureCall.Arg(jobID, args), args);
         }
 
         /// <summary>Takes instrument readings into the results of a job. Each row element of the XML is one instrument
@@ -236,11 +217,11 @@ namespace LimsSqlServer
             int start = Convert.ToInt32(call["startSampleSequanceFromJob"] ?? 1);
             int skip = Convert.ToInt32(call["numberOfSampleSkipfromRaw"] ?? 0);
             int count = Convert.ToInt32(call["numberOfsampleCountinJob"] ?? int.MaxValue);
-            string order = MRHas("Sample", "SampleSequence") ? "SampleSequence" : "SampleID";
+            string order = Schema.Has("Sample", "SampleSequence") ? "SampleSequence" : "SampleID";
             List<object> samples = call.Query("SELECT SampleID FROM [Sample] WHERE JobID = @p0 AND " + order + " >= @p1 ORDER BY " + order + ", SampleID", jobID,
                 order == "SampleSequence" ? start : 0).Rows.Cast<DataRow>().Select(r => r[0]).ToList();
             List<Dictionary<string, string>> raw = ProcedureCall.XmlRows(call["xml"]?.ToString()).Skip(Math.Max(skip, 0)).Take(Math.Max(count, 0)).ToList();
-            bool rawColumn = MRHas("Result", "InstrumentRawData");
+            bool rawColumn = Schema.Has("Result", "InstrumentRawData");
             for (int i = 0; i < raw.Count && i < samples.Count; i++)
                 foreach (KeyValuePair<string, string> reading in raw[i])
                     call.Execute("UPDATE [Result] SET Entry = @p0" + (rawColumn ? ", InstrumentRawData = @p0" : "")
@@ -339,7 +320,7 @@ namespace LimsSqlServer
         static DataTable GetResultByBatchID(ProcedureCall call)
         {
             List<object> args = new List<object>();
-            string batch = MRArg(call["batchID"], args);
+            string batch = ProcedureCall.Arg(call["batchID"], args);
             return MRResults(call, "t.SampleID IN (SELECT SampleID FROM [BatchObjects] WHERE BatchID = " + batch + ") OR t.TestID IN (SELECT ObjectID FROM [BatchObjects] WHERE BatchID = "
                 + batch + " AND ObjectType = 'Test')", args);
         }
@@ -349,22 +330,22 @@ namespace LimsSqlServer
         static DataTable GetResultByJobIDAndSampleCategoryID(ProcedureCall call)
         {
             List<object> args = new List<object>();
-            return MRResults(call, "t.JobID = " + MRArg(call["jobID"], args) + " AND t.SampleID IN (SELECT SampleID FROM [Sample] WHERE SampleCategoryID = "
-                + MRArg(call["sampleCategoryID"], args) + ")", args);
+            return MRResults(call, "t.JobID = " + ProcedureCall.Arg(call["jobID"], args) + " AND t.SampleID IN (SELECT SampleID FROM [Sample] WHERE SampleCategoryID = "
+                + ProcedureCall.Arg(call["sampleCategoryID"], args) + ")", args);
         }
 
         [Procedure("GetResultByTestIDElementSymbol")]
         static DataTable GetResultByTestIDElementSymbol(ProcedureCall call)
         {
             List<object> args = new List<object>();
-            return MRResults(call, "t.TestID = " + MRArg(call["testID"], args) + " AND t.ElementSymbol = " + MRArg(call["elementSymbol"], args), args);
+            return MRResults(call, "t.TestID = " + ProcedureCall.Arg(call["testID"], args) + " AND t.ElementSymbol = " + ProcedureCall.Arg(call["elementSymbol"], args), args);
         }
 
         [Procedure("GetResultByTestIDSampleID")]
         static DataTable GetResultByTestIDSampleID(ProcedureCall call)
         {
             List<object> args = new List<object>();
-            return MRResults(call, "t.TestID = " + MRArg(call["testID"], args) + " AND t.SampleID = " + MRArg(call["sampleID"], args), args);
+            return MRResults(call, "t.TestID = " + ProcedureCall.Arg(call["testID"], args) + " AND t.SampleID = " + ProcedureCall.Arg(call["sampleID"], args), args);
         }
 
         /// <summary>Results of the samples the client maps in ClientMapping (BelongsTo 'Sample', RecordID = SampleID).</summary>
@@ -372,7 +353,7 @@ namespace LimsSqlServer
         static DataTable GetResultsByClientMappingSamples(ProcedureCall call)
         {
             List<object> args = new List<object>();
-            return MRResults(call, "t.SampleID IN (SELECT RecordID FROM [ClientMapping] WHERE ClientID = " + MRArg(call["clientID"], args)
+            return MRResults(call, "t.SampleID IN (SELECT RecordID FROM [ClientMapping] WHERE ClientID = " + ProcedureCall.Arg(call["clientID"], args)
                 + " AND BelongsTo = 'Sample')", args);
         }
 
@@ -380,7 +361,7 @@ namespace LimsSqlServer
         static DataTable GetResultsByManyJobIDs(ProcedureCall call)
         {
             List<object> args = new List<object>();
-            return MRResults(call, "t.JobID IN " + MRIn(ProcedureCall.ListValues((string)call["jobIds"]), args), args);
+            return MRResults(call, "t.JobID IN " + ProcedureCall.In(ProcedureCall.ListValues((string)call["jobIds"]), args), args);
         }
 
         /// <summary>Results of the listed samples whose test is of one of the listed suites (schemeIDs, Test.SuiteID) and
@@ -389,11 +370,11 @@ namespace LimsSqlServer
         static DataTable GetResultsBySampleIDsAndSuiteIDsAndElementSymbols(ProcedureCall call)
         {
             List<object> args = new List<object>();
-            string where = "t.SampleID IN " + MRIn(ProcedureCall.ListValues((string)call["sampleIDs"]), args);
+            string where = "t.SampleID IN " + ProcedureCall.In(ProcedureCall.ListValues((string)call["sampleIDs"]), args);
             List<string> schemes = ProcedureCall.ListValues((string)call["schemeIDs"]);
-            if (schemes.Count > 0) where += " AND t.TestID IN (SELECT TestID FROM [Test] WHERE SuiteID IN " + MRIn(schemes, args) + ")";
+            if (schemes.Count > 0) where += " AND t.TestID IN (SELECT TestID FROM [Test] WHERE SuiteID IN " + ProcedureCall.In(schemes, args) + ")";
             List<string> symbols = ProcedureCall.ListValues((string)call["elementSymbols"]);
-            if (symbols.Count > 0) where += " AND t.ElementSymbol IN " + MRIn(symbols, args);
+            if (symbols.Count > 0) where += " AND t.ElementSymbol IN " + ProcedureCall.In(symbols, args);
             return MRResults(call, where, args);
         }
 
@@ -402,7 +383,7 @@ namespace LimsSqlServer
         static DataTable GetResultReportingByReportedUnitDiff(ProcedureCall call)
         {
             List<object> args = new List<object>();
-            return MRSelect(call, "ResultReporting", "t.JobID = " + MRArg(call["jobID"], args) + " AND t.ReportedUnitID IS NOT t.OriginalUnitID", args);
+            return MRSelect(call, "ResultReporting", "t.JobID = " + ProcedureCall.Arg(call["jobID"], args) + " AND t.ReportedUnitID IS NOT t.OriginalUnitID", args);
         }
 
         /// <summary>Adds a ResultHistory row under the audit for each result in resultXml (ResultID and its values). With
@@ -415,7 +396,7 @@ namespace LimsSqlServer
             {
                 if (!row.TryGetValue("ResultID", out string resultID)) continue;
                 row.TryGetValue("Entry", out string entry);
-                if (deltasOnly && MRHas("ResultHistory", "Entry"))
+                if (deltasOnly && Schema.Has("ResultHistory", "Entry"))
                 {
                     DataTable last = call.Query("SELECT Entry FROM [ResultHistory] WHERE ResultID = @p0 ORDER BY rowid DESC LIMIT 1", resultID);
                     if (last.Rows.Count > 0 && string.Equals(Convert.ToString(MRValue(last.Rows[0], "Entry")), entry ?? "")) continue;
@@ -455,8 +436,8 @@ namespace LimsSqlServer
                 Column column = t.Find(p.ParameterName);
                 if (column == null) continue;
                 object value = p.Value == null || p.Value is DBNull ? null : Engine.Convert(p.Value, column, p.ParameterName);
-                if (keys.Contains(column.Name, StringComparer.OrdinalIgnoreCase)) { if (value != null) where.Add("[" + column.Name + "] = " + MRArg(value, args)); }
-                else sets.Add("[" + column.Name + "] = " + MRArg(value, args));
+                if (keys.Contains(column.Name, StringComparer.OrdinalIgnoreCase)) { if (value != null) where.Add("[" + column.Name + "] = " + ProcedureCall.Arg(value, args)); }
+                else sets.Add("[" + column.Name + "] = " + ProcedureCall.Arg(value, args));
             }
             if (where.Count == 0 || sets.Count == 0 || call.Execute("UPDATE [" + table + "] SET " + string.Join(", ", sets) + " WHERE " + string.Join(" AND ", where), args.ToArray()) == 0)
                 throw call.ConcurrencyError(table + " was not found: it was deleted or its key is wrong.");
@@ -467,7 +448,7 @@ namespace LimsSqlServer
 
         static string MRSpecLimitsOfSample(ProcedureCall call, List<object> args)
         {
-            return "t.ResultID IN (SELECT ResultID FROM [Result] WHERE SampleID = " + MRArg(call["sampleID"], args) + ") AND t.SpecID = " + MRArg(call["specID"], args);
+            return "t.ResultID IN (SELECT ResultID FROM [Result] WHERE SampleID = " + ProcedureCall.Arg(call["sampleID"], args) + ") AND t.SpecID = " + ProcedureCall.Arg(call["specID"], args);
         }
 
         /// <summary>The spec limits of the results of the sample under the spec, with RCount.</summary>
@@ -510,24 +491,24 @@ namespace LimsSqlServer
         static DataTable GetProductionListSummary(ProcedureCall call)
         {
             List<object> args = new List<object>();
-            List<string> where = new List<string> { "t.LocationID = " + MRArg(call["locationID"], args) };
-            if (call["divisionID"] != null && MRHas("Job", "DivisionID")) where.Add("t.DivisionID = " + MRArg(call["divisionID"], args));
-            if (call["jobName"] != null) where.Add("t.JobName LIKE '%' || " + MRArg(call["jobName"], args) + " || '%'");
+            List<string> where = new List<string> { "t.LocationID = " + ProcedureCall.Arg(call["locationID"], args) };
+            if (call["divisionID"] != null && Schema.Has("Job", "DivisionID")) where.Add("t.DivisionID = " + ProcedureCall.Arg(call["divisionID"], args));
+            if (call["jobName"] != null) where.Add("t.JobName LIKE '%' || " + ProcedureCall.Arg(call["jobName"], args) + " || '%'");
             foreach (string[] filter in new[] { new[] { "clientID", "ClientID" }, new[] { "productID", "ProductID" }, new[] { "gradeID", "GradeID" },
                 new[] { "statusID", "StatusID" }, new[] { "labSectionID", "LabSectionID" }, new[] { "jobTypeIDs", "JobTypeID" } })
             {
                 List<string> values = ProcedureCall.ListValues((string)call[filter[0]]);
-                if (values.Count > 0 && MRHas("Job", filter[1])) where.Add("t.[" + filter[1] + "] IN " + MRIn(values, args));
-                else if (values.Count > 0 && MRHas("Job" + filter[1].Replace("ID", ""), filter[1]))
-                    where.Add("t.JobID IN (SELECT JobID FROM [Job" + filter[1].Replace("ID", "") + "] WHERE [" + filter[1] + "] IN " + MRIn(values, args) + ")");
+                if (values.Count > 0 && Schema.Has("Job", filter[1])) where.Add("t.[" + filter[1] + "] IN " + ProcedureCall.In(values, args));
+                else if (values.Count > 0 && Schema.Has("Job" + filter[1].Replace("ID", ""), filter[1]))
+                    where.Add("t.JobID IN (SELECT JobID FROM [Job" + filter[1].Replace("ID", "") + "] WHERE [" + filter[1] + "] IN " + ProcedureCall.In(values, args) + ")");
             }
             string dateColumn = Convert.ToBoolean(call["isTargetDate"] ?? false) ? "TargetDate" : null;
-            if (dateColumn != null && call["targetDateFrom"] != null) where.Add("t.TargetDate >= " + MRArg(call["targetDateFrom"], args));
-            if (dateColumn != null && call["targetDateTo"] != null) where.Add("t.TargetDate <= " + MRArg(call["targetDateTo"], args));
-            if (call["jobReceivedDateFrom"] != null) where.Add("t.DateReceived >= " + MRArg(call["jobReceivedDateFrom"], args));
-            if (call["jobReceivedDateTo"] != null) where.Add("t.DateReceived <= " + MRArg(call["jobReceivedDateTo"], args));
+            if (dateColumn != null && call["targetDateFrom"] != null) where.Add("t.TargetDate >= " + ProcedureCall.Arg(call["targetDateFrom"], args));
+            if (dateColumn != null && call["targetDateTo"] != null) where.Add("t.TargetDate <= " + ProcedureCall.Arg(call["targetDateTo"], args));
+            if (call["jobReceivedDateFrom"] != null) where.Add("t.DateReceived >= " + ProcedureCall.Arg(call["jobReceivedDateFrom"], args));
+            if (call["jobReceivedDateTo"] != null) where.Add("t.DateReceived <= " + ProcedureCall.Arg(call["jobReceivedDateTo"], args));
             if (call["clientSampleNo"] != null)
-                where.Add("t.JobID IN (SELECT JobID FROM [Sample] WHERE ClientSampleNo LIKE '%' || " + MRArg(call["clientSampleNo"], args) + " || '%')");
+                where.Add("t.JobID IN (SELECT JobID FROM [Sample] WHERE ClientSampleNo LIKE '%' || " + ProcedureCall.Arg(call["clientSampleNo"], args) + " || '%')");
 
             return MRProductionList(call, string.Join(" AND ", where), args, MROrderBy(call, "Job", (string)call["sortBy"], "t.DateReceived, t.JobID"));
         }
@@ -543,16 +524,16 @@ namespace LimsSqlServer
                 ["ProductName"] = MRLookup("Product", "ProductName", "ProductID", "t.ProductID"),
                 ["GradeName"] = MRLookup("Grade", "GradeName", "GradeID", "t.GradeID"),
                 ["Age"] = "CAST(julianday('now', 'localtime') - julianday(t.DateReceived) AS INTEGER)",
-                ["JobMessageCount"] = MRHas("JobWorksheetMessage", "JobID") ? "(SELECT COUNT(*) FROM [JobWorksheetMessage] m WHERE m.JobID = t.JobID)" : "0",
+                ["JobMessageCount"] = Schema.Has("JobWorksheetMessage", "JobID") ? "(SELECT COUNT(*) FROM [JobWorksheetMessage] m WHERE m.JobID = t.JobID)" : "0",
                 ["FirstClientSampleNo"] = "(SELECT s.ClientSampleNo FROM [Sample] s WHERE s.JobID = t.JobID ORDER BY s.SampleID LIMIT 1)",
                 ["LastClientSampleNo"] = "(SELECT s.ClientSampleNo FROM [Sample] s WHERE s.JobID = t.JobID ORDER BY s.SampleID DESC LIMIT 1)",
                 ["JobSampleCount"] = "(SELECT COUNT(*) FROM [Sample] s WHERE s.JobID = t.JobID)",
-                ["JobElementCount"] = MRHas("JobElement", "JobID") ? "(SELECT COUNT(*) FROM [JobElement] e WHERE e.JobID = t.JobID)" : "0",
+                ["JobElementCount"] = Schema.Has("JobElement", "JobID") ? "(SELECT COUNT(*) FROM [JobElement] e WHERE e.JobID = t.JobID)" : "0",
             };
             foreach (string column in new[] { "StatusID", "DateFinished", "EstimatedDaysToFinish", "TargetDaysToFinish", "PriorityStatusID", "Flags",
                 "ProductionListPriority", "SampleTypeID", "ProductID", "GradeID", "JobTypeID", "ActivatedOn", "ReceivedDateFromOMS", "TargetDate",
                 "TargetDateApprovedOn", "CreatedOn", "ClientID", "DateReceived", "JobName" })
-                if (!MRHas("Job", column)) extra[column] = "NULL";
+                if (!Schema.Has("Job", column)) extra[column] = "NULL";
             return MRSelect(call, "Job", where, args, extra, orderBy);
         }
 
@@ -563,8 +544,8 @@ namespace LimsSqlServer
         {
             List<object> args = new List<object>();
             string field = (string)call["fieldName"];
-            if (string.IsNullOrEmpty(field) || !MRHas("Job", field)) field = "JobID";
-            return MRProductionList(call, "t.[" + field + "] IN " + MRIn(ProcedureCall.ListValues((string)call["xmlIDS"]), args), args, "t.JobID");
+            if (string.IsNullOrEmpty(field) || !Schema.Has("Job", field)) field = "JobID";
+            return MRProductionList(call, "t.[" + field + "] IN " + ProcedureCall.In(ProcedureCall.ListValues((string)call["xmlIDS"]), args), args, "t.JobID");
         }
 
         /// <summary>"Col [ASC|DESC], ..." over the columns of the table (or the extra names), else the default order.</summary>
@@ -591,8 +572,8 @@ namespace LimsSqlServer
         static DataTable GetSearchByBelongsToListAndNoteType(ProcedureCall call)
         {
             List<object> args = new List<object>();
-            string where = "t.BelongsTo IN " + MRIn(ProcedureCall.ListValues((string)call["belongsToList"]), args);
-            if (call["noteTypeID"] != null) where += " AND t.NoteTypeID = " + MRArg(call["noteTypeID"], args);
+            string where = "t.BelongsTo IN " + ProcedureCall.In(ProcedureCall.ListValues((string)call["belongsToList"]), args);
+            if (call["noteTypeID"] != null) where += " AND t.NoteTypeID = " + ProcedureCall.Arg(call["noteTypeID"], args);
             return MRSelect(call, "Note", where, args);
         }
 
@@ -610,8 +591,8 @@ namespace LimsSqlServer
             List<object> args = new List<object>();
             Dictionary<string, string> extra = new Dictionary<string, string> { ["CaveatCode"] = MRLookup("Caveat", "CaveatCode", "CaveatID", "t.CaveatID") };
             foreach (string column in new[] { "CaveatText", "JSONData" })
-                if (!MRHas("ObjectToCaveat", column)) extra[column] = MRLookup("Caveat", column, "CaveatID", "t.CaveatID");
-            return MRSelect(call, "ObjectToCaveat", "t.BelongsTo IN " + MRIn(ProcedureCall.ListValues((string)call["belongsTos"]), args), args, extra, "t.SequenceNo, t.ObjectToCaveatID");
+                if (!Schema.Has("ObjectToCaveat", column)) extra[column] = MRLookup("Caveat", column, "CaveatID", "t.CaveatID");
+            return MRSelect(call, "ObjectToCaveat", "t.BelongsTo IN " + ProcedureCall.In(ProcedureCall.ListValues((string)call["belongsTos"]), args), args, extra, "t.SequenceNo, t.ObjectToCaveatID");
         }
 
         /// <summary>The caveats of the object (the generic many-by-IDs call carries belongsTo in fieldName) whose RecordID is
@@ -621,8 +602,8 @@ namespace LimsSqlServer
         static DataTable GetManyObjectToCaveatsByBelongsToAndRecordIDs(ProcedureCall call)
         {
             List<object> args = new List<object>();
-            string where = "t.BelongsTo = " + MRArg(call["fieldName"], args) + " AND t.RecordID IN "
-                + MRIn(ProcedureCall.ListValues((string)(call["xmlIDS"] ?? call["jsonIds"])), args);
+            string where = "t.BelongsTo = " + ProcedureCall.Arg(call["fieldName"], args) + " AND t.RecordID IN "
+                + ProcedureCall.In(ProcedureCall.ListValues((string)(call["xmlIDS"] ?? call["jsonIds"])), args);
             Dictionary<string, string> extra = new Dictionary<string, string> { ["CaveatCode"] = MRLookup("Caveat", "CaveatCode", "CaveatID", "t.CaveatID") };
             return MRSelect(call, "ObjectToCaveat", where, args, extra, "t.SequenceNo, t.ObjectToCaveatID", true);
         }
@@ -632,7 +613,7 @@ namespace LimsSqlServer
         static DataTable GetMillByJobID(ProcedureCall call)
         {
             List<object> args = new List<object>();
-            return MRSelect(call, "Mill", "t.MillID IN (SELECT MillID FROM [SampleMill] WHERE SampleID IN (SELECT SampleID FROM [Sample] WHERE JobID = " + MRArg(call["jobID"], args) + "))", args);
+            return MRSelect(call, "Mill", "t.MillID IN (SELECT MillID FROM [SampleMill] WHERE SampleID IN (SELECT SampleID FROM [Sample] WHERE JobID = " + ProcedureCall.Arg(call["jobID"], args) + "))", args);
         }
 
         /// <summary>The details of the name/value sets of the given type.</summary>
@@ -640,23 +621,23 @@ namespace LimsSqlServer
         static DataTable GetNameValueSetDetailByTypeID(ProcedureCall call)
         {
             List<object> args = new List<object>();
-            string column = MRHas("NameValueSet", "NameValueSetTypeID") ? "NameValueSetTypeID" : "TypeID";
+            string column = Schema.Has("NameValueSet", "NameValueSetTypeID") ? "NameValueSetTypeID" : "TypeID";
             return MRSelect(call, "NameValueSetDetail", "t.NameValueSetID IN (SELECT NameValueSetID FROM [NameValueSet] WHERE [" + column + "] = "
-                + MRArg(call["nameValueSetTypeID"], args) + ")", args, null, "t.NameValueSetID, t.Sequance, t.NameValueSetDetailID");
+                + ProcedureCall.Arg(call["nameValueSetTypeID"], args) + ")", args, null, "t.NameValueSetID, t.Sequance, t.NameValueSetDetailID");
         }
 
         [Procedure("GetReportExportTemplateByID")]
         static DataTable GetReportExportTemplateByID(ProcedureCall call)
         {
             List<object> args = new List<object>();
-            return MRSelect(call, "ReportExportTemplate", "t.ReportExportTemplateID = " + MRArg(call["reportExportTemplateID"], args), args);
+            return MRSelect(call, "ReportExportTemplate", "t.ReportExportTemplateID = " + ProcedureCall.Arg(call["reportExportTemplateID"], args), args);
         }
 
         [Procedure("GetReportExportTemplateTypeByID")]
         static DataTable GetReportExportTemplateTypeByID(ProcedureCall call)
         {
             List<object> args = new List<object>();
-            return MRSelect(call, "ReportExportTemplateType", "t.ReportExportTemplateTypeID = " + MRArg(call["reportExportTemplateTypeID"], args), args);
+            return MRSelect(call, "ReportExportTemplateType", "t.ReportExportTemplateTypeID = " + ProcedureCall.Arg(call["reportExportTemplateTypeID"], args), args);
         }
 
         /// <summary>Each row element of the XML is a report batch event (by ReportBatchEventID) with its new values; the
@@ -668,7 +649,7 @@ namespace LimsSqlServer
             foreach (Dictionary<string, string> row in ProcedureCall.XmlRows((string)call["XML"]))
                 if (MRUpdate(call, "ReportBatchEvent", "ReportBatchEventID", row) > 0) keys.Add(row["ReportBatchEventID"]);
             List<object> args = new List<object>();
-            return MRSelect(call, "ReportBatchEvent", "t.ReportBatchEventID IN " + MRIn(keys, args), args);
+            return MRSelect(call, "ReportBatchEvent", "t.ReportBatchEventID IN " + ProcedureCall.In(keys, args), args);
         }
 
         // ---- preformed headers ----
@@ -686,10 +667,10 @@ namespace LimsSqlServer
             List<string> where = new List<string>();
             foreach (string name in new[] { "LocationID", "WorktypeID", "ClientID", "SiteID", "CoalTypeID", "Active", "ContractID", "ProductID", "GradeID",
                 "DivisionID", "AssetID", "FleetID" })
-                if (call[name] != null && MRHas("PreFormedHeader", name)) where.Add("t.[" + name + "] = " + MRArg(call[name], args));
+                if (call[name] != null && Schema.Has("PreFormedHeader", name)) where.Add("t.[" + name + "] = " + ProcedureCall.Arg(call[name], args));
             Dictionary<string, string> extra = new Dictionary<string, string>();
             foreach (string[] join in new[] { new[] { "AssetName", "Asset", "AssetID" }, new[] { "FleetName", "FleetAsset", "FleetAssetID" } })
-                if (!MRHas("PreFormedHeader", join[0])) extra[join[0]] = MRHas("PreFormedHeader", join[2]) ? MRLookup(join[1], join[0], join[2], "t.[" + join[2] + "]") : "NULL";
+                if (!Schema.Has("PreFormedHeader", join[0])) extra[join[0]] = Schema.Has("PreFormedHeader", join[2]) ? MRLookup(join[1], join[0], join[2], "t.[" + join[2] + "]") : "NULL";
             DataTable rows = MRSelect(call, "PreFormedHeader", string.Join(" AND ", where), args, extra, "t.PreFormedHeaderID", true);
             if (call.Has("FetchAll") && !Convert.ToBoolean(call["FetchAll"] ?? false))
                 while (rows.Rows.Count > 1) rows.Rows.RemoveAt(rows.Rows.Count - 1);
