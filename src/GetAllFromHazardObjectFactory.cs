@@ -25,13 +25,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
             			item.HazardID=
 					reader.GetInt32(HazardIDIndex);
             }
-            // NoteID is read with GetInt32 here, while the by-ID factory reads it with GetInt64,
-            // so the two procedures must return compatible column types.
             int NoteIDIndex = reader.GetOrdinal("NoteID");
 			if (!reader.IsDBNull(NoteIDIndex))
             {
             			item.NoteID=
-					reader.GetInt32(NoteIDIndex);
+					reader.GetInt64(NoteIDIndex);
             }
             int SeverityIndex = reader.GetOrdinal("Severity");
 			if (!reader.IsDBNull(SeverityIndex))

@@ -74,12 +74,10 @@ namespace BraveNor.LIMS.DAL.DataAccess
             {
                 domainObject.DeliverTo = reader.GetString(ordinal);
             }
-            // Flags is read with GetInt32 here, while the by-ID factory reads it with GetInt64, so
-            // the column type returned by each procedure has to suit its own reader.
             ordinal = reader.GetOrdinal("Flags");
             if (!reader.IsDBNull(ordinal))
             {
-                domainObject.Flags = reader.GetInt32(ordinal);
+                domainObject.Flags = reader.GetInt64(ordinal);
             }
             ordinal = reader.GetOrdinal("CreatedOn");
             if (!reader.IsDBNull(ordinal))

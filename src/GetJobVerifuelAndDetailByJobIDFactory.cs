@@ -362,13 +362,12 @@ namespace BraveNor.LIMS.DAL.DataAccess
 
             // This lookup differs from "ClientOrderNo" above only in letter case. GetOrdinal on
             // SqlDataReader tries an exact match first and then falls back to a case-insensitive
-            // one. If the result set carries only one of the two spellings, both lookups land on
-            // the same column and ClientOrderNo and ClientOrderNO receive the same value. Renaming
-            // either column changes which one each property is read from.
+            // one, so if the result set carries only one of the two spellings, both lookups land on
+            // the same column. Both fill ClientOrderNo.
             ColIndex = reader.GetOrdinal("ClientOrderNO");
             if (!reader.IsDBNull(ColIndex))
             {
-                item.ClientOrderNO = reader.GetString(ColIndex);
+                item.ClientOrderNo = reader.GetString(ColIndex);
             }
 
             ColIndex = reader.GetOrdinal("ConsignmentNote");

@@ -219,10 +219,9 @@ namespace BraveNor.LIMS.DAL.DataAccess
             if (!reader.IsDBNull(ordinal)) newObject.ClientID = reader.GetInt32(ordinal);
 
             ordinal = reader.GetOrdinal("ClientOrderNO");
-            // "ClientOrderNO" differs from "ClientOrderNo" above only in letter case, and it fills
-            // a different property. The reader's name matching decides whether the two lookups
-            // find one column or two. Both names must resolve, or GetOrdinal throws.
-            if (!reader.IsDBNull(ordinal)) newObject.ClientOrderNO = reader.GetString(ordinal);
+            // "ClientOrderNO" differs from "ClientOrderNo" above only in letter case; both fill
+            // ClientOrderNo. Both names must resolve, or GetOrdinal throws.
+            if (!reader.IsDBNull(ordinal)) newObject.ClientOrderNo = reader.GetString(ordinal);
 
             ordinal = reader.GetOrdinal("ConsignmentNote");
             if (!reader.IsDBNull(ordinal)) newObject.ConsignmentNote = reader.GetString(ordinal);

@@ -36,10 +36,10 @@ namespace BraveNor.LIMS.DAL.DataAccess
             // This is the pattern used for every optional field: when the entity value is null,
             // the parameter is added with its type but no value, so the procedure receives a
             // database null. When there is a value, it is passed as is.
-            if (jobVerifuel.ClientOrderNO == null)
+            if (jobVerifuel.ClientOrderNo == null)
                 db.AddInParameter (dbCommand, "clientOrderNO", DbType.String);
             else
-                db.AddInParameter (dbCommand, "clientOrderNO", DbType.String, jobVerifuel.ClientOrderNO);
+                db.AddInParameter (dbCommand, "clientOrderNO", DbType.String, jobVerifuel.ClientOrderNo);
 
             if (jobVerifuel.ConsignmentNote == null)
                 db.AddInParameter (dbCommand, "consignmentNote", DbType.String);
@@ -710,7 +710,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                     return "ClientID";
 
                 case "clientOrderNO":
-                    return "ClientOrderNO";
+                    return "ClientOrderNo";
 
                 case "consignmentNote":
                     return "ConsignmentNote";

@@ -264,9 +264,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			int ordFlags = reader.GetOrdinal("Flags");
 			if (!reader.IsDBNull(ordFlags))
 			{
-				// Flags is read here with GetInt32, so in this result set the column must come
-				// back as a 32-bit int; a bigint column throws InvalidCastException.
-				item.Flags = reader.GetInt32(ordFlags);
+				item.Flags = reader.GetInt64(ordFlags);
 			}
 			int ordCreatedBy = reader.GetOrdinal("CreatedBy");
 			if (!reader.IsDBNull(ordCreatedBy))

@@ -78,7 +78,6 @@ namespace BraveNor.LIMS.DAL.BusinessEntities
         public string ContractName { get; set; }
         public int? PriorityStatusID { get; set; }
         public string SampleStatusesName { get; set; }
-        public string ClientOrderNO { get; set; }
         public string ConsignmentNote { get; set; }
         public int? CourierID { get; set; }
         public DateTime? DateReceived { get; set; }

@@ -292,7 +292,7 @@ namespace LimsSqlServer
             object value = GetValue(ordinal);
             if (value is T typed) return typed;
             if (value is DBNull) throw new InvalidCastException("Data is Null. This method or property cannot be called on Null values.");
-            return (T)Schema.ToClr(value, typeof(T));
+            throw new InvalidCastException("Unable to cast object of type '" + value.GetType() + "' to type '" + typeof(T) + "'.");
         }
 
         public override bool GetBoolean(int ordinal) { return Get<bool>(ordinal); }
