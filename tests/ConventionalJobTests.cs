@@ -122,9 +122,20 @@ namespace LIMS.Tests
             ForEach(r => r.AddMethod != null ? r.BatchMethod : null, (r, batch) =>
             {
                 object changed = Added(r, "batchUpdate"), gone = Added(r, "batchDelete");
+                PropertyInfo stored = r.GetByKeyMethod == null ? null : r.StoredProperty(changed, r.Call(r.GetByKeyMethod, r.Key.GetValue(changed)));
+                if (stored != null && stored.PropertyType == typeof(string)) stored.SetValue(changed, "batchUpdated");
+                else stored = null;
                 string xml = "<Rows>" + r.BatchRow("Insert", r.NewEntity("batchInsert")) + r.BatchRow("Update", changed) + r.BatchRow("Delete", gone) + "</Rows>";
                 IList rows = (IList)r.Call(batch, xml);
                 if (rows.Count != 3) throw new Exception(rows.Count + " rows came back for three actions");
+                PropertyInfo action = r.Entity.GetProperty("ActionRequired");
+                string[] actions = action == null ? new string[0] : rows.Cast<object>().Select(x => (string)action.GetValue(x)).Where(x => x != null).OrderBy(x => x).ToArray();
+                if (actions.Length > 0 && string.Join(",", actions) != "Delete,Insert,Update") throw new Exception("ActionRequired came back as " + string.Join(",", actions));
+                if (r.GetByKeyMethod == null) return;
+                object read = r.Call(r.GetByKeyMethod, r.Key.GetValue(gone));
+                if (read != null && Equals(r.Key.GetValue(read), r.Key.GetValue(gone))) throw new Exception("the deleted row is still there");
+                if (stored != null && (string)stored.GetValue(r.Call(r.GetByKeyMethod, r.Key.GetValue(changed))) != "batchUpdated")
+                    throw new Exception(stored.Name + " was not updated");
             });
         }
     }
