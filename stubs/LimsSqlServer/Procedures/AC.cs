@@ -93,7 +93,7 @@ namespace LimsSqlServer
         // ---- audits ----
 
         /// <summary>The column list of Audit, which DeletedAudit (the removed audits, AC.columns) repeats.</summary>
-        static string ACDeletedAudit(ProcedureCall call)
+        static string ACDeletedAudit()
         {
             return string.Join(", ", Schema.Get("Audit").Columns.Select(c => "[" + c.Name + "]"));
         }
@@ -104,7 +104,7 @@ namespace LimsSqlServer
         static DataTable DeleteAudit(ProcedureCall call)
         {
             object auditID = call["auditID"];
-            string columns = ACDeletedAudit(call);
+            string columns = ACDeletedAudit();
             call.Execute("DELETE FROM [DeletedAudit] WHERE AuditID = @p0", auditID);
             call.Execute("INSERT INTO [DeletedAudit] (" + columns + ") SELECT " + columns + " FROM [Audit] WHERE AuditID = @p0", auditID);
             if (call.Execute("DELETE FROM [Audit] WHERE AuditID = @p0", auditID) == 0)
@@ -118,7 +118,7 @@ namespace LimsSqlServer
         static DataTable RecoverAudit(ProcedureCall call)
         {
             object auditID = call["auditID"];
-            string columns = ACDeletedAudit(call);
+            string columns = ACDeletedAudit();
             if (call.Execute("INSERT INTO [Audit] (" + columns + ") SELECT " + columns + " FROM [DeletedAudit] WHERE AuditID = @p0"
                 + " AND NOT EXISTS (SELECT 1 FROM [Audit] WHERE AuditID = @p0)", auditID) == 0)
                 throw call.ConcurrencyError("Audit " + auditID + " was not found among the removed audits.");
