@@ -520,7 +520,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             switch (dbParameter)
             {
                 case "DigestCode":
-                    // Returns the name unchanged in lower camel case, unlike the update mapper,
+                    // Returns the name in lower camel case, "digestCode", unlike the update mapper,
                     // which returns "DigestCode".
                     return "digestCode";
                 default:

@@ -46,15 +46,14 @@ namespace BraveNor.LIMS.DAL.DataAccess
     internal sealed class GetAllFromJobStorageRegimeSelectionFactory : ISelectionFactory<NullableIdentity>
     {
         /// <summary>
-        /// Constructs the select command.  All Job Storages are retrieved.
+        /// Constructs the select command.  All Job Storage Regimes are retrieved.
         /// </summary>
         /// <param name="db">The db.</param>
         /// <param name="nullableIdentity">The nullable identity.</param>
         /// <returns>A DB Command.</returns>
         public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
         {
-            // This builds the same command as GetAllFromJobStorageSelectionFactory.
-            return db.GetStoredProcCommand("GetAllFromJobStorage");
+            return db.GetStoredProcCommand("GetAllFromJobStorageRegime");
         }
 
         /// <summary>

@@ -10,7 +10,7 @@ using BraveNor.LIMS.DAL.DataAccess.Generic;
 namespace BraveNor.LIMS.DAL.DataAccess
 {  
     /// <summary>
-    /// SelectionFactory - GetClientStorageConfigurationByClientStorageConfigurationID
+    /// SelectionFactory - GetClientStorageRegimeByClientStorageRegimeID
     /// </summary>
     internal sealed class GetClientStorageRegimeByClientStorageConfigurationIDSelectionFactory : ISelectionFactory<int>
     {

@@ -383,7 +383,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 					{
 						return "originalDateFinished";
 					}
-				case "Buyer":
+				case "buyerID":
 					{
 						return "buyer";
 					}
@@ -391,11 +391,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
 					{
 						return "analysisTonnage";
 					}
-				case "BusinessUnit":
+				case "businessUnitName":
 					{
 						return "businessUnit";
 					}
-				case "CoalType":
+				case "coalTypeID":
 					{
 						return "coalType";
 					}
@@ -403,7 +403,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 					{
 						return "customerRef";
 					}
-				case "ExportCoalType":
+				case "exportCoalTypeID":
 					{
 						return "exportCoalType";
 					}
@@ -415,7 +415,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 					{
 						return "loadingFinishDate";
 					}
-				case "LoadPort":
+				case "loadPortID":
 					{
 						return "loadPort";
 					}
@@ -431,7 +431,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 					{
 						return "numberOfLots";
 					}
-				case "Berth":
+				case "berthID":
 					{
 						return "berth";
 					}
@@ -455,7 +455,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 					{
 						return "vesselTonnage";
 					}
-				case "WorkType":
+				case "workTypeID":
 					{
 						return "workType";
 					}

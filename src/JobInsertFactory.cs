@@ -367,22 +367,22 @@ namespace BraveNor.LIMS.DAL.DataAccess
                 case "originalDateFinished" :
                     return "originalDateFinished";
 
-                case "Buyer" :
+                case "buyerID" :
                     return "buyer";
 
                 case "analysisTonnage" :
                     return "analysisTonnage";
 
-                case "BusinessUnit" :
+                case "businessUnitName" :
                     return "businessUnit";
 
-                case "CoalType" :
+                case "coalTypeID" :
                     return "coalType";
 
                 case "customerRef" :
                     return "customerRef";
 
-                case "ExportCoalType" :
+                case "exportCoalTypeID" :
                     return "exportCoalType";
 
                 case "loadingStartDate" :
@@ -391,7 +391,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                 case "loadingFinishDate" :
                     return "loadingFinishDate";
 
-                case "LoadPort" :
+                case "loadPortID" :
                     return "loadPort";
 
                 case "lotSize" :
@@ -403,7 +403,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                 case "numberOfLots" :
                     return "numberOfLots";
 
-                case "Berth" :
+                case "berthID" :
                     return "berth";
 
                 case "remnantTon" :
@@ -421,7 +421,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                 case "vesselTonnage" :
                     return "vesselTonnage";
 
-                case "WorkType" :
+                case "workTypeID" :
                     return "workType";
 
                 case "zigProductCode" :

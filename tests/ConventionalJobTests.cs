@@ -31,6 +31,7 @@ namespace LIMS.Tests
         {
             object entity = r.NewEntity(text);
             r.Call(r.AddMethod, entity);
+            if (r.Key == null) return entity;
             object key = r.Key.GetValue(entity);
             if (key == null || key.Equals(Activator.CreateInstance(Nullable.GetUnderlyingType(r.Key.PropertyType) ?? r.Key.PropertyType)))
                 throw new Exception("no new key came back");
@@ -40,7 +41,7 @@ namespace LIMS.Tests
         [Fact]
         public void AddGivesTheNewKeyBack()
         {
-            ForEach(r => r.AddMethod, (r, add) =>
+            ForEach(r => r.Key != null ? r.AddMethod : null, (r, add) =>
             {
                 object first = Added(r, "first"), second = Added(r, "second");
                 if (Equals(r.Key.GetValue(first), r.Key.GetValue(second))) throw new Exception("two adds gave the same key");
@@ -54,8 +55,7 @@ namespace LIMS.Tests
             {
                 object entity = Added(r, "byKey");
                 object read = r.Call(get, r.Key.GetValue(entity));
-                // Some by-key reads leave the key column out; then a stored column tells the row.
-                if (read == null || !Equals(r.Key.GetValue(read), r.Key.GetValue(entity)) && r.StoredProperty(entity, read) == null)
+                if (read == null || !Equals(r.Key.GetValue(read), r.Key.GetValue(entity)))
                     throw new Exception("the stored row did not come back");
             });
         }
@@ -74,7 +74,7 @@ namespace LIMS.Tests
         [Fact]
         public void SearchFindsByKeyWithItsCount()
         {
-            ForEach(r => r.AddMethod != null ? r.SearchMethod : null, (r, search) =>
+            ForEach(r => r.AddMethod != null && r.Key != null ? r.SearchMethod : null, (r, search) =>
             {
                 object key = r.Key.GetValue(Added(r, "search"));
                 IList rows = (IList)r.Call(search, r.SearchArguments(search, key, 10));
@@ -119,10 +119,14 @@ namespace LIMS.Tests
         [Fact]
         public void XmlBatchInsertsUpdatesAndDeletes()
         {
-            ForEach(r => r.AddMethod != null ? r.BatchMethod : null, (r, batch) =>
+            ForEach(r => r.AddMethod != null && (r.Key != null || r.GetAllMethod != null) ? r.BatchMethod : null, (r, batch) =>
             {
+                // Read back by key, or, without a generated key, among all rows by the whole numbers that are the entity's own.
+                Func<object, object> find = entity => r.Key == null
+                    ? ((IList)r.Call(r.GetAllMethod)).Cast<object>().FirstOrDefault(row => r.Entity.GetProperties().Any(p => p.Name != "RCount" && (p.GetValue(entity) is int || p.GetValue(entity) is long) && Equals(p.GetValue(row), p.GetValue(entity))))
+                    : r.GetByKeyMethod == null ? null : r.Call(r.GetByKeyMethod, r.Key.GetValue(entity));
                 object changed = Added(r, "batchUpdate"), gone = Added(r, "batchDelete");
-                PropertyInfo stored = r.GetByKeyMethod == null ? null : r.StoredProperty(changed, r.Call(r.GetByKeyMethod, r.Key.GetValue(changed)));
+                PropertyInfo stored = find(changed) == null ? null : r.StoredProperty(changed, find(changed));
                 if (stored != null && stored.PropertyType == typeof(string)) stored.SetValue(changed, "batchUpdated");
                 else stored = null;
                 string xml = "<Rows>" + r.BatchRow("Insert", r.NewEntity("batchInsert")) + r.BatchRow("Update", changed) + r.BatchRow("Delete", gone) + "</Rows>";
@@ -131,12 +135,14 @@ namespace LIMS.Tests
                 PropertyInfo action = r.Entity.GetProperty("ActionRequired");
                 string[] actions = action == null ? new string[0] : rows.Cast<object>().Select(x => (string)action.GetValue(x)).Where(x => x != null).OrderBy(x => x).ToArray();
                 if (actions.Length > 0 && string.Join(",", actions) != "Delete,Insert,Update") throw new Exception("ActionRequired came back as " + string.Join(",", actions));
-                if (r.GetByKeyMethod == null) return;
-                object read = r.Call(r.GetByKeyMethod, r.Key.GetValue(gone));
-                if (read != null && Equals(r.Key.GetValue(read), r.Key.GetValue(gone))) throw new Exception("the deleted row is still there");
-                if (stored != null && (string)stored.GetValue(r.Call(r.GetByKeyMethod, r.Key.GetValue(changed))) != "batchUpdated")
+                if (r.Key != null && r.GetByKeyMethod == null) return;
+                object read = find(gone);
+                if (read != null && (r.Key == null || Equals(r.Key.GetValue(read), r.Key.GetValue(gone)))) throw new Exception("the deleted row is still there");
+                if (stored != null && (string)stored.GetValue(find(changed)) != "batchUpdated")
                     throw new Exception(stored.Name + " was not updated");
-            });
+            },
+            // Keyed by its four text columns, the first of which the update above would change.
+            "MasterConfigMappingRepository.ProcessManyMasterConfigMappingXML");
         }
     }
 }

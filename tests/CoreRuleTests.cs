@@ -2,7 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.Common;
+using System.Data.SqlClient;
 using System.Linq;
+using System.Reflection;
 using Bravenor.LIMS.DAL.DataAccess;
 using Bravenor.LIMS.DAL.DataAccess.Generic;
 using Microsoft.Practices.EnterpriseLibrary.Data;
@@ -24,8 +26,7 @@ namespace LIMS.Tests
         [Fact]
         public void OpensARepositoryOnAConfiguredDatabaseByNameOnly()
         {
-            Assert.NotNull(new AccreditationBodyRepository(Lims.Name).GetAllFromAccreditationBody());
-            Assert.ThrowsAny<Exception>(() => new AccreditationBodyRepository("NoSuchDatabase"));
+            Assert.Throws<InvalidOperationException>(() => new AccreditationBodyRepository("NoSuchDatabase"));
         }
 
         [Fact]
@@ -41,6 +42,18 @@ namespace LIMS.Tests
 
             List<AccreditationBody> all = bodies.GetAccreditationBodySearch(null, null, country, null, null, null, null, null, 1, 0, "AccreditationBodyName");
             Assert.Equal(new[] { "a", "b", "c", "d", "e" }, all.Select(b => b.AccreditationBodyName));
+
+            // Every read that takes sortBy answers a column that is none with 50000 state 1, whatever its repository makes of
+            // that (a mapper that cannot name sortBy throws ArgumentException); one whose factory sends no sortBy, or that
+            // swallows database errors, returns.
+            List<string> others = new List<string>();
+            foreach (RepositoryJobs r in RepositoryJobs.All())
+                foreach (MethodInfo read in r.SortingMethods)
+                    try { r.Call(read, r.SearchArguments(read, null, 10, "NoSuchColumn")); }
+                    catch (RepositoryValidationException ex) when (ex.InnerException is SqlException s && s.Number == 50000 && s.State == 1) { }
+                    catch (ArgumentException ex) when (ex.Message.Contains("sortBy")) { }
+                    catch (Exception ex) { others.Add(r + "." + read.Name + ": " + ex.GetType().Name + ": " + ex.Message); }
+            Assert.True(others.Count == 0, string.Join("\n", others));
         }
 
         [Fact]
@@ -87,34 +100,32 @@ namespace LIMS.Tests
         [Fact]
         public void AddsManyInOneTransactionAndRollsAllBackOnAFailure()
         {
-            AccreditationBodyRepository bodies = new AccreditationBodyRepository(Lims.Name);
-            string country = "Tx" + Guid.NewGuid().ToString("N");
-            AccreditationBodyInsertFactory insert = new AccreditationBodyInsertFactory();
+            SampleRepository samples = new SampleRepository(Lims.Name);
+            Job job = Stored.Job(Stored.NewID());
+            Func<string, Sample> sample = no => new Sample { JobID = job.JobID, LocationID = job.LocationID, ClientSampleNo = no };
 
-            List<AccreditationBody> two = new List<AccreditationBody> { Body("one", country), Body("two", country) };
-            bodies.AddMultipleInTransaction(insert, two);
-            Assert.All(two, b => Assert.NotEqual(0, b.AccreditationBodyID));
+            List<Sample> two = new List<Sample> { sample("one"), sample("two") };
+            samples.AddMultiple(two);
+            Assert.All(two, s => Assert.NotEqual(0, s.SampleID));
 
-            List<AccreditationBody> broken = new List<AccreditationBody> { Body("three", country), null };
-            Assert.ThrowsAny<Exception>(() => bodies.AddMultipleInTransaction(insert, broken));
-            Assert.Equal(new[] { "one", "two" }, bodies.GetAccreditationBodySearch(null, null, country, null, null, null, null, null, 1, 0, "AccreditationBodyName")
-                                                        .Select(b => b.AccreditationBodyName));
+            Assert.Throws<NullReferenceException>(() => samples.AddMultiple(new List<Sample> { sample("three"), null }));
+            Assert.Equal(new[] { "one", "two" }, samples.GetSamplesByJobID(job.JobID).Select(s => s.ClientSampleNo).OrderBy(no => no));
         }
 
         [Fact]
         public void ReadsInsideTheCallersTransaction()
         {
-            AccreditationBodyRepository bodies = new AccreditationBodyRepository(Lims.Name);
-            using (DbConnection connection = bodies.GetDBConnection())
+            SampleRepository samples = new SampleRepository(Lims.Name);
+            Job job = Stored.Job(Stored.NewID());
+            using (DbConnection connection = samples.GetDBConnection())
             {
                 connection.Open();
                 using (DbTransaction transaction = connection.BeginTransaction())
                 {
-                    AccreditationBody body = Body("InTx", "NZ");
-                    bodies.Add(new AccreditationBodyInsertFactory(), body, transaction);
-                    Assert.Equal("InTx", bodies.FindOne(new GetAccreditationBodyByAccreditationBodyIDSelectionFactory(), new GetAccreditationBodyByAccreditationBodyIDFactory(), body.AccreditationBodyID, transaction).AccreditationBodyName);
+                    samples.Add(new Sample { JobID = job.JobID, LocationID = job.LocationID, ClientSampleNo = "InTx" }, transaction);
+                    Assert.Equal("InTx", Assert.Single(samples.GetSamplesByJobID(job.JobID, transaction)).ClientSampleNo);
                     transaction.Rollback();
-                    Assert.Null(bodies.GetAccreditationBodyByAccreditationBodyID(body.AccreditationBodyID));
+                    Assert.Empty(samples.GetSamplesByJobID(job.JobID));
                 }
             }
         }

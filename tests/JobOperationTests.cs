@@ -20,6 +20,14 @@ namespace LIMS.Tests
 
             Assert.Equal(new[] { second.JobID }, jobs.GetManyJobByJobName(second.JobName).Select(j => j.JobID));
             Assert.Equal(new[] { first.JobID, other.JobID }, jobs.GetManyJobByJsonJobIDs("[" + first.JobID + "," + other.JobID + "]").Select(j => j.JobID).OrderBy(id => id));
+
+            ResultHistoryRepository history = new ResultHistoryRepository(Lims.Name);
+            long result = Stored.NewID();
+            DateTime on = new DateTime(2026, 5, 6, 7, 8, 9);
+            history.Add(new ResultHistory { ResultID = result, LastUpdatedOn = on });
+            history.Add(new ResultHistory { ResultID = result, LastUpdatedOn = on.AddHours(1) });
+            history.Add(new ResultHistory { ResultID = Stored.NewID(), LastUpdatedOn = on });
+            Assert.Equal(new DateTime?[] { on, on.AddHours(1) }, history.GetResultHistoryByResultID(result).Select(h => h.LastUpdatedOn).OrderBy(d => d));
         }
 
         [Fact]

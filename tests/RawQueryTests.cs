@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Data.SqlClient;
 using System.Linq;
 using System.Text.Json;
 using BraveNor.LIMS.DAL.BusinessEntities;
@@ -51,6 +52,8 @@ namespace LIMS.Tests
 
             Assert.Equal(new[] { "c", "b", "a" }, Names(string.Concat(json.DoSearch(query)), "AccreditationBodyName"));
             Assert.Equal(string.Concat(json.DoSearch(query)), new ILSqlRepository(Lims.Name).DoSearch(query));
+            SqlException unknown = Assert.Throws<SqlException>(() => json.DoSearch(query.Replace("AccreditationBodyName DESC", "NoSuchColumn")));
+            Assert.Equal(new[] { 50000, 1 }, new[] { unknown.Number, unknown.State });
             string[] generic = Names(string.Concat(json.DoGenericSearch("AccreditationBody", "{\"Country\": \"" + country + "\"}")), "AccreditationBodyName");
             Assert.Equal(new[] { "b", "a", "c" }, generic);
 

@@ -51,7 +51,7 @@ namespace LIMS.Tests
                 && ps.Zip(types, (p, t) => p.ParameterType == t).All(x => x);
         }
 
-        public MethodInfo AddMethod { get { return Key == null ? null : Method(m => m.Name == "Add" && Takes(m, Entity)); } }
+        public MethodInfo AddMethod { get { return Method(m => m.Name == "Add" && Takes(m, Entity)); } }
         public MethodInfo SaveMethod { get { return Method(m => m.Name == "Save" && Takes(m, Entity)); } }
         public MethodInfo RemoveMethod { get { return Key == null ? null : Method(m => m.Name == "Remove" && Takes(m, Key.PropertyType)); } }
         public MethodInfo GetByKeyMethod
@@ -61,6 +61,10 @@ namespace LIMS.Tests
         public MethodInfo GetAllMethod { get { return Method(m => m.Name == "GetAllFrom" + Entity.Name && m.GetParameters().Length == 0); } }
         public MethodInfo SearchMethod { get { return Method(m => m.Name == "Get" + Entity.Name + "Search" && typeof(IList).IsAssignableFrom(m.ReturnType)); } }
         public MethodInfo BatchMethod { get { return Method(m => m.Name == "ProcessMany" + Entity.Name + "XML" && Takes(m, typeof(string))); } }
+        public IEnumerable<MethodInfo> SortingMethods
+        {
+            get { return Repository.GetMethods(BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly).Where(m => m.GetParameters().Any(p => p.Name.Equals("sortBy", StringComparison.OrdinalIgnoreCase))); }
+        }
 
         public object Call(MethodInfo method, params object[] args)
         {
@@ -69,7 +73,8 @@ namespace LIMS.Tests
             catch (TargetInvocationException ex) { throw ex.InnerException; }
         }
 
-        /// <summary>A new entity with a value in every plain property but the key and the result-only columns.</summary>
+        /// <summary>A new entity with a value in every plain property but the key and the result-only columns; without a
+        /// generated key, each whole number of its own, so that the entity's rows differ in whatever columns key them.</summary>
         public object NewEntity(string text)
         {
             object entity = Activator.CreateInstance(Entity);
@@ -77,6 +82,7 @@ namespace LIMS.Tests
             {
                 if (!p.CanWrite || p == Key || p.Name == "RCount" || p.Name == "ActionRequired") continue;
                 object value = Sample(p.PropertyType, text);
+                if (Key == null && (value is int || value is long)) value = Convert.ChangeType(Stored.NewID(), value.GetType());
                 if (value != null) p.SetValue(entity, value);
             }
             return entity;
@@ -109,15 +115,16 @@ namespace LIMS.Tests
                          .OrderBy(p => p.PropertyType == typeof(string) ? (p.Name.EndsWith("Name") ? 0 : 1) : 2).FirstOrDefault();
         }
 
-        /// <summary>Arguments for a search: the key filter set to <paramref name="key"/>, newest key first, paging from page 1.</summary>
-        public object[] SearchArguments(MethodInfo search, object key, int pageSize)
+        /// <summary>Arguments for a search: the key filter set to <paramref name="key"/>, newest key first (or <paramref name="sortBy"/>),
+        /// paging from page 1.</summary>
+        public object[] SearchArguments(MethodInfo search, object key, int pageSize, string sortBy = null)
         {
             return search.GetParameters().Select(p =>
             {
                 string n = p.Name.ToLowerInvariant();
                 if (n == "currentpage") return (object)1;
                 if (n == "pagesize") return pageSize;
-                if (n == "sortby" && Key != null) return Key.Name + " DESC";
+                if (n == "sortby" && (sortBy != null || Key != null)) return sortBy ?? Key.Name + " DESC";
                 if (Key != null && n == Key.Name.ToLowerInvariant() && key != null) return Convert.ChangeType(key, Nullable.GetUnderlyingType(p.ParameterType) ?? p.ParameterType);
                 return p.ParameterType.IsValueType && Nullable.GetUnderlyingType(p.ParameterType) == null ? Activator.CreateInstance(p.ParameterType) : null;
             }).ToArray();

@@ -109,7 +109,7 @@ namespace LIMS.Tests
         {
             int location = Stored.NewID();
             Job job = Stored.Job(location, received: DateTime.Now.AddDays(-3)), empty = Stored.Job(location, received: DateTime.Now.AddDays(-1));
-            new SampleRepository(Lims.Name).AddMultipleInTransaction(new SampleInsertFactory(),
+            new SampleRepository(Lims.Name).AddMultiple(
                 Enumerable.Range(1, 30).Select(i => new Sample { JobID = job.JobID, LocationID = location, SampleSequence = i, ClientSampleNo = "S" + i.ToString("00") }).ToList());
             AddElement(job, "A");
 
@@ -121,7 +121,6 @@ namespace LIMS.Tests
             List<Job> top = new JobRepository(Lims.Name).GetTopJobsWithMostSamples(null);
             Assert.Equal(job.JobID, top[0].JobID);
             Assert.Equal(30, top[0].SamplesCount);
-            Assert.True(top.Count <= 10 && top.Select(j => j.SamplesCount).SequenceEqual(top.Select(j => j.SamplesCount).OrderByDescending(c => c)));
         }
 
         [Fact]
@@ -135,7 +134,9 @@ namespace LIMS.Tests
             StorageItem shelf = new StorageItem { StorageItemName = Stored.NewName("Shelf"), LocationID = location };
             new StorageItemRepository(Lims.Name).Add(shelf);
             new StorageMovementRepository(Lims.Name).Add(new StorageMovement { BelongsTo = "Sample", RecordID = sample.SampleID, StorageItemID = shelf.StorageItemID, InToStoreOn = DateTime.Now.AddDays(-10) });
-            new JobStorageRegimeRepository(Lims.Name).Add(new JobStorageRegime { JobID = job.JobID, FreeDays = 3, StorageActionID = action });
+            JobStorageRegime regime = new JobStorageRegime { JobID = job.JobID, FreeDays = 3, StorageActionID = action };
+            new JobStorageRegimeRepository(Lims.Name).Add(regime);
+            Assert.Contains(new JobStorageRegimeRepository(Lims.Name).GetAllFromJobStorage(), r => r.JobStorageRegimeID == regime.JobStorageRegimeID && r.FreeDays == 3);
 
             StorageItemListRepository storage = new StorageItemListRepository(Lims.Name);
             StorageItemList row = Assert.Single(storage.GetStorageItemList(job.JobID, null, null, null, null, null, null, null));

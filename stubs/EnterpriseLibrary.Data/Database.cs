@@ -27,13 +27,11 @@ namespace Microsoft.Practices.EnterpriseLibrary.Data
         private readonly string connectionString;
         private readonly DbProviderFactory factory;
 
-        public Database(string connectionString, DbProviderFactory factory)
+        internal Database(string connectionString, DbProviderFactory factory)
         {
             this.connectionString = connectionString;
             this.factory = factory;
         }
-
-        public string ConnectionString { get { return connectionString; } }
 
         public DbConnection CreateConnection()
         {

@@ -32,9 +32,10 @@
 //     columns the row names. Returns each row as it now stands (a deleted row as it stood) with its ActionRequired.
 // SQL text runs on SQLite as given; "exec [dbo.]Proc @a = @b, ..." or a procedure's name alone calls the procedure.
 // Errors: SqlException as SQL Server raises them: 50000 state 1 "parameterName:message" (validation), 50000 state 2
-// (the row to update or delete is not there), 2812 (no such procedure), 8114 (a value that does not convert to its
-// column's type), 9400 (malformed XML), 50001 (a procedure written by hand that fails with another exception, kept
-// as the inner exception), SQLite's failures under SQLite's error code (19 for a key given twice).
+// (the row to update or delete is not there), 2812 (no such procedure), 8145 (a parameter that names no column of the
+// procedure), 8114 (a value that does not convert to its column's type), 9400 (malformed XML), 50001 (a procedure
+// written by hand that fails with another exception, kept as the inner exception), SQLite's failures under SQLite's
+// error code (19 for a key given twice).
 #pragma warning disable CS0618 // System.Data.SqlClient: the package the DAL uses
 using System;
 using System.Collections.Generic;
@@ -294,6 +295,11 @@ namespace LimsSqlServer
         public static SqlException NotFound(string procedure, string why)
         {
             return Create(2812, 62, "Could not find stored procedure '" + procedure + "'." + (why == null ? "" : " (" + why + ")"), procedure);
+        }
+
+        public static SqlException NotAParameter(string procedure, string parameter)
+        {
+            return Create(8145, 2, "@" + parameter + " is not a parameter for procedure " + procedure + ".", procedure);
         }
     }
 
@@ -618,7 +624,7 @@ namespace LimsSqlServer
                 string name = Name(parameter);
                 if (SameName(name, "fieldName") || SameName(name, "extraParameter")) continue;
                 string condition = Condition(call, table, parameter, args, false);
-                if (condition == null) throw Errors.NotFound(call.Name, "parameter " + name + " names no column of " + table.Name);
+                if (condition == null) throw Errors.NotAParameter(call.Name, name);
                 where.Add(condition);
             }
             return call.Query("SELECT *, COUNT(*) OVER () AS RCount FROM [" + table.Name + "]"
@@ -649,28 +655,42 @@ namespace LimsSqlServer
                 }
                 if (condition != null) where.Add(condition);
             }
+            List<string> order = SortBy(call, sort == null ? null : sort.ParameterName, sort == null ? null : Value(sort) as string, table, "", "RCount");
+            order.Add(Order(table));
+            string sql = "SELECT *, COUNT(*) OVER () AS RCount FROM [" + table.Name + "]"
+                + (where.Count > 0 ? " WHERE " + string.Join(" AND ", where) : "") + " ORDER BY " + string.Join(", ", order) + Page(call, args);
+            return call.Query(sql, args.ToArray());
+        }
+
+        /// <summary>The ORDER BY terms of sortBy, "Col [ASC|DESC], ...": each a column of the table (after alias, e.g. "t.")
+        /// or one of the other names of the result; anything else is 50000 state 1 "parameterName:...". The one parser of
+        /// sortBy, for the searches by convention and the procedures written by hand.</summary>
+        public static List<string> SortBy(ProcedureCall call, string parameterName, string sortBy, Table table, string alias, params string[] names)
+        {
             List<string> order = new List<string>();
-            string sortBy = sort == null ? null : Value(sort) as string;
             foreach (string item in (sortBy ?? "").Split(',').Select(s => s.Trim()).Where(s => s.Length > 0))
             {
                 string[] words = item.Split((char[])null, StringSplitOptions.RemoveEmptyEntries);
                 Column column = table.Find(words[0]);
-                if (column == null && !words[0].Trim('[', ']').Equals("RCount", StringComparison.OrdinalIgnoreCase))
-                    throw call.ValidationError(sort.ParameterName, "Invalid sort column '" + words[0] + "'.");
+                string name = names.FirstOrDefault(n => n.Equals(words[0].Trim('[', ']'), StringComparison.OrdinalIgnoreCase));
+                if (column == null && name == null)
+                    throw call.ValidationError(parameterName, "Invalid sort column '" + words[0] + "'.");
                 if (words.Length > 2 || (words.Length == 2 && !Regex.IsMatch(words[1], "^(ASC|DESC)$", RegexOptions.IgnoreCase)))
-                    throw call.ValidationError(sort.ParameterName, "Invalid sort order '" + item + "'.");
-                order.Add((column == null ? "RCount" : "[" + column.Name + "]") + (words.Length == 2 ? " " + words[1].ToUpperInvariant() : ""));
+                    throw call.ValidationError(parameterName, "Invalid sort order '" + item + "'.");
+                order.Add((column == null ? "[" + name + "]" : alias + "[" + column.Name + "]") + (words.Length == 2 ? " " + words[1].ToUpperInvariant() : ""));
             }
-            order.Add(Order(table));
-            string sql = "SELECT *, COUNT(*) OVER () AS RCount FROM [" + table.Name + "]"
-                + (where.Count > 0 ? " WHERE " + string.Join(" AND ", where) : "") + " ORDER BY " + string.Join(", ", order);
+            return order;
+        }
+
+        /// <summary>" LIMIT @p OFFSET @p" for the page currentPage (from 1) of pageSize rows, the two values added to args;
+        /// "" when pageSize is not above 0. The one paging, for the searches by convention and the procedures written by hand.</summary>
+        public static string Page(ProcedureCall call, List<object> args)
+        {
+            DbParameter page = Paging(call, "currentPage"), size = Paging(call, "pageSize");
             int pageSize = size == null || Value(size) == null ? 0 : System.Convert.ToInt32(Value(size), CultureInfo.InvariantCulture);
-            if (pageSize > 0)
-            {
-                int currentPage = page == null || Value(page) == null ? 1 : Math.Max(1, System.Convert.ToInt32(Value(page), CultureInfo.InvariantCulture));
-                sql += " LIMIT " + pageSize + " OFFSET " + ((long)(currentPage - 1) * pageSize);
-            }
-            return call.Query(sql, args.ToArray());
+            if (pageSize <= 0) return "";
+            int currentPage = page == null || Value(page) == null ? 1 : Math.Max(1, System.Convert.ToInt32(Value(page), CultureInfo.InvariantCulture));
+            return " LIMIT " + ProcedureCall.Arg(pageSize, args) + " OFFSET " + ProcedureCall.Arg((long)(currentPage - 1) * pageSize, args);
         }
 
         private static DataTable Insert(ProcedureCall call, Table table)
@@ -714,7 +734,7 @@ namespace LimsSqlServer
             {
                 string condition = Condition(call, table, parameter, args, false);
                 if (condition != null) where.Add(condition);
-                else if (!byKey) throw Errors.NotFound(call.Name, "parameter " + Name(parameter) + " names no column of " + table.Name);
+                else if (!byKey) throw Errors.NotAParameter(call.Name, Name(parameter));
             }
             if (where.Count == 0) throw Errors.NotFound(call.Name, "no parameter names a column of " + table.Name);
             if (call.Execute("DELETE FROM [" + table.Name + "] WHERE " + string.Join(" AND ", where), args.ToArray()) == 0 && byKey)

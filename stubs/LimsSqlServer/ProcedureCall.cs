@@ -23,7 +23,7 @@ namespace LimsSqlServer
     /// <summary>One call of a stored procedure on the stand-in: its parameters, and the SQLite database it runs on
     /// (inside the caller's transaction, if any). A procedure returns its result set as a DataTable (null for none);
     /// to return several, put them in one DataSet and return its first table.</summary>
-    public sealed partial class ProcedureCall
+    public sealed class ProcedureCall
     {
         internal readonly SqliteConnection Connection;
         internal readonly SqliteTransaction Transaction;

@@ -28,7 +28,6 @@ namespace LimsSqlServer
         internal LimsTransaction Transaction;
 
         public LimsConnection() { }
-        public LimsConnection(string connectionString) { this.connectionString = connectionString; }
 
         public override string ConnectionString { get { return connectionString; } set { connectionString = value ?? ""; } }
         public override string Database { get { return "LIMS"; } }

@@ -54,8 +54,8 @@ CREATE TABLE [Address] (
     [RecordID] NVARCHAR(4000) NULL,
     [Latitude] NVARCHAR(4000) NULL,
     [Longitude] NVARCHAR(4000) NULL,
-    [clientZigNo] INT NULL,
-    [clientContactID] INT NULL
+    [ClientZigNo] INT NULL,
+    [ClientContactID] INT NULL
 );
 
 CREATE TABLE [AddressToPhoneEmail] (
@@ -281,10 +281,10 @@ CREATE TABLE [Audit] (
     [JobLabSectionXML] NVARCHAR(4000) NULL,
     [Flags] INT NULL,
     [BelongsTo] NVARCHAR(4000) NULL,
-    [auditTypeID] INT NULL,
-    [auditTypeName] NVARCHAR(4000) NULL,
-    [description] NVARCHAR(4000) NULL,
-    [auditDetailID] BIGINT NULL
+    [AuditTypeID] INT NULL,
+    [AuditTypeName] NVARCHAR(4000) NULL,
+    [Description] NVARCHAR(4000) NULL,
+    [AuditDetailID] BIGINT NULL
 );
 
 CREATE TABLE [AuditDetail] (
@@ -750,25 +750,25 @@ CREATE TABLE [Client] (
     [taxCode2] NVARCHAR(4000) NULL,
     [rating] NVARCHAR(4000) NULL,
     [statusID] INT NULL,
-    [clientFlags] INT NULL,
-    [clientContactID] INT NULL,
+    [ClientFlags] INT NULL,
+    [ClientContactID] INT NULL,
     [FirstName] NVARCHAR(4000) NULL,
-    [lastName] NVARCHAR(4000) NULL,
-    [attention] NVARCHAR(4000) NULL,
-    [clientContactFlags] INT NULL,
-    [phoneEmailID] INT NULL,
-    [phoneEmailTypeID] INT NULL,
-    [phoneEmailName] NVARCHAR(4000) NULL,
-    [extension] NVARCHAR(4000) NULL,
-    [phoneEmailFlags] INT NULL,
-    [addressID] INT NULL,
-    [addressLine1] NVARCHAR(4000) NULL,
-    [addressLine2] NVARCHAR(4000) NULL,
-    [addressLine3] NVARCHAR(4000) NULL,
-    [addressFlags] INT NULL,
-    [city] NVARCHAR(4000) NULL,
-    [state] NVARCHAR(4000) NULL,
-    [postalCode] NVARCHAR(4000) NULL
+    [LastName] NVARCHAR(4000) NULL,
+    [Attention] NVARCHAR(4000) NULL,
+    [ClientContactFlags] INT NULL,
+    [PhoneEmailID] INT NULL,
+    [PhoneEmailTypeID] INT NULL,
+    [PhoneEmailName] NVARCHAR(4000) NULL,
+    [Extension] NVARCHAR(4000) NULL,
+    [PhoneEmailFlags] INT NULL,
+    [AddressID] INT NULL,
+    [AddressLine1] NVARCHAR(4000) NULL,
+    [AddressLine2] NVARCHAR(4000) NULL,
+    [AddressLine3] NVARCHAR(4000) NULL,
+    [AddressFlags] INT NULL,
+    [City] NVARCHAR(4000) NULL,
+    [State] NVARCHAR(4000) NULL,
+    [PostalCode] NVARCHAR(4000) NULL
 );
 
 CREATE TABLE [ClientConfiguration] (
@@ -1750,10 +1750,10 @@ CREATE TABLE [EmailSpooler] (
     [BelongsTo] NVARCHAR(4000) NULL,
     [CCAddress] NVARCHAR(4000) NULL,
     [BCCAddress] NVARCHAR(4000) NULL,
-    [createDateFrom] NVARCHAR(4000) NULL,
-    [createDateTo] NVARCHAR(4000) NULL,
-    [sentDateFrom] NVARCHAR(4000) NULL,
-    [sentDateTo] NVARCHAR(4000) NULL
+    [CreateDateFrom] NVARCHAR(4000) NULL,
+    [CreateDateTo] NVARCHAR(4000) NULL,
+    [SentDateFrom] NVARCHAR(4000) NULL,
+    [SentDateTo] NVARCHAR(4000) NULL
 );
 
 CREATE TABLE [EmailSpoolerDetail] (
@@ -2147,7 +2147,7 @@ CREATE TABLE [HistoricalData] (
     [IsClientSet] BIT NULL,
     [NoPrepInstructionsSet] BIT NULL,
     [NoWorkItemSet] BIT NULL,
-    [noPilotInformationSet] BIT NULL
+    [NoPilotInformationSet] BIT NULL
 );
 
 CREATE TABLE [HistoricalDataStatistic] (
@@ -2935,7 +2935,7 @@ CREATE TABLE [JobCoal] (
     [NumberInRanges] BIT NULL,
     [Fibrous] BIT NULL,
     [JobID] BIGINT NULL,
-    [parentJobID] BIGINT NULL,
+    [ParentJobID] BIGINT NULL,
     [CourierID] INT NULL,
     [DepartmentsID] INT NULL,
     [EstimatedDaysToFinish] INT NULL,
@@ -2972,8 +2972,8 @@ CREATE TABLE [JobCoal] (
     [ConsignmentNote] NVARCHAR(4000) NULL,
     [DateReceivedStart] DATETIME NULL,
     [DateReceivedEnd] DATETIME NULL,
-    [dateFinishedStart] DATETIME NULL,
-    [dateFinishedEnd] DATETIME NULL,
+    [DateFinishedStart] DATETIME NULL,
+    [DateFinishedEnd] DATETIME NULL,
     [LockedBy] NVARCHAR(4000) NULL,
     [CoaltypeID] INT NULL,
     [TaskCode] NVARCHAR(4000) NULL
@@ -3577,7 +3577,7 @@ CREATE TABLE [JobStorageRegime] (
     [RecordID] NVARCHAR(4000) NULL,
     [JobWorkflowNodeCostItemID] INT NULL,
     [XML] NVARCHAR(4000) NULL,
-    [jobStorageID] INT NULL,
+    [JobStorageID] INT NULL,
     [CoarseFreeDays] INT NULL,
     [CoarseHoldDays] INT NULL,
     [CoarseStorageActionID] INT NULL,
@@ -3805,7 +3805,7 @@ CREATE TABLE [JobType] (
     [LocationID] INT NULL,
     [Prefix] NVARCHAR(4000) NULL,
     [Suffix] NVARCHAR(4000) NULL,
-    [jobTypeFlags] INT NULL
+    [JobTypeFlags] INT NULL
 );
 
 CREATE TABLE [JobTypeDetail] (
@@ -4172,7 +4172,7 @@ CREATE TABLE [LabSection] (
     [LocationID] INT NULL,
     [DefaultPrinterID] INT NULL,
     [LabSectionCode] NVARCHAR(4000) NULL,
-    [departmentName] NVARCHAR(4000) NULL
+    [DepartmentName] NVARCHAR(4000) NULL
 );
 
 CREATE TABLE [LabelSetting] (
@@ -4495,8 +4495,8 @@ CREATE TABLE [NameValueSet] (
     [NameValueSetDescription] NVARCHAR(4000) NULL,
     [NameValueSetName] NVARCHAR(4000) NULL,
     [NameValueSetTypeID] INT NULL,
-    [belongsTo] NVARCHAR(4000) NULL,
-    [recordID] INT NULL
+    [BelongsTo] NVARCHAR(4000) NULL,
+    [RecordID] INT NULL
 );
 
 CREATE TABLE [NameValueSetDetail] (
@@ -4651,7 +4651,8 @@ CREATE TABLE [ObjectLocking] (
     [ProgramName] NVARCHAR(4000) NULL,
     [IsLocked] BIT NULL,
     [LockedBy] NVARCHAR(4000) NULL,
-    [LockedOn] DATETIME NULL
+    [LockedOn] DATETIME NULL,
+    PRIMARY KEY ([RecordID], [BelongsTo])
 );
 
 CREATE TABLE [ObjectMapping] (
@@ -5015,11 +5016,11 @@ CREATE TABLE [PreFormedHeader] (
     [OrderSequences] INT NULL,
     [AssetName] NVARCHAR(4000) NULL,
     [FleetName] NVARCHAR(4000) NULL,
-    [clientName] NVARCHAR(4000) NULL,
-    [clientZigNo] INT NULL,
-    [schemeName] NVARCHAR(4000) NULL,
-    [standardNumber] INT NULL,
-    [digestCode] NVARCHAR(4000) NULL
+    [ClientName] NVARCHAR(4000) NULL,
+    [ClientZigNo] INT NULL,
+    [SchemeName] NVARCHAR(4000) NULL,
+    [StandardNumber] INT NULL,
+    [DigestCode] NVARCHAR(4000) NULL
 );
 
 CREATE TABLE [PreFormedHeaderDetail] (
@@ -5881,7 +5882,7 @@ CREATE TABLE [RoleToFunctionality] (
     [FunctionalityName] NVARCHAR(4000) NULL,
     [FunctionalityDescription] NVARCHAR(4000) NULL,
     [SequenceNo] SMALLINT NULL,
-    [roleToFunctionalityFlags] INT NULL
+    [RoleToFunctionalityFlags] INT NULL
 );
 
 CREATE TABLE [Rollover] (
@@ -6114,7 +6115,7 @@ CREATE TABLE [SQCWorksheetStaging] (
 
 CREATE TABLE [Sample] (
     [SampleID] BIGINT IDENTITY NOT NULL PRIMARY KEY,
-    [CatchWeight] BIT NULL,
+    [CatchWeigth] BIT NULL,
     [ClientSampleNo] NVARCHAR(4000) NULL,
     [CreatedBy] NVARCHAR(4000) NULL,
     [CreatedOn] DATETIME NULL,
@@ -6223,7 +6224,6 @@ CREATE TABLE [Sample] (
     [SiteID] INT NULL,
     [SubSiteID] INT NULL,
     [AssetPartID] INT NULL,
-    [CatchWeigth] BIT NULL,
     [SampleFlags] BIGINT NULL,
     [JobName] NVARCHAR(4000) NULL,
     [ClientID] INT NULL,
@@ -7405,9 +7405,9 @@ CREATE TABLE [StandardSet] (
     [StandardTypeID] INT NULL,
     [DivisionID] SMALLINT NULL,
     [Standards] NVARCHAR(4000) NULL,
-    [standardID] INT NULL,
-    [standardNumber] INT NULL,
-    [standardName] NVARCHAR(4000) NULL
+    [StandardID] INT NULL,
+    [StandardNumber] INT NULL,
+    [StandardName] NVARCHAR(4000) NULL
 );
 
 CREATE TABLE [StandardSetDetail] (
@@ -7507,7 +7507,7 @@ CREATE TABLE [StatusType] (
     [LastUpdatedOn] DATETIME NULL,
     [LocationID] INT NULL,
     [StatusTypeName] NVARCHAR(4000) NULL,
-    [statusTypeFlags] INT NULL
+    [StatusTypeFlags] INT NULL
 );
 
 CREATE TABLE [StorageAction] (
@@ -7644,8 +7644,8 @@ CREATE TABLE [StorageItemTemplate] (
     [StorageTemplateName] NVARCHAR(4000) NULL,
     [LocationID] INT NULL,
     [StorageTemplateTypeID] INT NULL,
-    [storageItemTemplateID] INT NULL,
-    [storageItemTemplateName] NVARCHAR(4000) NULL
+    [StorageItemTemplateID] INT NULL,
+    [StorageItemTemplateName] NVARCHAR(4000) NULL
 );
 
 CREATE TABLE [StorageMaterialType] (

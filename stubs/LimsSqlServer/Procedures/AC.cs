@@ -214,22 +214,10 @@ namespace LimsSqlServer
                 if (call[name] != null)
                     where.Add("EXISTS (SELECT 1 FROM [ObjectCustomFunction] o WHERE o.CustomFunctionID = t.CustomFunctionID AND CAST(o.Value AS TEXT) = "
                         + ProcedureCall.Arg(Convert.ToString(call[name], CultureInfo.InvariantCulture), args) + ")");
-            Table table = Schema.Get("CustomFunction");
-            List<string> order = new List<string>();
-            foreach (string item in ((call["sortBy"] as string) ?? "").Split(',').Select(s => s.Trim()).Where(s => s.Length > 0))
-            {
-                string[] words = item.Split((char[])null, StringSplitOptions.RemoveEmptyEntries);
-                Column column = table.Find(words[0]);
-                if (column == null || words.Length > 2 || (words.Length == 2 && !new[] { "ASC", "DESC" }.Contains(words[1].ToUpperInvariant())))
-                    throw call.ValidationError("sortBy", "Invalid sort '" + item + "'.");
-                order.Add("t.[" + column.Name + "]" + (words.Length == 2 ? " " + words[1].ToUpperInvariant() : ""));
-            }
+            List<string> order = Engine.SortBy(call, "sortBy", call["sortBy"] as string, Schema.Get("CustomFunction"), "t.");
             order.Add("t.CustomFunctionID");
             string sql = "SELECT t.*, COUNT(*) OVER () AS RCount FROM [CustomFunction] t" + (where.Count > 0 ? " WHERE " + string.Join(" AND ", where) : "")
-                + " ORDER BY " + string.Join(", ", order);
-            int pageSize = call["pageSize"] == null ? 0 : Convert.ToInt32(call["pageSize"], CultureInfo.InvariantCulture);
-            if (pageSize > 0)
-                sql += " LIMIT " + pageSize + " OFFSET " + (long)(Math.Max(1, call["currentPage"] == null ? 1 : Convert.ToInt32(call["currentPage"], CultureInfo.InvariantCulture)) - 1) * pageSize;
+                + " ORDER BY " + string.Join(", ", order) + Engine.Page(call, args);
             return call.Query(sql, args.ToArray());
         }
     }

@@ -253,8 +253,8 @@ namespace LimsSqlServer
         /// sample"): the contract's cost items of the given category, each counted over the job's rows of tableName
         /// (default Sample) whose fieldname column (default JobID) holds the job; a cost item with CostItemCriteria on
         /// that table counts only the rows whose FieldName holds the criterion's Value. tableFields, tableFields2 and
-        /// fieldCount only shape the real procedure's dynamic SQL and are not used here. Table and column names must
-        /// name a table and column of the schema.</summary>
+        /// fieldCount only shape the real procedure's dynamic SQL; they, invoiceCalConfigDetailID, receivedByRequired and
+        /// locationID are not used here. Table and column names must name a table and column of the schema.</summary>
         [Procedure("GetCostItemByCriteria")]
         static DataTable GetCostItemByCriteria(ProcedureCall call)
         {

@@ -1,5 +1,6 @@
-// Part J-L of the procedures written by hand (see Engine.cs): the job locks, summaries and priority lists, the JSON
-// queries and the other procedures of the Job*, Json*, L* repositories that follow no naming convention.
+// Part of the stand-in for SQL Server holding the LIMS database (see Engine.cs): part J-L of the procedures written by
+// hand, the job locks, summaries and priority lists, the JSON queries and the other procedures of the Job*, Json*, L*
+// repositories that follow no naming convention.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -232,17 +233,10 @@ namespace LimsSqlServer
                 }
             string select = columns.ValueKind == JsonValueKind.Array && columns.GetArrayLength() > 0
                 ? string.Join(", ", columns.EnumerateArray().Select(c => "[" + JLColumnOf(call, parameter, table, c.ToString()).Name + "]")) : "*";
-            List<string> order = new List<string>();
-            if (sortBy.ValueKind == JsonValueKind.String)
-                foreach (string item in sortBy.GetString().Split(',').Select(s => s.Trim()).Where(s => s.Length > 0))
-                {
-                    string[] words = item.Split((char[])null, StringSplitOptions.RemoveEmptyEntries);
-                    bool descending = words.Length > 1 && words[1].Equals("DESC", StringComparison.OrdinalIgnoreCase);
-                    order.Add("[" + JLColumnOf(call, parameter, table, words[0]).Name + "]" + (descending ? " DESC" : ""));
-                }
+            List<string> order = Engine.SortBy(call, "sortBy", sortBy.ValueKind == JsonValueKind.String ? sortBy.GetString() : null, table, "");
             order.Add(table.Key != null ? "[" + table.Key.Name + "]" : "rowid");
             string sql = "SELECT " + select + " FROM [" + table.Name + "]" + (conditions.Count > 0 ? " WHERE " + string.Join(" AND ", conditions) : "")
-                + " ORDER BY " + string.Join(", ", order) + (top.ValueKind == JsonValueKind.Number ? " LIMIT " + top.GetInt32() : "");
+                + " ORDER BY " + string.Join(", ", order) + (top.ValueKind == JsonValueKind.Number ? " LIMIT " + ProcedureCall.Arg(top.GetInt32(), args) : "");
             return JLForJson(call.Query(sql, args.ToArray()));
         }
 
@@ -545,19 +539,10 @@ namespace LimsSqlServer
             Table table = JLTable("JobStandardHistory");
             List<string> ids = ProcedureCall.ListValues(Convert.ToString(call["standardCRMID"], CultureInfo.InvariantCulture));
             List<object> args = ids.Select(v => (object)long.Parse(v, CultureInfo.InvariantCulture)).ToList();
-            List<string> order = new List<string>();
-            foreach (string item in ((call["sortBy"] as string) ?? "").Split(',').Select(s => s.Trim()).Where(s => s.Length > 0))
-            {
-                string[] words = item.Split((char[])null, StringSplitOptions.RemoveEmptyEntries);
-                bool descending = words.Length > 1 && words[1].Equals("DESC", StringComparison.OrdinalIgnoreCase);
-                order.Add("[" + JLColumnOf(call, "sortBy", table, words[0]).Name + "]" + (descending ? " DESC" : ""));
-            }
+            List<string> order = Engine.SortBy(call, "sortBy", call["sortBy"] as string, table, "");
             order.Add("[JobStandardHistoryID]");
             string sql = "SELECT *, COUNT(*) OVER () AS RCount FROM [JobStandardHistory] WHERE [StandardCRMID] IN ("
-                + (ids.Count == 0 ? "NULL" : string.Join(", ", ids.Select((v, i) => "@p" + i))) + ") ORDER BY " + string.Join(", ", order);
-            int pageSize = call["pageSize"] == null ? 0 : Convert.ToInt32(call["pageSize"], CultureInfo.InvariantCulture);
-            if (pageSize > 0)
-                sql += " LIMIT " + pageSize + " OFFSET " + (long)(Math.Max(1, call["currentPage"] == null ? 1 : Convert.ToInt32(call["currentPage"], CultureInfo.InvariantCulture)) - 1) * pageSize;
+                + (ids.Count == 0 ? "NULL" : string.Join(", ", ids.Select((v, i) => "@p" + i))) + ") ORDER BY " + string.Join(", ", order) + Engine.Page(call, args);
             DataTable rows = call.Query(sql, args.ToArray());
             JLLookup(call, rows, "JobName", "Job", "JobID", "JobID", "JobName");
             JLLookup(call, rows, "SchemeName", "Scheme", "SchemeID", "SchemeID", "SchemeName");

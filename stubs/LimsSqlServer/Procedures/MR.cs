@@ -1,6 +1,6 @@
 // Part of the stand-in for SQL Server holding the LIMS database: the procedures outside the naming conventions
 // that the repositories of part M-R call (results, production list, notes, caveats, mills, name/value sets,
-// preformed headers, report templates, result spec limits). Each computes its answer from its inputs and the
+// preformed headers, report batch events, result spec limits). Each computes its answer from its inputs and the
 // tables. Where the rule cannot be read from the callers, the comment at the procedure says which plain reading
 // of its name is taken.
 using System;
@@ -417,8 +417,27 @@ namespace LimsSqlServer
             return MRUpdateWhere(call, "ResultHistory", new[] { "resultID", "auditId" });
         }
 
-        /// <summary>ObjectLocking has no key column: the lock of the record (recordID) of the object (belongsTo) is
-        /// updated. None: 50000 state 2.</summary>
+        /// <summary>The result's history rows as Get{T}By{Cols} answers them, but with LastUpdatedOn as a datetimeoffset
+        /// (+00:00, as SQL Server converts a datetime): GetResultHistoryByResultIDFactory reads that column as a
+        /// DateTimeOffset, while the search and get-all readers of the same table read it as a DateTime, and each call
+        /// gets the type its reader takes.</summary>
+        [Procedure("GetResultHistoryByResultID")]
+        static DataTable GetResultHistoryByResultID(ProcedureCall call)
+        {
+            List<object> args = new List<object>();
+            DataTable rows = MRSelect(call, "ResultHistory", "t.ResultID = " + ProcedureCall.Arg(call["resultID"], args), args, null, "t.ResultHistoryID", true);
+            DataColumn date = rows.Columns["LastUpdatedOn"], offset = new DataColumn("LastUpdatedOn\u0001", typeof(DateTimeOffset));
+            rows.Columns.Add(offset);
+            offset.SetOrdinal(date.Ordinal);
+            foreach (DataRow row in rows.Rows) row[offset] = row[date] is DateTime value ? new DateTimeOffset(value, TimeSpan.Zero) : (object)DBNull.Value;
+            rows.Columns.Remove(date);
+            offset.ColumnName = "LastUpdatedOn";
+            return rows;
+        }
+
+        /// <summary>ObjectLocking is keyed by RecordID and BelongsTo, the inputs of its Delete, but its update may send
+        /// belongsTo null: the lock of the record (recordID) of the object (belongsTo, when given) is updated. None: 50000
+        /// state 2.</summary>
         [Procedure("UpdateObjectLocking")]
         static DataTable UpdateObjectLocking(ProcedureCall call)
         {
@@ -510,13 +529,13 @@ namespace LimsSqlServer
             if (call["clientSampleNo"] != null)
                 where.Add("t.JobID IN (SELECT JobID FROM [Sample] WHERE ClientSampleNo LIKE '%' || " + ProcedureCall.Arg(call["clientSampleNo"], args) + " || '%')");
 
-            return MRProductionList(call, string.Join(" AND ", where), args, MROrderBy(call, "Job", (string)call["sortBy"], "t.DateReceived, t.JobID"));
+            return MRProductionList(call, string.Join(" AND ", where), args, (string)call["sortBy"], "t.DateReceived, t.JobID");
         }
 
         /// <summary>The production list rows of the jobs that match: the job's columns with its client, product and grade
         /// names, age in days since received, counts of worksheet messages, samples and elements, and first/last client
-        /// sample numbers.</summary>
-        static DataTable MRProductionList(ProcedureCall call, string where, List<object> args, string orderBy)
+        /// sample numbers; sorted by sortBy over the job's columns and those names (Engine.SortBy), else by byDefault.</summary>
+        static DataTable MRProductionList(ProcedureCall call, string where, List<object> args, string sortBy, string byDefault)
         {
             Dictionary<string, string> extra = new Dictionary<string, string>
             {
@@ -534,7 +553,8 @@ namespace LimsSqlServer
                 "ProductionListPriority", "SampleTypeID", "ProductID", "GradeID", "JobTypeID", "ActivatedOn", "ReceivedDateFromOMS", "TargetDate",
                 "TargetDateApprovedOn", "CreatedOn", "ClientID", "DateReceived", "JobName" })
                 if (!Schema.Has("Job", column)) extra[column] = "NULL";
-            return MRSelect(call, "Job", where, args, extra, orderBy);
+            List<string> order = Engine.SortBy(call, "sortBy", sortBy, Schema.Get("Job"), "t.", extra.Keys.ToArray());
+            return MRSelect(call, "Job", where, args, extra, order.Count == 0 ? byDefault : string.Join(", ", order));
         }
 
         /// <summary>The production list rows of the listed jobs (xmlIDS; fieldName names the job column, JobID when
@@ -545,27 +565,10 @@ namespace LimsSqlServer
             List<object> args = new List<object>();
             string field = (string)call["fieldName"];
             if (string.IsNullOrEmpty(field) || !Schema.Has("Job", field)) field = "JobID";
-            return MRProductionList(call, "t.[" + field + "] IN " + ProcedureCall.In(ProcedureCall.ListValues((string)call["xmlIDS"]), args), args, "t.JobID");
+            return MRProductionList(call, "t.[" + field + "] IN " + ProcedureCall.In(ProcedureCall.ListValues((string)call["xmlIDS"]), args), args, null, "t.JobID");
         }
 
-        /// <summary>"Col [ASC|DESC], ..." over the columns of the table (or the extra names), else the default order.</summary>
-        static string MROrderBy(ProcedureCall call, string table, string sortBy, string byDefault)
-        {
-            if (string.IsNullOrWhiteSpace(sortBy)) return byDefault;
-            List<string> terms = new List<string>();
-            foreach (string term in sortBy.Split(','))
-            {
-                string[] words = term.Trim().Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
-                if (words.Length == 0) continue;
-                string column = words[0].Trim('[', ']');
-                if (!column.All(c => char.IsLetterOrDigit(c) || c == '_')) throw call.ValidationError("sortBy", "Invalid sort column " + column);
-                string direction = words.Length > 1 && words[1].Equals("DESC", StringComparison.OrdinalIgnoreCase) ? " DESC" : "";
-                terms.Add("[" + column + "]" + direction);
-            }
-            return terms.Count == 0 ? byDefault : string.Join(", ", terms);
-        }
-
-        // ---- notes, caveats, mills, name/value sets, report templates ----
+        // ---- notes, caveats, mills, name/value sets, report batch events ----
 
         /// <summary>The notes of the given type whose BelongsTo is one of the comma-separated list.</summary>
         [Procedure("GetSearchByBelongsToListAndNoteType")]
@@ -624,20 +627,6 @@ namespace LimsSqlServer
             string column = Schema.Has("NameValueSet", "NameValueSetTypeID") ? "NameValueSetTypeID" : "TypeID";
             return MRSelect(call, "NameValueSetDetail", "t.NameValueSetID IN (SELECT NameValueSetID FROM [NameValueSet] WHERE [" + column + "] = "
                 + ProcedureCall.Arg(call["nameValueSetTypeID"], args) + ")", args, null, "t.NameValueSetID, t.Sequance, t.NameValueSetDetailID");
-        }
-
-        [Procedure("GetReportExportTemplateByID")]
-        static DataTable GetReportExportTemplateByID(ProcedureCall call)
-        {
-            List<object> args = new List<object>();
-            return MRSelect(call, "ReportExportTemplate", "t.ReportExportTemplateID = " + ProcedureCall.Arg(call["reportExportTemplateID"], args), args);
-        }
-
-        [Procedure("GetReportExportTemplateTypeByID")]
-        static DataTable GetReportExportTemplateTypeByID(ProcedureCall call)
-        {
-            List<object> args = new List<object>();
-            return MRSelect(call, "ReportExportTemplateType", "t.ReportExportTemplateTypeID = " + ProcedureCall.Arg(call["reportExportTemplateTypeID"], args), args);
         }
 
         /// <summary>Each row element of the XML is a report batch event (by ReportBatchEventID) with its new values; the

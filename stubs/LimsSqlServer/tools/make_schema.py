@@ -156,7 +156,7 @@ for path in files:
 
         def column_of(table, param):
             param = param.lstrip("@")
-            if param.lower() in mapper:
+            if mapper.get(param.lower(), "").lower() in entities.get(table, {}):
                 return mapper[param.lower()]
             prop = entities.get(table, {}).get(param.lower())
             return prop[0] if prop else param[:1].upper() + param[1:]
@@ -191,9 +191,11 @@ for path in files:
                     if out and "Insert" in " ".join(procs):
                         keys.setdefault(table, column_of(table, out).lower())
 
-        # Delete factories: the inputs of Delete{T} are the key of a table that has no {T}ID.
+        # Delete factories: the inputs of Delete{T} are the key of a table that has no {T}ID. The procedure's name may
+        # be a local of the factory (string storedProcName = "DeleteObjectLocking"), which no constant elsewhere names.
         if re.search(r"IDeleteFactory", bases):
-            for p in procs:
+            local = dict(re.findall(r"\bstring\s+(\w+)\s*=\s*@?\"([^\"]*)\"", block))
+            for p in [local.get(n) or resolve(n) or "" for n in re.findall(r"GetStoredProcCommand\s*\(\s*([^)]*?)\s*\)", block)]:
                 table = entity_of(p, [("Delete", lambda t: t == "")])
                 if table and table not in delete_keys:
                     delete_keys[table] = [column_of(table, resolve(n)).lower() for n in
