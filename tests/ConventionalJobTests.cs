@@ -126,7 +126,8 @@ namespace LIMS.Tests
                     ? ((IList)r.Call(r.GetAllMethod)).Cast<object>().FirstOrDefault(row => r.Entity.GetProperties().Any(p => p.Name != "RCount" && (p.GetValue(entity) is int || p.GetValue(entity) is long) && Equals(p.GetValue(row), p.GetValue(entity))))
                     : r.GetByKeyMethod == null ? null : r.Call(r.GetByKeyMethod, r.Key.GetValue(entity));
                 object changed = Added(r, "batchUpdate"), gone = Added(r, "batchDelete");
-                PropertyInfo stored = find(changed) == null ? null : r.StoredProperty(changed, find(changed));
+                object before = find(changed);
+                PropertyInfo stored = before == null ? null : r.StoredProperty(changed, before);
                 if (stored != null && stored.PropertyType == typeof(string)) stored.SetValue(changed, "batchUpdated");
                 else stored = null;
                 string xml = "<Rows>" + r.BatchRow("Insert", r.NewEntity("batchInsert")) + r.BatchRow("Update", changed) + r.BatchRow("Delete", gone) + "</Rows>";
