@@ -778,7 +778,10 @@ namespace BraveNor.LIMS.DAL.DataAccess.SampleRepositoryArtifacts
 				case "assetPartID":
 					// Parameters that do not appear above, including any added to the command
 					// later without a case here, end up in this branch and throw.
-					return "AssetPartID";				default:
+					return "AssetPartID";
+				case "chartSetID":
+					return "ChartSetID";
+				default:
 					throw new ArgumentException(dbParameter);
 			}
 		}
