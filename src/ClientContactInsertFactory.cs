@@ -212,8 +212,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// </summary>
         public string MapDbParameterToBusinessEntityProperty(string dbParameter)
         {
-            // "firstName" and "lastName" have no case here although they are sent as insert
-            // parameters, so a validation error naming them reaches the default branch and throws.
+            // Every parameter sent by the insert command has a case here.
             switch (dbParameter)
             {
                 case "active":
@@ -236,6 +235,12 @@ namespace BraveNor.LIMS.DAL.DataAccess
 
                 case "flags":
                     return "Flags";
+
+                case "firstName":
+                    return "FirstName";
+
+                case "lastName":
+                    return "LastName";
 
                 case "lastUpdatedBy":
                     return "LastUpdatedBy";
