@@ -188,12 +188,16 @@ namespace BraveNor.LIMS.DAL.DataAccess
                  {
                  return "LocationID";
              }
+                 case "ftp_UserName":
+                 {
+                 return "FTP_UserName";
+             }
                  case "password":
                  {
                  return "Password";
              }
             }
-            // Names not listed here, such as the key and ftp_UserName, fall through to this
+            // Names not listed here, such as the key, fall through to this
             // exception.
             throw new System.ArgumentException(string.Format(CultureInfo.CurrentCulture, GenericResources.InvalidParameterName), dbParameter);
         }
