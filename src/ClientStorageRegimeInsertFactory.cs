@@ -123,9 +123,9 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		}
 
 		/// <summary>
-		/// This mapper lists the configuration factory's coarse, pulp and residue names. It has no
-		/// entries for FreeDays, HoldDays, StorageActionID, StorageMaterialTypeID or
-		/// clientStorageRegimeID, so those names throw ArgumentException.
+		/// This mapper lists the configuration factory's coarse, pulp and residue names and this
+		/// command's FreeDays, HoldDays, StorageActionID and StorageMaterialTypeID. It has no
+		/// entry for clientStorageRegimeID, so that name throws ArgumentException.
 		/// </summary>
 		public string MapDbParameterToBusinessEntityProperty(string dbParameter)
 		{
@@ -133,6 +133,14 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			{
 				case "clientID":
 					return "ClientID";
+				case "FreeDays":
+					return "FreeDays";
+				case "HoldDays":
+					return "HoldDays";
+				case "StorageActionID":
+					return "StorageActionID";
+				case "StorageMaterialTypeID":
+					return "StorageMaterialTypeID";
 				case "coarseFreeDays":
 					return "CoarseFreeDays";
 				case "coarseHoldDays":
