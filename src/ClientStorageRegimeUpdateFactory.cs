@@ -139,6 +139,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			switch(dbParameter)
 			{
 				case "clientID": { return "ClientID"; }
+				case "clientStorageRegimeID": { return "ClientStorageRegimeID"; }
+				case "FreeDays": { return "FreeDays"; }
+				case "HoldDays": { return "HoldDays"; }
+				case "StorageActionID": { return "StorageActionID"; }
+				case "StorageMaterialTypeID": { return "StorageMaterialTypeID"; }
 				case "clientStorageConfigurationID": { return "ClientStorageConfigurationID"; }
 				case "coarseFreeDays": { return "CoarseFreeDays"; }
 				case "coarseHoldDays": { return "CoarseHoldDays"; }
