@@ -135,8 +135,8 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// </returns>
         public string MapDbParameterToBusinessEntityProperty(string dbParameter)
         {
-            // Parameters contractName and divisionID are sent by the insert command but have no
-            // case here, so a validation error on either would throw ArgumentException instead.
+            // Every parameter sent by the insert command has a case here; any other name throws
+            // ArgumentException.
             switch (dbParameter)
             {
                 case "active":
@@ -189,6 +189,10 @@ namespace BraveNor.LIMS.DAL.DataAccess
                     return "InvoicePreRequisites";
                 case "costItemCategoryID":
                     return "CostItemCategoryID";
+                case "contractName":
+                    return "ContractName";
+                case "divisionID":
+                    return "DivisionID";
                 case "discount":
                     return "Discount";
                 case "discountType":
