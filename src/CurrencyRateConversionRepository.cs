@@ -18,8 +18,8 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// A SqlException is swallowed and gives an empty list, so a failure looks the same to the
-        /// caller as a table with no rows.
+        /// A SqlException reaches the caller as a repository exception, so a failure is not mistaken for a table
+        /// with no rows.
         /// </summary>
         public List<CurrencyRateConversion> GetAllFromCurrencyRateConversion()
         {
@@ -31,14 +31,13 @@ namespace BraveNor.LIMS.DAL.DataAccess
 
                 return Find(idFac, new GetAllFromCurrencyRateConversionFactory(), nullableIdentity);
             }
-            catch (SqlException) { }
+            catch (SqlException ex) { HandleSqlException(ex, idFac); }
 
             return new List<CurrencyRateConversion>();
         }
 
         /// <summary>
-        /// A SqlException gives a new, empty entity rather than null, so callers cannot tell a
-        /// failure by checking for null.
+        /// A SqlException reaches the caller as a repository exception rather than giving a new, empty entity.
         /// </summary>
         public CurrencyRateConversion GetCurrencyRateConversionByCurrencyRateConversionID(int CurrencyRateConversionIDField)
         {
@@ -49,14 +48,14 @@ namespace BraveNor.LIMS.DAL.DataAccess
                 // The selection factory for this lookup takes an int id.
                 return FindOne(idFac, new GetCurrencyRateConversionByCurrencyRateConversionIDFactory(), CurrencyRateConversionIDField); 
             }
-            catch (SqlException) { }
+            catch (SqlException ex) { HandleSqlException(ex, idFac); }
 
             return new CurrencyRateConversion();
         }
 
         /// <summary>
         /// All arguments are wrapped in an identity object for the search procedure. A SqlException
-        /// gives an empty list.
+        /// reaches the caller as a repository exception.
         /// </summary>
         public List<CurrencyRateConversion> GetCurrencyRateConversionSearch(int? currencyRateConversionID, int? fromCurrencyID, int? toCurrencyID, decimal? ratio, DateTime? startDate, DateTime? endDate, int? flags, int? currentPage, int? pageSize, string sortBy)
         {
@@ -66,13 +65,13 @@ namespace BraveNor.LIMS.DAL.DataAccess
                 GetCurrencyRateConversionSearchIdentity identity = new GetCurrencyRateConversionSearchIdentity(currencyRateConversionID, fromCurrencyID, toCurrencyID, ratio, startDate, endDate, flags, currentPage, pageSize, sortBy);
                 return Find(idFac, new GetCurrencyRateConversionSearchFactory(), identity);
             }
-            catch (SqlException) { }
+            catch (SqlException ex) { HandleSqlException(ex, idFac); }
 
             return new List<CurrencyRateConversion>();
         }
 
         /// <summary>
-        /// A SqlException is swallowed, and in that case no new id is set on the entity.
+        /// A SqlException reaches the caller as a repository exception, and in that case no new id is set on the entity.
         /// </summary>
         public void Add(CurrencyRateConversion currencyRateConversion)
         { 
@@ -82,11 +81,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
             { 
                 Add(iFac, currencyRateConversion); 
             }
-            catch (SqlException) { }
+            catch (SqlException ex) { HandleSqlException(ex, iFac); }
         }
 
         /// <summary>
-        /// A SqlException is swallowed, so the caller gets no sign that the row was not deleted.
+        /// A SqlException reaches the caller as a repository exception, so the caller learns that the row was not deleted.
         /// </summary>
         public void Remove(int CurrencyRateConversionID)
         { 
@@ -95,11 +94,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
             { 
                 Remove(dFac, CurrencyRateConversionID);
             }
-            catch (SqlException) { }
+            catch (SqlException ex) { HandleSqlException(ex, dFac); }
         }
 
         /// <summary>
-        /// A SqlException is swallowed, so a failed update gives no sign to the caller.
+        /// A SqlException reaches the caller as a repository exception, so a failed update is reported to the caller.
         /// </summary>
         public void Save(CurrencyRateConversion currencyRateConversion)
         { 
@@ -108,7 +107,28 @@ namespace BraveNor.LIMS.DAL.DataAccess
             { 
                 Save(uFac, currencyRateConversion);
             }
-            catch (SqlException) { }
+            catch (SqlException ex) { HandleSqlException(ex, uFac); }
+        }
+
+        /// <summary>
+        /// Works as in the other repositories: a validation error (50000, state 1, "parameter:message")
+        /// names the entity property through the factory's mapper, state 2 is a concurrency violation,
+        /// and any other error is a repository failure.
+        /// </summary>
+        private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
+        {
+            if (ex.Number == 50000)
+            {
+                switch (ex.State)
+                {
+                    case 1:
+                        string[] values = ex.Errors[0].Message.Split(':');
+                        throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(values[0]), values[1], ex);
+                    case 2:
+                        throw new ConcurrencyViolationException(ex.Message, ex);
+                }
+            }
+            throw new RepositoryFailureException(ex);
         }
     }
 }
