@@ -174,6 +174,10 @@ namespace BraveNor.LIMS.DAL.DataAccess
           return "EquationDescription";
         case "equationPrefix":
           return "EquationPrefix";
+        case "equationID":
+          return "EquationID";
+        case "EquationTypeID":
+          return "EquationTypeID";
         case "flags":
           return "Flags";
         case "lastUpdatedBy":
