@@ -25,9 +25,8 @@ public EquationSetDetailInsertFactory()
 		db.AddInParameter(command, "equationID", DbType.Int32, equationSetDetail.EquationID);
 		db.AddInParameter(command, "equationDescription", DbType.String, equationSetDetail.EquationDescription);
 		db.AddInParameter(command, "equation", DbType.String, equationSetDetail.Equation);
-		// Active is sent with no value, so a new detail's active state is left to the procedure
-		// whatever the entity holds.
-		db.AddInParameter(command, "active", DbType.Boolean);
+		// Active is sent from the entity, so a new detail keeps the active state it was given.
+		db.AddInParameter(command, "active", DbType.Boolean, equationSetDetail.Active);
 		db.AddInParameter(command, "createdBy", DbType.String, equationSetDetail.CreatedBy);
 		// This output parameter carries the generated key. It must keep this name because SetNewID
 		// reads it by that name.
