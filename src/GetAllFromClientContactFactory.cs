@@ -15,8 +15,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// </summary>
         public ClientContact Construct(IDataReader reader)
         {
-            // FirstName and LastName are not read, so entities from this factory leave them at
-            // their defaults.
+            // FirstName and LastName are read with MiddleName below.
             ClientContact clientContact= new ClientContact();
 
             var active = reader.GetOrdinal("Active");
@@ -92,6 +91,16 @@ namespace BraveNor.LIMS.DAL.DataAccess
             if (!reader.IsDBNull(middleName))
             {
                 clientContact.MiddleName = reader.GetString(middleName);
+            }
+            var firstName = reader.GetOrdinal("FirstName");
+            if (!reader.IsDBNull(firstName))
+            {
+                clientContact.FirstName = reader.GetString(firstName);
+            }
+            var lastName = reader.GetOrdinal("LastName");
+            if (!reader.IsDBNull(lastName))
+            {
+                clientContact.LastName = reader.GetString(lastName);
             }
             var belongsTo = reader.GetOrdinal("BelongsTo");
             if (!reader.IsDBNull(belongsTo))
