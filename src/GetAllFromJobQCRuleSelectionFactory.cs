@@ -34,16 +34,16 @@ namespace BraveNor.LIMS.DAL.DataAccess
             // listed throws an ArgumentException.
             switch (dbParameter.ToLower())
             {
-                case "jobID": return "jobID";
-                case "QCRuleSetID": return "QCRuleSetID";
-                case "QCRuleSetDetailID": return "QCRuleSetDetailID";
-                case "DepartmentID": return "DepartmentID";
-                case "SampleCategoryID": return "SampleCategoryID";
-                case "FlagColour": return "FlagColour";
-                case "EquationPrefix": return "EquationPrefix";
+                case "jobid": return "jobID";
+                case "qcrulesetid": return "QCRuleSetID";
+                case "qcrulesetdetailid": return "QCRuleSetDetailID";
+                case "departmentid": return "DepartmentID";
+                case "samplecategoryid": return "SampleCategoryID";
+                case "flagcolour": return "FlagColour";
+                case "equationprefix": return "EquationPrefix";
                 case "equation": return "Equation";
-                case "ErrorDescription": return "ErrorDescription";
-                case "Comments": return "Comments";
+                case "errordescription": return "ErrorDescription";
+                case "comments": return "Comments";
                 case "createdon": return "CreatedOn";
                 case "createdby": return "CreatedBy";
                 // The name is unknown, so the error reports the raw parameter name that came in.
