@@ -146,11 +146,10 @@ namespace BraveNor.LIMS.DAL.DataAccess
             if (!reader.IsDBNull(ordinal))
                 resultReporting.SampleCategoryID = reader.GetInt32(ordinal);
 
-            // The SampleFlags column is assigned to SampleCategoryID, so when it is not null it
-            // replaces the value read from SampleCategoryID just above.
+            // The SampleFlags column is assigned to SampleFlags.
             ordinal = reader.GetOrdinal("SampleFlags");
             if (!reader.IsDBNull(ordinal))
-                resultReporting.SampleCategoryID = reader.GetInt32(ordinal);
+                resultReporting.SampleFlags = reader.GetInt32(ordinal);
 
             ordinal = reader.GetOrdinal("SampleSequence");
             if (!reader.IsDBNull(ordinal))
