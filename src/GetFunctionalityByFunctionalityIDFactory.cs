@@ -67,7 +67,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                     // dataIndex is both the field offset and the buffer offset, so each chunk
                     // lands straight after the previous one. A GetBytes call that returns 0 before
                     // the end would keep this loop running forever.
-                    dataIndex += reader.GetBytes(indexIcon, dataIndex, FunctionalityIcon, (int)dataIndex, chunkSize);
+                    dataIndex += reader.GetBytes(indexIcon, dataIndex, FunctionalityIcon, (int)dataIndex, (int)Math.Min(chunkSize, FunctionalityIconSize - dataIndex));
                 }
 
                 Functionality.Icon = FunctionalityIcon;
