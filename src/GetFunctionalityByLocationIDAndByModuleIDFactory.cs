@@ -64,7 +64,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                 {
                     // Same chunked copy as the by-id factory: both offsets advance together by the
                     // number of bytes actually read.
-                    dataIndex += reader.GetBytes(indexIcon, dataIndex, FunctionalityIcon, (int)dataIndex, chunkSize);
+                    dataIndex += reader.GetBytes(indexIcon, dataIndex, FunctionalityIcon, (int)dataIndex, (int)Math.Min(chunkSize, FunctionalityIconSize - dataIndex));
                 }
 
                 Functionality.Icon = FunctionalityIcon;
