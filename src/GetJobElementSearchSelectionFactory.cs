@@ -37,8 +37,8 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			db.AddInParameter(cmd, "analysiscode", DbType.String, domainObject.AnalysisCode);
 			db.AddInParameter(cmd, "elementName", DbType.String, domainObject.ElementName);
 			db.AddInParameter(cmd, "elementSymbol", DbType.String, domainObject.ElementSymbol);
-			// Flags is an Int32 value here but the parameter is declared Boolean.
-			db.AddInParameter(cmd, "flags", DbType.Boolean, domainObject.Flags);
+			// Flags is an Int32 value here and the parameter is declared Int32.
+			db.AddInParameter(cmd, "flags", DbType.Int32, domainObject.Flags);
 			db.AddInParameter(cmd, "currentPage", DbType.Int32, domainObject.CurrentPage);
 			db.AddInParameter(cmd, "pageSize", DbType.Int32, domainObject.PageSize);
 			// Null criteria are added with a null value rather than left out, so the procedure
