@@ -292,10 +292,9 @@ namespace BraveNor.LIMS.DAL.DataAccess
             }
 
 
-            // JobMessageCount is only read when the row has more than 38 columns, so a result set
-            // without it still builds. The threshold depends on the column count, so adding or
-            // removing a column shifts it.
-            if (reader.FieldCount > 38)
+            // JobMessageCount is only read when the row has a column of that name, so a result set
+            // without it still builds.
+            if (Enumerable.Range(0, reader.FieldCount).Any(i => string.Equals(reader.GetName(i), "JobMessageCount", StringComparison.OrdinalIgnoreCase)))
             {
                 ordinal = reader.GetOrdinal("JobMessageCount");
                 if (!reader.IsDBNull(ordinal))
