@@ -45,7 +45,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             switch (dbParameter)
             {
-                case "workflowNodeIDs": return "orkflowNodeIDs";
+                case "workflowNodeIDs": return "WorkflowNodeIDs";
             }
             throw new ArgumentException(String.Format(CultureInfo.CurrentCulture, GenericResources.InvalidParameterName), dbParameter);
         }
