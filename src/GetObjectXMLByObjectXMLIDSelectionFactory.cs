@@ -18,9 +18,9 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             DbCommand dbCommand = db.GetStoredProcCommand("GetObjectXMLByObjectXMLID");
 
-            // The Int64 key is declared as DbType.Int32 here, while the delete and insert
-            // factories use Int64.
-            db.AddInParameter(dbCommand, "ObjectXMLID", DbType.Int32, ObjectXMLID);
+            // The Int64 key is declared as DbType.Int64 here, as in the delete and insert
+            // factories.
+            db.AddInParameter(dbCommand, "ObjectXMLID", DbType.Int64, ObjectXMLID);
 
             return dbCommand;
         }
