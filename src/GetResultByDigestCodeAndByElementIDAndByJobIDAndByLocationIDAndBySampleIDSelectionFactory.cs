@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Data.Common;
 
 using Microsoft.Practices.EnterpriseLibrary.Data;
@@ -26,7 +27,13 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		/// <param name="getResultByDigestCodeAndByElementIDAndByJobIDAndByLocationIDAndBySampleIDIdentity">The Identity.</param>
         public DbCommand ConstructSelectCommand(Database db, GetResultByDigestCodeAndByElementIDAndByJobIDAndByLocationIDAndBySampleIDIdentity getResultByDigestCodeAndByElementIDAndByJobIDAndByLocationIDAndBySampleIDIdentity)
 		{
-            return db.GetStoredProcCommand("GetResultByDigestCodeAndByElementIDAndByJobIDAndByLocationIDAndBySampleID");
+            DbCommand command = db.GetStoredProcCommand("GetResultByDigestCodeAndByElementIDAndByJobIDAndByLocationIDAndBySampleID");
+            db.AddInParameter(command, "digestCode", DbType.String, getResultByDigestCodeAndByElementIDAndByJobIDAndByLocationIDAndBySampleIDIdentity.DigestCode);
+            db.AddInParameter(command, "elementID", DbType.Int32, getResultByDigestCodeAndByElementIDAndByJobIDAndByLocationIDAndBySampleIDIdentity.ElementID);
+            db.AddInParameter(command, "jobID", DbType.Int64, getResultByDigestCodeAndByElementIDAndByJobIDAndByLocationIDAndBySampleIDIdentity.JobID);
+            db.AddInParameter(command, "locationID", DbType.Int32, getResultByDigestCodeAndByElementIDAndByJobIDAndByLocationIDAndBySampleIDIdentity.LocationID);
+            db.AddInParameter(command, "sampleID", DbType.Int64, getResultByDigestCodeAndByElementIDAndByJobIDAndByLocationIDAndBySampleIDIdentity.SampleID);
+            return command;
 		}
 
         /// <summary>
