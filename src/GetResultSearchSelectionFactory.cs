@@ -75,10 +75,9 @@ namespace BraveNor.LIMS.DAL.DataAccess
             db.AddInParameter(cmd, "analysiscode", DbType.String, domainObject.AnalysisCode);
             db.AddInParameter(cmd, "elementName", DbType.String, domainObject.ElementName);
             db.AddInParameter(cmd, "elementSymbol", DbType.String, domainObject.ElementSymbol);
-            // flags and flagsOperator are declared as Boolean although their values are nullable
-            // ints.
-            db.AddInParameter(cmd, "flags", DbType.Boolean, domainObject.Flags);
-            db.AddInParameter(cmd, "flagsOperator", DbType.Boolean, domainObject.FlagsOperator);
+            // flags and flagsOperator are declared as Int32 to match their nullable int values.
+            db.AddInParameter(cmd, "flags", DbType.Int32, domainObject.Flags);
+            db.AddInParameter(cmd, "flagsOperator", DbType.Int32, domainObject.FlagsOperator);
             db.AddInParameter(cmd, "testID", DbType.Int64, domainObject.TestID);
             db.AddInParameter(cmd, "currentPage", DbType.Int32, domainObject.CurrentPage);
             db.AddInParameter(cmd, "pageSize", DbType.Int32, domainObject.PageSize);
