@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Data.Common;
 using BraveNor.LIMS.DAL.DataAccess;
 using Microsoft.Practices.EnterpriseLibrary.Data;
@@ -19,12 +20,13 @@ namespace BraveNor.LIMS.DAL.DataAccess
         #region ISelectionFactory Members
 
         /// <summary>
-        /// No parameter is added here, so locationID does not reach the procedure through this
+        /// The locationID is passed to the procedure as the "locationID" parameter of this
         /// command.
         /// </summary>
         public DbCommand ConstructSelectCommand(Database db, int locationID)
         {
             DbCommand dbCommand = db.GetStoredProcCommand("GetSampleCategoryByLocationID");
+            db.AddInParameter(dbCommand, "locationID", DbType.Int32, locationID);
 
             return dbCommand;
         }
