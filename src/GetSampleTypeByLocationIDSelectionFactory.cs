@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Data.Common;
 using BraveNor.LIMS.DAL.DataAccess.Generic;
 using Microsoft.Practices.EnterpriseLibrary.Data;
@@ -14,9 +15,9 @@ namespace BraveNor.LIMS.DAL.DataAccess
 
         public DbCommand ConstructSelectCommand(Database db, Int32 locationID)
         {
-            // The locationID argument is not added as a parameter, so the procedure is called
-            // without one.
+            // The locationID argument is added as a parameter to the procedure call.
             DbCommand command = db.GetStoredProcCommand("GetSampleTypeByLocationID");  
+            db.AddInParameter(command, "locationID", DbType.Int32, locationID);
             
             return command;
         }
