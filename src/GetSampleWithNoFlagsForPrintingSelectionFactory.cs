@@ -30,10 +30,12 @@ namespace BraveNor.LIMS.DAL.DataAccess
             switch (dbParameter)
             {
                 // The lookup keys are lowercase, while the names on the command are capitalised.
-                // Only these lowercase forms resolve; any other name throws.
+                // Both the lowercase forms and the command names resolve; any other name throws.
                 case "jobID":
+                case "JobID":
                     return "JobID";
                 case "digestCode":
+                case "DigestCode":
                     return "DigestCode";
 
                 default:
