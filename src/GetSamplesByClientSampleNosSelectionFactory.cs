@@ -42,11 +42,10 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		{
 			switch (dbParameter)
 			{
-				// This returns the parameter name unchanged rather than a property name, so a
-				// lookup that expects an entity property gets "clientSampleNos" back. Any other
-				// name throws ArgumentException.
+				// The client sample numbers parameter maps to the SampleIds property, which
+				// carries the client sample numbers. Any other name throws ArgumentException.
 				case "clientSampleNos":
-					return "clientSampleNos";
+					return "SampleIds";
 				case "shouldCalculateRootClientSampleNum":
 					return "ShouldCalculateRootClientSampleNum";
 				default:
