@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Data.Common;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 using BraveNor.LIMS.DAL.DataAccess.Generic;
@@ -23,6 +24,9 @@ namespace BraveNor.LIMS.DAL.DataAccess
             // The procedure name must match the database object exactly. The command type is
             // stored procedure, so the name is not parsed as SQL.
             DbCommand cmd = db.GetStoredProcCommand("GetSchemeElementByAnalysisCodeAndByDigestCodeAndByLocationID");
+            db.AddInParameter(cmd, "analysisCode", DbType.String, getSchemeElementByAnalysisCodeAndByDigestCodeAndByLocationIDIdentity.AnalysisCode);
+            db.AddInParameter(cmd, "digestCode", DbType.String, getSchemeElementByAnalysisCodeAndByDigestCodeAndByLocationIDIdentity.DigestCode);
+            db.AddInParameter(cmd, "locationID", DbType.Int32, getSchemeElementByAnalysisCodeAndByDigestCodeAndByLocationIDIdentity.LocationID);
 			
             return cmd;
         }
