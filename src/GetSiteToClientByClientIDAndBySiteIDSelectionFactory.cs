@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Data.Common;
 using BraveNor.LIMS.DAL.BusinessEntities;
 using Microsoft.Practices.EnterpriseLibrary.Data;
@@ -22,9 +23,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// </summary>
         public DbCommand ConstructSelectCommand(Database db, GetSiteToClientByClientIDAndBySiteIDIdentity getSiteToClientByClientIDAndBySiteIDIdentity)
         {
-            // Only the procedure name is set here. The identity's ClientID and SiteID are not
-            // added as parameters in this method.
+            // The procedure name is set here, and the identity's ClientID and SiteID are
+            // added as input parameters.
             DbCommand dbCommand = db.GetStoredProcCommand("GetSiteToClientByClientIDAndBySiteID");
+            db.AddInParameter(dbCommand, "clientID", DbType.Int32, getSiteToClientByClientIDAndBySiteIDIdentity.ClientID);
+            db.AddInParameter(dbCommand, "siteID", DbType.Int32, getSiteToClientByClientIDAndBySiteIDIdentity.SiteID);
             return dbCommand;
         }
         /// <summary>
