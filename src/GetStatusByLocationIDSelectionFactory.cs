@@ -2,6 +2,7 @@ using BraveNor.LIMS.DAL.BusinessEntities;
 using BraveNor.LIMS.DAL.DataAccess.Generic;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 using System;
+using System.Data;
 using System.Data.Common;
 
 namespace BraveNor.LIMS.DAL.DataAccess
@@ -24,9 +25,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// <returns>An instance of DbSelect object.</returns>
         public DbCommand ConstructSelectCommand(Database db, int locationID)
         {
-            // The procedure is requested by name only, and the locationID argument is not added to
+            // The procedure is requested by name, and the locationID argument is added to
             // the command here.
-            return db.GetStoredProcCommand("GetStatusByLocationID");
+            DbCommand command = db.GetStoredProcCommand("GetStatusByLocationID");
+            db.AddInParameter(command, "locationID", DbType.Int32, locationID);
+            return command;
         }
 
         #endregion
