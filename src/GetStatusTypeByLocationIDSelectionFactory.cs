@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Data.Common;
 using BraveNor.LIMS.DAL.BusinessEntities;
 using Microsoft.Practices.EnterpriseLibrary.Data;
@@ -18,6 +19,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		/// <returns>A DbCommand.</returns>
 		public DbCommand ConstructSelectCommand(Database db, int locationID) {
 			DbCommand getStatusTypeByLocationIDCommand = db.GetStoredProcCommand("GetStatusTypeByLocationID");
+			db.AddInParameter(getStatusTypeByLocationIDCommand, "locationID", DbType.Int32, locationID);
 
 			return getStatusTypeByLocationIDCommand;
 		}
