@@ -35,12 +35,12 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             switch (dbParameter)
             {
-                // Matching is case sensitive: "StorageMovementID" and "RecordID" start with a
-                // capital, while the parameters added above start in lowercase.
-                case "StorageMovementID":
-                    return "storageMovementID";
-                case "RecordID":
-                    return "recordID";
+                // Matching is case sensitive: the parameters added above start in lowercase,
+                // while "StorageMovementID" and "RecordID" start with a capital.
+                case "storageMovementID":
+                    return "StorageMovementID";
+                case "recordID":
+                    return "RecordID";
                 case "currentPage":
                     return "currentPage";
                 case "pageSize":
