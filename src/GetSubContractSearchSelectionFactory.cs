@@ -40,17 +40,16 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			db.AddInParameter(returnCommand, "recordID", System.Data.DbType.Int64, domainObject.RecordID);
 			db.AddInParameter(returnCommand, "subContractDate", System.Data.DbType.DateTime, domainObject.SubContractDate);
 			db.AddInParameter(returnCommand, "overtime", System.Data.DbType.Boolean, domainObject.Overtime);
-			// DivisionID, ProductID and SchemeID are sent as Int16, while the repository accepts
-			// ProductID and SchemeID as int, so values outside the Int16 range cannot be passed
-			// through here.
+			// DivisionID is sent as Int16; ProductID and SchemeID are sent as Int32, matching the
+			// int the repository accepts for them.
 			db.AddInParameter(returnCommand, "divisionID", System.Data.DbType.Int16, domainObject.DivisionID);
 			db.AddInParameter(returnCommand, "locationID", System.Data.DbType.Int32, domainObject.LocationID);
 			db.AddInParameter(returnCommand, "customer", System.Data.DbType.String, domainObject.Customer);
 			db.AddInParameter(returnCommand, "reason", System.Data.DbType.String, domainObject.Reason);
 			db.AddInParameter(returnCommand, "clientSampleNumber", System.Data.DbType.String, domainObject.ClientSampleNumber);
 			db.AddInParameter(returnCommand, "jobName", System.Data.DbType.String, domainObject.JobName);
-			db.AddInParameter(returnCommand, "productID", System.Data.DbType.Int16, domainObject.ProductID);
-			db.AddInParameter(returnCommand, "schemeID", System.Data.DbType.Int16, domainObject.SchemeID);
+			db.AddInParameter(returnCommand, "productID", System.Data.DbType.Int32, domainObject.ProductID);
+			db.AddInParameter(returnCommand, "schemeID", System.Data.DbType.Int32, domainObject.SchemeID);
 			db.AddInParameter(returnCommand, "createdOnFrom", System.Data.DbType.DateTime, domainObject.CreatedOnFrom);
 			db.AddInParameter(returnCommand, "createdOnTo", System.Data.DbType.DateTime, domainObject.CreatedOnTo);
 			// CurrentPage, PageSize and SortBy control paging and ordering inside the stored
