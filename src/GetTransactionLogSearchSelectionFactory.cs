@@ -19,9 +19,8 @@ namespace BraveNor.LIMS.DAL.DataAccess
             DbCommand command = db.GetStoredProcCommand("GetTransactionLogSearch");
             db.AddInParameter(command, "transactionLogID", DbType.Int64, domainObject.TransactionLogID);
             db.AddInParameter(command, "belongTo", DbType.String, domainObject.BelongTo);
-            // RecordID is a string on the identity but is sent as DbType.Int32, so the provider
-            // has to convert it; text that is not a number will fail when the command runs.
-            db.AddInParameter(command, "recordID", DbType.Int32, domainObject.RecordID);
+            // RecordID is a string on the identity and is sent as DbType.String.
+            db.AddInParameter(command, "recordID", DbType.String, domainObject.RecordID);
             db.AddInParameter(command, "description", DbType.String, domainObject.Description);
             db.AddInParameter(command, "type", DbType.String, domainObject.Type);
             db.AddInParameter(command, "statusID", DbType.Int32, domainObject.StatusID);
