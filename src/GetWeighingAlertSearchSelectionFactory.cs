@@ -22,9 +22,8 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			db.AddInParameter(cmd, "jobID", DbType.Int64, domainObject.JobID);
 			db.AddInParameter(cmd, "weighingDataID", DbType.Int64, domainObject.WeighingDataID);
 			db.AddInParameter(cmd, "locationID", DbType.Int32, domainObject.LocationID);
-			// SampleID is a long but is declared as Int32 here, while the insert factory uses
-			// Int64.
-			db.AddInParameter(cmd, "sampleID", DbType.Int32, domainObject.SampleID);
+			// SampleID is a long and is declared as Int64 here, as in the insert factory.
+			db.AddInParameter(cmd, "sampleID", DbType.Int64, domainObject.SampleID);
 			db.AddInParameter(cmd, "elementSymbol", DbType.String, domainObject.ElementSymbol);
 			db.AddInParameter(cmd, "type", DbType.String, domainObject.Type);
 			
