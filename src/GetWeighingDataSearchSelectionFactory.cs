@@ -64,6 +64,8 @@ namespace BraveNor.LIMS.DAL.DataAccess
             // up to the procedure.
             db.AddInParameter(cmd, "jobID", System.Data.DbType.Int64, domainObject.JobID);
             db.AddInParameter(cmd, "locationID", System.Data.DbType.Int32, domainObject.LocationID);
+            db.AddInParameter(cmd, "flags", System.Data.DbType.Int32, domainObject.Flags);
+            db.AddInParameter(cmd, "flagsOperator", System.Data.DbType.Int32, domainObject.FlagsOperator);
             db.AddInParameter(cmd, "userName", System.Data.DbType.String, domainObject.UserName);
             db.AddInParameter(cmd, "currentPage", System.Data.DbType.Int32, domainObject.CurrentPage);
             db.AddInParameter(cmd, "pageSize", System.Data.DbType.Int32, domainObject.PageSize);
