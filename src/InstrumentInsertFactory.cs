@@ -291,6 +291,8 @@ namespace BraveNor.LIMS.DAL.DataAccess
                     return "Flags";
                 case "instrumentConfigurationID":
                     return "InstrumentConfigurationID";
+                case "instrumentName":
+                    return "InstrumentName";
                 case "lastUpdatedBy":
                     return "LastUpdatedBy";
                 case "lastUpdatedOn":
