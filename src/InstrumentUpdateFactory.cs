@@ -275,8 +275,9 @@ namespace BraveNor.LIMS.DAL.DataAccess
                 case "instrumentTag":
                     return "InstrumentTag";
                 // When a parameter is added to ConstructUpdateCommand, give it a case here too. A
-                // name with no case, such as instrumentTypeID, falls through to the
-                // ArgumentException.
+                // name with no case falls through to the ArgumentException.
+                case "instrumentTypeID":
+                    return "InstrumentTypeID";
                 case "labSectionID":
                     return "LabSectionID";
                 default:
