@@ -428,10 +428,9 @@ namespace BraveNor.LIMS.DAL.DataAccess
 				case "storageDaysHeld":
 					return "StorageDaysHeld";
 
-				// This label has a trailing space, so the name "storageSampleCount" as added in
-				// ConstructInsertCommand does not match it and falls through to the default
-				// branch.
-				case "storageSampleCount ":
+				// This label matches the name "storageSampleCount" as added in
+				// ConstructInsertCommand.
+				case "storageSampleCount":
 					return "StorageSampleCount";
 
 				case "storageFlag":
