@@ -452,6 +452,20 @@ namespace BraveNor.LIMS.DAL.DataAccess
                     return "PaymentTerms";
                 case "flexInvoiceNumber":
                     return "FlexInvoiceNumber";
+                case "currencyID":
+                    return "CurrencyID";
+                case "targetCurrencyID":
+                    return "TargetCurrencyID";
+                case "targetCurrencyRate":
+                    return "TargetCurrencyRate";
+                case "targetRateValue":
+                    return "TargetRateValue";
+                case "globalCurrencyRate":
+                    return "GlobalCurrencyRate";
+                case "globalRateValue":
+                    return "GlobalRateValue";
+                case "shipClientID":
+                    return "ShipClientID";
                 // Any name not listed here throws an ArgumentException. The exception's parameter
                 // name is set to the unmatched name.
                 default:
