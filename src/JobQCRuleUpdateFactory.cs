@@ -56,6 +56,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                 case "jobQCRuleID": return "JobQCRuleID";
                 case "qCRuleSetDetailID": return "QCRuleSetDetailID";
                 case "qCRuleSetID": return "QCRuleSetID";
+                case "qCRuleMethodID": return "QCRuleMethodID";
                 case "sampleCategoryID": return "SampleCategoryID";
                 default: throw new ArgumentException(dbParameter);
             }
