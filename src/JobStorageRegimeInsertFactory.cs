@@ -178,6 +178,30 @@ namespace BraveNor.LIMS.DAL.DataAccess
                 case "clientStorageConfigurationID":
                     return "ClientStorageConfigurationID";
 
+                case "freeDays":
+                    return "FreeDays";
+
+                case "holdDays":
+                    return "HoldDays";
+
+                case "storageActionID":
+                    return "StorageActionID";
+
+                case "storageMaterialTypeID":
+                    return "StorageMaterialTypeID";
+
+                case "intoStoreBy":
+                    return "IntoStoreBy";
+
+                case "intoStoreOn":
+                    return "IntoStoreOn";
+
+                case "outOfStoreBy":
+                    return "OutOfStoreBy";
+
+                case "outOfStoreOn":
+                    return "OutOfStoreOn";
+
                 case "coarseFreeDays":
                     return "CoarseFreeDays";
 
