@@ -630,10 +630,9 @@ namespace BraveNor.LIMS.DAL.DataAccess
 					return "LastUpdatedOn";
 				case "lastUpdatedBy":
 					return "LastUpdatedBy";
-				// This case key differs from the "installation" parameter added in
-				// ConstructInsertCommand, so a validation error reported under "installation"
-				// reaches the default branch.
-				case "installaton":
+				// This case key matches the "installation" parameter added in
+				// ConstructInsertCommand.
+				case "installation":
 					return "Installation";
 				case "sulphurLevel":
 					return "SulphurLevel";
@@ -647,6 +646,8 @@ namespace BraveNor.LIMS.DAL.DataAccess
 					return "StartPumpingTime";
 				case "endPumpingTime":
 					return "EndPumpingTime";
+				case "densityType":
+					return "DensityType";
 				// An unknown name throws ArgumentException; inside the repository's error handling
 				// this replaces the validation exception that was about to be raised.
 				default:
