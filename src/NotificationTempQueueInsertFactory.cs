@@ -60,8 +60,7 @@ namespace BraveNor.LIMS.DAL.DataAccess {
 		        db.AddInParameter(command, "flags", DbType.Int32, notificationTempQueue.Flags);
 	        }           
 	        
-            // DivisionID is passed as Int16 with no null branch, and it has no case in the mapper,
-            // so a validation error naming divisionID throws ArgumentException.
+            // DivisionID is passed as Int16 with no null branch.
             db.AddInParameter(command, "divisionID", DbType.Int16, notificationTempQueue.DivisionID);
             // Output parameter that receives the new ID; SetNewID reads it after the command runs,
             // so the command must have executed first.
@@ -103,6 +102,8 @@ namespace BraveNor.LIMS.DAL.DataAccess {
 			        return "IsProcessing";
 		        case "flags":
 			        return "Flags";
+		        case "divisionID":
+			        return "DivisionID";
 		        default:
 			        throw new ArgumentException(string.Format(CultureInfo.CurrentCulture, GenericResources.InvalidParameterName), dbParameter);
 	        }
