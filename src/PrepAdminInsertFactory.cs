@@ -114,8 +114,8 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// Only "prepAdminName" and "locationID" are known. Validation errors on any other
-        /// parameter, such as prepKey, throw ArgumentException here.
+        /// Known parameters are mapped to the same name. Validation errors on any other
+        /// parameter throw ArgumentException here.
         /// </summary>
         public string MapDbParameterToBusinessEntityProperty(String dbParameter)
         {
@@ -126,6 +126,15 @@ namespace BraveNor.LIMS.DAL.DataAccess
 
                 case "locationID":
                     return "locationID";
+
+                case "prepAdminID":
+                case "prepKey":
+                case "prepValue":
+                case "createdBy":
+                case "createdOn":
+                case "lastUpdatedBy":
+                case "lastUpdatedOn":
+                    return dbParameter;
 
                 default:
                     throw new ArgumentException(String.Format(CultureInfo.CurrentCulture, Generic.GenericResources.InvalidParameterName), dbParameter);
