@@ -119,6 +119,10 @@ namespace BraveNor.LIMS.DAL.DataAccess
 					return "PrepAdminID";
 				case "PrepAdminName":
 					return "PrepAdminName";
+				case "prepKey":
+					return "PrepKey";
+				case "prepValue":
+					return "PrepValue";
 				case "createdBy":
 					return "CreatedBy";
 				case "createdOn":
