@@ -220,7 +220,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             if (result.RepEntry.HasValue == false)
                 db.AddInParameter(insertCommand, "repEntry", DbType.Currency);
             else
-                db.AddInParameter(insertCommand, "repEntry", DbType.String, result.RepEntry);
+                db.AddInParameter(insertCommand, "repEntry", DbType.Currency, result.RepEntry);
 
             if (result.RepFormatedEntry == null)
                 db.AddInParameter(insertCommand, "repFormatedEntry", DbType.String);
