@@ -302,6 +302,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                 case "deliveredTo": return "DeliveredTo";
                 case "volumeUnitID": return "VolumeUnitID";
                 case "discipline": return "Discipline";
+                case "manufactureDateOther": return "ManufactureDateOther";
                 case "receiptCondition": return "ReceiptCondition";
                 case "sampleCondition": return "SampleCondition";
 
