@@ -379,8 +379,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		{
 			switch (dbParameter)
 			{
-				// Every parameter added in ConstructUpdateCommand has a case here except
-				// manufactureDateOther, so that name reaches the default branch.
+				// Every parameter added in ConstructUpdateCommand has a case here.
 				case "sampleID":
 				{
 					return "SampleID";
@@ -536,6 +535,10 @@ namespace BraveNor.LIMS.DAL.DataAccess
 				case "discipline":
 				{
 					return "Discipline";
+				}
+				case "manufactureDateOther":
+				{
+					return "ManufactureDateOther";
 				}
 				case "receiptCondition":
 				{
