@@ -160,6 +160,30 @@ return "SamplePrepSizeSuffix";
 case "samplePrepSizeTypeID":
 return "SamplePrepSizeTypeID";
 
+case "SampleID":
+return "SampleID";
+
+case "JobID":
+return "JobID";
+
+case "SamplePrepPcComplete":
+return "SamplePrepPcComplete";
+
+case "SamplePrepSizingComplete":
+return "SamplePrepSizingComplete";
+
+case "samplePrepSizingPcReport":
+return "SamplePrepSizingPcReport";
+
+case "samplePrepSizeSampleNo":
+return "SamplePrepSizeSampleNo";
+
+case "samplePrepSizeDate":
+return "SamplePrepSizeDate";
+
+case "samplePrepSizeID":
+return "SamplePrepSizeID";
+
 case "lastUpdatedBy":
 return "LastUpdatedBy";
 
