@@ -90,8 +90,8 @@ namespace BraveNor.LIMS.DAL.DataAccess
             }
             if (samplePrepType.Active == null)
             {
-                // The parameter is named "Active" with a capital letter, but the mapper below only
-                // knows "active", so a validation error for it throws ArgumentException.
+                // The parameter is named "Active" with a capital letter; the mapper below accepts
+                // both "Active" and "active".
                 db.AddInParameter(dbCommand, "Active", DbType.Boolean);
             }
             else
@@ -134,10 +134,10 @@ namespace BraveNor.LIMS.DAL.DataAccess
                 case "samplePrepTypeID":
                     return "SamplePrepTypeID";
                 case "active":
+                case "Active":
                     return "Active";
             }
-            // Names not listed, including "Active" with its capital letter, throw
-            // ArgumentException.
+            // Names not listed throw ArgumentException.
             throw new ArgumentException(dbParameter);
         }
     }
