@@ -286,6 +286,8 @@ namespace BraveNor.LIMS.DAL.DataAccess
 					return "DigestCode";
 				case "costCode":
 					return "CostCode";
+				case "labelAbbr":
+					return "LabelAbbr";
 				case "costItemID":
 					return "CostItemID";
 				case "standardRevNo":
