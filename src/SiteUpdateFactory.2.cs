@@ -79,7 +79,7 @@ namespace  BraveNor.LIMS.DAL.DataAccess
 
         /// <summary>
         /// Returns the Site property name for an UpdateSite parameter name. Any name not listed,
-        /// including "flags", throws ArgumentException carrying the name.
+        /// throws ArgumentException carrying the name.
         /// </summary>
         public string MapDbParameterToBusinessEntityProperty (string dbParameter)
         {
@@ -111,6 +111,9 @@ namespace  BraveNor.LIMS.DAL.DataAccess
 
                 case "parentID":
                     return "ParentID";
+
+                case "flags":
+                    return "Flags";
 
                 default:
                     throw new ArgumentException(dbParameter);
