@@ -178,8 +178,8 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// Only the names listed are translated. A validation error naming any other parameter,
-        /// such as certifiedValue, throws ArgumentException in HandleSqlException instead of a
+        /// Only the names listed are translated. A validation error naming any other parameter
+        /// throws ArgumentException in HandleSqlException instead of a
         /// validation exception.
         /// </summary>
         public string MapDbParameterToBusinessEntityProperty(string dbParameter)
@@ -208,6 +208,20 @@ namespace BraveNor.LIMS.DAL.DataAccess
                     return "standardID";
                 case "certifiedUnitsID":
                     return "CertifiedUnitsID";
+                case "digestCode":
+                    return "DigestCode";
+                case "elementID":
+                    return "ElementID";
+                case "certifiedValue":
+                    return "CertifiedValue";
+                case "nominalValue":
+                    return "NominalValue";
+                case "standardDeviation":
+                    return "StandardDeviation";
+                case "meanValue":
+                    return "MeanValue";
+                case "reportedUnitsID":
+                    return "ReportedUnitsID";
                 default:
                     throw new ArgumentException(string.Format(CultureInfo.CurrentCulture, GenericResources.InvalidParameterName), dbParameter);
             }
