@@ -53,8 +53,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             db.AddInParameter(command, "locationID", DbType.Int32, storageMaterialType.LocationID);
             db.AddInParameter(command, "storageMaterialTypeID", DbType.Int32, storageMaterialType.StorageMaterialTypeID);
 
-            // The parameter is named storageMaterialName here, while the mapper below lists
-            // storageActionName.
+            // The parameter is named storageMaterialName here, as the mapper below lists it.
             if (storageMaterialType.StorageMaterialTypeName == null)
                 db.AddInParameter(command, "storageMaterialName", DbType.String);
             else
@@ -99,9 +98,9 @@ namespace BraveNor.LIMS.DAL.DataAccess
                     return "LocationID";
                 case "storageActionDescription":
                     return "StorageMaterialTypeDescription";
-                case "storageActionID":
+                case "storageMaterialTypeID":
                     return "StorageMaterialTypeID";
-                case "storageActionName":
+                case "storageMaterialName":
                     return "StorageMaterialTypeName";
                 case "active":
                     return "Active";
