@@ -195,6 +195,28 @@ namespace BraveNor.LIMS.DAL.DataAccess
                     return "ResidueStorageActionID";
                 case "sampleTypeID":
                     return "SampleTypeID";
+                case "belongsTo":
+                    return "BelongsTo";
+                case "recordID":
+                    return "RecordID";
+                case "barcode":
+                    return "Barcode";
+                case "storageItemID":
+                    return "StorageItemID";
+                case "previousStorageItemID":
+                    return "PreviousStorageItemID";
+                case "statusID":
+                    return "StatusID";
+                case "inToStoreOn":
+                    return "InToStoreOn";
+                case "inToStoreBy":
+                    return "InToStoreBy";
+                case "outOfStoreOn":
+                    return "OutOfStoreOn";
+                case "outOfStoreBy":
+                    return "OutOfStoreBy";
+                case "description":
+                    return "Description";
                 default:
                     throw new ArgumentException(string.Format(CultureInfo.CurrentCulture, GenericResources.InvalidParameterName), dbParameter);
             }
