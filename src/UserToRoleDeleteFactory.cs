@@ -33,9 +33,9 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		{
 			switch (dbParameter)
 			{
-				// Maps the key parameter to its own name, not to UserToRoleID.
+				// Maps the key parameter to UserToRoleID.
 				case "userToRole":
-					return "userToRole";
+					return "UserToRoleID";
 			}
 			throw new ArgumentException(string.Format(CultureInfo.CurrentCulture, GenericResources.InvalidParameterName), dbParameter);
 		}
