@@ -53,11 +53,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
 				db.AddInParameter(command, "lastUpdatedOn",  DbType.DateTime, userToRole.LastUpdatedOn);
 			db.AddInParameter(command, "locationID", DbType.Int32, userToRole.LocationID);
 			db.AddInParameter(command, "roleID", DbType.Int32, userToRole.RoleID);
-			// The user name is sent under the parameter name "role".
+			// The user name is sent under the parameter name "userName".
 			if (userToRole.UserName == null)
-				db.AddInParameter(command, "role", DbType.String);
+				db.AddInParameter(command, "userName", DbType.String);
 			else
-				db.AddInParameter(command, "role", DbType.String, userToRole.UserName);
+				db.AddInParameter(command, "userName", DbType.String, userToRole.UserName);
 			if (userToRole.UserInitial == null)
 				db.AddInParameter(command, "userInitial", DbType.String);
 			else
@@ -90,8 +90,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		/// <exception cref="System.ArgumentException">Thrown when an invalid <paramref name="dbParameter"/> is specified.</exception>
 		public string MapDbParameterToBusinessEntityProperty(string dbParameter)
 		{
-			// The "userToRole" parameter maps to the UserToRoleID property. "role" has no entry
-			// and would throw.
+			// The "userToRole" parameter maps to the UserToRoleID property.
 			switch (dbParameter)
 			{
 				case "active":
