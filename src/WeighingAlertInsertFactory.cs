@@ -115,8 +115,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		/// </summary>
 		public string MapDbParameterToBusinessEntityProperty(string dbParameter)
 		{
-			// Several names here are not parameters of the insert command, and type, flags, jobID
-			// and locationID are missing, so errors raised for those throw ArgumentException.
+			// Several names here are not parameters of the insert command.
 			switch (dbParameter)
 			{
 			
@@ -137,6 +136,18 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			
 					case "alert":
 						return "Alert";
+
+					case "type":
+						return "Type";
+
+					case "flags":
+						return "Flags";
+
+					case "jobID":
+						return "JobID";
+
+					case "locationID":
+						return "LocationID";
 			
 					case "lastUpdatedBy":
 						return "LastUpdatedBy";
