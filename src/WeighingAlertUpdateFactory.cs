@@ -139,6 +139,26 @@ namespace BraveNor.LIMS.DAL.DataAccess
                     return "Alert";
                 }
 
+                case "type": 
+                {
+                    return "Type";
+                }
+
+                case "flags": 
+                {
+                    return "Flags";
+                }
+
+                case "jobID": 
+                {
+                    return "JobID";
+                }
+
+                case "locationID": 
+                {
+                    return "LocationID";
+                }
+
                 case "lastUpdatedBy": 
                 {
                     return "LastUpdatedBy";
