@@ -66,6 +66,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                 case "jobID": return "JobID";
                 case "qCRuleSetDetailID": return "QCRuleSetDetailID";
                 case "qCRuleSetID": return "QCRuleSetID";
+                case "QCRuleMethodID": return "QCRuleMethodID";
                 case "sampleCategoryID": return "SampleCategoryID";
                 default: throw new ArgumentException(dbParameter);
             }
