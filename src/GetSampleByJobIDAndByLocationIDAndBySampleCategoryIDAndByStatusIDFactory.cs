@@ -621,10 +621,13 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// </summary>
         public DbCommand ConstructSelectCommand(Database db, GetSampleByJobIDAndByLocationIDAndBySampleCategoryIDAndByStatusIDIdentity getSampleByJobIDAndByLocationIDAndBySampleCategoryIDAndByStatusIDIdentity)
         {
-            // The command names only the stored procedure. The identity argument passed in is not
-            // read here, so no job, location, category or status values are added to the command
-            // at this point.
-            return db.GetStoredProcCommand("GetSampleByJobIDAndByLocationIDAndBySampleCategoryIDAndByStatusID");
+            // The identity's job, location, category and status values are added to the command.
+            DbCommand command = db.GetStoredProcCommand("GetSampleByJobIDAndByLocationIDAndBySampleCategoryIDAndByStatusID");
+            db.AddInParameter(command, "jobID", DbType.Int64, getSampleByJobIDAndByLocationIDAndBySampleCategoryIDAndByStatusIDIdentity.JobID);
+            db.AddInParameter(command, "locationID", DbType.Int32, getSampleByJobIDAndByLocationIDAndBySampleCategoryIDAndByStatusIDIdentity.LocationID);
+            db.AddInParameter(command, "sampleCategoryID", DbType.Int32, getSampleByJobIDAndByLocationIDAndBySampleCategoryIDAndByStatusIDIdentity.SampleCategoryID);
+            db.AddInParameter(command, "statusID", DbType.Int32, getSampleByJobIDAndByLocationIDAndBySampleCategoryIDAndByStatusIDIdentity.StatusID);
+            return command;
         }
 
         /// <summary>
