@@ -39,10 +39,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// <returns>The corresponding entity property name</returns>
         public string MapDbParameterToBusinessEntityProperty(string dbParameter)
         {
-            // Only the singular "ChartDataPointID" is accepted. The actual parameter name
-            // "ChartDataPointIDs" falls to the default and throws.
+            // The parameter name "ChartDataPointIDs" and the singular "ChartDataPointID" are
+            // accepted.
             switch (dbParameter)
             {
+                case "ChartDataPointIDs":
                 case "ChartDataPointID": return "ChartDataPointID";
                 default: throw new ArgumentException(string.Format(CultureInfo.CurrentCulture, GenericResources.InvalidParameterName), dbParameter);
             }

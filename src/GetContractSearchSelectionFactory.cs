@@ -56,11 +56,12 @@ namespace BraveNor.LIMS.DAL.DataAccess {
                     return "LocationID";
                 case "clientID":
                     return "ClientID";
-                // The keys "clientContact" and "labContact" are not the names added above
-                // ("isClientContact", "isLabContact"). Looking up those added names lands in the
-                // default branch.
+                // The names added above ("isClientContact", "isLabContact") map as "clientContact"
+                // and "labContact" do.
+                case "isClientContact":
                 case "clientContact":
                     return "ClientContact";    
+                case "isLabContact":
                 case "labContact":
                     return "LabContact";
                 case "active":

@@ -29,6 +29,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             switch (dbParameter)
             {
+                case "JobID":
                 case "jobID":
                     return "JobID";
 

@@ -33,10 +33,13 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             switch (dbParameter)
             {
+                case "JobID":
                 case "jobID":
                     return "JobID";
+                case "DigestCode":
                 case "digestCode":
                     return "DigestCode";
+                case "ElementSymbol":
                 case "elementSymbol":
                     return "ElementSymbol";
                 case "resultflags":

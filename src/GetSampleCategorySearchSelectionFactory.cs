@@ -32,8 +32,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             DbCommand dbCommand = db.GetStoredProcCommand("GetSampleCategorySearch");
 			
 			db.AddInParameter(dbCommand, "locationID", DbType.Int32, domainObject.LocationID);
-			// These two parameter names are lowercase, while the mapper below expects
-			// "SampleCategoryName" and "SampleCategoryDescription".
+			// These two parameter names are lowercase; the mapper below takes them in this form too.
 			db.AddInParameter(dbCommand, "samplecategoryname", DbType.String, domainObject.SampleCategoryName);
 			db.AddInParameter(dbCommand, "samplecategorydescription", DbType.String, domainObject.SampleCategoryDescription);
 			db.AddInParameter(dbCommand, "active", DbType.Boolean, domainObject.Active);
@@ -49,17 +48,19 @@ namespace BraveNor.LIMS.DAL.DataAccess
         #region IDbToBusinessEntityNameMapper Members
 
         /// <summary>
-        /// Case-sensitive; the cases for "SampleCategoryName", "SampleCategoryDescription" and
-        /// "Active" differ in casing from the parameter names added above, so an error naming those
-        /// parameters must use this casing to match.
+        /// Case-sensitive; "SampleCategoryName", "SampleCategoryDescription" and "Active" are
+        /// mapped both in this casing and in the casing of the parameter names added above.
         /// </summary>
         public string MapDbParameterToBusinessEntityProperty(string dbParameter)
         {
             switch (dbParameter)
             {
                 case "locationID": return "locationID";
+                case "samplecategoryname":
                 case "SampleCategoryName": return "sampleCategoryName";
+                case "samplecategorydescription":
                 case "SampleCategoryDescription": return "sampleCategoryDescription";
+                case "active":
                 case "Active": return "active";
                 case "currentPage": return "currentPage";
                 case "pageSize": return "pageSize";

@@ -91,12 +91,16 @@ namespace BraveNor.LIMS.DAL.DataAccess
 					return "Prefix";
 				case "Suffix":
 					return "Suffix";
+                case "jobName":
                 case "JobName":
                     return "JobName";
+				case "clientID":
 				case "ClientID":
 					return "ClientID";
+				case "jobDateFrom":
 				case "JobDateFrom":
 					return "JobDateFrom";
+				case "jobDateTo":
 				case "JobDateTo":
 					return "JobDateTo";
 				case "currentPage":

@@ -32,15 +32,18 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             switch (dbParameter)
             {
+                case "JobID":
                 case "jobID":
                     return "JobID";
+                case "DigestCode":
                 case "digestCode":
                     return "DigestCode";
+                case "PrepValue":
                 case "prepValue":
                     return "PrepValue";
                 // This case maps in the opposite direction from the others: the capitalised key
-                // returns the lowercase name. Callers that use "elementSymbol" fall through to the
-                // exception below.
+                // returns the lowercase name.
+                case "elementSymbol":
                 case "ElementSymbol":
                     return "elementSymbol";
                 case "resultflags":

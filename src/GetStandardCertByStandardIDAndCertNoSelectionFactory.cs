@@ -35,13 +35,13 @@ namespace BraveNor.LIMS.DAL.DataAccess
     /// <param name="dbParameter">Database parameter name.</param>
     public string MapDbParameterToBusinessEntityProperty(string dbParameter)
         {
-            // Only these two names map; any validation error naming StandardID ends in
-            // ArgumentException. The case is matched exactly, so "StandardCertID" and
-            // "standardCertNo" follow different casing.
+            // Only these names map; any validation error naming StandardID ends in
+            // ArgumentException. The case is matched exactly.
             switch (dbParameter)
             {
                 case "StandardCertID":
                     return "StandardCertID";
+                case "StandardCertNo":
                 case "standardCertNo":
                     return "StandardCertNo";
 

@@ -37,6 +37,7 @@ namespace  BraveNor.LIMS.DAL.DataAccess
         {
             switch(dbParameter)
             {
+                case "JobID":
                 case "jobID":
                     return "jobID";
                 

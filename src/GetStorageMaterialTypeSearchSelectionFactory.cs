@@ -33,14 +33,17 @@ namespace BraveNor.LIMS.DAL.DataAccess
 
 		public string MapDbParameterToBusinessEntityProperty(string dbParameter)
 		{			
-            // The mapped names are matched exactly, including case; for example "flags" as added
-            // above does not match "Flags" here and so throws.
+            // The mapped names are matched exactly, including case, so the names added above are
+            // listed beside their capitalised forms.
             switch (dbParameter)
 			{
+				case "storageMaterialTypeName":
 				case "StorageMaterialTypeName":
                     return "StorageMaterialTypeName";
+					case "flags":
 					case "Flags":
                     return "Flags";
+					case "flagsOperator":
 					case "FlagsOperator":
                     return "FlagsOperator";
 				case "currentPage":

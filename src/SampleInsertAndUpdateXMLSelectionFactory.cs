@@ -24,6 +24,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             switch (dbParameter)
             {
+                case "XML":
                 case "xml":
                     return "XML";
                 default:

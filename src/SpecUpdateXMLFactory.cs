@@ -38,6 +38,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             switch (dbParameter)
             {
+                case "XML":
                 case "xml":
                     return "XML";
                 default:

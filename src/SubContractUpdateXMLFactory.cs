@@ -46,8 +46,8 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		{
 			switch (dbParameter)
 			{
-				// Only the lower-case name "xml" is mapped here, even though the parameter above
-				// is added as "XML".
+				// The parameter above is added as "XML"; the lower-case name "xml" is mapped too.
+				case "XML":
 				case "xml": 
 					return "XML";
 				default:

@@ -34,10 +34,11 @@ namespace Bravenor.LIMS.DAL.DataAccess
         /// </summary>
         public string MapDbParameterToBusinessEntityProperty(string dbParameter)
         {
-            // The case matched is lowercase xml, while the command parameter is named XML, and the
-            // switch compares case-sensitively.
+            // The command parameter is named XML, and the switch compares case-sensitively, so both
+            // XML and lowercase xml are listed.
             switch (dbParameter)
             {
+                case "XML":
                 case "xml":
                     return "XML";
 
