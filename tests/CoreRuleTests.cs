@@ -85,6 +85,32 @@ namespace LIMS.Tests
             bodies.Add(body);
             bodies.Remove(body.AccreditationBodyID);
             Assert.Throws<ConcurrencyViolationException>(() => bodies.Save(body));
+
+            // CurrencyRateConversionRepository passes its database errors on in the same way.
+            CurrencyRateConversionRepository rates = new CurrencyRateConversionRepository(Lims.Name);
+            CurrencyRateConversion rate = new CurrencyRateConversion { FromCurrencyID = 1, ToCurrencyID = 2, Ratio = 1.5m };
+            rates.Add(rate);
+            rates.Remove(rate.CurrencyRateConversionID);
+            Assert.Throws<ConcurrencyViolationException>(() => rates.Save(rate));
+        }
+
+        /// <summary>Each column a read or an add maps goes to its own property.</summary>
+        [Fact]
+        public void ReadsAndAddsCarryEachColumnToItsOwnProperty()
+        {
+            ClientContact contact = new ClientContact { FirstName = "Ann", LastName = "Lee", ClientID = Stored.NewID() };
+            new ClientContactRepository(Lims.Name).Add(contact);
+            ClientContact read = new ClientContactRepository(Lims.Name).GetAllFromClientContact().Single(c => c.ClientContactID == contact.ClientContactID);
+            Assert.Equal("Ann Lee", read.FirstName + " " + read.LastName);
+
+            ResultReporting reporting = new ResultReporting { JobID = Stored.NewID(), SampleCategoryID = 4, SampleFlags = 8 };
+            new ResultReportingRepository(Lims.Name).Add(reporting);
+            ResultReporting reported = new ResultReportingRepository(Lims.Name).GetAllFromResultReporting().Single(r => r.ResultReportingID == reporting.ResultReportingID);
+            Assert.Equal(new int?[] { 4, 8 }, new[] { reported.SampleCategoryID, reported.SampleFlags });
+
+            EquationSetDetail detail = new EquationSetDetail { EquationSetID = Stored.NewID(), EquationID = 3, Active = true };
+            new EquationSetDetailRepository(Lims.Name).Add(detail);
+            Assert.True(new EquationSetDetailRepository(Lims.Name).GetEquationSetDetailByEquationSetDetailID(detail.EquationSetDetailID).Active);
         }
 
         [Fact]

@@ -28,6 +28,20 @@ namespace LIMS.Tests
             history.Add(new ResultHistory { ResultID = result, LastUpdatedOn = on.AddHours(1) });
             history.Add(new ResultHistory { ResultID = Stored.NewID(), LastUpdatedOn = on });
             Assert.Equal(new DateTime?[] { on, on.AddHours(1) }, history.GetResultHistoryByResultID(result).Select(h => h.LastUpdatedOn).OrderBy(d => d));
+
+            // The reads by location, and the weighing search by flags, give only the asked location's or flags' rows.
+            int asked = Stored.NewID();
+            foreach (int l in new[] { asked, Stored.NewID() })
+            {
+                new SampleCategoryRepository(Lims.Name).Add(new SampleCategory { SampleCategoryName = "Category" + l, LocationID = l });
+                new StatusRepository(Lims.Name).Add(new Status { StatusName = "Status" + l, LocationID = l });
+                new StatusTypeRepository(Lims.Name).Add(new StatusType { StatusTypeName = "Type" + l, LocationID = l });
+                new WeighingDataRepository(Lims.Name).Add(new WeighingData { JobID = first.JobID, LocationID = location, Flags = l == asked ? 2 : 1 });
+            }
+            Assert.Equal("Category" + asked, new SampleCategoryRepository(Lims.Name).GetSampleCategoryByLocationID(asked).SampleCategoryName);
+            Assert.Equal("Status" + asked, new StatusRepository(Lims.Name).GetStatusByLocationID(asked).StatusName);
+            Assert.Equal(new[] { "Type" + asked }, new StatusTypeRepository(Lims.Name).GetStatusTypeByLocationID(asked).Select(t => t.StatusTypeName));
+            Assert.Equal(new int?[] { 2 }, new WeighingDataRepository(Lims.Name).GetWeighingDataSearch(first.JobID, null, 2, null, null, 1, 0, null).Select(w => w.Flags));
         }
 
         [Fact]
