@@ -123,8 +123,6 @@ namespace BraveNor.LIMS.DAL.DataAccess
             // LocationID and ClientID are sent as they are, with no null check, unlike the
             // optional fields around them.
             db.AddInParameter(dbCommand, "locationID", DbType.Int32, address.LocationID);
-            // clientID has no case in MapDbParameterToBusinessEntityProperty, so a validation
-            // error reported against it surfaces as an ArgumentException rather than a field name.
             db.AddInParameter(dbCommand, "clientID", DbType.Int32, address.ClientID);
             if ((address.PostalCode == null))
             {
@@ -244,6 +242,8 @@ namespace BraveNor.LIMS.DAL.DataAccess
                     return "Latitude";
                 case "longitude":
                     return "Longitude";
+                case "clientID":
+                    return "ClientID";
                 default:
                     throw new ArgumentException(string.Format(CultureInfo.CurrentCulture, GenericResources.InvalidParameterName), dbParameter);
             }

@@ -48,8 +48,6 @@ namespace BraveNor.LIMS.DAL.DataAccess
             // AddressID selects the row to update and is sent as an input here, unlike in the
             // insert, where it is an output.
             db.AddInParameter(dbCommand, "addressID", DbType.Int32, address.AddressID);
-            // clientID has no case in the mapper below, so an error reported against it raises an
-            // ArgumentException.
             db.AddInParameter(dbCommand, "clientID", DbType.Int32, address.ClientID);
             if ((address.AddressLine1 == null))
             {
@@ -227,12 +225,17 @@ namespace BraveNor.LIMS.DAL.DataAccess
                 case "recordID":
                     return "RecordID";
                 // These keys are spelled differently from the latitude and longitude parameters
-                // added above, so errors reported against those parameters fall through to the
-                // default case.
+                // added above.
                 case "Lattitude":
                     return "Lattitude";
                 case "longtitude":
                     return "Longtitude";
+                case "clientID":
+                    return "ClientID";
+                case "latitude":
+                    return "Latitude";
+                case "longitude":
+                    return "Longitude";
 
                 default:
                     throw new ArgumentException(string.Format(CultureInfo.CurrentCulture, GenericResources.InvalidParameterName), dbParameter);

@@ -586,6 +586,8 @@ namespace BraveNor.LIMS.DAL.DataAccess
                     return "SubPartType";
                 case "yearOfManufacturer":
                     return "YearOfManufacturer";
+                case "ModelID":
+                    return "ModelID";
 
                 default:
                     throw new ArgumentException(String.Format(CultureInfo.CurrentCulture, GenericResources.InvalidParameterName), dbParameter);

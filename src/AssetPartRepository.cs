@@ -595,7 +595,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         
         /// <summary>
         /// Inverse of the parameter names used above, used to label validation errors. Matching is
-        /// case-sensitive, so "ModelID" has no entry and only "modelID" maps.
+        /// case-sensitive, so both "ModelID" and "modelID" map.
         /// </summary>
         public string MapDbParameterToBusinessEntityProperty(string dbParameter)
         {
@@ -701,6 +701,8 @@ namespace BraveNor.LIMS.DAL.DataAccess
                     return "SubPartType";
                 case "yearOfManufacturer":
                     return "YearOfManufacturer";
+                case "ModelID":
+                    return "ModelID";
                 // An unknown name throws instead of returning something, so a mismatch between
                 // this map and the procedure shows up at once.
                 default:

@@ -201,6 +201,14 @@ namespace BraveNor.LIMS.DAL.DataAccess
                     return "Flags";
                 case "belongsTo":
                     return "BelongsTo";
+                case "jobElementXML":
+                    return "JobElementXML";
+                case "jobStandardXML":
+                    return "JobStandardXML";
+                case "jobSampleConfigurationXML":
+                    return "JobSampleConfigurationXML";
+                case "jobLabSectionXML":
+                    return "JobLabSectionXML";
                 default:
                     throw new System.ArgumentException(dbParameter);
             }

@@ -225,9 +225,8 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			db.AddOutParameter(dbCommand, "batchID", System.Data.DbType.Int64, 8);
 			if (batch.NoOfInstruments == null)
 			{
-				// This is the only name sent with a capital first letter; the mapper's case is
-				// "noOfInstruments", so a validation message naming this parameter falls to the
-				// ArgumentException.
+				// This is the only name sent with a capital first letter; the mapper accepts both
+				// "NoOfInstruments" and "noOfInstruments".
 				db.AddInParameter(dbCommand, "NoOfInstruments", System.Data.DbType.Int32);
 			}
 			else
@@ -440,6 +439,8 @@ namespace BraveNor.LIMS.DAL.DataAccess
 					return "Value2";
 				case ("value3"):
 					return "Value3";
+				case ("NoOfInstruments"):
+					return "NoOfInstruments";
 			}
 			throw new ArgumentException(string.Format(System.Globalization.CultureInfo.CurrentCulture, Generic.GenericResources.InvalidParameterName), dbParameter);
 		}

@@ -157,9 +157,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             else
                 db.AddInParameter(cmd, "lockedOn", DbType.DateTime, batch.LockedOn);
 
-            // This is the only parameter name that starts with a capital letter, and it has no
-            // case in MapDbParameterToBusinessEntityProperty, so a lookup for it throws rather
-            // than returning NoOfInstruments.
+            // This is the only parameter name that starts with a capital letter.
             if (!batch.NoOfInstruments.HasValue)
                 db.AddInParameter(cmd, "NoOfInstruments", DbType.Int32);
             else
@@ -326,8 +324,10 @@ namespace BraveNor.LIMS.DAL.DataAccess
                     return "Value2";
                 case "value3":
                     return "Value3";
+                case "NoOfInstruments":
+                    return "NoOfInstruments";
             }
-            // Any name that is not listed above lands here, including NoOfInstruments. The message
+            // Any name that is not listed above lands here. The message
             // comes from a resource string formatted with no arguments, and the parameter name
             // goes in as the exception's paramName.
             throw (new System.ArgumentException(string.Format(CultureInfo.CurrentCulture, GenericResources.InvalidParameterName, new object[0]), dbParameter));

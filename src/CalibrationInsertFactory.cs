@@ -122,6 +122,24 @@ namespace BraveNor.LIMS.DAL.DataAccess
 					return "LastUpdatedOn";
 				case "locationID" : 
 					return "LocationID";
+				case "instrumentID" :
+					return "InstrumentID";
+				case "calibrationDate" :
+					return "CalibrationDate";
+				case "targetValue1" :
+					return "TargetValue1";
+				case "targetValue2" :
+					return "TargetValue2";
+				case "achivedValue1" :
+					return "AchivedValue1";
+				case "achivedValue2" :
+					return "AchivedValue2";
+				case "status" :
+					return "Status";
+				case "calibrationCompletedByUser" :
+					return "CalibrationCompletedByUser";
+				case "calibrationTolerance" :
+					return "CalibrationTolerance";
 				default:
 					throw new ArgumentException(dbParameter);
 			}	

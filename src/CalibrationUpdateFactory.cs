@@ -117,6 +117,22 @@ namespace BraveNor.LIMS.DAL.DataAccess
                                         return "LastUpdatedBy";
                                 case "lastUpdatedOn":
                                         return "LastUpdatedOn";
+                                case "instrumentID":
+                                        return "InstrumentID";
+                                case "calibrationDate":
+                                        return "CalibrationDate";
+                                case "targetValue1":
+                                        return "TargetValue1";
+                                case "targetValue2":
+                                        return "TargetValue2";
+                                case "achivedValue1":
+                                        return "AchivedValue1";
+                                case "achivedValue2":
+                                        return "AchivedValue2";
+                                case "status":
+                                        return "Status";
+                                case "calibrationCompletedByUser":
+                                        return "CalibrationCompletedByUser";
                                 default:
                                         // An unmapped name throws ArgumentException, and the name
                                         // itself is the message.

@@ -196,8 +196,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// </summary>
         public string MapDbParameterToBusinessEntityProperty(string dbParameter)
         {
-            // "vendorID" is mapped though no such parameter is sent, and "clientContactTypeID",
-            // which is sent, has no case and would throw.
+            // "vendorID" is mapped though no such parameter is sent.
             switch (dbParameter)
             {
                 case "active":
@@ -259,6 +258,9 @@ namespace BraveNor.LIMS.DAL.DataAccess
 
                 case "vendorID":
                     return "VendorID";
+
+                case "clientContactTypeID":
+                    return "ClientContactTypeID";
 
                 // An unknown name throws ArgumentException, which replaces the validation
                 // exception in the repository handler.

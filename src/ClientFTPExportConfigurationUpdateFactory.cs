@@ -174,8 +174,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
                  {
                  return "Password";
              }
+                 case "ftp_UserName":
+                 {
+                 return "FTP_UserName";
+             }
             }
-            // ftp_UserName has no case, so a validation error naming it ends up here.
             throw new System.ArgumentException(string.Format(CultureInfo.CurrentCulture, GenericResources.InvalidParameterName), dbParameter);
         }
         #endregion

@@ -290,6 +290,10 @@ namespace BraveNor.LIMS.DAL.DataAccess
                     return "ShortName";
                 case "responsibleUnit":
                     return "ResponsibleUnit";
+                case "includeSubJobPLog":
+                    return "IncludeSubJobPLog";
+                case "clientFlexNo":
+                    return "ClientFlexNo";
                 // From taxCode onward the names are returned unchanged, in camel case, unlike the
                 // Pascal-case names above.
                 case "taxCode":

@@ -126,6 +126,8 @@ namespace BraveNor.LIMS.DAL.DataAccess
 					return "LocationID";
 				case "reportType":
 					return "ReportType";
+				case "clientReportDefinitionID":
+					return "ClientReportDefinitionID";
 				default:
 					{
 						throw new ArgumentException(string.Format(CultureInfo.CurrentCulture, GenericResources.InvalidParameterName), dbParameter);

@@ -278,6 +278,10 @@ namespace BraveNor.LIMS.DAL.DataAccess
                     return "ResponsibleUnit";
                 case "taxCode":
                     return "TaxCode";
+                case "includeSubJobPLog":
+                    return "IncludeSubJobPLog";
+                case "clientFlexNo":
+                    return "ClientFlexNo";
                 // The last three cases return the same camel-case names as their parameters,
                 // unlike the Pascal-case names above.
                 case "taxCode2":
@@ -287,8 +291,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                 case "statusID":
                     return "statusID";
                 default:
-                    // Parameters with no case here include includeSubJobPLog, clientFlexNo and the
-                    // other unmapped names. They end up in this exception, which replaces the
+                    // Parameters with no case here end up in this exception, which replaces the
                     // validation error.
                     throw new ArgumentException(string.Format(CultureInfo.CurrentCulture, GenericResources.InvalidParameterName), dbParameter);
             }

@@ -105,8 +105,6 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// </returns>
         public string MapDbParameterToBusinessEntityProperty(string dbParameter)
         {
-            // There is no case for taxRateCode even though the update command sends it, so a
-            // validation error on that parameter throws ArgumentException.
             switch (dbParameter)
             {
                 case "active":
@@ -167,6 +165,8 @@ namespace BraveNor.LIMS.DAL.DataAccess
                     return "Discount";
                 case "discountType":
                     return "DiscountType";
+                case "taxRateCode":
+                    return "TaxRateCode";
                 default:
                     throw new ArgumentException(
                         string.Format(

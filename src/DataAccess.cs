@@ -617,8 +617,8 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// Maps every input and output parameter of the insert, except deliverTo and sealNumber, to
-        /// its property. Any unlisted name reaches the exception.
+        /// Maps every input and output parameter of the insert to its property. Any unlisted name
+        /// reaches the exception.
         /// </summary>
         public string MapDbParameterToBusinessEntityProperty(string dbParameter)
         {
@@ -658,6 +658,10 @@ namespace BraveNor.LIMS.DAL.DataAccess
                     return "Capacity";
                 case "capacityUnit":
                     return "CapacityUnit";
+                case "deliverTo":
+                    return "DeliverTo";
+                case "sealNumber":
+                    return "SealNumber";
                 default:
                     throw new ArgumentException(String.Format(System.Globalization.CultureInfo.CurrentCulture, GenericResources.InvalidParameterName, new object[] {}), dbParameter);
             }

@@ -157,8 +157,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 
         /// <summary>
         /// Translates a parameter name reported in a procedure error into the Digest property name
-        /// used in validation errors. There is no case for "divisionID", so an error on that
-        /// parameter throws ArgumentException.
+        /// used in validation errors.
         /// </summary>
         public string MapDbParameterToBusinessEntityProperty(string dbParameter)
         {
@@ -208,6 +207,8 @@ namespace BraveNor.LIMS.DAL.DataAccess
                     return "CLTReportHeader";
                 case "batchLink":
                     return "BatchLink";
+                case "divisionID":
+                    return "DivisionID";
                 default:
                     throw new ArgumentException(String.Format(CultureInfo.CurrentCulture, Generic.GenericResources.InvalidParameterName), dbParameter);
             }

@@ -723,6 +723,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                 case "required": return "Required";
                 case "sequence": return "Sequence";
                 case "groupName": return "GroupName";
+                case "flags": return "Flags";
                 default: throw new ArgumentException(string.Format(CultureInfo.CurrentCulture, GenericResources.InvalidParameterName), dbParameter);
             }
         }

@@ -119,8 +119,6 @@ namespace BraveNor.LIMS.DAL.DataAccess
             else
                 db.AddInParameter(dbCommand, "groupName", DbType.String, dynamicFieldTemplate.GroupName);
 
-            // Flags is sent here but has no case in MapDbParameterToBusinessEntityProperty, so
-            // asking the mapper for "flags" throws.
             db.AddInParameter(dbCommand, "flags", DbType.Int32, dynamicFieldTemplate.Flags);
 
             db.AddInParameter(dbCommand, "sequence", DbType.Int32, dynamicFieldTemplate.Sequence);
@@ -180,8 +178,10 @@ namespace BraveNor.LIMS.DAL.DataAccess
                     return "Sequence";
                 case "groupName":
                     return "GroupName";
+                case "flags":
+                    return "Flags";
                 default:
-                    // Any unlisted name, "flags" included, ends here with an ArgumentException
+                    // Any unlisted name ends here with an ArgumentException
                     // that names the bad parameter.
                     throw new ArgumentException(string.Format(CultureInfo.CurrentCulture, GenericResources.InvalidParameterName), dbParameter);
             }

@@ -133,6 +133,8 @@ namespace BraveNor.LIMS.DAL.DataAccess
 					return "LastUpdatedOn";
 				case "locationID":
 					return "LocationID";
+				case "instrumentID":
+					return "InstrumentID";
 				default:
 					throw new ArgumentException(dbParameter);
 			}

@@ -138,8 +138,6 @@ namespace BraveNor.LIMS.DAL.DataAccess
     /// <returns></returns>
     public string MapDbParameterToBusinessEntityProperty(string dbParameter)
     {
-      // "equation" and "EquationTypeID" have no case, so an error naming either throws
-      // ArgumentException.
       switch (dbParameter)
       {
         case "active":
@@ -164,6 +162,10 @@ namespace BraveNor.LIMS.DAL.DataAccess
           return "LastUpdatedOn";
         case "locationID":
           return "LocationID";
+        case "equation":
+          return "EquationData";
+        case "EquationTypeID":
+          return "EquationTypeID";
         default:
           throw new ArgumentException((dbParameter));
       }

@@ -134,8 +134,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                 db.AddInParameter(cmd, "archivePath", DbType.String, fileParser.ArchivePath);
             }
             
-            // EmailAlertAddress is sent to the procedure, but the name mapper below has no case
-            // for it.
+            // EmailAlertAddress is sent to the procedure.
             if (fileParser.EmailAlertAddress == null)
             {
                 db.AddInParameter(cmd, "emailAlertAddress", DbType.String);
@@ -197,10 +196,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
                     return "SourcePath";
                 case "archivePath":
                     return "ArchivePath";
+                case "emailAlertAddress":
+                    return "EmailAlertAddress";
                 default:
-                    // Unmapped names include fileParserID and emailAlertAddress; a validation
-                    // error on either throws an ArgumentException from inside the exception
-                    // handler.
+                    // Unmapped names include fileParserID; a validation error on it throws an
+                    // ArgumentException from inside the exception handler.
                     throw new ArgumentException(dbParameter);
             }
         }

@@ -632,8 +632,8 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			}
 			if(assetDetail.ClientID == null)
 			{
-				// This parameter name is capitalised, unlike the rest. The mapper below has only
-				// "clientID", so a validation error naming "ClientID" makes the mapper throw.
+				// This parameter name is capitalised, unlike the rest. The mapper below accepts
+				// both "ClientID" and "clientID".
 				db.AddInParameter(dbCommand, "ClientID", DbType.Int32);
 			}
 			else
@@ -768,6 +768,8 @@ namespace BraveNor.LIMS.DAL.DataAccess
 				return "Operation";
 			case "yearOfManufacturer":
 				return "YearOfManufacturer";
+			case "ClientID":
+				return "ClientID";
 			default:
 				throw new ArgumentException(string.Format(CultureInfo.CurrentCulture, GenericResources.InvalidParameterName), dbParameter);
             }
@@ -889,9 +891,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             catch (SqlException ex)
             {
                 // This uses the insert factory as the mapper, so validation names raised by
-                // InsertAssetDetail resolve to AssetDetail properties. The "ClientID" parameter is
-                // added with that casing, but the mapper's case is "clientID", so an error naming
-                // "ClientID" would make the mapper throw ArgumentException.
+                // InsertAssetDetail resolve to AssetDetail properties.
                 HandleSqlException(ex, insertFactory);
             }
         }

@@ -127,8 +127,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		}
 		
 		/// <summary>
-		/// Barcode has no case here, so a validation message naming it throws ArgumentException
-		/// instead.
+		/// Every parameter sent by the insert command has a case here.
 		/// </summary>
 		public string MapDbParameterToBusinessEntityProperty(string dbParameter)
 		{
@@ -154,6 +153,8 @@ namespace BraveNor.LIMS.DAL.DataAccess
 					return "LastUpdatedOn";
 				case "lastUpdatedBy":
 					return "LastUpdatedBy";
+				case "barcode":
+					return "Barcode";
 				default:
 					throw new ArgumentException(string.Format(System.Globalization.CultureInfo.CurrentCulture, GenericResources.InvalidParameterName), dbParameter);
 			}

@@ -115,8 +115,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         
         
 		/// <summary>
-		/// Same mapping as the insert factory. Barcode is not included, so a validation error
-		/// naming it throws.
+		/// Same mapping as the insert factory.
 		/// </summary>
 		public string MapDbParameterToBusinessEntityProperty(string dbParameter)
 		{
@@ -142,6 +141,8 @@ namespace BraveNor.LIMS.DAL.DataAccess
 					return "LastUpdatedOn";
 				case "lastUpdatedBy":
 					return "LastUpdatedBy";
+				case "barcode":
+					return "Barcode";
 				default:
 					throw new ArgumentException(string.Format(System.Globalization.CultureInfo.CurrentCulture, GenericResources.InvalidParameterName), dbParameter);
 			}

@@ -211,8 +211,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// Covers the insert parameters by name. stdDEV and meanValue are not listed, so asking for
-        /// either one throws ArgumentException.
+        /// Covers the insert parameters by name.
         /// </summary>
         public string MapDbParameterToBusinessEntityProperty(string dbParameter)
         {
@@ -278,6 +277,10 @@ namespace BraveNor.LIMS.DAL.DataAccess
                     return "EvaluatedResult";
                 case "departmentID":
                     return "DepartmentID";
+                case "stdDEV":
+                    return "STDDEV";
+                case "meanValue":
+                    return "MeanValue";
                 default:
                     // The ArgumentException carries the unknown parameter name as its ParamName.
                     throw new ArgumentException(string.Format(System.Globalization.CultureInfo.CurrentCulture, Generic.GenericResources.InvalidParameterName), dbParameter);

@@ -207,8 +207,6 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		    {
 		        db.AddInParameter(storedProcCommand, "departmentID", DbType.Int32,historicalData.DepartmentID);
 		    }
-			// stdDEV and meanValue have no case in the mapper. A validation error naming either of
-			// them would reach the ArgumentException branch.
 			db.AddInParameter(storedProcCommand, "stdDEV", DbType.Decimal,historicalData.STDDEV);
 			db.AddInParameter(storedProcCommand, "meanValue", DbType.Decimal,historicalData.MeanValue);
 	        return storedProcCommand;   
@@ -253,6 +251,8 @@ namespace BraveNor.LIMS.DAL.DataAccess
                 case "totalResult" : return "TotalResult";
                 case "evaluatedResult" : return "EvaluatedResult";
                 case "departmentID" : return "DepartmentID";
+                case "stdDEV" : return "STDDEV";
+                case "meanValue" : return "MeanValue";
                 default: throw new ArgumentException(string.Format(CultureInfo.CurrentCulture,GenericResources.InvalidParameterName), dbParameter);
             }
         }

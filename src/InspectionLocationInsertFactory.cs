@@ -184,8 +184,6 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             switch (dbParameter)
             {
-                // Country and city have no case here, so validation errors that name them cannot
-                // be mapped.
                 case "inspectionLocationID":
                     return "InspectionLocationID";
                 case "inspectionLocationName":
@@ -208,6 +206,10 @@ namespace BraveNor.LIMS.DAL.DataAccess
                     return "InspectionLocationTypeName";
                 case "divisionID":
                     return "DivisionID";
+                case "country":
+                    return "Country";
+                case "city":
+                    return "City";
                 default:
                     throw new ArgumentException(String.Format(CultureInfo.CurrentCulture, GenericResources.InvalidParameterName), dbParameter);
             }

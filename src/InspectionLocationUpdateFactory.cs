@@ -72,8 +72,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             // Sprint-26 CR 5414: Start : Addition of City & Country
             db.AddInParameter(dbCommand, "country", System.Data.DbType.String, inspectionLocation.Country);
             // Country and City are passed straight through, with no null branch like the other
-            // fields. They also have no case in MapDbParameterToBusinessEntityProperty, so a
-            // message naming "country" or "city" reaches the default branch and throws.
+            // fields.
             db.AddInParameter(dbCommand, "city", System.Data.DbType.String, inspectionLocation.City);
             // Sprint-26 CR 5414: End : Addition of City & Country
             if (!inspectionLocation.DivisionID.HasValue)
@@ -119,6 +118,10 @@ namespace BraveNor.LIMS.DAL.DataAccess
                     return "InspectionLocationTypeName";
                 case "divisionID":
                     return "DivisionID";
+                case "country":
+                    return "Country";
+                case "city":
+                    return "City";
                 // Any name without a case, including null, throws ArgumentException with
                 // dbParameter as the parameter name. If a parameter is added to
                 // ConstructUpdateCommand, add its case here too.

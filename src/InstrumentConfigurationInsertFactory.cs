@@ -189,8 +189,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		}
 
 		/// <summary>
-		/// Maps camel-case parameter names to the Pascal-case property names on the entity. runSize
-		/// is not listed, so a validation error on it throws ArgumentException.
+		/// Maps camel-case parameter names to the Pascal-case property names on the entity.
 		/// </summary>
 		public string MapDbParameterToBusinessEntityProperty(string dbParameter)
 		{
@@ -242,6 +241,8 @@ namespace BraveNor.LIMS.DAL.DataAccess
 				return "CreatedBy";
 			if (dbParameter == "calibrationTolerance")
 				return "CalibrationTolerance";
+			if (dbParameter == "runSize")
+				return "RunSize";
 			throw new ArgumentException(string.Format(CultureInfo.CurrentCulture, GenericResources.InvalidParameterName), dbParameter);
 		}
 	}

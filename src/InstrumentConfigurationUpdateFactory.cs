@@ -146,8 +146,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             else
                 db.AddInParameter(updateCommand, "calibrationTolerance", DbType.Decimal, instrumentConfiguration.CalibrationTolerance);
 
-            // runSize is added last and has no null branch. It also has no case in the name mapper
-            // below, so mapping "runSize" throws.
+            // runSize is added last and has no null branch.
             db.AddInParameter(updateCommand, "runSize", DbType.Int32, instrumentConfiguration.RunSize);
 
             return updateCommand;
@@ -209,6 +208,8 @@ namespace BraveNor.LIMS.DAL.DataAccess
                     return "CreatedBy";
                 case "calibrationTolerance":
                     return "CalibrationTolerance";
+                case "runSize":
+                    return "RunSize";
                 default:
                     // The parameter name is passed as ArgumentException's paramName, not folded
                     // into the message.

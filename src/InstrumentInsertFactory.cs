@@ -267,8 +267,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         public string MapDbParameterToBusinessEntityProperty(string dbParameter)
         {
             // The lookup is case-sensitive and covers the input columns. The output parameter
-            // "instrumentID" and "instrumentTypeID" are not mapped, and an error naming either of
-            // them throws ArgumentException.
+            // "instrumentID" is not mapped, and an error naming it throws ArgumentException.
             switch (dbParameter)
             {
                 case "active":
@@ -333,6 +332,8 @@ namespace BraveNor.LIMS.DAL.DataAccess
                     return "InstrumentTag";
                 case "labSectionID":
                     return "LabSectionID";
+                case "instrumentTypeID":
+                    return "InstrumentTypeID";
                 default:
                     throw new ArgumentException(dbParameter);
             }

@@ -186,9 +186,8 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// </exception>
         public string MapDbParameterToBusinessEntityProperty(string dbParameter)
         {
-            // Only input parameters are listed; instrumentRunDetailID is an output parameter and
-            // "active" has no case, so a validation error naming either of them ends in
-            // ArgumentException here.
+            // Only input parameters are listed; instrumentRunDetailID is an output parameter, so a
+            // validation error naming it ends in ArgumentException here.
             switch (dbParameter)
             {
                 case "createdBy":
@@ -226,6 +225,9 @@ namespace BraveNor.LIMS.DAL.DataAccess
 
                 case "processFile":
                     return "ProcessFile";
+
+                case "active":
+                    return "Active";
 
                 // An unknown name is reported as ArgumentException with the unmatched name as the
                 // parameter name, not as a mapped validation error.

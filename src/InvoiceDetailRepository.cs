@@ -594,6 +594,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                 case "integratedBy": return "IntegratedBy";
                 case "translatedDesc": return "TranslatedDesc";
                 case "languageID": return "LanguageID";
+                case "gst": return "GST";
 				default:
 					// Any parameter name without a case, including one added to
 					// ConstructUpdateCommand but not here, ends up here.

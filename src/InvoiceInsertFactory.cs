@@ -228,8 +228,6 @@ internal sealed class InvoiceInsertFactory : IInsertFactory<Invoice>, IDbToBusin
 		else
 			db.AddInParameter(dbCommand, "flexInvoiceNumber", DbType.String, invoice.FlexInvoiceNumber);
 
-		// shipClientID is sent, but the mapper has no case for it, so a procedure error naming
-		// this parameter throws ArgumentException instead of a validation error.
 		if (false == invoice.ShipClientID.HasValue)
 			db.AddInParameter(dbCommand, "shipClientID", DbType.Int32, null);
 		else
@@ -395,6 +393,9 @@ internal sealed class InvoiceInsertFactory : IInsertFactory<Invoice>, IDbToBusin
 			
 			case "flexInvoiceNumber":
 				return "FlexInvoiceNumber";
+
+			case "shipClientID":
+				return "ShipClientID";
 			
 			default:
 				throw new ArgumentException(String.Format(CultureInfo.CurrentCulture, GenericResources.InvalidParameterName), dbParameter);

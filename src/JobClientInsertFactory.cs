@@ -117,8 +117,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         #region IDbToBusinessEntityNameMapper Members
 
         /// <summary>
-        /// Covers the columns the command sends, except belongsTo and recordID. A validation error
-        /// on those throws ArgumentException instead of a RepositoryValidationException.
+        /// Covers the columns the command sends.
         /// </summary>
         public String MapDbParameterToBusinessEntityProperty(String dbParameter)
         {
@@ -176,6 +175,16 @@ namespace BraveNor.LIMS.DAL.DataAccess
                     {
                         return "addressID";
                     }
+
+                case "belongsTo":
+                {
+                    return "BelongsTo";
+                }
+
+                case "recordID":
+                {
+                    return "RecordID";
+                }
             }
             throw new ArgumentException(String.Format(System.Globalization.CultureInfo.CurrentCulture, GenericResources.InvalidParameterName), dbParameter);
         }

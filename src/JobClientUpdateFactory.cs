@@ -15,8 +15,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         #region IDbToBusinessEntityNameMapper Members
 
         /// <summary>
-        /// Lacks belongsTo and recordID although the command sends both. A validation error on
-        /// either throws ArgumentException.
+        /// Every parameter sent by the update command has a case here.
         /// </summary>
         public String MapDbParameterToBusinessEntityProperty(String dbParameter)
         {
@@ -72,6 +71,16 @@ namespace BraveNor.LIMS.DAL.DataAccess
                 case "addressID":
                     {
                         return "addressID";
+                    }
+
+                case "belongsTo":
+                    {
+                        return "BelongsTo";
+                    }
+
+                case "recordID":
+                    {
+                        return "RecordID";
                     }
 
             }

@@ -103,8 +103,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// <returns>The business entity property name.</returns>
         public string MapDbParameterToBusinessEntityProperty(string dbParameter)
         {
-            // Maps validation parameter names back to properties. "locationId" is not listed, so a
-            // validation error on it ends as ArgumentException.
+            // Maps validation parameter names back to properties.
             if ((dbParameter == "catchWeight"))
             {
                 return "CatchWeight";
@@ -159,7 +158,14 @@ namespace BraveNor.LIMS.DAL.DataAccess
                                             }
                                             else
                                             {
-                                                throw new ArgumentException(dbParameter);
+                                                if ((dbParameter == "locationId"))
+                                                {
+                                                    return "LocationId";
+                                                }
+                                                else
+                                                {
+                                                    throw new ArgumentException(dbParameter);
+                                                }
                                             }
                                         }
                                     }

@@ -133,8 +133,6 @@ namespace BraveNor.LIMS.DAL.DataAccess
 
         public string MapDbParameterToBusinessEntityProperty(string dbParameter)
         {
-            // ApplyCorrection and InterElementSource are not listed, so a validation message
-            // naming them throws ArgumentException.
             switch (dbParameter)
             {
                 case "appliedFactor":
@@ -163,6 +161,10 @@ namespace BraveNor.LIMS.DAL.DataAccess
                     return "LastUpdatedOn";
                 case "type":
                     return "Type";
+                case "ApplyCorrection":
+                    return "ApplyCorrection";
+                case "InterElementSource":
+                    return "InterElementSource";
                 default:
                     throw new ArgumentException(
                         string.Format(CultureInfo.CurrentCulture, GenericResources.InvalidParameterName), dbParameter);

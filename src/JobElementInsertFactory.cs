@@ -387,9 +387,12 @@ namespace BraveNor.LIMS.DAL.DataAccess
 				case "minDL":
 					return "MinDL";
 				case "maxDL":
-					// schemeID, suiteReplicateCount and jobElementID have no entry here, so they
-					// fall through to the exception.
+					// jobElementID has no entry here, so it falls through to the exception.
 					return "MaxDL";
+				case "schemeID":
+					return "SchemeID";
+				case "suiteReplicateCount":
+					return "SuiteReplicateCount";
 				default:
 					throw new ArgumentException(dbParameter);
 			}

@@ -254,9 +254,6 @@ namespace BraveNor.LIMS.DAL.DataAccess
             }
             else
             {
-                // SchemeID and SuiteReplicateCount have no case in the mapper below, so a
-                // validation error that names them causes ArgumentException rather than a
-                // validation exception.
                 db.AddInParameter(dbCommand, "schemeID", DbType.Int32, jobElement.SchemeID);
             }
             if (jobElement.SuiteReplicateCount == null)
@@ -345,6 +342,10 @@ namespace BraveNor.LIMS.DAL.DataAccess
                     return "MinDL";
                 case "maxDL":
                     return "MaxDL";
+                case "schemeID":
+                    return "SchemeID";
+                case "suiteReplicateCount":
+                    return "SuiteReplicateCount";
                 default:
                     // An unknown name throws ArgumentException, and that replaces the original SQL
                     // error when the mapper is called from HandleSqlException.

@@ -448,6 +448,78 @@ namespace BraveNor.LIMS.DAL.DataAccess
                 case "jobTemplate" :
                     return "JobTemplate";
 
+                case "cycleSize" :
+                    return "CycleSize";
+
+                case "SamplePrepPcComplete" :
+                    return "SamplePrepPcComplete";
+
+                case "SamplePrepSizingComplete" :
+                    return "SamplePrepSizingComplete";
+
+                case "samplePrepSizingPcReport" :
+                    return "SamplePrepSizingPcReport";
+
+                case "samplePrepSizeSampleNo" :
+                    return "SamplePrepSizeSampleNo";
+
+                case "samplePrepSizeDate" :
+                    return "SamplePrepSizeDate";
+
+                case "ProductID" :
+                    return "ProductID";
+
+                case "GradeID" :
+                    return "GradeID";
+
+                case "InvoiceValue" :
+                    return "InvoiceValue";
+
+                case "InvoiceCurrencyID" :
+                    return "InvoiceCurrencyID";
+
+                case "PROFORMACURRENCYID" :
+                    return "PROFORMACURRENCYID";
+
+                case "PROFORMAVALUE" :
+                    return "PROFORMAVALUE";
+
+                case "TargetDate" :
+                    return "TargetDate";
+
+                case "TargetDateApprovedBy" :
+                    return "TargetDateApprovedBy";
+
+                case "TargetDateApprovedOn" :
+                    return "TargetDateApprovedOn";
+
+                case "ExpectedDate" :
+                    return "ExpectedDate";
+
+                case "IsJobHoldingArea" :
+                    return "IsJobHoldingArea";
+
+                case "SourceSystemID" :
+                    return "SourceSystemID";
+
+                case "SourceSystemJobName" :
+                    return "SourceSystemJobName";
+
+                case "SourceSystemLastIntegratedOn" :
+                    return "SourceSystemLastIntegratedOn";
+
+                case "requestDate" :
+                    return "RequestDate";
+
+                case "terminalOther" :
+                    return "TerminalOther";
+
+                case "productOther" :
+                    return "ProductOther";
+
+                case "gradeOther" :
+                    return "GradeOther";
+
                 // Any name not listed, including null and the empty string, throws
                 // ArgumentException with the unmatched name as its message. Nothing is ever
                 // returned for an unknown parameter, so a new procedure parameter needs its own

@@ -24,9 +24,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// </summary>
         public DbCommand ConstructInsertCommand(Database db, JobMMT jobMMT)
         {
-            // Parameters are added to the stored procedure in this order. Only the lowercase names
-            // from jobID to lastUpdatedBy are listed in MapDbParameterToBusinessEntityProperty, so
-            // a validation error raised against any other parameter cannot be mapped.
+            // Parameters are added to the stored procedure in this order.
             DbCommand dbCommand = db.GetStoredProcCommand("InsertJobMMT");
 
             // JobID is sent as an input here, but SetNewID later reads "JobID" back as the new
@@ -186,8 +184,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             }
 
             // These six audit and routing fields are passed without a null check, whatever they
-            // hold. They have no entry in the name mapper, so a validation error that names one of
-            // them throws ArgumentException instead.
+            // hold.
             db.AddInParameter(dbCommand, "EntryBy", DbType.String, jobMMT.EntryBy);
             db.AddInParameter(dbCommand, "EntryDate", DbType.DateTime, jobMMT.EntryDate);
             db.AddInParameter(dbCommand, "ExternalSourceSystem", DbType.String, jobMMT.ExternalSourceSystem);
@@ -239,9 +236,15 @@ namespace BraveNor.LIMS.DAL.DataAccess
                 case "createdBy": return "CreatedBy";
                 case "lastUpdatedOn": return "LastUpdatedOn";
                 case "lastUpdatedBy": return "LastUpdatedBy";
+                case "EntryBy": return "EntryBy";
+                case "EntryDate": return "EntryDate";
+                case "ExternalSourceSystem": return "ExternalSourceSystem";
+                case "ExternalDestinationSystem": return "ExternalDestinationSystem";
+                case "HoldReason": return "HoldReason";
+                case "WeightRef": return "WeightRef";
 
                 default:
-                    // Any name not listed here, including the capitalised audit parameters, raises
+                    // Any name not listed here raises
                     // ArgumentException with the parameter name as the param name.
                     throw new ArgumentException(string.Format(System.Globalization.CultureInfo.CurrentCulture, GenericResources.InvalidParameterName), dbParameter);
             }

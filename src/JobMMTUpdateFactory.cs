@@ -179,8 +179,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                 db.AddInParameter(dbCommand, "lastUpdatedBy", DbType.String, jobMMT.LastUpdatedBy);
             }
 
-            // These audit fields are passed without a null check, and none of them is in the
-            // mapper. A validation error that names one of them throws ArgumentException.
+            // These audit fields are passed without a null check.
             db.AddInParameter(dbCommand, "EntryBy", DbType.String, jobMMT.EntryBy);
             db.AddInParameter(dbCommand, "EntryDate", DbType.DateTime, jobMMT.EntryDate);
             db.AddInParameter(dbCommand, "ExternalSourceSystem", DbType.String, jobMMT.ExternalSourceSystem);
@@ -193,7 +192,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 
 
         /// <summary>
-        /// Maps only the lowercase parameter names, case-sensitively. Anything else throws.
+        /// Maps the parameter names, case-sensitively. Anything else throws.
         /// </summary>
         public string MapDbParameterToBusinessEntityProperty(string dbParameter)
         {
@@ -216,6 +215,12 @@ namespace BraveNor.LIMS.DAL.DataAccess
                 case "createdBy": return "CreatedBy";
                 case "lastUpdatedOn": return "LastUpdatedOn";
                 case "lastUpdatedBy": return "LastUpdatedBy";
+                case "EntryBy": return "EntryBy";
+                case "EntryDate": return "EntryDate";
+                case "ExternalSourceSystem": return "ExternalSourceSystem";
+                case "ExternalDestinationSystem": return "ExternalDestinationSystem";
+                case "HoldReason": return "HoldReason";
+                case "WeightRef": return "WeightRef";
 
                 default:
                     throw new ArgumentException(string.Format(System.Globalization.CultureInfo.CurrentCulture, GenericResources.InvalidParameterName), dbParameter);

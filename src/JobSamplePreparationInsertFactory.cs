@@ -235,6 +235,8 @@ namespace BraveNor.LIMS.DAL.DataAccess
 					return "CheckedOn";
 				case "storageItemID":
 					return "StorageItemID";
+				case "PrepFinishedBy":
+					return "PrepFinishedBy";
 				default:
 					throw new ArgumentException(dbParameter);
 			}

@@ -230,8 +230,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			{
 				db.AddInParameter(updateCommand, "workTypeID", DbType.Int32, jobTemplate.WorkTypeID);
 			}
-			// AcceptedBy and AcceptedOn are sent to the procedure but have no entry in the name
-			// mapper below.
+			// AcceptedBy and AcceptedOn are sent to the procedure.
 			if (jobTemplate.AcceptedBy == null)
 			{
 				db.AddInParameter(updateCommand, "acceptedBy", DbType.String);
@@ -291,6 +290,8 @@ namespace BraveNor.LIMS.DAL.DataAccess
 				case "randomSplits": return "RandomSplits";
 				case "randomStandardCycle": return "RandomStandardCycle";
 				case "workTypeID": return "WorkTypeID";
+				case "acceptedBy": return "AcceptedBy";
+				case "acceptedOn": return "AcceptedOn";
 				// Unknown names throw ArgumentException. Any parameter added to the command above
 				// needs a case here, or mapping it will fail.
 				default: throw new ArgumentException(string.Format(CultureInfo.CurrentCulture, Generic.GenericResources.InvalidParameterName), dbParameter);

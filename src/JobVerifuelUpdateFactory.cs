@@ -506,6 +506,9 @@ public string MapDbParameterToBusinessEntityProperty(string dbParameter)
 				case "endPumpingTime":
                     return "EndPumpingTime";
 
+				case "densityType":
+                    return "DensityType";
+
               // Any name without a case, including null or an empty string, throws
               // ArgumentException, with the unmatched name passed as the exception's
               // parameter-name argument. A parameter added in ConstructUpdateCommand needs a case

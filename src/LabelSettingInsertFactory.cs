@@ -136,8 +136,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
         
         /// <summary>
-        /// Maps parameter names to properties. Height and Width have no entry, so a reported
-        /// problem with those parameters surfaces as an invalid-name error.
+        /// Maps parameter names to properties.
         /// </summary>
         public string MapDbParameterToBusinessEntityProperty(string dbParameter)
         {
@@ -169,6 +168,10 @@ namespace BraveNor.LIMS.DAL.DataAccess
                     return "LastUpdatedOn";
                 case "lastUpdatedBy":
                     return "LastUpdatedBy";
+                case "height":
+                    return "Height";
+                case "width":
+                    return "Width";
                 default:
                     throw new ArgumentException(string.Format(CultureInfo.CurrentCulture, GenericResources.InvalidParameterName), dbParameter);
             }

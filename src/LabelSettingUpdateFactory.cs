@@ -101,8 +101,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			{
 				db.AddInParameter(dbCommand, "lastUpdatedBy", System.Data.DbType.String, labelSetting.LastUpdatedBy);
 			}
-			// Height and width are sent to the procedure, but the mapper below has no case for
-			// them, so a validation error naming either parameter ends in ArgumentException.
+			// Height and width are sent to the procedure.
 			if (labelSetting.Height == null)
 			{
 				db.AddInParameter(dbCommand, "height", System.Data.DbType.Double);
@@ -159,6 +158,10 @@ namespace BraveNor.LIMS.DAL.DataAccess
 				return "LastUpdatedOn";
 			case "lastUpdatedBy":
 				return "LastUpdatedBy";
+			case "height":
+				return "Height";
+			case "width":
+				return "Width";
 
 				default:
 					throw new ArgumentException(string.Format(

@@ -126,8 +126,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
       }
 
       /// <summary>
-      /// reportedName has no case here, so a validation error raised on it throws
-      /// ArgumentException.
+      /// Every parameter sent by the insert command has a case here.
       /// </summary>
       public string MapDbParameterToBusinessEntityProperty(string dbParameter)
       {
@@ -154,6 +153,8 @@ namespace BraveNor.LIMS.DAL.DataAccess
                return "LastUpdatedBy";
             case "lastUpdatedOn":
                return "LastUpdatedOn";
+            case "reportedName":
+               return "ReportedName";
             default:
                throw new ArgumentException(string.Format(GenericResources.InvalidParameterName),
                   dbParameter);

@@ -266,6 +266,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                 case "createdOn": return "CreatedOn";
                 case "lastUpdatedBy": return "LastUpdatedBy";
                 case "lastUpdatedOn": return "LastUpdatedOn";
+                case "reportedName": return "ReportedName";
                 default: throw new ArgumentException(String.Format(CultureInfo.CurrentCulture, Generic.GenericResources.InvalidParameterName), dbParameter);
             }
         }

@@ -189,8 +189,8 @@ namespace BraveNor.LIMS.DAL.DataAccess
 
         /// <summary>
         /// Turns a parameter name reported by the database into the Location property name. Every
-        /// name sent by ConstructUpdateCommand has a case here except globalCurrencyID, which falls
-        /// to the default. Any unknown name throws RepositoryException with that name.
+        /// name sent by ConstructUpdateCommand has a case here. Any unknown name throws
+        /// RepositoryException with that name.
         /// </summary>
         public string MapDbParameterToBusinessEntityProperty(string dbParameter)
         {
@@ -232,6 +232,8 @@ namespace BraveNor.LIMS.DAL.DataAccess
                     return "DivisionID";
                 case "responsibleUnit":
                     return "ResponsibleUnit";
+                case "globalCurrencyID":
+                    return "GlobalCurrencyID";
                 default:
                     throw new RepositoryException(dbParameter);
             }

@@ -158,6 +158,8 @@ namespace BraveNor.LIMS.DAL.DataAccess
 					return "LastUpdatedBy";
 				case "lastUpdatedOn":
 					return "LastUpdatedOn";
+				case "evaluatedResult":
+					return "EvaluatedResult";
 				default:
 					throw new ArgumentException(string.Format(CultureInfo.CurrentCulture,
 					GenericResources.InvalidParameterName),

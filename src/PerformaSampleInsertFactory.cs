@@ -162,6 +162,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
                             propertyName = "SampleSequence";
                             return propertyName;
                         }
+                    case "performaID":
+                        {
+                            propertyName = "PerformaID";
+                            return propertyName;
+                        }
                 }
             }
             object[] formatArgs = new object[0];

@@ -30,6 +30,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         public const string LocationIDParameter = "locationID";
         public const string LocationIDProperty = "LocationID";
         public const string ParentPrecisionParameterSettingIDParameter = "parentPrecisionParameterSettingID";
+        public const string ParentPrecisionParameterSettingIDProperty = "ParentPrecisionParameterSettingID";
         public const string PrecisionParameterSettingIDParameter = "precisionParameterSettingID";
         public const string PrecisionParameterSettingIDProperty = "PrecisionParameterSettingID";
         public const string RecordIDParameter = "recordID";

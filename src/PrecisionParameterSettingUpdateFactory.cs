@@ -217,6 +217,9 @@ namespace BraveNor.LIMS.DAL.DataAccess
                 case "parentPrecisionParameterID":
                     return "ParentPrecisionParameterID";
 
+                case PrecisionParameterSettingBusinessEntityRules.ParentPrecisionParameterSettingIDParameter:
+                    return PrecisionParameterSettingBusinessEntityRules.ParentPrecisionParameterSettingIDProperty;
+
                 // Unknown names fail with an ArgumentException whose parameter name is the name
                 // that was looked up.
                 default:

@@ -237,6 +237,8 @@ namespace BraveNor.LIMS.DAL.DataAccess
 					return "ModifiedOn";
 				case "modifiedBy":
 					return "ModifiedBy";
+				case "reported":
+					return "Reported";
 				default:
 					throw new ArgumentException(string.Format(
                         CultureInfo.CurrentCulture,

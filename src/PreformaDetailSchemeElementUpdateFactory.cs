@@ -235,7 +235,6 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		public string MapDbParameterToBusinessEntityProperty(string dbParameter)
 		{
 			// Keys are the exact parameter names used above, and the match is case-sensitive.
-			// Reported is added to the command but has no case here, so asking for it throws.
 			switch (dbParameter)
 			{
 				case "preformaDetailSchemeElementID":
@@ -284,6 +283,8 @@ namespace BraveNor.LIMS.DAL.DataAccess
 					return "ModifiedOn";
 				case "modifiedBy":
 					return "ModifiedBy";
+				case "reported":
+					return "Reported";
 				default:
 					// Any name not listed throws, with the offending name given as the parameter
 					// name of the exception.

@@ -283,9 +283,6 @@ namespace BraveNor.LIMS.DAL.DataAccess
             { 
                db.AddInParameter(dbCommand, "reportTemplateID", DbType.Int32, printer.ReportTemplateID);
             }
-            // PortNo, DivisionID and Flags have no entries in the name mapper. A validation error
-            // that names one of them ends in ArgumentException rather than
-            // RepositoryValidationException.
             db.AddInParameter(dbCommand, "portNo", DbType.Int32, printer.PortNo);
             // DivisionID is sent as Int16, so the procedure parameter must accept a 16-bit value.
             db.AddInParameter(dbCommand, "divisionID", DbType.Int16, printer.DivisionID);
@@ -326,6 +323,12 @@ namespace BraveNor.LIMS.DAL.DataAccess
                     return "PrinterTypeID";
                 case "reportTemplateID":
                     return "ReportTemplateID";
+                case "portNo":
+                    return "PortNo";
+                case "divisionID":
+                    return "DivisionID";
+                case "flags":
+                    return "Flags";
                 default:
                     throw new ArgumentException(String.Format(CultureInfo.CurrentCulture, GenericResources.InvalidParameterName), dbParameter);
             }

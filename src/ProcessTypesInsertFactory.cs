@@ -44,14 +44,14 @@ namespace BraveNor.LIMS.DAL.DataAccess
 
         public string MapDbParameterToBusinessEntityProperty(string dbParameter)
         {
-			// processTypeId has no case, so a validation error naming it throws ArgumentException
-			// instead of a validation exception.
 			switch (dbParameter) 
 			{
 				case "flag":
 					return "Flag";
 			    case "processTypeName":
 					return "ProcessTypeName";
+				case "processTypeId":
+					return "ProcessTypeId";
 				default:
 					throw new ArgumentException(dbParameter);
 			}

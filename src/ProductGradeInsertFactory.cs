@@ -99,9 +99,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 				db.AddInParameter(dbCommand, "lastUpdatedBy", DbType.String, productGrade.LastUpdatedBy);
 			}
 
-			// packingGroup and productClass are sent to the procedure, but the mapper below has no
-			// case for them. A validation error naming either one raises ArgumentException instead
-			// of a validation exception.
+			// packingGroup and productClass are sent to the procedure.
 			if (null == productGrade.PackingGroup)
 			{
 				db.AddInParameter(dbCommand, "packingGroup", DbType.String);
@@ -177,6 +175,10 @@ namespace BraveNor.LIMS.DAL.DataAccess
                     return "LastUpdatedOn";
                 case "lastUpdatedBy":
                     return "LastUpdatedBy";
+                case "packingGroup":
+                    return "PackingGroup";
+                case "productClass":
+                    return "ProductClass";
 		        default:
 		            throw new ArgumentException(string.Format(CultureInfo.CurrentCulture, Generic.GenericResources.InvalidParameterName), dbParameter);
             }

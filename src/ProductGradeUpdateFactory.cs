@@ -97,8 +97,6 @@ namespace BraveNor.LIMS.DAL.DataAccess
 				db.AddInParameter(dbCommand, "lastUpdatedBy", DbType.String, productGrade.LastUpdatedBy);
 			}
 
-			// packingGroup and productClass have no mapping below. A validation error that names
-			// either one ends in ArgumentException.
 			if (null == productGrade.PackingGroup)
 			{
 				db.AddInParameter(dbCommand, "packingGroup", DbType.String);
@@ -153,6 +151,10 @@ namespace BraveNor.LIMS.DAL.DataAccess
                     return "LastUpdatedOn";
                 case "lastUpdatedBy":
                     return "LastUpdatedBy";
+                case "packingGroup":
+                    return "PackingGroup";
+                case "productClass":
+                    return "ProductClass";
 		        default:
 		            throw new ArgumentException(string.Format(CultureInfo.CurrentCulture, Generic.GenericResources.InvalidParameterName), dbParameter);
             }

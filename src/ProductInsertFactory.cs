@@ -143,8 +143,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		}
 
 		/// <summary>
-		/// uNNumber, packingGroup and productClass are not mapped, so a validation error on them
-		/// throws ArgumentException.
+		/// Every parameter sent by the insert command has a case here.
 		/// </summary>
 		public string MapDbParameterToBusinessEntityProperty(string dbParameter)
 		{
@@ -174,6 +173,12 @@ namespace BraveNor.LIMS.DAL.DataAccess
 				return "LastUpdatedOn";
 				case "lastUpdatedBy":
 				return "LastUpdatedBy";
+				case "uNNumber":
+				return "UNNumber";
+				case "packingGroup":
+				return "PackingGroup";
+				case "productClass":
+				return "ProductClass";
 			}
 			throw new ArgumentException(string.Format(System.Globalization.CultureInfo.CurrentCulture, Generic.GenericResources.InvalidParameterName), dbParameter);
 		}

@@ -133,8 +133,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		}
 
 		/// <summary>
-		/// uNNumber, packingGroup and productClass are absent, so validation errors for them throw
-		/// ArgumentException.
+		/// Every parameter sent by the update command has a case here.
 		/// </summary>
 		public string MapDbParameterToBusinessEntityProperty(string dbParameter)
 		{
@@ -164,6 +163,12 @@ namespace BraveNor.LIMS.DAL.DataAccess
 				return "LastUpdatedOn";
 				case "lastUpdatedBy":
 				return "LastUpdatedBy";
+				case "uNNumber":
+				return "UNNumber";
+				case "packingGroup":
+				return "PackingGroup";
+				case "productClass":
+				return "ProductClass";
 			}
 			throw new ArgumentException(string.Format(System.Globalization.CultureInfo.CurrentCulture, Generic.GenericResources.InvalidParameterName), dbParameter);
 		}

@@ -263,14 +263,28 @@ namespace BraveNor.LIMS.DAL.DataAccess
                     return "LastUpdatedBy";
                 case "lastupdatedon":
                     return "LastUpdatedOn";
-                // Names with no case here, such as the output ID and the check and standard
-                // parameters, fall through and throw an ArgumentException.
+                // Names with no case here, such as the output ID, fall through and throw an
+                // ArgumentException.
                 case "qcrulesetid":
                     return "QCRuleSetID";
                 case "qcrulemethodid":
                     return "QCRuleMethodID";
                 case "sequenceno":
                     return "SequenceNo";
+                case "iscreateautocheck":
+                    return "IsCreateAutoCheck";
+                case "checktype":
+                    return "CheckType";
+                case "checksymbol":
+                    return "CheckSymbol";
+                case "categorylabel":
+                    return "CategoryLabel";
+                case "isfindstandard":
+                    return "IsFindStandard";
+                case "standardid":
+                    return "StandardId";
+                case "isapplyonsamples":
+                    return "IsApplyOnSamples";
                 default:
                     throw new ArgumentException(dbParameter);
             }

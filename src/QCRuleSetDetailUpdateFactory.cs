@@ -115,9 +115,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// </summary>
         public string MapDbParameterToBusinessEntityProperty(string dbParameter)
         {
-            // Matching is case-insensitive, so "qCRuleSetID" and "QCRuleSetID" both map. The names
-            // IsCreateAutoCheck, CheckType, CheckSymbol, CategoryLabel, IsFindStandard, StandardId
-            // and IsApplyOnSamples are not listed and raise ArgumentException.
+            // Matching is case-insensitive, so "qCRuleSetID" and "QCRuleSetID" both map.
             switch (dbParameter.ToLower())
             {
                 case "active":
@@ -150,6 +148,20 @@ namespace BraveNor.LIMS.DAL.DataAccess
                     return "QCRuleMethodID";
                 case "sequenceno":
                     return "SequenceNo";
+                case "iscreateautocheck":
+                    return "IsCreateAutoCheck";
+                case "checktype":
+                    return "CheckType";
+                case "checksymbol":
+                    return "CheckSymbol";
+                case "categorylabel":
+                    return "CategoryLabel";
+                case "isfindstandard":
+                    return "IsFindStandard";
+                case "standardid":
+                    return "StandardId";
+                case "isapplyonsamples":
+                    return "IsApplyOnSamples";
                 default:
                     // An unknown name throws, and that replaces the validation error the caller
                     // was raising.

@@ -70,8 +70,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			else
 				db.AddInParameter(dbCommand, "htmlTemplate", DbType.String, reportTemplate.HtmlTemplate);
 
-			// HtmlTemplate and SqlQuery can be sent without a value, but the mapper below does not
-			// know them, so a validation error on either throws ArgumentException.
+			// HtmlTemplate and SqlQuery can be sent without a value.
 			if (reportTemplate.SqlQuery == null)
 				db.AddInParameter(dbCommand, "sqlQuery", DbType.String);
 			else
@@ -111,7 +110,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		/// <returns></returns>
 		public string MapDbParameterToBusinessEntityProperty(string dbParameter)
 		{
-			// Covers every input parameter except htmlTemplate and sqlQuery.
+			// Covers every input parameter.
 			switch (dbParameter)
 			{
 				case "active":
@@ -134,6 +133,10 @@ namespace BraveNor.LIMS.DAL.DataAccess
 					return "ReportFormat";
 				case "maxTubeNumber":
 					return "MaxTubeNumber";
+				case "htmlTemplate":
+					return "HtmlTemplate";
+				case "sqlQuery":
+					return "SqlQuery";
 				default:
 					throw new ArgumentException(string.Format(CultureInfo.CurrentCulture, Generic.GenericResources.InvalidParameterName), dbParameter);
 			}

@@ -117,8 +117,6 @@ namespace BraveNor.LIMS.DAL.DataAccess
 				// ReportTemplateID is passed with the other fields as one more parameter of the
 				// same procedure call.
 				db.AddInParameter(dbCommand, "reportTemplateID", DbType.Int32, reportTemplate.ReportTemplateID);
-				// htmlTemplate and sqlQuery have no entry in
-				// MapDbParameterToBusinessEntityProperty, so mapping either name throws.
 				if(reportTemplate.HtmlTemplate == null)
 				{
 					db.AddInParameter(dbCommand, "htmlTemplate", DbType.String);
@@ -180,6 +178,12 @@ namespace BraveNor.LIMS.DAL.DataAccess
 
 				case "maxTubeNumber":
 					return "MaxTubeNumber";
+
+				case "htmlTemplate":
+					return "HtmlTemplate";
+
+				case "sqlQuery":
+					return "SqlQuery";
 
 				default:
 					throw new ArgumentException(string.Format(CultureInfo.CurrentCulture,GenericResources.InvalidParameterName), dbParameter);

@@ -199,6 +199,8 @@ namespace BraveNor.LIMS.DAL.DataAccess
                     return "ProcessedBy";
                 case "processedOn":
                     return "ProcessedOn";
+                case "sourceSystemResponse":
+                    return "SourceSystemResponse";
     		}
     		// The lookup is case-sensitive, so a name that matches only apart from case also ends
     		// here.
@@ -602,6 +604,8 @@ namespace BraveNor.LIMS.DAL.DataAccess
                     return "ProcessedBy";
                 case "processedOn":
                     return "ProcessedOn";
+                case "sourceSystemResponse":
+                    return "SourceSystemResponse";
             }
             throw new ArgumentException(string.Format(CultureInfo.CurrentCulture, GenericResources.InvalidParameterName), dbParameter);
 		}

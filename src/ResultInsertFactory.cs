@@ -460,6 +460,9 @@ namespace BraveNor.LIMS.DAL.DataAccess
                 case "worksheetOrder":
                     return "WorksheetOrder";
 
+                case "standardID":
+                    return "StandardID";
+
                 // Any name without a case, including null and the "resultID" output, throws
                 // ArgumentException with the offending name as its message. A new parameter added
                 // to ConstructInsertCommand therefore also needs a case here.

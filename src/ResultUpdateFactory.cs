@@ -559,8 +559,6 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			const string sTATUSIDDBPARAMETER = "statusID";
 			const string wEIGHTCOLUMNDBPARAMETER = "weightColumn";
 			const string tESTIDDBPARAMETER = "testID";
-			// standardID and the rep-prefixed parameters sent by ConstructUpdateCommand have no
-			// case here. Asking for one of them throws.
 			const string cATCHWEIGHTDBPARAMETER = "catchWeight";
             
 			const string dISPLAYFORMATDBPARAMETER = "displayFormat";
@@ -574,6 +572,14 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			const string iNSTRUMENTRAWDATADBPARAMETER = "instrumentRawData";
 			const string iNSTRUMENTRAWDATAUNITDBPARAMETER = "instrumentRawDataUnit";
 			const string wORKSHEETORDERDBPARAMETER = "worksheetOrder";
+			const string sTANDARDIDDBPARAMETER = "standardID";
+			const string rEPDETECTIONLIMITDBPARAMETER = "repDetectionLimit";
+			const string rEPRESULTINCREMENTDBPARAMETER = "repResultIncrement";
+			const string rEPSIGNIFICANTFIGUREDBPARAMETER = "repSignificantFigure";
+			const string rEPUNITIDDBPARAMETER = "repUnitID";
+			const string rEPREPORTEDNAMEDBPARAMETER = "repReportedName";
+			const string rEPENTRYDBPARAMETER = "repEntry";
+			const string rEPFORMATEDENTRYDBPARAMETER = "repFormatedEntry";
 
 			switch (dbParameter)
 			{
@@ -663,6 +669,22 @@ namespace BraveNor.LIMS.DAL.DataAccess
 					return "InstrumentRawDataUnit";
 				case wORKSHEETORDERDBPARAMETER:
 					return "WorksheetOrder";
+				case sTANDARDIDDBPARAMETER:
+					return "StandardID";
+				case rEPDETECTIONLIMITDBPARAMETER:
+					return "RepDetectionLimit";
+				case rEPRESULTINCREMENTDBPARAMETER:
+					return "RepResultIncrement";
+				case rEPSIGNIFICANTFIGUREDBPARAMETER:
+					return "RepSignificantFigure";
+				case rEPUNITIDDBPARAMETER:
+					return "RepUnitID";
+				case rEPREPORTEDNAMEDBPARAMETER:
+					return "RepReportedName";
+				case rEPENTRYDBPARAMETER:
+					return "RepEntry";
+				case rEPFORMATEDENTRYDBPARAMETER:
+					return "RepFormatedEntry";
 				default:
 					// Any parameter name without a case here, including an empty or differently
 					// cased one, throws with the name as its message.

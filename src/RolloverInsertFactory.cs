@@ -186,7 +186,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
         
             // The names here are what the procedure's validation messages must use in front of the
-            // colon; "unitID", "compare", "rollerID" and others not listed throw instead.
+            // colon; "rollerID" and others not listed throw instead.
             switch (dbParameter)
             {
                 case "active": return "Active"; 
@@ -199,6 +199,12 @@ namespace BraveNor.LIMS.DAL.DataAccess
                 case "rolloverName": return "RolloverName"; 
                 case "rolloversID": return "RolloversID";
                 case "equation" : return "Equation";
+                case "unitID" : return "UnitID";
+                case "compare" : return "Compare";
+                case "pValue" : return "PValue";
+                case "operand" : return "Operand";
+                case "factor" : return "Factor";
+                case "newUnitID" : return "NewUnitID";
                 default:
                     throw new System.ArgumentException(dbParameter);
             }

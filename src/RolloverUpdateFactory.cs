@@ -161,8 +161,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         public string MapDbParameterToBusinessEntityProperty(string dbParameter)
         {
         
-            // "rolloverID" maps to RollerID, but the command sends "rollerID", which is not in
-            // this list and throws if raised.
+            // "rolloverID" maps to RollerID, but the command sends "rollerID".
             switch(dbParameter)
             {
                 case "active": return "Active"; 
@@ -176,6 +175,13 @@ namespace BraveNor.LIMS.DAL.DataAccess
                 case "rolloverName": return "RolloverName"; 
                 case "rolloversID": return "RolloversID";
                 case "equation": return "Equation";
+                case "unitID": return "UnitID";
+                case "compare": return "Compare";
+                case "pValue": return "PValue";
+                case "operand": return "Operand";
+                case "factor": return "Factor";
+                case "newUnitID": return "NewUnitID";
+                case "rollerID": return "RollerID";
                 default:
                     throw new System.ArgumentException(dbParameter);
             }

@@ -99,9 +99,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 				db.AddInParameter(updateSampleContainerCommand, "capacityUnit", DbType.Int32);
 				else
 				db.AddInParameter(updateSampleContainerCommand, "capacityUnit", DbType.Int32, sampleContainer.CapacityUnit);
-				// deliverTo and sealNumber are sent to the procedure but have no case in the
-				// mapper below. A validation error naming either one therefore raises
-				// ArgumentException instead of RepositoryValidationException.
+				// deliverTo and sealNumber are sent to the procedure.
 				db.AddInParameter(updateSampleContainerCommand, "deliverTo", DbType.String, sampleContainer.DeliverTo);
 				db.AddInParameter(updateSampleContainerCommand, "sealNumber", DbType.String, sampleContainer.SealNumber);
 			return updateSampleContainerCommand;
@@ -153,6 +151,10 @@ namespace BraveNor.LIMS.DAL.DataAccess
 					return "Capacity";
 				case "capacityUnit":
 					return "CapacityUnit";
+				case "deliverTo":
+					return "DeliverTo";
+				case "sealNumber":
+					return "SealNumber";
 				default:
 					// An unknown name throws ArgumentException from inside HandleSqlException, so
 					// it replaces the repository exception that would otherwise have been thrown.

@@ -1144,6 +1144,9 @@ namespace BraveNor.LIMS.DAL.DataAccess
             case "assetPartID":
                 return "AssetPartID";
 
+            case "chartSetID":
+                return "ChartSetID";
+
                 // generated properties
 
             default:

@@ -237,13 +237,20 @@ namespace BraveNor.LIMS.DAL.DataAccess
                 case "lastUpdatedBy":
                     return "LastUpdatedBy";
 
-                // Only jobLocationOther and materialSafetyDataID of the five unguarded parameters
-                // have cases here, so operationType, sampleTiming and sampleCategory throw.
                 case "jobLocationOther":
                     return "JobLocationOther";
 
                 case "materialSafetyDataID":
                     return "MaterialSafetyDataID";
+
+                case "operationType":
+                    return "OperationType";
+
+                case "sampleTiming":
+                    return "SampleTiming";
+
+                case "sampleCategory":
+                    return "SampleCategory";
 
                 default:
                     // An unknown parameter name throws ArgumentException and is never returned

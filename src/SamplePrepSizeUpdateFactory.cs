@@ -287,6 +287,12 @@ return "dateFinished";
 case "prepFinishedDate":
 return "prepFinishedDate";
 
+case "SampleID":
+return "SampleID";
+
+case "JobID":
+return "JobID";
+
 
 default:
 throw new ArgumentException(dbParameter);

@@ -93,9 +93,8 @@ namespace BraveNor.LIMS.DAL.DataAccess
             }
             if (samplePrepType.Active == null)
             {
-                // The parameter is named "Active" with a capital letter, but the mapper only
-                // recognises "active". A validation error naming "Active" would therefore throw
-                // ArgumentException.
+                // The parameter is named "Active" with a capital letter; the mapper accepts both
+                // "Active" and "active".
                 db.AddInParameter(dbCommand, "Active", DbType.Boolean);
             }
             else
@@ -155,8 +154,10 @@ namespace BraveNor.LIMS.DAL.DataAccess
                     return "SamplePrepName";
                 case "active":
                     return "Active";
+                case "Active":
+                    return "Active";
             }
-            // Unmatched names, including "Active" with its capital letter, throw
+            // Unmatched names throw
             // ArgumentException.
             throw new ArgumentException(dbParameter);
         }

@@ -122,8 +122,8 @@ namespace BraveNor.LIMS.DAL.DataAccess
         #region IDbToBusinessEntityMapper Members
 
         /// <summary>
-        /// There is no case for sampleTypeID or divisionID here. A validation error naming either
-        /// one throws ArgumentException instead of becoming a RepositoryValidationException.
+        /// There is no case for sampleTypeID here. A validation error naming it throws
+        /// ArgumentException instead of becoming a RepositoryValidationException.
         /// </summary>
         public string MapDbParameterToBusinessEntityProperty(string dbParameter)
         {
@@ -147,6 +147,8 @@ namespace BraveNor.LIMS.DAL.DataAccess
                     return "SampleTypeName";
                 case "flags":
                     return "Flags";
+                case "divisionID":
+                    return "DivisionID";
                 default:
                     throw new ArgumentException(dbParameter);
             }

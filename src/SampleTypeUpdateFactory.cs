@@ -112,8 +112,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         #region IDbToBusinessEntityMapper Members
 
         /// <summary>
-        /// divisionID is absent from this mapper. A validation error naming it throws
-        /// ArgumentException instead of being mapped.
+        /// Every parameter sent by the update command has a case here.
         /// </summary>
         public string MapDbParameterToBusinessEntityProperty(string dbParameter)
         {
@@ -139,6 +138,8 @@ namespace BraveNor.LIMS.DAL.DataAccess
                     return "SampleTypeName";
                 case "flags":
                     return "Flags";
+                case "divisionID":
+                    return "DivisionID";
                 default:
                     throw new ArgumentException(dbParameter);
             }

@@ -191,8 +191,8 @@ namespace BraveNor.LIMS.DAL.DataAccess
 
             if (standardCRMDefault.STDError == null)  
             {
-				// This parameter is named "STDError" in upper case, but the mapper below expects
-				// "stdError", so a lookup by this name ends in the default branch.
+				// This parameter is named "STDError" in upper case; the mapper below accepts both
+				// "STDError" and "stdError".
 				db.AddInParameter(insertStandardCRMDefaultCommand, "STDError", DbType.String);
             }
             else
@@ -399,6 +399,10 @@ namespace BraveNor.LIMS.DAL.DataAccess
 				case "normalityAssessment":
 				{
 					return "NormalityAssessment";
+				}
+				case "STDError":
+				{
+					return "STDError";
 				}
 				default:
 				{

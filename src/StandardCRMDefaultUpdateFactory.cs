@@ -154,8 +154,8 @@ namespace BraveNor.LIMS.DAL.DataAccess
             {
                 db.AddInParameter(dbCommand, "certifiedCount", DbType.Int32, standardCRMDefault.CertifiedCount);
             }
-            // This parameter is named "STDError", but the mapper below handles "stdError"; a
-            // validation message naming "STDError" would not map.
+            // This parameter is named "STDError"; the mapper below accepts both "STDError" and
+            // "stdError".
             if (standardCRMDefault.STDError == null)
             {
                 db.AddInParameter(dbCommand, "STDError", DbType.String);
@@ -281,6 +281,8 @@ namespace BraveNor.LIMS.DAL.DataAccess
                     return "PrecisionPerformance";
                 case "normalityAssessment":
                     return "NormalityAssessment";
+                case "STDError":
+                    return "STDError";
             }
             // The unknown name goes in as the ArgumentException parameter name, while the message
             // comes from the resource.

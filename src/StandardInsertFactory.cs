@@ -47,8 +47,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             if (Standard.StandardName == null) db.AddInParameter(command, "standardName", DbType.String); else db.AddInParameter(command, "standardName", DbType.String, Standard.StandardName);
             if (Standard.LastUpdatedOn == null) db.AddInParameter(command, "lastUpdatedOn", DbType.DateTime); else db.AddInParameter(command, "lastUpdatedOn", DbType.DateTime, Standard.LastUpdatedOn);
             db.AddInParameter(command, "locationID", DbType.Int32, Standard.LocationID);
-            // "StandardNumber" has a capital first letter here, and no case for it exists in
-            // MapDbParameterToBusinessEntityProperty, so asking to map that name throws.
+            // "StandardNumber" has a capital first letter here.
             db.AddInParameter(command, "StandardNumber", DbType.Int32, Standard.StandardNumber);
             if (Standard.Flags == null) db.AddInParameter(command, "flags", DbType.Int32); else db.AddInParameter(command, "flags", DbType.Int32, Standard.Flags);
             if (Standard.ShortName == null) db.AddInParameter(command, "shortName", DbType.String); else db.AddInParameter(command, "shortName", DbType.String, Standard.ShortName);
@@ -105,6 +104,8 @@ namespace BraveNor.LIMS.DAL.DataAccess
                 return "CertificateFilePath";
             case "moistHoursLimit":
                 return "MoistHoursLimit";
+            case "StandardNumber":
+                return "StandardNumber";
             default:
                 throw new ArgumentException(string.Format(CultureInfo.CurrentCulture, GenericResources.InvalidParameterName), dbParameter);
             }

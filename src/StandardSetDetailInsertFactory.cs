@@ -62,8 +62,8 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// standardSetDetailID and standardSequence are not listed, so a validation error naming
-        /// either throws ArgumentException.
+        /// standardSetDetailID is not listed, so a validation error naming it throws
+        /// ArgumentException.
         /// </summary>
         public string MapDbParameterToBusinessEntityProperty(string dbParameter)
         {
@@ -81,6 +81,8 @@ namespace BraveNor.LIMS.DAL.DataAccess
                     return "StandardSetDetailName";
                 case "setType":
                     return "SetType";
+                case "standardSequence":
+                    return "StandardSequence";
                 default:
                     throw new ArgumentException(string.Format(CultureInfo.CurrentCulture, GenericResources.InvalidParameterName), dbParameter);
             }

@@ -37,7 +37,6 @@ namespace BraveNor.LIMS.DAL.DataAccess
 
         /// <summary>
         /// Turns a procedure parameter named in a state-1 error into the entity property name.
-        /// standardSequence has no case, so an error on it ends in ArgumentException.
         /// </summary>
         public string MapDbParameterToBusinessEntityProperty(string dbParameter)
         {
@@ -57,6 +56,8 @@ namespace BraveNor.LIMS.DAL.DataAccess
                     return "StandardSetDetailName";
                 case "setType":
                     return "SetType";
+                case "standardSequence":
+                    return "StandardSequence";
 				default:
 					throw new ArgumentException(String.Format(CultureInfo.CurrentCulture, GenericResources.InvalidParameterName), dbParameter);
             }

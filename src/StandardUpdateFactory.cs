@@ -93,6 +93,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                 case "shortName": return "shortName";
                 case "certificateFilePath": return "CertificateFilePath";
                 case "moistHoursLimit": return "MoistHoursLimit";
+                case "StandardNumber": return "StandardNumber";
                 // An unlisted name throws ArgumentException, which replaces the validation error
                 // being raised.
                 default:

@@ -108,7 +108,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		public string MapDbParameterToBusinessEntityProperty(string dbParameter)
 		{
 			// Names the command does not send, such as storageActionName, appear here, while
-			// storageMaterialName and storageMaterialTypeID do not and so throw.
+			// storageMaterialTypeID does not and so throws.
 			switch (dbParameter)
 			{
 				case "createdBy":
@@ -131,6 +131,8 @@ namespace BraveNor.LIMS.DAL.DataAccess
                     return "Active";
 				case "abbreviation":
                     return "Abbreviation";
+				case "storageMaterialName":
+                    return "StorageMaterialTypeName";
 				default:
 					throw new ArgumentException(string.Format(CultureInfo.CurrentCulture, GenericResources.InvalidParameterName), dbParameter);
 			}

@@ -264,6 +264,16 @@ namespace BraveNor.LIMS.DAL.DataAccess
                     return "PrintWorkSheet";
                 case "reportOrder":
                     return "ReportOrder";
+                case "reported":
+                    return "Reported";
+                case "displayFormat":
+                    return "DisplayFormat";
+                case "reportedDisplayFormat":
+                    return "ReportedDisplayFormat";
+                case "minDLDisplay":
+                    return "MinDLDisplay";
+                case "maxDLDisplay":
+                    return "MaxDLDisplay";
                 default:
                     // An unknown name is rejected rather than guessed, so a renamed parameter
                     // shows up at once instead of being mapped to the wrong property.

@@ -311,14 +311,15 @@ namespace BraveNor.LIMS.DAL.DataAccess {
 					return "TestRunBy";
 				case "standardRevNo":
 					return "StandardRevNo";
-				// Only parameters added by the insert command are listed. "sourceSystemTestID" has
-				// no case, so asking for its mapping throws.
+				// Only parameters added by the insert command are listed.
 				case "preFormedHeaderID":
 					return "PreFormedHeaderID";
 				case "analysisCode":
 					return "AnalysisCode";
 				case "originatorTestID":
 					return "OriginatorTestID";
+				case "sourceSystemTestID":
+					return "SourceSystemTestID";
 				default:
 					// Any unlisted name throws. The formatted resource text becomes the message,
 					// and dbParameter becomes ParamName.

@@ -330,8 +330,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             {
                 db.AddInParameter(dbCommand, "preFormedHeaderID", DbType.Int32, test.PreFormedHeaderID);
             }
-            // sourceSystemTestID has no null branch and is passed as it is, and it has no case in
-            // MapDbParameterToBusinessEntityProperty.
+            // sourceSystemTestID has no null branch and is passed as it is.
             db.AddInParameter(dbCommand, "sourceSystemTestID", DbType.String, test.SourceSystemTestID);
             if(test.AnalysisCode == null)
             {
@@ -450,6 +449,8 @@ namespace BraveNor.LIMS.DAL.DataAccess
                     return "AnalysisCode";
                 case "originatorTestID":
                     return "OriginatorTestID";
+                case "sourceSystemTestID":
+                    return "SourceSystemTestID";
 
                 default:
                     throw new ArgumentException(string.Format(CultureInfo.CurrentCulture, GenericResources.InvalidParameterName), dbParameter);

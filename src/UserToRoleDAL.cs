@@ -171,9 +171,18 @@ namespace BraveNor.LIMS.DAL.DataAccess
 
                 case "defaultLocationID":
                     return "DefaultLocationID";
+                case "RoleID":
+                    return "RoleID";
+                case "userInitial":
+                    return "UserInitial";
+                case "divisionID":
+                    return "DivisionID";
+                case "isDefault":
+                    return "IsDefault";
+                case "flags":
+                    return "Flags";
 
-                // This default is reached for every parameter name not listed above, including
-                // names that ConstructUpdateCommand does add.
+                // This default is reached for every parameter name not listed above.
                 default:
                     throw new ArgumentException(String.Format(CultureInfo.CurrentCulture, GenericResources.InvalidParameterName), dbParameter);
             }

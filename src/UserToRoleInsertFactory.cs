@@ -102,8 +102,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		/// <exception cref="ArgumentException">Thrown when an invalid <paramref name="dbParameter"/> is specified.</exception>
 		public string MapDbParameterToBusinessEntityProperty(string dbParameter)
 		{
-			// Only these names map. "RoleID", "userInitial" and "userToRole" are not listed and
-			// would throw.
+			// Only these names map. "userToRole" is not listed and would throw.
 			switch (dbParameter)
 			{
 				case "active":
@@ -130,6 +129,10 @@ namespace BraveNor.LIMS.DAL.DataAccess
                     return "IsDefault";
 				case "flags":
                     return "Flags";
+				case "RoleID":
+                    return "RoleID";
+				case "userInitial":
+                    return "UserInitial";
 			}
 			throw new ArgumentException(string.Format(CultureInfo.CurrentCulture, GenericResources.InvalidParameterName), dbParameter);
 		}
