@@ -1816,7 +1816,8 @@ CREATE TABLE [Equation] (
     [Flags] INT NULL,
     [LastUpdatedBy] NVARCHAR(4000) NULL,
     [LastUpdatedOn] DATETIME NULL,
-    [LocationID] INT NULL
+    [LocationID] INT NULL,
+    [EquationData] NVARCHAR(4000) NULL
 );
 
 CREATE TABLE [EquationSet] (
@@ -7681,8 +7682,8 @@ CREATE TABLE [StorageMovement] (
     [CreatedOn] DATETIME NULL,
     [LastUpdatedBy] NVARCHAR(4000) NULL,
     [LastUpdatedOn] DATETIME NULL,
-    [InToStoreOn] DATETIME NULL,
-    [OutOfStoreOn] DATETIME NULL
+    [OutOfStoreOn] DATETIME NULL,
+    [InToStoreOn] DATETIME NULL
 );
 
 CREATE TABLE [StorageSecondaryItem] (
@@ -8121,7 +8122,6 @@ CREATE TABLE [UserToRole] (
     [IsDefault] BIT NULL,
     [Flags] INT NULL,
     [UserInitial] NVARCHAR(4000) NULL,
-    [Role] NVARCHAR(4000) NULL,
     [UserToRoleID] INT NULL
 );
 
