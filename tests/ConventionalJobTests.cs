@@ -7,7 +7,8 @@ using Xunit;
 
 namespace LIMS.Tests
 {
-    /// <summary>Jobs 2–9 for every repository in the build that offers them; each test names the repository and
+    /// <summary>Add, read by key, read all, read by other columns, search, save, remove and the XML batch, for
+    /// every repository in the build that offers them; each test names the repository and
     /// method that broke.</summary>
     public class ConventionalJobTests
     {

@@ -14,7 +14,8 @@ using Xunit;
 
 namespace LIMS.Tests
 {
-    /// <summary>Jobs 1, 10, 11, 19 and 20, and the rules under the conventional jobs: paging, sort and RCount,
+    /// <summary>Opening by database name, transactions, database errors, the bulk-upload DataTable and safe column
+    /// reads, and the rules under the conventional jobs: paging, sort and RCount,
     /// a NULL column, the three outcomes of HandleSqlException, a transaction that rolls back.</summary>
     public class CoreRuleTests
     {

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace LIMS.Tests
 {
-    /// <summary>Job 18: invoice lines from the contract's cost items, from job charges, and an invoice's lines grouped.</summary>
+    /// <summary>Invoicing: invoice lines from the contract's cost items, from job charges, and an invoice's lines grouped.</summary>
     public class InvoiceTests
     {
         private static string Line(InvoiceDetail d) { return d.CostCode + " " + d.UnitNum.ToString("0.##") + " x " + d.CostAmount.ToString("0.##") + " = " + d.SubTotal.ToString("0.##"); }

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace LIMS.Tests
 {
-    /// <summary>Jobs 5, 14 and 15: reads by other columns and by a list of keys, job locks with their audit, and
+    /// <summary>Reads by other columns and by a list of keys, job locks with their audit, and
     /// the recovery of a removed audit.</summary>
     public class JobOperationTests
     {

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace LIMS.Tests
 {
-    /// <summary>Jobs 12 and 13: raw SQL text through ILSqlRepository, JSON queries through JsonRepository.</summary>
+    /// <summary>Raw SQL text through ILSqlRepository, JSON queries through JsonRepository.</summary>
     public class RawQueryTests
     {
         /// <summary>Bodies named b, a and c, of a country of their own.</summary>

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace LIMS.Tests
 {
-    /// <summary>Job 16: tests and results created from XML, instrument readings and weights taken into results.</summary>
+    /// <summary>Tests and results created from XML, instrument readings and weights taken into results.</summary>
     public class ResultAndTestTests
     {
         /// <summary>One result for the element symbol of each sample, created from XML.</summary>

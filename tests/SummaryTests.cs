@@ -7,7 +7,7 @@ using Xunit;
 
 namespace LIMS.Tests
 {
-    /// <summary>Job 17: the job summary, the priority lists of a location, the production list, the top jobs and the
+    /// <summary>Summaries: the job summary, the priority lists of a location, the production list, the top jobs and the
     /// storage item list and report, each computed from the rows stored first.</summary>
     public class SummaryTests
     {
