@@ -52,7 +52,7 @@ using Microsoft.Data.Sqlite;
 
 namespace LimsSqlServer
 {
-    /// <summary>The procedures written by hand, one file a part under Procedures/.</summary>
+    /// <summary>The procedures written by hand, under Procedures/ in files grouped by the entities they serve.</summary>
     internal static partial class Procedures { }
 
     internal sealed class Column

@@ -1,6 +1,6 @@
-// Part of the stand-in for SQL Server holding the LIMS database (see Engine.cs): part J-L of the procedures written by
-// hand, the job locks, summaries and priority lists, the JSON queries and the other procedures of the Job*, Json*, L*
-// repositories that follow no naming convention.
+// Part of the stand-in for SQL Server holding the LIMS database (see Engine.cs): the procedures written by hand for
+// the job locks, summaries and priority lists, the JSON queries and the other procedures of the Job*, Json* and
+// LegacyQCSample* repositories that follow no naming convention.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -671,7 +671,7 @@ namespace LimsSqlServer
             catch (System.Xml.XmlException ex) { throw call.ValidationError(parameter, ex.Message); }
         }
 
-        // ---- Helpers of this part ----
+        // ---- Helpers ----
 
         static Table JLTable(string name)
         {

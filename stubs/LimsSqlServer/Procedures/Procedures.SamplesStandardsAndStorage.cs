@@ -1,5 +1,5 @@
 // Part of the stand-in for SQL Server holding the LIMS database (see Engine.cs): the procedures outside the naming
-// conventions that the repositories of part S call (Sample, SampleMill, SampleMMT, Scheme, SchemeElement, Spec,
+// conventions that the repositories call (Sample, SampleMill, SampleMMT, Scheme, SchemeElement, Spec,
 // Standard, StandardCRM, StandardCRMCustom, StandardCRMDefault, StandardItem, StandardRevisionToAccreditationBody,
 // StandardSetDetail, StorageItem, StorageItemList, SubmissionEmailEvent, SuiteInclusionExclusion, Summary).
 // The XML batches InsertAndUpdateSampleXML, DeleteAndSelectSampleXML, InsertSampleMillXML, UpdateSpecsXML,
@@ -16,7 +16,7 @@ namespace LimsSqlServer
 {
     internal static partial class Procedures
     {
-        /// <summary>Helpers of the part S procedures: rows of a table, typed result tables, values of a row.</summary>
+        /// <summary>Helpers of the procedures below: rows of a table, typed result tables, values of a row.</summary>
         static class PartS
         {
             public static DataTable Rows(ProcedureCall call, string table, string where = null, params object[] args)

@@ -1,5 +1,5 @@
 // Part of the stand-in for SQL Server holding the LIMS database: the procedures outside the naming conventions
-// called by the repositories of part D-I (Document, DryCalSampleResult, EmailSpooler, EquationSetDetail,
+// called by the repositories (Document, DryCalSampleResult, EmailSpooler, EmailSpoolerDetail, EmailTemplate, EquationSetDetail,
 // ImportExport, InvoiceCalConfigDetail, InvoiceDetail, InvoiceGroup). Each computes its result from its input and
 // the tables; where the rule cannot be read from the code, the comment at the procedure says which reading is taken.
 using System;

@@ -1,5 +1,5 @@
 // Part of the stand-in for SQL Server holding the LIMS database: the procedures outside the naming conventions
-// that the repositories of part M-R call (results, production list, notes, caveats, mills, name/value sets,
+// that the repositories call (results, production list, notes, caveats, mills, name/value sets,
 // preformed headers, report batch events, result spec limits). Each computes its answer from its inputs and the
 // tables. Where the rule cannot be read from the callers, the comment at the procedure says which plain reading
 // of its name is taken.

@@ -1,5 +1,5 @@
 // Part of the stand-in for SQL Server holding the LIMS database: the procedures outside the naming conventions
-// that the repositories of part A-C call (audits, batches, batch objects, caveats, clients, cross standard
+// that the repositories call (analyses, audits, batches, batch objects, caveats, clients, cross standard
 // calculation templates, custom functions). Each computes its answer from its inputs and the tables. Where the rule
 // cannot be read from the callers, the comment at the procedure says which plain reading of its name is taken.
 using System;
@@ -92,7 +92,7 @@ namespace LimsSqlServer
 
         // ---- audits ----
 
-        /// <summary>The column list of Audit, which DeletedAudit (the removed audits, AC.columns) repeats.</summary>
+        /// <summary>The column list of Audit, which DeletedAudit (the removed audits, DeletedAudit.columns) repeats.</summary>
         static string ACDeletedAudit()
         {
             return string.Join(", ", Schema.Get("Audit").Columns.Select(c => "[" + c.Name + "]"));

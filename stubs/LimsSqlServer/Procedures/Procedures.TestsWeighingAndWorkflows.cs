@@ -1,5 +1,5 @@
 // Part of the stand-in for SQL Server holding the LIMS database (see Engine.cs): the procedures outside the naming
-// conventions that the repositories of part T-Z call (Test, WeighingData, Workflow, WorkflowNode, WorkflowNodeAnalysis,
+// conventions that the repositories call (Test, WeighingData, Workflow, WorkflowNode, WorkflowNodeAnalysis,
 // UserToRole, WidgetQueryFilter). UpdateTestsXML and UpdateWorkflowNodesXML are XML batches the engine runs by its
 // convention (Update + {T}s + XML).
 using System;
