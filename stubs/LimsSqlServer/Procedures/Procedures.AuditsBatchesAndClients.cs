@@ -12,10 +12,10 @@ namespace LimsSqlServer
 {
     internal static partial class Procedures
     {
-        // ---- helpers of this part (prefixed AC, the class is shared by every part) ----
+        // ---- helpers ----
 
         /// <summary>A date given as text (any invariant form); null for none; SQL Server's conversion error for other text.</summary>
-        static DateTime? ACDate(ProcedureCall call, string parameterName)
+        static DateTime? DateParameter(ProcedureCall call, string parameterName)
         {
             string text = call[parameterName] as string ?? (call[parameterName] == null ? null : Convert.ToString(call[parameterName], CultureInfo.InvariantCulture));
             if (string.IsNullOrWhiteSpace(text)) return null;
@@ -26,7 +26,7 @@ namespace LimsSqlServer
 
         /// <summary>The rows of the table whose column named by fieldName ("ID" or none for the key) holds one of the
         /// IDs of the list parameter (comma-separated, a JSON array or an XML list), with RCount when asked for.</summary>
-        static DataTable ACManyByField(ProcedureCall call, string table, string listParameter, bool count)
+        static DataTable RowsByListField(ProcedureCall call, string table, string listParameter, bool count)
         {
             Table t = Schema.Get(table);
             string fieldName = call["fieldName"] as string;
@@ -72,7 +72,7 @@ namespace LimsSqlServer
         {
             List<object> args = new List<object>();
             string where = "d.DigestCode = " + ProcedureCall.Arg(call["digestCode"], args);
-            DateTime? start = ACDate(call, "startDate"), end = ACDate(call, "endDate");
+            DateTime? start = DateParameter(call, "startDate"), end = DateParameter(call, "endDate");
             if (start != null) where += " AND d.CreatedOn >= " + ProcedureCall.Arg(start.Value, args);
             if (end != null)
                 where += end.Value.TimeOfDay == TimeSpan.Zero ? " AND d.CreatedOn < " + ProcedureCall.Arg(end.Value.AddDays(1), args) : " AND d.CreatedOn <= " + ProcedureCall.Arg(end.Value, args);
@@ -93,7 +93,7 @@ namespace LimsSqlServer
         // ---- audits ----
 
         /// <summary>The column list of Audit, which DeletedAudit (the removed audits, DeletedAudit.columns) repeats.</summary>
-        static string ACDeletedAudit()
+        static string AuditColumnList()
         {
             return string.Join(", ", Schema.Get("Audit").Columns.Select(c => "[" + c.Name + "]"));
         }
@@ -104,7 +104,7 @@ namespace LimsSqlServer
         static DataTable DeleteAudit(ProcedureCall call)
         {
             object auditID = call["auditID"];
-            string columns = ACDeletedAudit();
+            string columns = AuditColumnList();
             call.Execute("DELETE FROM [DeletedAudit] WHERE AuditID = @p0", auditID);
             call.Execute("INSERT INTO [DeletedAudit] (" + columns + ") SELECT " + columns + " FROM [Audit] WHERE AuditID = @p0", auditID);
             if (call.Execute("DELETE FROM [Audit] WHERE AuditID = @p0", auditID) == 0)
@@ -118,7 +118,7 @@ namespace LimsSqlServer
         static DataTable RecoverAudit(ProcedureCall call)
         {
             object auditID = call["auditID"];
-            string columns = ACDeletedAudit();
+            string columns = AuditColumnList();
             if (call.Execute("INSERT INTO [Audit] (" + columns + ") SELECT " + columns + " FROM [DeletedAudit] WHERE AuditID = @p0"
                 + " AND NOT EXISTS (SELECT 1 FROM [Audit] WHERE AuditID = @p0)", auditID) == 0)
                 throw call.ConcurrencyError("Audit " + auditID + " was not found among the removed audits.");
@@ -130,7 +130,7 @@ namespace LimsSqlServer
 
         /// <summary>"the batch is in the scheme": a BatchTemplateAnalysis row of the batch names the scheme (any batch
         /// when no scheme is given).</summary>
-        static string ACInScheme(ProcedureCall call, List<object> args)
+        static string InSchemeCondition(ProcedureCall call, List<object> args)
         {
             if (call["schemeID"] == null) return "";
             string scheme = ProcedureCall.Arg(call["schemeID"], args);
@@ -144,7 +144,7 @@ namespace LimsSqlServer
         {
             List<object> args = new List<object>();
             string where = "t.BatchID = " + ProcedureCall.Arg(call["batchID"], args);
-            where += ACInScheme(call, args);
+            where += InSchemeCondition(call, args);
             return call.Query("SELECT t.* FROM [Batch] t WHERE " + where + " ORDER BY t.BatchID", args.ToArray());
         }
 
@@ -154,7 +154,7 @@ namespace LimsSqlServer
         {
             List<object> args = new List<object>();
             string where = "lower(t.Name) = lower(" + ProcedureCall.Arg(call["batchName"], args) + ")";
-            where += ACInScheme(call, args);
+            where += InSchemeCondition(call, args);
             return call.Query("SELECT t.* FROM [Batch] t WHERE " + where + " ORDER BY t.BatchID", args.ToArray());
         }
 
@@ -194,7 +194,7 @@ namespace LimsSqlServer
         [Procedure("GetManyCrossStandardCalculationTemplateDetailsByIDs")]
         static DataTable GetManyCrossStandardCalculationTemplateDetailsByIDs(ProcedureCall call)
         {
-            return ACManyByField(call, "CrossStandardCalculationTemplateDetail", "iDs", false);
+            return RowsByListField(call, "CrossStandardCalculationTemplateDetail", "iDs", false);
         }
 
         // ---- custom functions ----

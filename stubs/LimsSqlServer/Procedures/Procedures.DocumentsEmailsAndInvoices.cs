@@ -65,18 +65,18 @@ namespace LimsSqlServer
             var ids = new List<object>();
             foreach (Dictionary<string, string> item in ProcedureCall.XmlRows((string)call["XML"]))
             {
-                object id = PartDI.Value(shape, item, "EmailSpoolerID");
+                object id = InvoiceAndSpoolerHelpers.Value(shape, item, "EmailSpoolerID");
                 if (id == null) continue;
-                Dictionary<string, object> values = PartDI.Values(shape, item, "EmailSpoolerID");
+                Dictionary<string, object> values = InvoiceAndSpoolerHelpers.Values(shape, item, "EmailSpoolerID");
                 if (values.Count == 0)
                 {
                     values["IsSent"] = true;
                     values["SentOn"] = DateTime.Now;
                 }
-                PartDI.Update(call, "EmailSpooler", "EmailSpoolerID", id, values);
+                InvoiceAndSpoolerHelpers.Update(call, "EmailSpooler", "EmailSpoolerID", id, values);
                 ids.Add(id);
             }
-            return PartDI.Select(call, "EmailSpooler", "EmailSpoolerID", ids);
+            return InvoiceAndSpoolerHelpers.Select(call, "EmailSpooler", "EmailSpoolerID", ids);
         }
 
         /// <summary>DryCalSampleResultRepository.ProcessManyDryCalSampleResultsXMLString: one XML row a result from the
@@ -89,15 +89,15 @@ namespace LimsSqlServer
             var ids = new List<object>();
             foreach (Dictionary<string, string> item in ProcedureCall.XmlRows((string)call["XML"]))
             {
-                object id = PartDI.Value(shape, item, "DryCalSampleResultID");
-                Dictionary<string, object> values = PartDI.Values(shape, item, "DryCalSampleResultID");
+                object id = InvoiceAndSpoolerHelpers.Value(shape, item, "DryCalSampleResultID");
+                Dictionary<string, object> values = InvoiceAndSpoolerHelpers.Values(shape, item, "DryCalSampleResultID");
                 if (id != null && call.Query("SELECT 1 FROM DryCalSampleResult WHERE DryCalSampleResultID = @p0", id).Rows.Count > 0)
-                    PartDI.Update(call, "DryCalSampleResult", "DryCalSampleResultID", id, values);
+                    InvoiceAndSpoolerHelpers.Update(call, "DryCalSampleResult", "DryCalSampleResultID", id, values);
                 else
                     id = call.Insert("DryCalSampleResult", values);
                 ids.Add(id);
             }
-            return PartDI.Select(call, "DryCalSampleResult", "DryCalSampleResultID", ids);
+            return InvoiceAndSpoolerHelpers.Select(call, "DryCalSampleResult", "DryCalSampleResultID", ids);
         }
 
         /// <summary>EmailTemplateRepository.SearchReportingTemplateByDivisionIdAndLocationIds: the division's templates whose
@@ -118,7 +118,7 @@ namespace LimsSqlServer
         [Procedure("GetManyEmailSpoolerDetailByBelongsToAndRecordIDs")]
         static DataTable GetManyEmailSpoolerDetailByBelongsToAndRecordIDs(ProcedureCall call)
         {
-            return call.Query("SELECT * FROM EmailSpoolerDetail WHERE " + PartDI.DetailsOf(call) + " ORDER BY EmailSpoolerDetailID", PartDI.DetailArgs(call));
+            return call.Query("SELECT * FROM EmailSpoolerDetail WHERE " + InvoiceAndSpoolerHelpers.DetailsOf(call) + " ORDER BY EmailSpoolerDetailID", InvoiceAndSpoolerHelpers.DetailArgs(call));
         }
 
         /// <summary>EmailSpoolerRepository.GetManyEmailSpoolerByBelongsToAndRecordIDs ("Emails having matching BelongsTo and
@@ -126,8 +126,8 @@ namespace LimsSqlServer
         [Procedure("GetManyEmailSpoolerByBelongsToAndRecordIDs")]
         static DataTable GetManyEmailSpoolerByBelongsToAndRecordIDs(ProcedureCall call)
         {
-            return call.Query("SELECT * FROM EmailSpooler WHERE EmailSpoolerID IN (SELECT EmailSpoolerID FROM EmailSpoolerDetail WHERE " + PartDI.DetailsOf(call) + ") ORDER BY EmailSpoolerID",
-                PartDI.DetailArgs(call));
+            return call.Query("SELECT * FROM EmailSpooler WHERE EmailSpoolerID IN (SELECT EmailSpoolerID FROM EmailSpoolerDetail WHERE " + InvoiceAndSpoolerHelpers.DetailsOf(call) + ") ORDER BY EmailSpoolerID",
+                InvoiceAndSpoolerHelpers.DetailArgs(call));
         }
 
         /// <summary>InvoiceGroupRepository.GetInvoiceGroupByContractID: the invoice groups joined to the contract
@@ -145,7 +145,7 @@ namespace LimsSqlServer
         [Procedure("GetInvoiceCalConfigDetailByContarctIDAndNotTestCharge")]
         static DataTable GetInvoiceCalConfigDetailByContarctIDAndNotTestCharge(ProcedureCall call)
         {
-            return PartDI.InvoiceCalConfigDetailsOfContract(call, "(COALESCE(d.Flags, 0) & @p1) = 0");
+            return InvoiceAndSpoolerHelpers.InvoiceCalConfigDetailsOfContract(call, "(COALESCE(d.Flags, 0) & @p1) = 0");
         }
 
         /// <summary>InvoiceCalConfigDetailRepository.GetInvoiceCalConfigDetailByContractandWithFlags: as the one above, the
@@ -153,7 +153,7 @@ namespace LimsSqlServer
         [Procedure("GetInvoiceCalConfigDetailByContarctIDAndWithFlagCharge")]
         static DataTable GetInvoiceCalConfigDetailByContarctIDAndWithFlagCharge(ProcedureCall call)
         {
-            return PartDI.InvoiceCalConfigDetailsOfContract(call, "(COALESCE(d.Flags, 0) & @p1) = @p1");
+            return InvoiceAndSpoolerHelpers.InvoiceCalConfigDetailsOfContract(call, "(COALESCE(d.Flags, 0) & @p1) = @p1");
         }
 
         /// <summary>InvoiceDetailRepository.GetGroupedInvoicesByInvoiceID: the invoice's lines (only those whose Active
@@ -164,17 +164,17 @@ namespace LimsSqlServer
         {
             DataTable lines = call.Query("SELECT * FROM InvoiceDetail WHERE InvoiceID = @p0 AND (@p1 IS NULL OR Active = @p1) ORDER BY InvoiceDetailID",
                 call["invoiceID"], call["active"]);
-            DataTable result = PartDI.InvoiceDetailShape(call);
+            DataTable result = InvoiceAndSpoolerHelpers.InvoiceDetailShape(call);
             foreach (var group in lines.Rows.Cast<DataRow>().GroupBy(r => string.Join("\u0001", new[] { "CostCode", "CostDesc", "CostItemUnitID", "CostAmount", "JobID", "GST", "TaxRateCode" }.Select(c => Convert.ToString(r[c], CultureInfo.InvariantCulture)))))
             {
                 DataRow first = group.First();
                 var values = new Dictionary<string, object>();
                 foreach (DataColumn column in lines.Columns) values[column.ColumnName] = first[column];
-                values["UnitNum"] = group.Sum(r => PartDI.Dec(r["UnitNum"]));
-                values["SubTotal"] = group.Sum(r => PartDI.Dec(r["SubTotal"]));
-                PartDI.AddRow(result, values);
+                values["UnitNum"] = group.Sum(r => InvoiceAndSpoolerHelpers.Dec(r["UnitNum"]));
+                values["SubTotal"] = group.Sum(r => InvoiceAndSpoolerHelpers.Dec(r["SubTotal"]));
+                InvoiceAndSpoolerHelpers.AddRow(result, values);
             }
-            return PartDI.Counted(result);
+            return InvoiceAndSpoolerHelpers.Counted(result);
         }
 
         /// <summary>InvoiceDetailRepository.GetCostItemFromJobCharge: the job's charges (JobCharge, the job's items:
@@ -186,21 +186,21 @@ namespace LimsSqlServer
             DataTable charges = call.Query("SELECT j.JobChargeID, j.JobID, j.Description, j.Qty, j.Price, j.Total, j.InvoiceID, j.BelongsTo, j.RecordID, " +
                 "c.CostCode, c.CostDesc, c.CostItemUnitID, c.Flags FROM JobCharge j LEFT JOIN CostItem c ON c.CostItemID = j.CostItemID WHERE j.JobID = @p0 ORDER BY j.JobChargeID",
                 call["jobID"]);
-            DataTable result = PartDI.InvoiceDetailShape(call);
+            DataTable result = InvoiceAndSpoolerHelpers.InvoiceDetailShape(call);
             foreach (DataRow charge in charges.Rows)
             {
-                decimal units = PartDI.Dec(charge["Qty"]);
-                decimal price = PartDI.Dec(charge["Price"]);
-                PartDI.AddRow(result, new Dictionary<string, object>
+                decimal units = InvoiceAndSpoolerHelpers.Dec(charge["Qty"]);
+                decimal price = InvoiceAndSpoolerHelpers.Dec(charge["Price"]);
+                InvoiceAndSpoolerHelpers.AddRow(result, new Dictionary<string, object>
                 {
                     ["Active"] = true, ["JobID"] = charge["JobID"], ["InvoiceID"] = charge["InvoiceID"],
                     ["CostCode"] = charge["CostCode"], ["CostDesc"] = charge["Description"] is string d ? d : charge["CostDesc"],
                     ["CostItemUnitID"] = charge["CostItemUnitID"], ["CostAmount"] = price, ["UnitNum"] = units,
-                    ["SubTotal"] = charge["Total"] is DBNull ? price * units : PartDI.Dec(charge["Total"]),
+                    ["SubTotal"] = charge["Total"] is DBNull ? price * units : InvoiceAndSpoolerHelpers.Dec(charge["Total"]),
                     ["BelongsTo"] = charge["BelongsTo"], ["RecordID"] = charge["RecordID"], ["Flags"] = charge["Flags"],
                 });
             }
-            return PartDI.Counted(result);
+            return InvoiceAndSpoolerHelpers.Counted(result);
         }
 
         /// <summary>InvoiceDetailRepository.GetCostItemForTest: the contract's cost items for the job's tests with the
@@ -212,14 +212,14 @@ namespace LimsSqlServer
         {
             DataTable tests = call.Query("SELECT SuiteID, COUNT(*) AS Tests FROM Test WHERE JobID = @p0 AND (@p1 IS NULL OR InvoiceBasis = @p1) GROUP BY SuiteID ORDER BY SuiteID",
                 call["jobID"], call["InvoiceBasis"]);
-            DataTable result = PartDI.InvoiceDetailShape(call);
+            DataTable result = InvoiceAndSpoolerHelpers.InvoiceDetailShape(call);
             foreach (DataRow test in tests.Rows)
             {
                 string suite = Convert.ToString(test["SuiteID"], CultureInfo.InvariantCulture);
-                foreach (DataRow detail in PartDI.ContractDetails(call, "ObjectKey = @p1", suite).Rows)
-                    PartDI.AddRow(result, PartDI.ContractLine(call, detail, PartDI.Dec(test["Tests"])));
+                foreach (DataRow detail in InvoiceAndSpoolerHelpers.ContractDetails(call, "ObjectKey = @p1", suite).Rows)
+                    InvoiceAndSpoolerHelpers.AddRow(result, InvoiceAndSpoolerHelpers.ContractLine(call, detail, InvoiceAndSpoolerHelpers.Dec(test["Tests"])));
             }
-            return PartDI.Counted(result);
+            return InvoiceAndSpoolerHelpers.Counted(result);
         }
 
         /// <summary>InvoiceDetailRepository.GetFixedNPrepNPakgInvoices: the contract's fixed, preparation, disposal and
@@ -229,11 +229,11 @@ namespace LimsSqlServer
         [Procedure("GetFixedNPrepNPakgInvoices")]
         static DataTable GetFixedNPrepNPakgInvoices(ProcedureCall call)
         {
-            DataTable result = PartDI.InvoiceDetailShape(call);
+            DataTable result = InvoiceAndSpoolerHelpers.InvoiceDetailShape(call);
             if (call["InvoiceBasis"] != null &&
                 call.Query("SELECT 1 FROM Test WHERE JobID = @p0 AND InvoiceBasis = @p1", call["jobID"], call["InvoiceBasis"]).Rows.Count == 0)
-                return PartDI.Counted(result);
-            decimal samples = PartDI.Dec(call.Query("SELECT COUNT(*) AS Samples FROM Sample WHERE JobID = @p0", call["jobID"]).Rows[0][0]);
+                return InvoiceAndSpoolerHelpers.Counted(result);
+            decimal samples = InvoiceAndSpoolerHelpers.Dec(call.Query("SELECT COUNT(*) AS Samples FROM Sample WHERE JobID = @p0", call["jobID"]).Rows[0][0]);
             DataTable categories = call.Query("SELECT CostItemCategoryID, UPPER(COALESCE(CostItemCategoryCode, '')) AS Code, UPPER(COALESCE(CostItemCategoryDesc, '')) AS Description FROM CostItemCategory");
             var kinds = new Dictionary<string, string>();
             foreach (DataRow category in categories.Rows)
@@ -241,12 +241,12 @@ namespace LimsSqlServer
                 string kind = new[] { "FIX", "PREP", "DISP", "PACK" }.FirstOrDefault(p => ((string)category["Code"]).StartsWith(p, StringComparison.Ordinal) || ((string)category["Description"]).StartsWith(p, StringComparison.Ordinal));
                 if (kind != null) kinds[Convert.ToString(category["CostItemCategoryID"], CultureInfo.InvariantCulture)] = kind;
             }
-            foreach (DataRow detail in PartDI.ContractDetails(call, "COALESCE(ObjectKey, '') = ''", null).Rows)
+            foreach (DataRow detail in InvoiceAndSpoolerHelpers.ContractDetails(call, "COALESCE(ObjectKey, '') = ''", null).Rows)
             {
                 if (kinds.TryGetValue(Convert.ToString(detail["CostItemCategoryID"], CultureInfo.InvariantCulture), out string kind))
-                    PartDI.AddRow(result, PartDI.ContractLine(call, detail, kind == "FIX" ? 1m : samples));
+                    InvoiceAndSpoolerHelpers.AddRow(result, InvoiceAndSpoolerHelpers.ContractLine(call, detail, kind == "FIX" ? 1m : samples));
             }
-            return PartDI.Counted(result);
+            return InvoiceAndSpoolerHelpers.Counted(result);
         }
 
         /// <summary>InvoiceDetailRepository.GetInvoiceDetailByCostItem ("the ColSamp and Prep cost item records for a
@@ -260,20 +260,20 @@ namespace LimsSqlServer
         {
             string table = (string)call["tableName"] ?? "Sample";
             string jobColumn = (string)call["fieldname"] ?? "JobID";
-            DataTable rows = call.Query("SELECT * FROM " + PartDI.Identifier(call, table, "tableName") + " WHERE " + PartDI.Identifier(call, jobColumn, "fieldname", table) + " = @p0", call["jobID"]);
-            DataTable result = PartDI.InvoiceDetailShape(call);
-            foreach (DataRow detail in PartDI.ContractDetails(call, "CostItemCategoryID = @p1", call["costItemCategory"]).Rows)
+            DataTable rows = call.Query("SELECT * FROM " + InvoiceAndSpoolerHelpers.Identifier(call, table, "tableName") + " WHERE " + InvoiceAndSpoolerHelpers.Identifier(call, jobColumn, "fieldname", table) + " = @p0", call["jobID"]);
+            DataTable result = InvoiceAndSpoolerHelpers.InvoiceDetailShape(call);
+            foreach (DataRow detail in InvoiceAndSpoolerHelpers.ContractDetails(call, "CostItemCategoryID = @p1", call["costItemCategory"]).Rows)
             {
                 DataTable criteria = call.Query("SELECT FieldName, Value FROM CostItemCriteria WHERE CostItemID = @p0 AND TableName = @p1", detail["CostItemID"], table);
                 int count = rows.Rows.Cast<DataRow>().Count(row => criteria.Rows.Cast<DataRow>().All(c =>
                     rows.Columns.Contains((string)c["FieldName"]) && string.Equals(Convert.ToString(row[(string)c["FieldName"]], CultureInfo.InvariantCulture), Convert.ToString(c["Value"], CultureInfo.InvariantCulture), StringComparison.OrdinalIgnoreCase)));
-                if (count > 0) PartDI.AddRow(result, PartDI.ContractLine(call, detail, count));
+                if (count > 0) InvoiceAndSpoolerHelpers.AddRow(result, InvoiceAndSpoolerHelpers.ContractLine(call, detail, count));
             }
-            return PartDI.Counted(result);
+            return InvoiceAndSpoolerHelpers.Counted(result);
         }
 
         /// <summary>The helpers of the procedures above.</summary>
-        private static class PartDI
+        private static class InvoiceAndSpoolerHelpers
         {
             internal static string DetailsOf(ProcedureCall call)
             {

@@ -21,7 +21,7 @@ namespace LimsSqlServer
         [Procedure("LockJobWithAudit")]
         static DataTable LockJobWithAudit(ProcedureCall call)
         {
-            JLLock(call);
+            LockJob(call);
             return null;
         }
 
@@ -30,24 +30,24 @@ namespace LimsSqlServer
         [Procedure("GetAndLockJobWithDetail")]
         static DataTable GetAndLockJobWithDetail(ProcedureCall call)
         {
-            if (call["TobeLocked"] != null && Convert.ToBoolean(call["TobeLocked"], CultureInfo.InvariantCulture)) JLLock(call);
-            DataTable job = call.Query("SELECT * FROM [Job] WHERE [JobID] = @p0", JLLong(call["JobID"]));
-            JLLookup(call, job, "ClientName", "Client", "ClientID", "ClientID", "ClientName");
-            JLLookup(call, job, "SiteName", "Site", "SiteID", "SiteID", "SiteName");
-            JLLookup(call, job, "ContractNumber", "Contract", "ContractID", "ContractID", "ContractNumber");
-            JLLookup(call, job, "ContractDescription", "Contract", "ContractID", "ContractID", "Description");
-            JLLookup(call, job, "CoalTypeName", "CoalType", "CoalTypeID", "CoalTypeID", "CoalTypeName");
-            JLLookup(call, job, "ExportCoalTypeName", "CoalType", "CoalTypeID", "ExportCoalTypeID", "CoalTypeName");
-            JLLookup(call, job, "BerthName", "Berth", "BerthID", "BerthID", "BerthName");
-            JLLookup(call, job, "LoadPortName", "LoadPort", "LoadPortID", "LoadPortID", "LoadPortName");
-            JLLookup(call, job, "LoadPortDescription", "LoadPort", "LoadPortID", "LoadPortID", "LoadPortDescription");
-            JLLookup(call, job, "BuyerName", "Buyer", "BuyerID", "BuyerID", "BuyerName");
+            if (call["TobeLocked"] != null && Convert.ToBoolean(call["TobeLocked"], CultureInfo.InvariantCulture)) LockJob(call);
+            DataTable job = call.Query("SELECT * FROM [Job] WHERE [JobID] = @p0", ToLong(call["JobID"]));
+            FillLookup(call, job, "ClientName", "Client", "ClientID", "ClientID", "ClientName");
+            FillLookup(call, job, "SiteName", "Site", "SiteID", "SiteID", "SiteName");
+            FillLookup(call, job, "ContractNumber", "Contract", "ContractID", "ContractID", "ContractNumber");
+            FillLookup(call, job, "ContractDescription", "Contract", "ContractID", "ContractID", "Description");
+            FillLookup(call, job, "CoalTypeName", "CoalType", "CoalTypeID", "CoalTypeID", "CoalTypeName");
+            FillLookup(call, job, "ExportCoalTypeName", "CoalType", "CoalTypeID", "ExportCoalTypeID", "CoalTypeName");
+            FillLookup(call, job, "BerthName", "Berth", "BerthID", "BerthID", "BerthName");
+            FillLookup(call, job, "LoadPortName", "LoadPort", "LoadPortID", "LoadPortID", "LoadPortName");
+            FillLookup(call, job, "LoadPortDescription", "LoadPort", "LoadPortID", "LoadPortID", "LoadPortDescription");
+            FillLookup(call, job, "BuyerName", "Buyer", "BuyerID", "BuyerID", "BuyerName");
             // ClientAddress: the address lines of the row ClientAddressID names, joined with ", ".
             string[] parts = { "AddressLine1", "AddressLine2", "AddressLine3", "City", "State", "PostalCode", "Country" };
-            JLColumn(job, "ClientAddress", typeof(string));
+            EnsureColumn(job, "ClientAddress", typeof(string));
             foreach (DataRow row in job.Rows)
             {
-                if (row.Table.Columns.Contains("ClientAddressID") && !(row["ClientAddressID"] is DBNull) && JLTable("Address") != null)
+                if (row.Table.Columns.Contains("ClientAddressID") && !(row["ClientAddressID"] is DBNull) && TableOrNull("Address") != null)
                 {
                     DataTable address = call.Query("SELECT * FROM [Address] WHERE [AddressID] = @p0", row["ClientAddressID"]);
                     if (address.Rows.Count > 0)
@@ -58,9 +58,9 @@ namespace LimsSqlServer
             return job;
         }
 
-        static void JLLock(ProcedureCall call)
+        static void LockJob(ProcedureCall call)
         {
-            long jobID = JLLong(call["JobID"]);
+            long jobID = ToLong(call["JobID"]);
             string lockedBy = call["LockedBy"] as string;
             DateTime when = call["LockedOn"] == null ? DateTime.Now : Convert.ToDateTime(call["LockedOn"], CultureInfo.InvariantCulture);
             string set = "[LockedBy] = @p0, [LockedOn] = @p1" + (Schema.Has("Job", "IsLocked") ? ", [IsLocked] = 1" : "");
@@ -93,8 +93,8 @@ namespace LimsSqlServer
             if (!string.IsNullOrEmpty(call["priority"] as string) && Schema.Has("Job", "PriorityStatusID"))
             { args.Add(call["priority"]); where += " AND CAST([PriorityStatusID] AS TEXT) = @p" + (args.Count - 1); }
             DataTable jobs = call.Query("SELECT * FROM [Job] WHERE " + where + " ORDER BY [JobID]", args.ToArray());
-            JLCount(call, jobs, "TotalSamples", "Sample");
-            JLCount(call, jobs, "TotalMessage", "JobWorksheetMessage");
+            FillCount(call, jobs, "TotalSamples", "Sample");
+            FillCount(call, jobs, "TotalMessage", "JobWorksheetMessage");
             return jobs;
         }
 
@@ -103,7 +103,7 @@ namespace LimsSqlServer
         [Procedure("WIDGET_GetTopJobsWithMostSamples")]
         static DataTable GetTopJobsWithMostSamples(ProcedureCall call)
         {
-            return JLRetype(call.Query("SELECT j.[JobID], j.[JobName], COUNT(*) AS SamplesCount FROM [Job] j JOIN [Sample] s ON s.[JobID] = j.[JobID]"
+            return Retype(call.Query("SELECT j.[JobID], j.[JobName], COUNT(*) AS SamplesCount FROM [Job] j JOIN [Sample] s ON s.[JobID] = j.[JobID]"
                 + " GROUP BY j.[JobID], j.[JobName] ORDER BY SamplesCount DESC, j.[JobID] LIMIT 10"),
                 "JobID", typeof(long), "SamplesCount", typeof(int));
         }
@@ -130,7 +130,7 @@ namespace LimsSqlServer
                 + " WHERE COALESCE(d.[LocationID], j.[LocationID]) = @p0"
                 + " GROUP BY d.[JobDigestID], d.[JobID], d.[DigestCode], r.[AnalysisCode], d.[Stage]"
                 + " ORDER BY j.[ProductionListPriority] IS NULL, j.[ProductionListPriority], d.[JobID], d.[DigestCode], r.[AnalysisCode]", call["locationID"]);
-            return JLRetype(table, "JobID", typeof(long), "UpdatedOn", typeof(DateTime), "ResultsIN", typeof(int), "ResultsNOTIN", typeof(int),
+            return Retype(table, "JobID", typeof(long), "UpdatedOn", typeof(DateTime), "ResultsIN", typeof(int), "ResultsNOTIN", typeof(int),
                 "WeightsIN", typeof(int), "WeightsNOTIN", typeof(int), "CheckResultsIN", typeof(int), "CheckResultsNOTIN", typeof(int),
                 "CheckWeightsIN", typeof(int), "CheckWeightsNOTIN", typeof(int), "Determin", typeof(int), "Stage", typeof(int));
         }
@@ -140,7 +140,7 @@ namespace LimsSqlServer
         [Procedure("GetPriorityJobElements")]
         static DataTable GetPriorityJobElements(ProcedureCall call)
         {
-            return JLRetype(call.Query("SELECT e.[AnalysisCode], e.[JobID], e.[LocationID] FROM [JobElement] e JOIN [Job] j ON j.[JobID] = e.[JobID]"
+            return Retype(call.Query("SELECT e.[AnalysisCode], e.[JobID], e.[LocationID] FROM [JobElement] e JOIN [Job] j ON j.[JobID] = e.[JobID]"
                 + " WHERE e.[LocationID] = @p0 AND e.[AnalysisCode] IS NOT NULL GROUP BY e.[JobID], e.[AnalysisCode], e.[LocationID]"
                 + " ORDER BY MIN(j.[ProductionListPriority]) IS NULL, MIN(j.[ProductionListPriority]), e.[JobID], e.[AnalysisCode]", call["locationID"]),
                 "JobID", typeof(long), "LocationID", typeof(int));
@@ -151,7 +151,7 @@ namespace LimsSqlServer
         [Procedure("GetPriorityJobTracking")]
         static DataTable GetPriorityJobTracking(ProcedureCall call)
         {
-            return JLRetype(call.Query("SELECT w.[JobID], COALESCE(p.[TrackingProcessName], '') AS TrackingProcessName, COALESCE(w.[ConnectingString], '')"
+            return Retype(call.Query("SELECT w.[JobID], COALESCE(p.[TrackingProcessName], '') AS TrackingProcessName, COALESCE(w.[ConnectingString], '')"
                 + " AS ConnectingString, w.[AnalysisLocationID], w.[TrackingProcessID], d.[JobTrackingWorkflowDetailID] AS CurrentJobTrackingWorkflowDetailID,"
                 + " d.[StatusID], COALESCE(s.[StatusName], '') AS StatusName, COALESCE(d.[UpdatedBy], '') AS UpdatedBy, d.[UpdatedOn]"
                 + " FROM [JobTrackingWorkflow] w JOIN [Job] j ON j.[JobID] = w.[JobID]"
@@ -188,18 +188,18 @@ namespace LimsSqlServer
         [Procedure("GetSearchByJson")]
         static DataTable GetSearchByJson(ProcedureCall call)
         {
-            JsonElement query = JLJson(call, "queryString", call["queryString"] as string);
+            JsonElement query = ParseJson(call, "queryString", call["queryString"] as string);
             if (query.ValueKind != JsonValueKind.Object) throw call.ValidationError("queryString", "A JSON object is expected.");
-            return JLJsonSearch(call, "queryString", JLProperty(query, "table"), JLProperty(query, "where"), JLProperty(query, "columns"),
-                JLProperty(query, "sortBy"), JLProperty(query, "top"));
+            return JsonSearch(call, "queryString", PropertyOf(query, "table"), PropertyOf(query, "where"), PropertyOf(query, "columns"),
+                PropertyOf(query, "sortBy"), PropertyOf(query, "top"));
         }
 
         [Procedure("GetGenericSearchByJson")]
         static DataTable GetGenericSearchByJson(ProcedureCall call)
         {
-            JsonElement where = JLJson(call, "queryData", string.IsNullOrWhiteSpace(call["queryData"] as string) ? "{}" : (string)call["queryData"]);
+            JsonElement where = ParseJson(call, "queryData", string.IsNullOrWhiteSpace(call["queryData"] as string) ? "{}" : (string)call["queryData"]);
             JsonElement table = JsonDocument.Parse(JsonSerializer.Serialize(call["queryMode"] as string)).RootElement;
-            return JLJsonSearch(call, "queryMode", table, where, default(JsonElement), default(JsonElement), default(JsonElement));
+            return JsonSearch(call, "queryMode", table, where, default(JsonElement), default(JsonElement), default(JsonElement));
         }
 
         /// <summary>Runs the procedure that queryMode names with the parameters of the JSON object queryData, and returns
@@ -209,58 +209,58 @@ namespace LimsSqlServer
         {
             string mode = call["queryMode"] as string;
             if (string.IsNullOrWhiteSpace(mode) || Engine.SameName(mode, "ExecuteQueryByJson")) throw call.ValidationError("queryMode", "A procedure name is expected.");
-            JsonElement data = JLJson(call, "queryData", string.IsNullOrWhiteSpace(call["queryData"] as string) ? "{}" : (string)call["queryData"]);
+            JsonElement data = ParseJson(call, "queryData", string.IsNullOrWhiteSpace(call["queryData"] as string) ? "{}" : (string)call["queryData"]);
             if (data.ValueKind != JsonValueKind.Object) throw call.ValidationError("queryData", "A JSON object is expected.");
             Dictionary<string, object> parameters = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
-            foreach (JsonProperty property in data.EnumerateObject()) parameters[property.Name] = JLValue(property.Value);
-            return JLForJson(call.Call(mode, parameters));
+            foreach (JsonProperty property in data.EnumerateObject()) parameters[property.Name] = ClrValueOf(property.Value);
+            return ForJson(call.Call(mode, parameters));
         }
 
-        static DataTable JLJsonSearch(ProcedureCall call, string parameter, JsonElement tableName, JsonElement where, JsonElement columns, JsonElement sortBy, JsonElement top)
+        static DataTable JsonSearch(ProcedureCall call, string parameter, JsonElement tableName, JsonElement where, JsonElement columns, JsonElement sortBy, JsonElement top)
         {
-            Table table = tableName.ValueKind == JsonValueKind.String ? JLTable(tableName.GetString()) : null;
+            Table table = tableName.ValueKind == JsonValueKind.String ? TableOrNull(tableName.GetString()) : null;
             if (table == null) throw call.ValidationError(parameter, "No table '" + (tableName.ValueKind == JsonValueKind.Undefined ? "" : tableName.ToString()) + "'.");
             List<object> args = new List<object>();
             List<string> conditions = new List<string>();
             if (where.ValueKind == JsonValueKind.Object)
                 foreach (JsonProperty property in where.EnumerateObject())
                 {
-                    Column column = JLColumnOf(call, parameter, table, property.Name);
-                    object value = JLValue(property.Value);
+                    Column column = ColumnOf(call, parameter, table, property.Name);
+                    object value = ClrValueOf(property.Value);
                     if (value == null) { conditions.Add("[" + column.Name + "] IS NULL"); continue; }
                     args.Add(Engine.Convert(value, column, property.Name));
                     conditions.Add("[" + column.Name + "] = @p" + (args.Count - 1));
                 }
             string select = columns.ValueKind == JsonValueKind.Array && columns.GetArrayLength() > 0
-                ? string.Join(", ", columns.EnumerateArray().Select(c => "[" + JLColumnOf(call, parameter, table, c.ToString()).Name + "]")) : "*";
+                ? string.Join(", ", columns.EnumerateArray().Select(c => "[" + ColumnOf(call, parameter, table, c.ToString()).Name + "]")) : "*";
             List<string> order = Engine.SortBy(call, "sortBy", sortBy.ValueKind == JsonValueKind.String ? sortBy.GetString() : null, table, "");
             order.Add(table.Key != null ? "[" + table.Key.Name + "]" : "rowid");
             string sql = "SELECT " + select + " FROM [" + table.Name + "]" + (conditions.Count > 0 ? " WHERE " + string.Join(" AND ", conditions) : "")
                 + " ORDER BY " + string.Join(", ", order) + (top.ValueKind == JsonValueKind.Number ? " LIMIT " + ProcedureCall.Arg(top.GetInt32(), args) : "");
-            return JLForJson(call.Query(sql, args.ToArray()));
+            return ForJson(call.Query(sql, args.ToArray()));
         }
 
-        static Column JLColumnOf(ProcedureCall call, string parameter, Table table, string name)
+        static Column ColumnOf(ProcedureCall call, string parameter, Table table, string name)
         {
             Column column = table.Find(name);
             if (column == null) throw call.ValidationError(parameter, "No column '" + name + "' in " + table.Name + ".");
             return column;
         }
 
-        static JsonElement JLJson(ProcedureCall call, string parameter, string text)
+        static JsonElement ParseJson(ProcedureCall call, string parameter, string text)
         {
             try { return JsonDocument.Parse(text ?? "").RootElement; }
             catch (JsonException ex) { throw call.ValidationError(parameter, ex.Message); }
         }
 
-        static JsonElement JLProperty(JsonElement element, string name)
+        static JsonElement PropertyOf(JsonElement element, string name)
         {
             foreach (JsonProperty property in element.EnumerateObject())
                 if (property.Name.Equals(name, StringComparison.OrdinalIgnoreCase)) return property.Value;
             return default(JsonElement);
         }
 
-        static object JLValue(JsonElement value)
+        static object ClrValueOf(JsonElement value)
         {
             switch (value.ValueKind)
             {
@@ -275,7 +275,7 @@ namespace LimsSqlServer
 
         /// <summary>The rows as one JSON array of objects (NULL columns left out, as FOR JSON does), in chunks of 2033
         /// characters, one a row.</summary>
-        static DataTable JLForJson(DataTable rows)
+        static DataTable ForJson(DataTable rows)
         {
             MemoryStream stream = new MemoryStream();
             using (Utf8JsonWriter writer = new Utf8JsonWriter(stream))
@@ -313,14 +313,14 @@ namespace LimsSqlServer
         [Procedure("InsertJobBunk")]
         static DataTable InsertJobBunk(ProcedureCall call)
         {
-            long jobID = call.Insert("Job", JLInputs(call));
+            long jobID = call.Insert("Job", InputsByName(call));
             int control = call["operationControl"] == null ? 0 : Convert.ToInt32(call["operationControl"], CultureInfo.InvariantCulture);
             if ((control & 1) != 0)
                 call.Insert("JobVerifuel", new Dictionary<string, object> { { "JobID", jobID }, { "ProductGradeID", call["JobVerifuel_ProductGradeID"] },
                     { "BunkerDate", call["JobVerifuel_BunkerDate"] }, { "DensityType", call["JobVerifuel_DensityType"] } });
             if ((control & 2) != 0)
                 call.Insert("JobTank", new Dictionary<string, object> { { "JobID", jobID }, { "TankID", call["JobTank_TankID"] } });
-            if (call["JobLocation_Type"] != null && JLTable("JobLocation") != null)
+            if (call["JobLocation_Type"] != null && TableOrNull("JobLocation") != null)
                 call.Insert("JobLocation", new Dictionary<string, object> { { "JobID", jobID }, { "Type", call["JobLocation_Type"] } });
             call.SetOutput("jobID", jobID);
             return null;
@@ -331,7 +331,7 @@ namespace LimsSqlServer
         [Procedure("InsertJobVerifuelIncludedJob")]
         static DataTable InsertJobVerifuelIncludedJob(ProcedureCall call)
         {
-            Dictionary<string, object> inputs = JLInputs(call);
+            Dictionary<string, object> inputs = InputsByName(call);
             inputs.Remove("JobID");
             long jobID = call.Insert("Job", inputs);
             inputs["JobID"] = jobID;
@@ -345,10 +345,10 @@ namespace LimsSqlServer
         [Procedure("UpdateJobTFDEFD")]
         static DataTable UpdateJobTFDEFD(ProcedureCall call)
         {
-            Table job = JLTable("Job");
-            List<object> args = new List<object> { JLLong(call["JobID"]) };
+            Table job = TableOrNull("Job");
+            List<object> args = new List<object> { ToLong(call["JobID"]) };
             List<string> sets = new List<string>();
-            foreach (KeyValuePair<string, object> input in JLInputs(call))
+            foreach (KeyValuePair<string, object> input in InputsByName(call))
             {
                 Column column = job.Find(input.Key);
                 if (column == null || column == job.Key) continue;
@@ -365,7 +365,7 @@ namespace LimsSqlServer
         [Procedure("UpdateJobPrepOrderXML")]
         static DataTable UpdateJobPrepOrderXML(ProcedureCall call)
         {
-            foreach (Dictionary<string, string> row in JLXml(call, "jobXML"))
+            foreach (Dictionary<string, string> row in XmlRowsOf(call, "jobXML"))
             {
                 string jobID;
                 if (!row.TryGetValue("JobID", out jobID) || jobID.Length == 0) throw call.ValidationError("jobXML", "Each row needs JobID.");
@@ -386,7 +386,7 @@ namespace LimsSqlServer
         {
             List<long> added = new List<long>();
             Dictionary<string, long> byProcess = new Dictionary<string, long>();
-            foreach (Dictionary<string, string> row in JLXml(call, "XMLJobTrackingWorkflow"))
+            foreach (Dictionary<string, string> row in XmlRowsOf(call, "XMLJobTrackingWorkflow"))
             {
                 Dictionary<string, object> values = row.ToDictionary(p => p.Key, p => (object)(p.Value.Length == 0 ? null : p.Value), StringComparer.OrdinalIgnoreCase);
                 values["JobID"] = call["JobId"];
@@ -397,7 +397,7 @@ namespace LimsSqlServer
                 if (row.TryGetValue("TrackingProcessID", out process) && !byProcess.ContainsKey(process)) byProcess[process] = id;
             }
             int position = 0;
-            foreach (Dictionary<string, string> row in JLXml(call, "XMLJobTrackingWorkflowDetail"))
+            foreach (Dictionary<string, string> row in XmlRowsOf(call, "XMLJobTrackingWorkflowDetail"))
             {
                 Dictionary<string, object> values = row.ToDictionary(p => p.Key, p => (object)(p.Value.Length == 0 ? null : p.Value), StringComparer.OrdinalIgnoreCase);
                 string workflow, process;
@@ -459,7 +459,7 @@ namespace LimsSqlServer
         [Procedure("GetJobMineralsSearch")]
         static DataTable GetJobMineralsSearch(ProcedureCall call)
         {
-            return call.Call("GetJobSearch", JLInputs(call));
+            return call.Call("GetJobSearch", InputsByName(call));
         }
 
         /// <summary>The jobs that share the given fuel-sample details (each given detail must match; none given, no
@@ -487,14 +487,14 @@ namespace LimsSqlServer
             match("bunkerDate", "JobVerifuel", "BunkerDate", true);
             match("fuelTankID", "JobTank", "TankID", false);
             if (where.Count == 0) return call.Query("SELECT [JobID] FROM [Job] WHERE 0");
-            return JLRetype(call.Query("SELECT j.[JobID] FROM [Job] j WHERE " + string.Join(" AND ", where) + " ORDER BY j.[JobID]", args.ToArray()), "JobID", typeof(long));
+            return Retype(call.Query("SELECT j.[JobID] FROM [Job] j WHERE " + string.Join(" AND ", where) + " ORDER BY j.[JobID]", args.ToArray()), "JobID", typeof(long));
         }
 
         /// <summary>The job's fuel-verification row with the columns of its job.</summary>
         [Procedure("GetJobVerifuelAndDetailByJobID")]
         static DataTable GetJobVerifuelAndDetailByJobID(ProcedureCall call)
         {
-            return JLFromJob(call, call.Query("SELECT * FROM [JobVerifuel] WHERE [JobID] = @p0", call["JobID"]));
+            return FillFromJob(call, call.Query("SELECT * FROM [JobVerifuel] WHERE [JobID] = @p0", call["JobID"]));
         }
 
         /// <summary>The detail rows of the job's tracking workflows.</summary>
@@ -525,9 +525,9 @@ namespace LimsSqlServer
             List<string> ids = ProcedureCall.ListValues(call["jobIDs"] as string);
             DataTable rows = call.Query("SELECT * FROM [JobLabSectionAnalysis] WHERE [JobID] IN (" + string.Join(", ", ids.Select((v, i) => "@p" + i))
                 + (ids.Count == 0 ? "NULL" : "") + ") ORDER BY [JobID]", ids.Select(v => (object)long.Parse(v, CultureInfo.InvariantCulture)).ToArray());
-            JLLookup(call, rows, "LabSectionName", "LabSection", "LabSectionID", "LabSectionID", "LabSectionName");
-            JLLookup(call, rows, "SchemeName", "Scheme", "SchemeID", "SchemeID", "SchemeName");
-            JLLookup(call, rows, "StatusName", "Status", "StatusID", "StatusID", "StatusName");
+            FillLookup(call, rows, "LabSectionName", "LabSection", "LabSectionID", "LabSectionID", "LabSectionName");
+            FillLookup(call, rows, "SchemeName", "Scheme", "SchemeID", "SchemeID", "SchemeName");
+            FillLookup(call, rows, "StatusName", "Status", "StatusID", "StatusID", "StatusName");
             return rows;
         }
 
@@ -536,7 +536,7 @@ namespace LimsSqlServer
         [Procedure("GetJobStandardHistorySearchByStandardCRMID")]
         static DataTable GetJobStandardHistorySearchByStandardCRMID(ProcedureCall call)
         {
-            Table table = JLTable("JobStandardHistory");
+            Table table = TableOrNull("JobStandardHistory");
             List<string> ids = ProcedureCall.ListValues(Convert.ToString(call["standardCRMID"], CultureInfo.InvariantCulture));
             List<object> args = ids.Select(v => (object)long.Parse(v, CultureInfo.InvariantCulture)).ToList();
             List<string> order = Engine.SortBy(call, "sortBy", call["sortBy"] as string, table, "");
@@ -544,8 +544,8 @@ namespace LimsSqlServer
             string sql = "SELECT *, COUNT(*) OVER () AS RCount FROM [JobStandardHistory] WHERE [StandardCRMID] IN ("
                 + (ids.Count == 0 ? "NULL" : string.Join(", ", ids.Select((v, i) => "@p" + i))) + ") ORDER BY " + string.Join(", ", order) + Engine.Page(call, args);
             DataTable rows = call.Query(sql, args.ToArray());
-            JLLookup(call, rows, "JobName", "Job", "JobID", "JobID", "JobName");
-            JLLookup(call, rows, "SchemeName", "Scheme", "SchemeID", "SchemeID", "SchemeName");
+            FillLookup(call, rows, "JobName", "Job", "JobID", "JobID", "JobName");
+            FillLookup(call, rows, "SchemeName", "Scheme", "SchemeID", "SchemeID", "SchemeName");
             return rows;
         }
 
@@ -557,26 +557,26 @@ namespace LimsSqlServer
                 + " WHERE s.[ClientID] = @p0 ORDER BY r.[LegacyQCSampleResultID]", call["clientID"]);
         }
 
-        // The sample preparations of jobs, each with what its job, client, samples and ovens give (JLPreparation).
+        // The sample preparations of jobs, each with what its job, client, samples and ovens give (PreparationRows).
 
         [Procedure("GetAllFromJobSamplePrepStatus")]
         static DataTable GetAllFromJobSamplePrepStatus(ProcedureCall call)
         {
-            return JLPreparation(call, "1 = 1");
+            return PreparationRows(call, "1 = 1");
         }
 
         /// <summary>The sample preparations of the jobs of the location (all when locationID is null).</summary>
         [Procedure("GetAllFromJobSamplePreparationMinerals")]
         static DataTable GetAllFromJobSamplePreparationMinerals(ProcedureCall call)
         {
-            return call["locationID"] == null ? JLPreparation(call, "1 = 1")
-                : JLPreparation(call, "[JobID] IN (SELECT [JobID] FROM [Job] WHERE [LocationID] = @p0)", call["locationID"]);
+            return call["locationID"] == null ? PreparationRows(call, "1 = 1")
+                : PreparationRows(call, "[JobID] IN (SELECT [JobID] FROM [Job] WHERE [LocationID] = @p0)", call["locationID"]);
         }
 
         [Procedure("GetJobSamplePreparationByClientID")]
         static DataTable GetJobSamplePreparationByClientID(ProcedureCall call)
         {
-            return JLPreparation(call, "[JobID] IN (SELECT [JobID] FROM [Job] WHERE [ClientID] = @p0)", call["clientID"]);
+            return PreparationRows(call, "[JobID] IN (SELECT [JobID] FROM [Job] WHERE [ClientID] = @p0)", call["clientID"]);
         }
 
         /// <summary>The sample preparations of the jobs that match every option given: location, client and work type
@@ -594,30 +594,30 @@ namespace LimsSqlServer
                 args.Add(call[option[0]]);
                 where.Add(option[1].Contains("{0}") ? string.Format(option[1], args.Count - 1) : option[1] + (args.Count - 1));
             }
-            return JLPreparation(call, "[JobID] IN (SELECT j.[JobID] FROM [Job] j" + (where.Count > 0 ? " WHERE " + string.Join(" AND ", where) : "") + ")", args.ToArray());
+            return PreparationRows(call, "[JobID] IN (SELECT j.[JobID] FROM [Job] j" + (where.Count > 0 ? " WHERE " + string.Join(" AND ", where) : "") + ")", args.ToArray());
         }
 
-        static DataTable JLPreparation(ProcedureCall call, string where, params object[] args)
+        static DataTable PreparationRows(ProcedureCall call, string where, params object[] args)
         {
-            DataTable rows = JLFromJob(call, call.Query("SELECT * FROM [JobSamplePreparation] WHERE " + where + " ORDER BY [JobSamplePreparationID]", args));
-            JLLookup(call, rows, "JobStatusID", "Job", "JobID", "JobID", "StatusID");
-            JLLookup(call, rows, "JobPriority", "Job", "JobID", "JobID", "PriorityStatusID");
-            JLLookup(call, rows, "JobCreatedOn", "Job", "JobID", "JobID", "CreatedOn");
-            JLLookup(call, rows, "ClientName", "Client", "ClientID", "ClientID", "ClientName");
+            DataTable rows = FillFromJob(call, call.Query("SELECT * FROM [JobSamplePreparation] WHERE " + where + " ORDER BY [JobSamplePreparationID]", args));
+            FillLookup(call, rows, "JobStatusID", "Job", "JobID", "JobID", "StatusID");
+            FillLookup(call, rows, "JobPriority", "Job", "JobID", "JobID", "PriorityStatusID");
+            FillLookup(call, rows, "JobCreatedOn", "Job", "JobID", "JobID", "CreatedOn");
+            FillLookup(call, rows, "ClientName", "Client", "ClientID", "ClientID", "ClientName");
             if (Schema.Has("Job", "GradeID") && Schema.Has("Grade", "GradeName"))
-                JLAggregate(call, rows, "GradeName", "SELECT g.[GradeName] FROM [Job] j JOIN [Grade] g ON g.[GradeID] = j.[GradeID] WHERE j.[JobID] = @p0");
+                FillFromQuery(call, rows, "GradeName", "SELECT g.[GradeName] FROM [Job] j JOIN [Grade] g ON g.[GradeID] = j.[GradeID] WHERE j.[JobID] = @p0");
             if (Schema.Has("Job", "ProductID") && Schema.Has("Product", "ProductName"))
-                JLAggregate(call, rows, "ProductName", "SELECT p.[ProductName] FROM [Job] j JOIN [Product] p ON p.[ProductID] = j.[ProductID] WHERE j.[JobID] = @p0");
-            JLCount(call, rows, "SampleCount", "Sample");
-            JLCount(call, rows, "JobMessageCount", "JobWorksheetMessage");
-            JLAggregate(call, rows, "SplitSampleCount", "SELECT COUNT(*) FROM [Sample] WHERE [JobID] = @p0 AND [ParentSampleID] IS NOT NULL");
-            JLAggregate(call, rows, "WeighedSampleCount", "SELECT COUNT(*) FROM [Sample] WHERE [JobID] = @p0 AND COALESCE([InitialMass], [MassReceived]) IS NOT NULL");
-            JLAggregate(call, rows, "ClientSampleNo", "SELECT MIN([ClientSampleNo]) FROM [Sample] WHERE [JobID] = @p0");
-            JLAggregate(call, rows, "FirstClientSampleNo", "SELECT MIN([ClientSampleNo]) FROM [Sample] WHERE [JobID] = @p0");
-            JLAggregate(call, rows, "LastClientSampleNo", "SELECT MAX([ClientSampleNo]) FROM [Sample] WHERE [JobID] = @p0");
-            JLAggregate(call, rows, "SpecType", "SELECT MIN([SpecType]) FROM [Sample] WHERE [JobID] = @p0");
+                FillFromQuery(call, rows, "ProductName", "SELECT p.[ProductName] FROM [Job] j JOIN [Product] p ON p.[ProductID] = j.[ProductID] WHERE j.[JobID] = @p0");
+            FillCount(call, rows, "SampleCount", "Sample");
+            FillCount(call, rows, "JobMessageCount", "JobWorksheetMessage");
+            FillFromQuery(call, rows, "SplitSampleCount", "SELECT COUNT(*) FROM [Sample] WHERE [JobID] = @p0 AND [ParentSampleID] IS NOT NULL");
+            FillFromQuery(call, rows, "WeighedSampleCount", "SELECT COUNT(*) FROM [Sample] WHERE [JobID] = @p0 AND COALESCE([InitialMass], [MassReceived]) IS NOT NULL");
+            FillFromQuery(call, rows, "ClientSampleNo", "SELECT MIN([ClientSampleNo]) FROM [Sample] WHERE [JobID] = @p0");
+            FillFromQuery(call, rows, "FirstClientSampleNo", "SELECT MIN([ClientSampleNo]) FROM [Sample] WHERE [JobID] = @p0");
+            FillFromQuery(call, rows, "LastClientSampleNo", "SELECT MAX([ClientSampleNo]) FROM [Sample] WHERE [JobID] = @p0");
+            FillFromQuery(call, rows, "SpecType", "SELECT MIN([SpecType]) FROM [Sample] WHERE [JobID] = @p0");
             if (Schema.Has("JobToOven", "OvenID") && Schema.Has("Oven", "OvenName"))
-                JLAggregate(call, rows, "JobOvens", "SELECT group_concat(o.[OvenName], ', ') FROM [JobToOven] t JOIN [Oven] o ON o.[OvenID] = t.[OvenID] WHERE t.[JobID] = @p0");
+                FillFromQuery(call, rows, "JobOvens", "SELECT group_concat(o.[OvenName], ', ') FROM [JobToOven] t JOIN [Oven] o ON o.[OvenID] = t.[OvenID] WHERE t.[JobID] = @p0");
             if (rows.Columns.Contains("Age") && rows.Columns.Contains("DateReceived"))
                 foreach (DataRow row in rows.Rows)
                     if (!(row["DateReceived"] is DBNull))
@@ -626,9 +626,9 @@ namespace LimsSqlServer
         }
 
         /// <summary>Fills each column of the rows that is a Job column and NULL with the value of the row's job.</summary>
-        static DataTable JLFromJob(ProcedureCall call, DataTable rows)
+        static DataTable FillFromJob(ProcedureCall call, DataTable rows)
         {
-            Table job = JLTable("Job");
+            Table job = TableOrNull("Job");
             if (!rows.Columns.Contains("JobID")) return rows;
             List<DataColumn> columns = rows.Columns.Cast<DataColumn>().Where(c => job.Find(c.ColumnName) != null && c.ColumnName != "JobID").ToList();
             foreach (DataRow row in rows.Rows)
@@ -643,7 +643,7 @@ namespace LimsSqlServer
 
         /// <summary>Fills column of each row with the first cell of sql run with the row's JobID (@p0), when the rows
         /// have that column.</summary>
-        static void JLAggregate(ProcedureCall call, DataTable rows, string column, string sql)
+        static void FillFromQuery(ProcedureCall call, DataTable rows, string column, string sql)
         {
             if (!rows.Columns.Contains(column)) return;
             foreach (DataRow row in rows.Rows)
@@ -654,7 +654,7 @@ namespace LimsSqlServer
         }
 
         /// <summary>The inputs of the call by name ('@' taken off; the first of a name given twice).</summary>
-        static Dictionary<string, object> JLInputs(ProcedureCall call)
+        static Dictionary<string, object> InputsByName(ProcedureCall call)
         {
             Dictionary<string, object> inputs = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
             foreach (System.Data.Common.DbParameter parameter in call.Parameters)
@@ -665,7 +665,7 @@ namespace LimsSqlServer
             return inputs;
         }
 
-        static List<Dictionary<string, string>> JLXml(ProcedureCall call, string parameter)
+        static List<Dictionary<string, string>> XmlRowsOf(ProcedureCall call, string parameter)
         {
             try { return ProcedureCall.XmlRows(call[parameter] as string); }
             catch (System.Xml.XmlException ex) { throw call.ValidationError(parameter, ex.Message); }
@@ -673,25 +673,25 @@ namespace LimsSqlServer
 
         // ---- Helpers ----
 
-        static Table JLTable(string name)
+        static Table TableOrNull(string name)
         {
             Table table;
             return name != null && Schema.Tables.TryGetValue(name.Trim('[', ']'), out table) ? table : null;
         }
 
-        static long JLLong(object value) { return Convert.ToInt64(value, CultureInfo.InvariantCulture); }
+        static long ToLong(object value) { return Convert.ToInt64(value, CultureInfo.InvariantCulture); }
 
         /// <summary>The column of that name (added with the type when the table lacks it).</summary>
-        static DataColumn JLColumn(DataTable table, string name, Type type)
+        static DataColumn EnsureColumn(DataTable table, string name, Type type)
         {
             return table.Columns.Contains(name) ? table.Columns[name] : table.Columns.Add(name, type);
         }
 
         /// <summary>Fills column (adding it when missing) of each row with valueColumn of the row of lookupTable whose
         /// lookupKey equals the row's keyColumn (null when there is none).</summary>
-        static void JLLookup(ProcedureCall call, DataTable rows, string column, string lookupTable, string lookupKey, string keyColumn, string valueColumn)
+        static void FillLookup(ProcedureCall call, DataTable rows, string column, string lookupTable, string lookupKey, string keyColumn, string valueColumn)
         {
-            DataColumn target = JLColumn(rows, column, typeof(string));
+            DataColumn target = EnsureColumn(rows, column, typeof(string));
             if (!rows.Columns.Contains(keyColumn) || !Schema.Has(lookupTable, lookupKey) || !Schema.Has(lookupTable, valueColumn)) return;
             foreach (DataRow row in rows.Rows)
             {
@@ -702,16 +702,16 @@ namespace LimsSqlServer
         }
 
         /// <summary>Fills column (int) of each row with the count of the rows of countTable that have the row's JobID.</summary>
-        static void JLCount(ProcedureCall call, DataTable rows, string column, string countTable)
+        static void FillCount(ProcedureCall call, DataTable rows, string column, string countTable)
         {
-            DataColumn target = JLColumn(rows, column, typeof(int));
+            DataColumn target = EnsureColumn(rows, column, typeof(int));
             foreach (DataRow row in rows.Rows)
-                row[target] = JLTable(countTable) == null ? 0
+                row[target] = TableOrNull(countTable) == null ? 0
                     : Schema.ToClr(call.Query("SELECT COUNT(*) FROM [" + countTable + "] WHERE [JobID] = @p0", row["JobID"]).Rows[0][0], target.DataType);
         }
 
         /// <summary>Gives the named columns (name, type pairs) the CLR types their readers read.</summary>
-        static DataTable JLRetype(DataTable table, params object[] namesAndTypes)
+        static DataTable Retype(DataTable table, params object[] namesAndTypes)
         {
             for (int i = 0; i < namesAndTypes.Length; i += 2)
             {

@@ -12,21 +12,21 @@ namespace LimsSqlServer
 {
     internal static partial class Procedures
     {
-        // ---- helpers of this part (prefixed MR, the class is shared by every part) ----
+        // ---- helpers ----
 
         /// <summary>The columns of a table, as the schema declares them (empty when there is no such table).</summary>
-        static List<string> MRColumns(string table)
+        static List<string> ColumnNames(string table)
         {
             return Schema.Tables.TryGetValue(table, out Table t) ? t.Columns.Select(c => c.Name).ToList() : new List<string>();
         }
 
         /// <summary>The rows of a table (alias t) matching the where clause, with the given extra columns (alias AS name);
         /// a table column named like an extra one is left out, so each name comes once.</summary>
-        static DataTable MRSelect(ProcedureCall call, string table, string where, List<object> args,
+        static DataTable SelectRows(ProcedureCall call, string table, string where, List<object> args,
             IDictionary<string, string> extra = null, string orderBy = null, bool count = false, string countName = "RCount")
         {
             extra = extra ?? new Dictionary<string, string>();
-            List<string> select = MRColumns(table).Where(c => !extra.Keys.Contains(c, StringComparer.OrdinalIgnoreCase)).Select(c => "t.[" + c + "]").ToList();
+            List<string> select = ColumnNames(table).Where(c => !extra.Keys.Contains(c, StringComparer.OrdinalIgnoreCase)).Select(c => "t.[" + c + "]").ToList();
             select.AddRange(extra.Select(e => e.Value + " AS [" + e.Key + "]"));
             if (count) select.Add("COUNT(*) OVER () AS [" + countName + "]");
             string sql = "SELECT " + string.Join(", ", select) + " FROM [" + table + "] t"
@@ -37,7 +37,7 @@ namespace LimsSqlServer
 
         /// <summary>A column of another table for the row the ID column names: "(SELECT x.col FROM table x WHERE x.key = expr)",
         /// NULL when that table or column does not exist.</summary>
-        static string MRLookup(string table, string column, string key, string expression)
+        static string LookupSql(string table, string column, string key, string expression)
         {
             if (!Schema.Has(table, column) || !Schema.Has(table, key)) return "NULL";
             return "(SELECT x.[" + column + "] FROM [" + table + "] x WHERE x.[" + key + "] = " + expression + " LIMIT 1)";
@@ -46,19 +46,19 @@ namespace LimsSqlServer
         /// <summary>Result rows with the sample columns the result readers take (ClientSampleNo, SampleCategoryID,
         /// SampleSequence, SampleBarcode from the sample the row names; SchemeElementName from the scheme element of its
         /// element) and RCOUNT, the number of rows.</summary>
-        static DataTable MRResults(ProcedureCall call, string where, List<object> args)
+        static DataTable ResultRows(ProcedureCall call, string where, List<object> args)
         {
             Dictionary<string, string> extra = new Dictionary<string, string>();
             foreach (string column in new[] { "ClientSampleNo", "SampleCategoryID", "SampleSequence", "SampleBarcode" })
-                extra[column] = Schema.Has("Sample", column) ? MRLookup("Sample", column, "SampleID", "t.SampleID")
+                extra[column] = Schema.Has("Sample", column) ? LookupSql("Sample", column, "SampleID", "t.SampleID")
                     : Schema.Has("Result", column) ? "t.[" + column + "]" : "NULL";
             // SchemeElement keeps no SchemeElementName: the element name of the scheme element of the result's element.
-            extra["SchemeElementName"] = MRLookup("SchemeElement", Schema.Has("SchemeElement", "SchemeElementName") ? "SchemeElementName" : "ElementName", "ElementID", "t.ElementID");
-            return MRSelect(call, "Result", where, args, extra, "t.ResultID", true, "RCOUNT");
+            extra["SchemeElementName"] = LookupSql("SchemeElement", Schema.Has("SchemeElement", "SchemeElementName") ? "SchemeElementName" : "ElementName", "ElementID", "t.ElementID");
+            return SelectRows(call, "Result", where, args, extra, "t.ResultID", true, "RCOUNT");
         }
 
         /// <summary>The XML rows, or, when the XML holds a bare list, one row a value under the given column name.</summary>
-        static List<Dictionary<string, string>> MRRowsOrList(string xml, string column)
+        static List<Dictionary<string, string>> RowsOrList(string xml, string column)
         {
             List<Dictionary<string, string>> rows = ProcedureCall.XmlRows(xml);
             if (rows.Count == 0 || rows.All(r => r.Count == 0))
@@ -67,7 +67,7 @@ namespace LimsSqlServer
         }
 
         /// <summary>The where clause "t.[c] = @p AND ..." over the row's values whose names are columns of the table.</summary>
-        static string MRMatch(ProcedureCall call, string table, IDictionary<string, string> row, IEnumerable<string> keys, List<object> args)
+        static string MatchCondition(ProcedureCall call, string table, IDictionary<string, string> row, IEnumerable<string> keys, List<object> args)
         {
             List<string> terms = new List<string>();
             foreach (string key in keys)
@@ -78,7 +78,7 @@ namespace LimsSqlServer
 
         /// <summary>Sets the row's values (those that name columns, other than the key) on the row of the table whose
         /// key column equals the row's key value. Returns the number of rows changed.</summary>
-        static int MRUpdate(ProcedureCall call, string table, string key, IDictionary<string, string> row, Func<string, bool> allowed = null)
+        static int UpdateRow(ProcedureCall call, string table, string key, IDictionary<string, string> row, Func<string, bool> allowed = null)
         {
             if (!row.TryGetValue(key, out string keyValue)) return 0;
             Table t = Schema.Get(table);
@@ -96,7 +96,7 @@ namespace LimsSqlServer
             return call.Execute("UPDATE [" + table + "] SET " + string.Join(", ", sets) + " WHERE " + where, args.ToArray());
         }
 
-        static object MRValue(DataRow row, string column)
+        static object ValueOf(DataRow row, string column)
         {
             return row.Table.Columns.Contains(column) && !(row[column] is DBNull) ? row[column] : null;
         }
@@ -112,7 +112,7 @@ namespace LimsSqlServer
             foreach (Dictionary<string, string> row in ProcedureCall.XmlRows((string)call["XML"]))
                 keys.Add(call.Insert("Result", row.ToDictionary(p => p.Key, p => (object)p.Value)));
             List<object> args = new List<object>();
-            return MRResults(call, "t.ResultID IN " + ProcedureCall.In(keys, args), args);
+            return ResultRows(call, "t.ResultID IN " + ProcedureCall.In(keys, args), args);
         }
 
         /// <summary>The results of the listed samples (sampleXML) for the listed element symbols (elementXML; every
@@ -124,7 +124,7 @@ namespace LimsSqlServer
             string where = "t.SampleID IN " + ProcedureCall.In(ProcedureCall.ListValues((string)call["sampleXML"]), args);
             List<string> elements = ProcedureCall.ListValues((string)call["elementXML"]);
             if (elements.Count > 0) where += " AND t.ElementSymbol IN " + ProcedureCall.In(elements, args);
-            return MRResults(call, where, args);
+            return ResultRows(call, where, args);
         }
 
         /// <summary>Creates the results of a job: one result for each sample of the job and each element of the job
@@ -135,39 +135,39 @@ namespace LimsSqlServer
         {
             object jobID = call["jobID"];
             DataTable samples = call.Query("SELECT * FROM [Sample] WHERE JobID = @p0 ORDER BY SampleID", jobID);
-            DataTable elements = MRColumns("JobElement").Count == 0 ? new DataTable()
+            DataTable elements = ColumnNames("JobElement").Count == 0 ? new DataTable()
                 : call.Query("SELECT * FROM [JobElement] WHERE JobID = @p0 ORDER BY rowid", jobID);
             foreach (DataRow sample in samples.Rows)
                 foreach (DataRow element in elements.Rows)
-                    MRCreateResult(call, jobID, sample, element, MRValue(sample, "TestID"));
+                    CreateResult(call, jobID, sample, element, ValueOf(sample, "TestID"));
             List<object> args = new List<object>();
-            return MRResults(call, "t.JobID = " + ProcedureCall.Arg(jobID, args), args);
+            return ResultRows(call, "t.JobID = " + ProcedureCall.Arg(jobID, args), args);
         }
 
         /// <summary>Inserts the result of one sample for one element (a row of JobElement, or of the test info XML) unless the
         /// sample already has a result for that element and digest.</summary>
-        static void MRCreateResult(ProcedureCall call, object jobID, DataRow sample, DataRow element, object testID)
+        static void CreateResult(ProcedureCall call, object jobID, DataRow sample, DataRow element, object testID)
         {
             object sampleID = sample["SampleID"];
-            object elementID = MRValue(element, "ElementID");
-            object digestCode = MRValue(element, "DigestCode");
+            object elementID = ValueOf(element, "ElementID");
+            object digestCode = ValueOf(element, "DigestCode");
             if (Convert.ToInt64(call.Query("SELECT COUNT(*) FROM [Result] WHERE SampleID = @p0 AND ElementID IS @p1 AND DigestCode IS @p2", sampleID, elementID, digestCode).Rows[0][0]) > 0)
                 return;
             Dictionary<string, object> values = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
             foreach (DataColumn column in element.Table.Columns)
                 if (!column.ColumnName.EndsWith("ID", StringComparison.OrdinalIgnoreCase) || column.ColumnName.Equals("ElementID", StringComparison.OrdinalIgnoreCase)
                     || column.ColumnName.Equals("EquationID", StringComparison.OrdinalIgnoreCase) || column.ColumnName.EndsWith("UnitID", StringComparison.OrdinalIgnoreCase))
-                    values[column.ColumnName] = MRValue(element, column.ColumnName);
+                    values[column.ColumnName] = ValueOf(element, column.ColumnName);
             values["ResultID"] = null;
             values["JobID"] = jobID;
             values["SampleID"] = sampleID;
-            values["LocationID"] = MRValue(sample, "LocationID") ?? MRValue(element, "LocationID");
+            values["LocationID"] = ValueOf(sample, "LocationID") ?? ValueOf(element, "LocationID");
             values["TestID"] = testID;
-            if (element.Table.Columns.Contains("Reported") && !values.ContainsKey("Reportable")) values["Reportable"] = MRValue(element, "Reported");
+            if (element.Table.Columns.Contains("Reported") && !values.ContainsKey("Reportable")) values["Reportable"] = ValueOf(element, "Reported");
             if (element.Table.Columns.Contains("UnitID"))
             {
-                if (!values.ContainsKey("OriginalUnitID")) values["OriginalUnitID"] = MRValue(element, "UnitID");
-                if (!values.ContainsKey("ReportedUnitID")) values["ReportedUnitID"] = MRValue(element, "UnitID");
+                if (!values.ContainsKey("OriginalUnitID")) values["OriginalUnitID"] = ValueOf(element, "UnitID");
+                if (!values.ContainsKey("ReportedUnitID")) values["ReportedUnitID"] = ValueOf(element, "UnitID");
             }
             call.Insert("Result", values);
         }
@@ -193,16 +193,16 @@ namespace LimsSqlServer
                     Dictionary<string, object> test = row.Where(p => Schema.Has("Test", p.Key)).ToDictionary(p => p.Key, p => (object)p.Value, StringComparer.OrdinalIgnoreCase);
                     test["TestID"] = null;
                     test["JobID"] = jobID;
-                    test["LocationID"] = MRValue(sample.Rows[0], "LocationID");
+                    test["LocationID"] = ValueOf(sample.Rows[0], "LocationID");
                     tests[testKey] = testID = call.Insert("Test", test);
                 }
                 DataTable element = new DataTable();
                 foreach (string name in row.Keys.Where(k => Schema.Has("Result", k))) element.Columns.Add(name);
                 element.Rows.Add(row.Keys.Where(k => Schema.Has("Result", k)).Select(k => (object)row[k]).ToArray());
-                MRCreateResult(call, jobID, sample.Rows[0], element.Rows[0], testID);
+                CreateResult(call, jobID, sample.Rows[0], element.Rows[0], testID);
             }
             List<object> args = new List<object>();
-            return MRResults(call, "t.JobID = " + ProcedureCall.Arg(jobID, args), args);
+            return ResultRows(call, "t.JobID = " + ProcedureCall.Arg(jobID, args), args);
         }
 
         /// <summary>Takes instrument readings into the results of a job. Each row element of the XML is one instrument
@@ -234,7 +234,7 @@ namespace LimsSqlServer
         [Procedure("UpdateResultXMLForBalance")]
         static DataTable UpdateResultXMLForBalance(ProcedureCall call)
         {
-            foreach (Dictionary<string, string> row in ProcedureCall.XmlRows((string)call["XML"])) MRUpdate(call, "Result", "ResultID", row);
+            foreach (Dictionary<string, string> row in ProcedureCall.XmlRows((string)call["XML"])) UpdateRow(call, "Result", "ResultID", row);
             return null;
         }
 
@@ -244,7 +244,7 @@ namespace LimsSqlServer
         static DataTable UpdateResultXMLForStatus(ProcedureCall call)
         {
             foreach (Dictionary<string, string> row in ProcedureCall.XmlRows((string)call["XML"]))
-                MRUpdate(call, "Result", "ResultID", row, c => c.Equals("StatusID", StringComparison.OrdinalIgnoreCase) || c.StartsWith("LastUpdated", StringComparison.OrdinalIgnoreCase));
+                UpdateRow(call, "Result", "ResultID", row, c => c.Equals("StatusID", StringComparison.OrdinalIgnoreCase) || c.StartsWith("LastUpdated", StringComparison.OrdinalIgnoreCase));
             return null;
         }
 
@@ -253,7 +253,7 @@ namespace LimsSqlServer
         [Procedure("DeleteResultByElementIDXML")]
         static DataTable DeleteResultByElementIDXML(ProcedureCall call)
         {
-            MRDeleteRows(call, "Result", MRRowsOrList((string)call["XML"], "ElementID"), "ElementID", "JobID");
+            DeleteRows(call, "Result", RowsOrList((string)call["XML"], "ElementID"), "ElementID", "JobID");
             return null;
         }
 
@@ -262,16 +262,16 @@ namespace LimsSqlServer
         [Procedure("DeleteResultBySampleIDXML")]
         static DataTable DeleteResultBySampleIDXML(ProcedureCall call)
         {
-            MRDeleteRows(call, "Result", MRRowsOrList((string)call["XML"], "SampleID"), "SampleID", "JobID");
+            DeleteRows(call, "Result", RowsOrList((string)call["XML"], "SampleID"), "SampleID", "JobID");
             return null;
         }
 
-        static void MRDeleteRows(ProcedureCall call, string table, List<Dictionary<string, string>> rows, params string[] keys)
+        static void DeleteRows(ProcedureCall call, string table, List<Dictionary<string, string>> rows, params string[] keys)
         {
             foreach (Dictionary<string, string> row in rows)
             {
                 List<object> args = new List<object>();
-                string where = MRMatch(call, table, row, keys, args);
+                string where = MatchCondition(call, table, row, keys, args);
                 if (where != null) call.Execute("DELETE FROM [" + table + "] WHERE " + where, args.ToArray());
             }
         }
@@ -290,7 +290,7 @@ namespace LimsSqlServer
         [Procedure("InsertResultXMLIntoIntegartion")]
         static DataTable InsertResultXMLIntoIntegartion(ProcedureCall call)
         {
-            MRIntegration(call, "ResultIntegration");
+            InsertIntegrationRows(call, "ResultIntegration");
             return null;
         }
 
@@ -299,11 +299,11 @@ namespace LimsSqlServer
         [Procedure("InsertResultXMLIntoIntegartionResult")]
         static DataTable InsertResultXMLIntoIntegartionResult(ProcedureCall call)
         {
-            MRIntegration(call, "ResultIntegrationResult");
+            InsertIntegrationRows(call, "ResultIntegrationResult");
             return null;
         }
 
-        static void MRIntegration(ProcedureCall call, string table)
+        static void InsertIntegrationRows(ProcedureCall call, string table)
         {
             foreach (System.Xml.Linq.XElement element in System.Xml.Linq.XElement.Parse((string)call["XML"]).Elements())
             {
@@ -321,7 +321,7 @@ namespace LimsSqlServer
         {
             List<object> args = new List<object>();
             string batch = ProcedureCall.Arg(call["batchID"], args);
-            return MRResults(call, "t.SampleID IN (SELECT SampleID FROM [BatchObjects] WHERE BatchID = " + batch + ") OR t.TestID IN (SELECT ObjectID FROM [BatchObjects] WHERE BatchID = "
+            return ResultRows(call, "t.SampleID IN (SELECT SampleID FROM [BatchObjects] WHERE BatchID = " + batch + ") OR t.TestID IN (SELECT ObjectID FROM [BatchObjects] WHERE BatchID = "
                 + batch + " AND ObjectType = 'Test')", args);
         }
 
@@ -330,7 +330,7 @@ namespace LimsSqlServer
         static DataTable GetResultByJobIDAndSampleCategoryID(ProcedureCall call)
         {
             List<object> args = new List<object>();
-            return MRResults(call, "t.JobID = " + ProcedureCall.Arg(call["jobID"], args) + " AND t.SampleID IN (SELECT SampleID FROM [Sample] WHERE SampleCategoryID = "
+            return ResultRows(call, "t.JobID = " + ProcedureCall.Arg(call["jobID"], args) + " AND t.SampleID IN (SELECT SampleID FROM [Sample] WHERE SampleCategoryID = "
                 + ProcedureCall.Arg(call["sampleCategoryID"], args) + ")", args);
         }
 
@@ -338,14 +338,14 @@ namespace LimsSqlServer
         static DataTable GetResultByTestIDElementSymbol(ProcedureCall call)
         {
             List<object> args = new List<object>();
-            return MRResults(call, "t.TestID = " + ProcedureCall.Arg(call["testID"], args) + " AND t.ElementSymbol = " + ProcedureCall.Arg(call["elementSymbol"], args), args);
+            return ResultRows(call, "t.TestID = " + ProcedureCall.Arg(call["testID"], args) + " AND t.ElementSymbol = " + ProcedureCall.Arg(call["elementSymbol"], args), args);
         }
 
         [Procedure("GetResultByTestIDSampleID")]
         static DataTable GetResultByTestIDSampleID(ProcedureCall call)
         {
             List<object> args = new List<object>();
-            return MRResults(call, "t.TestID = " + ProcedureCall.Arg(call["testID"], args) + " AND t.SampleID = " + ProcedureCall.Arg(call["sampleID"], args), args);
+            return ResultRows(call, "t.TestID = " + ProcedureCall.Arg(call["testID"], args) + " AND t.SampleID = " + ProcedureCall.Arg(call["sampleID"], args), args);
         }
 
         /// <summary>Results of the samples the client maps in ClientMapping (BelongsTo 'Sample', RecordID = SampleID).</summary>
@@ -353,7 +353,7 @@ namespace LimsSqlServer
         static DataTable GetResultsByClientMappingSamples(ProcedureCall call)
         {
             List<object> args = new List<object>();
-            return MRResults(call, "t.SampleID IN (SELECT RecordID FROM [ClientMapping] WHERE ClientID = " + ProcedureCall.Arg(call["clientID"], args)
+            return ResultRows(call, "t.SampleID IN (SELECT RecordID FROM [ClientMapping] WHERE ClientID = " + ProcedureCall.Arg(call["clientID"], args)
                 + " AND BelongsTo = 'Sample')", args);
         }
 
@@ -361,7 +361,7 @@ namespace LimsSqlServer
         static DataTable GetResultsByManyJobIDs(ProcedureCall call)
         {
             List<object> args = new List<object>();
-            return MRResults(call, "t.JobID IN " + ProcedureCall.In(ProcedureCall.ListValues((string)call["jobIds"]), args), args);
+            return ResultRows(call, "t.JobID IN " + ProcedureCall.In(ProcedureCall.ListValues((string)call["jobIds"]), args), args);
         }
 
         /// <summary>Results of the listed samples whose test is of one of the listed suites (schemeIDs, Test.SuiteID) and
@@ -375,7 +375,7 @@ namespace LimsSqlServer
             if (schemes.Count > 0) where += " AND t.TestID IN (SELECT TestID FROM [Test] WHERE SuiteID IN " + ProcedureCall.In(schemes, args) + ")";
             List<string> symbols = ProcedureCall.ListValues((string)call["elementSymbols"]);
             if (symbols.Count > 0) where += " AND t.ElementSymbol IN " + ProcedureCall.In(symbols, args);
-            return MRResults(call, where, args);
+            return ResultRows(call, where, args);
         }
 
         /// <summary>The job's reporting rows whose reported unit differs from the original unit.</summary>
@@ -383,7 +383,7 @@ namespace LimsSqlServer
         static DataTable GetResultReportingByReportedUnitDiff(ProcedureCall call)
         {
             List<object> args = new List<object>();
-            return MRSelect(call, "ResultReporting", "t.JobID = " + ProcedureCall.Arg(call["jobID"], args) + " AND t.ReportedUnitID IS NOT t.OriginalUnitID", args);
+            return SelectRows(call, "ResultReporting", "t.JobID = " + ProcedureCall.Arg(call["jobID"], args) + " AND t.ReportedUnitID IS NOT t.OriginalUnitID", args);
         }
 
         /// <summary>Adds a ResultHistory row under the audit for each result in resultXml (ResultID and its values). With
@@ -399,7 +399,7 @@ namespace LimsSqlServer
                 if (deltasOnly && Schema.Has("ResultHistory", "Entry"))
                 {
                     DataTable last = call.Query("SELECT Entry FROM [ResultHistory] WHERE ResultID = @p0 ORDER BY rowid DESC LIMIT 1", resultID);
-                    if (last.Rows.Count > 0 && string.Equals(Convert.ToString(MRValue(last.Rows[0], "Entry")), entry ?? "")) continue;
+                    if (last.Rows.Count > 0 && string.Equals(Convert.ToString(ValueOf(last.Rows[0], "Entry")), entry ?? "")) continue;
                 }
                 Dictionary<string, object> values = row.ToDictionary(p => p.Key, p => (object)p.Value, StringComparer.OrdinalIgnoreCase);
                 values["ResultHistoryID"] = null;
@@ -414,7 +414,7 @@ namespace LimsSqlServer
         [Procedure("UpdateResultHistory")]
         static DataTable UpdateResultHistory(ProcedureCall call)
         {
-            return MRUpdateWhere(call, "ResultHistory", new[] { "resultID", "auditId" });
+            return UpdateWhere(call, "ResultHistory", new[] { "resultID", "auditId" });
         }
 
         /// <summary>The result's history rows as Get{T}By{Cols} answers them, but with LastUpdatedOn as a datetimeoffset
@@ -425,7 +425,7 @@ namespace LimsSqlServer
         static DataTable GetResultHistoryByResultID(ProcedureCall call)
         {
             List<object> args = new List<object>();
-            DataTable rows = MRSelect(call, "ResultHistory", "t.ResultID = " + ProcedureCall.Arg(call["resultID"], args), args, null, "t.ResultHistoryID", true);
+            DataTable rows = SelectRows(call, "ResultHistory", "t.ResultID = " + ProcedureCall.Arg(call["resultID"], args), args, null, "t.ResultHistoryID", true);
             DataColumn date = rows.Columns["LastUpdatedOn"], offset = new DataColumn("LastUpdatedOn\u0001", typeof(DateTimeOffset));
             rows.Columns.Add(offset);
             offset.SetOrdinal(date.Ordinal);
@@ -441,11 +441,11 @@ namespace LimsSqlServer
         [Procedure("UpdateObjectLocking")]
         static DataTable UpdateObjectLocking(ProcedureCall call)
         {
-            return MRUpdateWhere(call, "ObjectLocking", new[] { "recordID", "belongsTo" });
+            return UpdateWhere(call, "ObjectLocking", new[] { "recordID", "belongsTo" });
         }
 
         /// <summary>Sets every input that is a column on the rows whose key inputs (when given) match.</summary>
-        static DataTable MRUpdateWhere(ProcedureCall call, string table, string[] keys)
+        static DataTable UpdateWhere(ProcedureCall call, string table, string[] keys)
         {
             Table t = Schema.Get(table);
             List<object> args = new List<object>();
@@ -465,7 +465,7 @@ namespace LimsSqlServer
 
         // ---- result spec limits ----
 
-        static string MRSpecLimitsOfSample(ProcedureCall call, List<object> args)
+        static string SpecLimitsOfSampleCondition(ProcedureCall call, List<object> args)
         {
             return "t.ResultID IN (SELECT ResultID FROM [Result] WHERE SampleID = " + ProcedureCall.Arg(call["sampleID"], args) + ") AND t.SpecID = " + ProcedureCall.Arg(call["specID"], args);
         }
@@ -475,14 +475,14 @@ namespace LimsSqlServer
         static DataTable GetManyResultSpecLimitsBySampleIDAndSpecID(ProcedureCall call)
         {
             List<object> args = new List<object>();
-            return MRSelect(call, "ResultSpecLimit", MRSpecLimitsOfSample(call, args), args, null, null, true);
+            return SelectRows(call, "ResultSpecLimit", SpecLimitsOfSampleCondition(call, args), args, null, null, true);
         }
 
         [Procedure("DeleteResultSpecLimitsBySampleIDAndSpecID")]
         static DataTable DeleteResultSpecLimitsBySampleIDAndSpecID(ProcedureCall call)
         {
             List<object> args = new List<object>();
-            call.Execute("DELETE FROM [ResultSpecLimit] WHERE " + MRSpecLimitsOfSample(call, args).Replace("t.", ""), args.ToArray());
+            call.Execute("DELETE FROM [ResultSpecLimit] WHERE " + SpecLimitsOfSampleCondition(call, args).Replace("t.", ""), args.ToArray());
             return null;
         }
 
@@ -529,19 +529,19 @@ namespace LimsSqlServer
             if (call["clientSampleNo"] != null)
                 where.Add("t.JobID IN (SELECT JobID FROM [Sample] WHERE ClientSampleNo LIKE '%' || " + ProcedureCall.Arg(call["clientSampleNo"], args) + " || '%')");
 
-            return MRProductionList(call, string.Join(" AND ", where), args, (string)call["sortBy"], "t.DateReceived, t.JobID");
+            return ProductionListRows(call, string.Join(" AND ", where), args, (string)call["sortBy"], "t.DateReceived, t.JobID");
         }
 
         /// <summary>The production list rows of the jobs that match: the job's columns with its client, product and grade
         /// names, age in days since received, counts of worksheet messages, samples and elements, and first/last client
         /// sample numbers; sorted by sortBy over the job's columns and those names (Engine.SortBy), else by byDefault.</summary>
-        static DataTable MRProductionList(ProcedureCall call, string where, List<object> args, string sortBy, string byDefault)
+        static DataTable ProductionListRows(ProcedureCall call, string where, List<object> args, string sortBy, string byDefault)
         {
             Dictionary<string, string> extra = new Dictionary<string, string>
             {
-                ["ClientName"] = MRLookup("Client", "ClientName", "ClientID", "t.ClientID"),
-                ["ProductName"] = MRLookup("Product", "ProductName", "ProductID", "t.ProductID"),
-                ["GradeName"] = MRLookup("Grade", "GradeName", "GradeID", "t.GradeID"),
+                ["ClientName"] = LookupSql("Client", "ClientName", "ClientID", "t.ClientID"),
+                ["ProductName"] = LookupSql("Product", "ProductName", "ProductID", "t.ProductID"),
+                ["GradeName"] = LookupSql("Grade", "GradeName", "GradeID", "t.GradeID"),
                 ["Age"] = "CAST(julianday('now', 'localtime') - julianday(t.DateReceived) AS INTEGER)",
                 ["JobMessageCount"] = Schema.Has("JobWorksheetMessage", "JobID") ? "(SELECT COUNT(*) FROM [JobWorksheetMessage] m WHERE m.JobID = t.JobID)" : "0",
                 ["FirstClientSampleNo"] = "(SELECT s.ClientSampleNo FROM [Sample] s WHERE s.JobID = t.JobID ORDER BY s.SampleID LIMIT 1)",
@@ -554,7 +554,7 @@ namespace LimsSqlServer
                 "TargetDateApprovedOn", "CreatedOn", "ClientID", "DateReceived", "JobName" })
                 if (!Schema.Has("Job", column)) extra[column] = "NULL";
             List<string> order = Engine.SortBy(call, "sortBy", sortBy, Schema.Get("Job"), "t.", extra.Keys.ToArray());
-            return MRSelect(call, "Job", where, args, extra, order.Count == 0 ? byDefault : string.Join(", ", order));
+            return SelectRows(call, "Job", where, args, extra, order.Count == 0 ? byDefault : string.Join(", ", order));
         }
 
         /// <summary>The production list rows of the listed jobs (xmlIDS; fieldName names the job column, JobID when
@@ -565,7 +565,7 @@ namespace LimsSqlServer
             List<object> args = new List<object>();
             string field = (string)call["fieldName"];
             if (string.IsNullOrEmpty(field) || !Schema.Has("Job", field)) field = "JobID";
-            return MRProductionList(call, "t.[" + field + "] IN " + ProcedureCall.In(ProcedureCall.ListValues((string)call["xmlIDS"]), args), args, null, "t.JobID");
+            return ProductionListRows(call, "t.[" + field + "] IN " + ProcedureCall.In(ProcedureCall.ListValues((string)call["xmlIDS"]), args), args, null, "t.JobID");
         }
 
         // ---- notes, caveats, mills, name/value sets, report batch events ----
@@ -577,7 +577,7 @@ namespace LimsSqlServer
             List<object> args = new List<object>();
             string where = "t.BelongsTo IN " + ProcedureCall.In(ProcedureCall.ListValues((string)call["belongsToList"]), args);
             if (call["noteTypeID"] != null) where += " AND t.NoteTypeID = " + ProcedureCall.Arg(call["noteTypeID"], args);
-            return MRSelect(call, "Note", where, args);
+            return SelectRows(call, "Note", where, args);
         }
 
         [Procedure("DeleteNoteByBelongsToAndNoteType")]
@@ -592,10 +592,10 @@ namespace LimsSqlServer
         static DataTable SearchObjectToCaveatByBelongsToCollection(ProcedureCall call)
         {
             List<object> args = new List<object>();
-            Dictionary<string, string> extra = new Dictionary<string, string> { ["CaveatCode"] = MRLookup("Caveat", "CaveatCode", "CaveatID", "t.CaveatID") };
+            Dictionary<string, string> extra = new Dictionary<string, string> { ["CaveatCode"] = LookupSql("Caveat", "CaveatCode", "CaveatID", "t.CaveatID") };
             foreach (string column in new[] { "CaveatText", "JSONData" })
-                if (!Schema.Has("ObjectToCaveat", column)) extra[column] = MRLookup("Caveat", column, "CaveatID", "t.CaveatID");
-            return MRSelect(call, "ObjectToCaveat", "t.BelongsTo IN " + ProcedureCall.In(ProcedureCall.ListValues((string)call["belongsTos"]), args), args, extra, "t.SequenceNo, t.ObjectToCaveatID");
+                if (!Schema.Has("ObjectToCaveat", column)) extra[column] = LookupSql("Caveat", column, "CaveatID", "t.CaveatID");
+            return SelectRows(call, "ObjectToCaveat", "t.BelongsTo IN " + ProcedureCall.In(ProcedureCall.ListValues((string)call["belongsTos"]), args), args, extra, "t.SequenceNo, t.ObjectToCaveatID");
         }
 
         /// <summary>The caveats of the object (the generic many-by-IDs call carries belongsTo in fieldName) whose RecordID is
@@ -607,8 +607,8 @@ namespace LimsSqlServer
             List<object> args = new List<object>();
             string where = "t.BelongsTo = " + ProcedureCall.Arg(call["fieldName"], args) + " AND t.RecordID IN "
                 + ProcedureCall.In(ProcedureCall.ListValues((string)(call["xmlIDS"] ?? call["jsonIds"])), args);
-            Dictionary<string, string> extra = new Dictionary<string, string> { ["CaveatCode"] = MRLookup("Caveat", "CaveatCode", "CaveatID", "t.CaveatID") };
-            return MRSelect(call, "ObjectToCaveat", where, args, extra, "t.SequenceNo, t.ObjectToCaveatID", true);
+            Dictionary<string, string> extra = new Dictionary<string, string> { ["CaveatCode"] = LookupSql("Caveat", "CaveatCode", "CaveatID", "t.CaveatID") };
+            return SelectRows(call, "ObjectToCaveat", where, args, extra, "t.SequenceNo, t.ObjectToCaveatID", true);
         }
 
         /// <summary>The mills used by the sample mills of the job's samples.</summary>
@@ -616,7 +616,7 @@ namespace LimsSqlServer
         static DataTable GetMillByJobID(ProcedureCall call)
         {
             List<object> args = new List<object>();
-            return MRSelect(call, "Mill", "t.MillID IN (SELECT MillID FROM [SampleMill] WHERE SampleID IN (SELECT SampleID FROM [Sample] WHERE JobID = " + ProcedureCall.Arg(call["jobID"], args) + "))", args);
+            return SelectRows(call, "Mill", "t.MillID IN (SELECT MillID FROM [SampleMill] WHERE SampleID IN (SELECT SampleID FROM [Sample] WHERE JobID = " + ProcedureCall.Arg(call["jobID"], args) + "))", args);
         }
 
         /// <summary>The details of the name/value sets of the given type.</summary>
@@ -625,7 +625,7 @@ namespace LimsSqlServer
         {
             List<object> args = new List<object>();
             string column = Schema.Has("NameValueSet", "NameValueSetTypeID") ? "NameValueSetTypeID" : "TypeID";
-            return MRSelect(call, "NameValueSetDetail", "t.NameValueSetID IN (SELECT NameValueSetID FROM [NameValueSet] WHERE [" + column + "] = "
+            return SelectRows(call, "NameValueSetDetail", "t.NameValueSetID IN (SELECT NameValueSetID FROM [NameValueSet] WHERE [" + column + "] = "
                 + ProcedureCall.Arg(call["nameValueSetTypeID"], args) + ")", args, null, "t.NameValueSetID, t.Sequance, t.NameValueSetDetailID");
         }
 
@@ -636,9 +636,9 @@ namespace LimsSqlServer
         {
             List<object> keys = new List<object>();
             foreach (Dictionary<string, string> row in ProcedureCall.XmlRows((string)call["XML"]))
-                if (MRUpdate(call, "ReportBatchEvent", "ReportBatchEventID", row) > 0) keys.Add(row["ReportBatchEventID"]);
+                if (UpdateRow(call, "ReportBatchEvent", "ReportBatchEventID", row) > 0) keys.Add(row["ReportBatchEventID"]);
             List<object> args = new List<object>();
-            return MRSelect(call, "ReportBatchEvent", "t.ReportBatchEventID IN " + ProcedureCall.In(keys, args), args);
+            return SelectRows(call, "ReportBatchEvent", "t.ReportBatchEventID IN " + ProcedureCall.In(keys, args), args);
         }
 
         // ---- preformed headers ----
@@ -659,8 +659,8 @@ namespace LimsSqlServer
                 if (call[name] != null && Schema.Has("PreFormedHeader", name)) where.Add("t.[" + name + "] = " + ProcedureCall.Arg(call[name], args));
             Dictionary<string, string> extra = new Dictionary<string, string>();
             foreach (string[] join in new[] { new[] { "AssetName", "Asset", "AssetID" }, new[] { "FleetName", "FleetAsset", "FleetAssetID" } })
-                if (!Schema.Has("PreFormedHeader", join[0])) extra[join[0]] = Schema.Has("PreFormedHeader", join[2]) ? MRLookup(join[1], join[0], join[2], "t.[" + join[2] + "]") : "NULL";
-            DataTable rows = MRSelect(call, "PreFormedHeader", string.Join(" AND ", where), args, extra, "t.PreFormedHeaderID", true);
+                if (!Schema.Has("PreFormedHeader", join[0])) extra[join[0]] = Schema.Has("PreFormedHeader", join[2]) ? LookupSql(join[1], join[0], join[2], "t.[" + join[2] + "]") : "NULL";
+            DataTable rows = SelectRows(call, "PreFormedHeader", string.Join(" AND ", where), args, extra, "t.PreFormedHeaderID", true);
             if (call.Has("FetchAll") && !Convert.ToBoolean(call["FetchAll"] ?? false))
                 while (rows.Rows.Count > 1) rows.Rows.RemoveAt(rows.Rows.Count - 1);
             return rows;

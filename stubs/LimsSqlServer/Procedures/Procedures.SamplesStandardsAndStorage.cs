@@ -17,7 +17,7 @@ namespace LimsSqlServer
     internal static partial class Procedures
     {
         /// <summary>Helpers of the procedures below: rows of a table, typed result tables, values of a row.</summary>
-        static class PartS
+        static class TableRows
         {
             public static DataTable Rows(ProcedureCall call, string table, string where = null, params object[] args)
             {
@@ -178,47 +178,47 @@ namespace LimsSqlServer
         [Procedure("GetJobSummary")]
         static DataTable GetJobSummary(ProcedureCall call)
         {
-            DateTime? start = PartS.Date(call["startDate"]), end = PartS.Date(call["endDate"]);
-            List<string> clients = PartS.List(call["clientid"]), jobTypes = PartS.List(call["jobTypeIDs"]);
-            long location = PartS.Long(call["locationID"]) ?? 0;
-            Dictionary<long, DataRow> categories = PartS.ByKey(PartS.Rows(call, "SampleCategory"), "SampleCategoryID");
-            DataTable result = PartS.Shape(call, "Summary");
-            foreach (DataRow job in PartS.Rows(call, "Job", "1 ORDER BY [JobID]").Rows)
+            DateTime? start = TableRows.Date(call["startDate"]), end = TableRows.Date(call["endDate"]);
+            List<string> clients = TableRows.List(call["clientid"]), jobTypes = TableRows.List(call["jobTypeIDs"]);
+            long location = TableRows.Long(call["locationID"]) ?? 0;
+            Dictionary<long, DataRow> categories = TableRows.ByKey(TableRows.Rows(call, "SampleCategory"), "SampleCategoryID");
+            DataTable result = TableRows.Shape(call, "Summary");
+            foreach (DataRow job in TableRows.Rows(call, "Job", "1 ORDER BY [JobID]").Rows)
             {
-                DateTime? received = PartS.Date(PartS.Get(job, "DateReceived"));
+                DateTime? received = TableRows.Date(TableRows.Get(job, "DateReceived"));
                 if (received == null || (start != null && received < start) || (end != null && received > end)) continue;
-                if (!PartS.In(clients, PartS.Get(job, "ClientID")) || !PartS.In(jobTypes, PartS.Get(job, "JobTypeID"))) continue;
-                if (location != 0 && PartS.Long(PartS.Get(job, "LocationID")) != location) continue;
+                if (!TableRows.In(clients, TableRows.Get(job, "ClientID")) || !TableRows.In(jobTypes, TableRows.Get(job, "JobTypeID"))) continue;
+                if (location != 0 && TableRows.Long(TableRows.Get(job, "LocationID")) != location) continue;
                 object jobID = job["JobID"];
-                DataTable samples = PartS.Rows(call, "Sample", "[JobID] = @p0", jobID);
-                DataTable results = PartS.Rows(call, "Result", "[JobID] = @p0", jobID);
-                DataTable elements = PartS.Rows(call, "JobElement", "[JobID] = @p0", jobID);
-                DataTable charges = PartS.Rows(call, "JobCharge", "[JobID] = @p0", jobID);
+                DataTable samples = TableRows.Rows(call, "Sample", "[JobID] = @p0", jobID);
+                DataTable results = TableRows.Rows(call, "Result", "[JobID] = @p0", jobID);
+                DataTable elements = TableRows.Rows(call, "JobElement", "[JobID] = @p0", jobID);
+                DataTable charges = TableRows.Rows(call, "JobCharge", "[JobID] = @p0", jobID);
                 List<string> sampleCategories = samples.Rows.Cast<DataRow>()
-                    .Select(s => PartS.Text(PartS.Get(PartS.Find(categories, PartS.Get(s, "SampleCategoryID")), "SampleCategoryName")) ?? "").ToList();
-                Func<string, int> kind = k => sampleCategories.Count(c => PartS.Kind(c) == k);
+                    .Select(s => TableRows.Text(TableRows.Get(TableRows.Find(categories, TableRows.Get(s, "SampleCategoryID")), "SampleCategoryName")) ?? "").ToList();
+                Func<string, int> kind = k => sampleCategories.Count(c => TableRows.Kind(c) == k);
                 Func<string, int> entered = code => results.Rows.Cast<DataRow>()
-                    .Count(r => string.Equals((PartS.Text(PartS.Get(r, "FormatedEntry")) ?? "").Trim(), code, StringComparison.OrdinalIgnoreCase));
-                PartS.Add(result, new Dictionary<string, object>
+                    .Count(r => string.Equals((TableRows.Text(TableRows.Get(r, "FormatedEntry")) ?? "").Trim(), code, StringComparison.OrdinalIgnoreCase));
+                TableRows.Add(result, new Dictionary<string, object>
                 {
-                    { "JobId", jobID }, { "DateReceived", received }, { "DateFinished", PartS.Get(job, "DateFinished") },
-                    { "SubJob", PartS.Get(job, "ParentJobID") != null },
-                    { "PreBooked", (PartS.Long(PartS.Get(job, "PrebookSummaryOrder")) ?? 0) != 0 },
+                    { "JobId", jobID }, { "DateReceived", received }, { "DateFinished", TableRows.Get(job, "DateFinished") },
+                    { "SubJob", TableRows.Get(job, "ParentJobID") != null },
+                    { "PreBooked", (TableRows.Long(TableRows.Get(job, "PrebookSummaryOrder")) ?? 0) != 0 },
                     { "TotalSample", samples.Rows.Count },
-                    { "TotalPrepWeights", samples.Rows.Cast<DataRow>().Count(s => PartS.Get(s, "InitialMass") != null) },
+                    { "TotalPrepWeights", samples.Rows.Cast<DataRow>().Count(s => TableRows.Get(s, "InitialMass") != null) },
                     { "SampleBreakUp", string.Join(", ", sampleCategories.GroupBy(c => c.Length == 0 ? "None" : c).Select(g => g.Key + ":" + g.Count())) },
                     { "StandardSamples", kind("Standard") }, { "RepeatSamples", kind("Repeat") }, { "SplitSamples", kind("Split") },
                     { "BlankSamples", kind("Blank") }, { "CheckSamples", kind("Check") }, { "CheckSTDSamples", kind("CheckSTD") },
                     { "MissingSamples", kind("Missing") }, { "DamPrepSamples", kind("DamPrep") }, { "DamTranSamples", kind("DamTran") },
                     { "CavitySamples", kind("Cavity") },
                     { "TotalElements", elements.Rows.Count },
-                    { "ReportableElements", elements.Rows.Cast<DataRow>().Count(e => PartS.Flag(PartS.Get(e, "Reported"))) },
+                    { "ReportableElements", elements.Rows.Cast<DataRow>().Count(e => TableRows.Flag(TableRows.Get(e, "Reported"))) },
                     { "Determinations", results.Rows.Count },
                     { "DeterminationNR", entered("NR") }, { "DeterminationIS", entered("IS") }, { "DeterminationTF", entered("TF") },
-                    { "DigestDetCount", string.Join(", ", results.Rows.Cast<DataRow>().GroupBy(r => PartS.Text(PartS.Get(r, "DigestCode")) ?? "")
+                    { "DigestDetCount", string.Join(", ", results.Rows.Cast<DataRow>().GroupBy(r => TableRows.Text(TableRows.Get(r, "DigestCode")) ?? "")
                         .Select(g => g.Key + ":" + g.Count())) },
-                    { "JobInvoice", charges.Rows.Cast<DataRow>().Sum(c => Convert.ToDecimal(PartS.Get(c, "Total") ?? 0m, CultureInfo.InvariantCulture)) },
-                    { "JobTypeID", PartS.Get(job, "JobTypeID") }
+                    { "JobInvoice", charges.Rows.Cast<DataRow>().Sum(c => Convert.ToDecimal(TableRows.Get(c, "Total") ?? 0m, CultureInfo.InvariantCulture)) },
+                    { "JobTypeID", TableRows.Get(job, "JobTypeID") }
                 });
             }
             return result;
@@ -248,97 +248,97 @@ namespace LimsSqlServer
 
         static DataTable StorageItemList(ProcedureCall call, bool report)
         {
-            Dictionary<long, DataRow> items = PartS.ByKey(PartS.Rows(call, "StorageItem"), "StorageItemID");
-            Dictionary<long, DataRow> samples = PartS.ByKey(PartS.Rows(call, "Sample"), "SampleID");
-            Dictionary<long, DataRow> jobs = PartS.ByKey(PartS.Rows(call, "Job"), "JobID");
-            Dictionary<long, DataRow> clients = PartS.ByKey(PartS.Rows(call, "Client"), "ClientID");
-            Dictionary<long, DataRow> containers = PartS.ByKey(PartS.Rows(call, "SampleContainer"), "SampleContainerID");
-            Dictionary<long, DataRow> statuses = PartS.ByKey(PartS.Rows(call, "Status"), "StatusID");
-            List<DataRow> regimes = PartS.Rows(call, "JobStorageRegime").Rows.Cast<DataRow>().ToList();
-            List<DataRow> messages = PartS.Rows(call, "JobWorksheetMessage").Rows.Cast<DataRow>().ToList();
-            DateTime? asOf = report ? PartS.Date(call["asOfDate"]) : null;
-            DateTime? from = report ? PartS.Date(call["fromDate"]) : null, to = report ? PartS.Date(call["toDate"]) : null;
-            List<string> actions = report ? PartS.List(call["storageActionIDList"]) : new List<string>();
-            DataTable result = PartS.Shape(call, "StorageItemList");
-            foreach (DataRow movement in PartS.Rows(call, "StorageMovement", "1 ORDER BY [StorageMovementID]").Rows)
+            Dictionary<long, DataRow> items = TableRows.ByKey(TableRows.Rows(call, "StorageItem"), "StorageItemID");
+            Dictionary<long, DataRow> samples = TableRows.ByKey(TableRows.Rows(call, "Sample"), "SampleID");
+            Dictionary<long, DataRow> jobs = TableRows.ByKey(TableRows.Rows(call, "Job"), "JobID");
+            Dictionary<long, DataRow> clients = TableRows.ByKey(TableRows.Rows(call, "Client"), "ClientID");
+            Dictionary<long, DataRow> containers = TableRows.ByKey(TableRows.Rows(call, "SampleContainer"), "SampleContainerID");
+            Dictionary<long, DataRow> statuses = TableRows.ByKey(TableRows.Rows(call, "Status"), "StatusID");
+            List<DataRow> regimes = TableRows.Rows(call, "JobStorageRegime").Rows.Cast<DataRow>().ToList();
+            List<DataRow> messages = TableRows.Rows(call, "JobWorksheetMessage").Rows.Cast<DataRow>().ToList();
+            DateTime? asOf = report ? TableRows.Date(call["asOfDate"]) : null;
+            DateTime? from = report ? TableRows.Date(call["fromDate"]) : null, to = report ? TableRows.Date(call["toDate"]) : null;
+            List<string> actions = report ? TableRows.List(call["storageActionIDList"]) : new List<string>();
+            DataTable result = TableRows.Shape(call, "StorageItemList");
+            foreach (DataRow movement in TableRows.Rows(call, "StorageMovement", "1 ORDER BY [StorageMovementID]").Rows)
             {
-                DataRow item = PartS.Find(items, PartS.Get(movement, "StorageItemID"));
+                DataRow item = TableRows.Find(items, TableRows.Get(movement, "StorageItemID"));
                 if (item == null) continue;
-                string belongsTo = (PartS.Text(PartS.Get(movement, "BelongsTo")) ?? "").ToLowerInvariant();
-                object record = PartS.Get(movement, "RecordID");
-                DataRow container = belongsTo.Contains("container") ? PartS.Find(containers, record) : null;
-                DataRow sample = container != null ? PartS.Find(samples, PartS.Get(container, "SampleID"))
-                    : belongsTo.Contains("sample") ? PartS.Find(samples, record) : null;
-                DataRow job = sample != null ? PartS.Find(jobs, PartS.Get(sample, "JobID")) : belongsTo.Contains("job") ? PartS.Find(jobs, record) : null;
-                DataRow client = PartS.Find(clients, PartS.Get(job, "ClientID"));
-                DataRow regime = regimes.FirstOrDefault(r => sample != null && PartS.Same(PartS.Get(r, "SampleID") ?? -1, sample["SampleID"]))
-                    ?? regimes.FirstOrDefault(r => job != null && PartS.Get(r, "SampleID") == null && PartS.Same(PartS.Get(r, "JobID") ?? -1, job["JobID"]));
-                DateTime? inStore = PartS.Date(PartS.Get(movement, "InToStore")), outOfStore = PartS.Date(PartS.Get(movement, "OutOfStore"));
+                string belongsTo = (TableRows.Text(TableRows.Get(movement, "BelongsTo")) ?? "").ToLowerInvariant();
+                object record = TableRows.Get(movement, "RecordID");
+                DataRow container = belongsTo.Contains("container") ? TableRows.Find(containers, record) : null;
+                DataRow sample = container != null ? TableRows.Find(samples, TableRows.Get(container, "SampleID"))
+                    : belongsTo.Contains("sample") ? TableRows.Find(samples, record) : null;
+                DataRow job = sample != null ? TableRows.Find(jobs, TableRows.Get(sample, "JobID")) : belongsTo.Contains("job") ? TableRows.Find(jobs, record) : null;
+                DataRow client = TableRows.Find(clients, TableRows.Get(job, "ClientID"));
+                DataRow regime = regimes.FirstOrDefault(r => sample != null && TableRows.Same(TableRows.Get(r, "SampleID") ?? -1, sample["SampleID"]))
+                    ?? regimes.FirstOrDefault(r => job != null && TableRows.Get(r, "SampleID") == null && TableRows.Same(TableRows.Get(r, "JobID") ?? -1, job["JobID"]));
+                DateTime? inStore = TableRows.Date(TableRows.Get(movement, "InToStore")), outOfStore = TableRows.Date(TableRows.Get(movement, "OutOfStore"));
 
-                if (!PartS.Same(call["jobID"], PartS.Get(job, "JobID")) || !PartS.Same(call["storageItemID"], item["StorageItemID"])
-                    || !PartS.Same(call["clientID"], PartS.Get(job, "ClientID") ?? PartS.Get(item, "ClientID"))
-                    || !PartS.Same(call["storageMaterialTypeID"], PartS.Get(item, "StorageMaterialTypeID") ?? PartS.Get(regime, "StorageMaterialTypeID"))
-                    || !PartS.Contains(call["jobName"], PartS.Get(job, "JobName")) || !PartS.Contains(call["storageItemName"], PartS.Get(item, "StorageItemName"))
-                    || !PartS.Contains(call["clientName"], PartS.Get(client, "ClientName")) || !PartS.Same(call["sampleID"], PartS.Get(sample, "SampleID")))
+                if (!TableRows.Same(call["jobID"], TableRows.Get(job, "JobID")) || !TableRows.Same(call["storageItemID"], item["StorageItemID"])
+                    || !TableRows.Same(call["clientID"], TableRows.Get(job, "ClientID") ?? TableRows.Get(item, "ClientID"))
+                    || !TableRows.Same(call["storageMaterialTypeID"], TableRows.Get(item, "StorageMaterialTypeID") ?? TableRows.Get(regime, "StorageMaterialTypeID"))
+                    || !TableRows.Contains(call["jobName"], TableRows.Get(job, "JobName")) || !TableRows.Contains(call["storageItemName"], TableRows.Get(item, "StorageItemName"))
+                    || !TableRows.Contains(call["clientName"], TableRows.Get(client, "ClientName")) || !TableRows.Same(call["sampleID"], TableRows.Get(sample, "SampleID")))
                     continue;
                 if (report)
                 {
-                    if (!PartS.In(actions, PartS.Get(regime, "StorageActionID"))) continue;
+                    if (!TableRows.In(actions, TableRows.Get(regime, "StorageActionID"))) continue;
                     if (asOf != null && (inStore == null || inStore > asOf || (outOfStore != null && outOfStore <= asOf))) continue;
-                    if (!PartS.Same(call["locationID"], PartS.Get(item, "LocationID"))) continue;
+                    if (!TableRows.Same(call["locationID"], TableRows.Get(item, "LocationID"))) continue;
                     if ((from != null && (inStore == null || inStore < from)) || (to != null && (inStore == null || inStore > to))) continue;
-                    if (call["inStorage"] != null && PartS.Flag(call["inStorage"]) != (outOfStore == null)) continue;
-                    if (PartS.Flag(call["returnReport"]) && outOfStore == null) continue;
-                    string state = PartS.Text(call["storageItemStateType"]);
-                    if (!string.IsNullOrEmpty(state) && state != PartS.Text(PartS.Get(item, "StatusID"))
-                        && !string.Equals(state, PartS.Text(PartS.Get(PartS.Find(statuses, PartS.Get(item, "StatusID")), "StatusName")), StringComparison.OrdinalIgnoreCase))
+                    if (call["inStorage"] != null && TableRows.Flag(call["inStorage"]) != (outOfStore == null)) continue;
+                    if (TableRows.Flag(call["returnReport"]) && outOfStore == null) continue;
+                    string state = TableRows.Text(call["storageItemStateType"]);
+                    if (!string.IsNullOrEmpty(state) && state != TableRows.Text(TableRows.Get(item, "StatusID"))
+                        && !string.Equals(state, TableRows.Text(TableRows.Get(TableRows.Find(statuses, TableRows.Get(item, "StatusID")), "StatusName")), StringComparison.OrdinalIgnoreCase))
                         continue;
-                    if (!PartS.Contains(call["clientSampleNo"], PartS.Get(sample, "ClientSampleNo"))) continue;
+                    if (!TableRows.Contains(call["clientSampleNo"], TableRows.Get(sample, "ClientSampleNo"))) continue;
                 }
 
                 int? daysHeld = inStore == null ? (int?)null : (int)Math.Floor(((outOfStore ?? asOf ?? DateTime.Now) - inStore.Value).TotalDays);
-                long freeDays = PartS.Long(PartS.Get(regime, "FreeDays")) ?? 0;
-                Dictionary<string, object> values = PartS.Values(item);
+                long freeDays = TableRows.Long(TableRows.Get(regime, "FreeDays")) ?? 0;
+                Dictionary<string, object> values = TableRows.Values(item);
                 values["StorageMovementID"] = movement["StorageMovementID"];
-                values["BelongsTo"] = PartS.Get(movement, "BelongsTo");
+                values["BelongsTo"] = TableRows.Get(movement, "BelongsTo");
                 values["RecordID"] = record;
-                values["BarcodeStorageMovement"] = PartS.Get(movement, "Barcode");
-                values["PreviousStorageItemID"] = PartS.Get(movement, "PreviousStorageItemID");
-                values["StatusStorageMovementID"] = PartS.Get(movement, "StatusID");
+                values["BarcodeStorageMovement"] = TableRows.Get(movement, "Barcode");
+                values["PreviousStorageItemID"] = TableRows.Get(movement, "PreviousStorageItemID");
+                values["StatusStorageMovementID"] = TableRows.Get(movement, "StatusID");
                 values["OutOfStore"] = outOfStore;
-                values["OutOfStoreBy"] = PartS.Get(movement, "OutOfStoreBy");
+                values["OutOfStoreBy"] = TableRows.Get(movement, "OutOfStoreBy");
                 values["InToStore"] = inStore;
-                values["InToStoreBy"] = PartS.Get(movement, "InToStoreBy");
-                values["Description"] = PartS.Get(movement, "Description");
-                values["FlagsStorageMovement"] = PartS.Get(movement, "Flags");
-                values["CreatedStorageMovementBy"] = PartS.Get(movement, "CreatedBy");
-                values["CreatedStorageMovementOn"] = PartS.Get(movement, "CreatedOn");
-                values["LastUpdatedStorageMovementBy"] = PartS.Get(movement, "LastUpdatedBy");
-                values["LastUpdatedStorageMovementOn"] = PartS.Get(movement, "LastUpdatedOn");
-                values["DateAction"] = outOfStore ?? inStore ?? PartS.Date(PartS.Get(movement, "CreatedOn"));
+                values["InToStoreBy"] = TableRows.Get(movement, "InToStoreBy");
+                values["Description"] = TableRows.Get(movement, "Description");
+                values["FlagsStorageMovement"] = TableRows.Get(movement, "Flags");
+                values["CreatedStorageMovementBy"] = TableRows.Get(movement, "CreatedBy");
+                values["CreatedStorageMovementOn"] = TableRows.Get(movement, "CreatedOn");
+                values["LastUpdatedStorageMovementBy"] = TableRows.Get(movement, "LastUpdatedBy");
+                values["LastUpdatedStorageMovementOn"] = TableRows.Get(movement, "LastUpdatedOn");
+                values["DateAction"] = outOfStore ?? inStore ?? TableRows.Date(TableRows.Get(movement, "CreatedOn"));
                 values["DaysHeld"] = daysHeld;
                 values["DaysBillable"] = daysHeld == null ? (long?)null : Math.Max(0, daysHeld.Value - freeDays);
-                values["JobID"] = PartS.Get(job, "JobID");
-                values["JobName"] = PartS.Get(job, "JobName");
-                values["ClientOrderNo"] = PartS.Get(job, "ClientOrderNO");
-                values["ProjectNo"] = PartS.Get(job, "Project");
-                values["DateFinished"] = PartS.Get(job, "DateFinished");
-                values["SampleID"] = PartS.Get(sample, "SampleID");
-                values["ClientSampleNo"] = PartS.Get(sample, "ClientSampleNo");
-                values["SampleTypeID"] = PartS.Get(sample, "SampleTypeID") ?? PartS.Get(regime, "SampleTypeID");
-                values["SampleCnt"] = job != null ? samples.Values.Count(s => PartS.Same(job["JobID"], PartS.Get(s, "JobID"))) : sample != null ? 1 : 0;
-                values["SampleContainerID"] = PartS.Get(container, "SampleContainerID");
-                values["ClientID"] = PartS.Get(job, "ClientID") ?? PartS.Get(item, "ClientID");
-                values["ClientName"] = PartS.Get(client, "ClientName");
-                values["StorageItemClientName"] = PartS.Get(PartS.Find(clients, PartS.Get(item, "ClientID")), "ClientName");
-                values["FreeDays"] = PartS.Get(regime, "FreeDays");
-                values["HoldDays"] = PartS.Get(regime, "HoldDays");
-                values["StorageActionID"] = PartS.Get(regime, "StorageActionID");
-                values["StorageMaterialTypeID"] = PartS.Get(item, "StorageMaterialTypeID") ?? PartS.Get(regime, "StorageMaterialTypeID");
-                values["SampleMessageCount"] = job == null ? 0 : messages.Count(m => PartS.Same(job["JobID"], PartS.Get(m, "JobID")));
-                values["JsrBelongsTo"] = PartS.Get(regime, "BelongsTo");
-                values["JsrRecordID"] = PartS.Text(PartS.Get(regime, "RecordID"));
-                PartS.Add(result, values);
+                values["JobID"] = TableRows.Get(job, "JobID");
+                values["JobName"] = TableRows.Get(job, "JobName");
+                values["ClientOrderNo"] = TableRows.Get(job, "ClientOrderNO");
+                values["ProjectNo"] = TableRows.Get(job, "Project");
+                values["DateFinished"] = TableRows.Get(job, "DateFinished");
+                values["SampleID"] = TableRows.Get(sample, "SampleID");
+                values["ClientSampleNo"] = TableRows.Get(sample, "ClientSampleNo");
+                values["SampleTypeID"] = TableRows.Get(sample, "SampleTypeID") ?? TableRows.Get(regime, "SampleTypeID");
+                values["SampleCnt"] = job != null ? samples.Values.Count(s => TableRows.Same(job["JobID"], TableRows.Get(s, "JobID"))) : sample != null ? 1 : 0;
+                values["SampleContainerID"] = TableRows.Get(container, "SampleContainerID");
+                values["ClientID"] = TableRows.Get(job, "ClientID") ?? TableRows.Get(item, "ClientID");
+                values["ClientName"] = TableRows.Get(client, "ClientName");
+                values["StorageItemClientName"] = TableRows.Get(TableRows.Find(clients, TableRows.Get(item, "ClientID")), "ClientName");
+                values["FreeDays"] = TableRows.Get(regime, "FreeDays");
+                values["HoldDays"] = TableRows.Get(regime, "HoldDays");
+                values["StorageActionID"] = TableRows.Get(regime, "StorageActionID");
+                values["StorageMaterialTypeID"] = TableRows.Get(item, "StorageMaterialTypeID") ?? TableRows.Get(regime, "StorageMaterialTypeID");
+                values["SampleMessageCount"] = job == null ? 0 : messages.Count(m => TableRows.Same(job["JobID"], TableRows.Get(m, "JobID")));
+                values["JsrBelongsTo"] = TableRows.Get(regime, "BelongsTo");
+                values["JsrRecordID"] = TableRows.Text(TableRows.Get(regime, "RecordID"));
+                TableRows.Add(result, values);
             }
             return result;
         }
@@ -350,12 +350,12 @@ namespace LimsSqlServer
         [Procedure("GetManySampleIDFromBarcodeXML")]
         static DataTable GetManySampleIDFromBarcodeXML(ProcedureCall call)
         {
-            string xml = PartS.Text(call["XML"]);
-            List<string> barcodes = (xml ?? "").TrimStart().StartsWith("<") ? PartS.Xml(call, "XML").Select(r => r.ContainsKey("SampleBarcode") ? r["SampleBarcode"] : r.ContainsKey("Barcode") ? r["Barcode"] : null)
+            string xml = TableRows.Text(call["XML"]);
+            List<string> barcodes = (xml ?? "").TrimStart().StartsWith("<") ? TableRows.Xml(call, "XML").Select(r => r.ContainsKey("SampleBarcode") ? r["SampleBarcode"] : r.ContainsKey("Barcode") ? r["Barcode"] : null)
                 .Where(b => b != null).ToList() : new List<string>();
             if (barcodes.Count == 0) barcodes = ProcedureCall.ListValues(xml);
-            return PartS.Where(PartS.Rows(call, "Sample", "1 ORDER BY [SampleID]"),
-                s => barcodes.Contains(PartS.Text(PartS.Get(s, "SampleBarcode")) ?? "\0", StringComparer.OrdinalIgnoreCase));
+            return TableRows.Where(TableRows.Rows(call, "Sample", "1 ORDER BY [SampleID]"),
+                s => barcodes.Contains(TableRows.Text(TableRows.Get(s, "SampleBarcode")) ?? "\0", StringComparer.OrdinalIgnoreCase));
         }
 
         /// <summary>The listed samples (sampleIds: a list of keys). With shouldCalculateRootClientSampleNum, RootClientSampleNo
@@ -363,8 +363,8 @@ namespace LimsSqlServer
         [Procedure("GetSamplesBySampleIDs")]
         static DataTable GetSamplesBySampleIDs(ProcedureCall call)
         {
-            List<string> ids = PartS.List(call["sampleIds"]);
-            return SamplesWithRoot(call, s => ids.Count > 0 && PartS.In(ids, s["SampleID"]));
+            List<string> ids = TableRows.List(call["sampleIds"]);
+            return SamplesWithRoot(call, s => ids.Count > 0 && TableRows.In(ids, s["SampleID"]));
         }
 
         /// <summary>The samples with the listed client sample numbers (clientSampleNos), with RootClientSampleNo as in
@@ -372,22 +372,22 @@ namespace LimsSqlServer
         [Procedure("GetSamplesByClientSampleNos")]
         static DataTable GetSamplesByClientSampleNos(ProcedureCall call)
         {
-            List<string> numbers = PartS.List(call["clientSampleNos"]);
-            return SamplesWithRoot(call, s => numbers.Count > 0 && PartS.In(numbers, PartS.Get(s, "ClientSampleNo")));
+            List<string> numbers = TableRows.List(call["clientSampleNos"]);
+            return SamplesWithRoot(call, s => numbers.Count > 0 && TableRows.In(numbers, TableRows.Get(s, "ClientSampleNo")));
         }
 
         static DataTable SamplesWithRoot(ProcedureCall call, Func<DataRow, bool> test)
         {
-            DataTable all = PartS.Rows(call, "Sample", "1 ORDER BY [SampleID]");
-            Dictionary<long, DataRow> byKey = PartS.ByKey(all, "SampleID");
-            DataTable result = PartS.Where(all, test);
-            if (!PartS.Flag(call["shouldCalculateRootClientSampleNum"])) return result;
+            DataTable all = TableRows.Rows(call, "Sample", "1 ORDER BY [SampleID]");
+            Dictionary<long, DataRow> byKey = TableRows.ByKey(all, "SampleID");
+            DataTable result = TableRows.Where(all, test);
+            if (!TableRows.Flag(call["shouldCalculateRootClientSampleNum"])) return result;
             foreach (DataRow row in result.Rows)
             {
-                DataRow root = byKey[PartS.Long(row["SampleID"]).Value];
-                for (int depth = 0; depth < 100 && PartS.Find(byKey, PartS.Get(root, "ParentSampleID")) != null; depth++)
-                    root = PartS.Find(byKey, root["ParentSampleID"]);
-                row["RootClientSampleNo"] = PartS.Get(root, "ClientSampleNo") ?? (object)DBNull.Value;
+                DataRow root = byKey[TableRows.Long(row["SampleID"]).Value];
+                for (int depth = 0; depth < 100 && TableRows.Find(byKey, TableRows.Get(root, "ParentSampleID")) != null; depth++)
+                    root = TableRows.Find(byKey, root["ParentSampleID"]);
+                row["RootClientSampleNo"] = TableRows.Get(root, "ClientSampleNo") ?? (object)DBNull.Value;
             }
             return result;
         }
@@ -396,7 +396,7 @@ namespace LimsSqlServer
         [Procedure("GetPrepLOVAndWeighingSamplesByJobID")]
         static DataTable GetPrepLOVAndWeighingSamplesByJobID(ProcedureCall call)
         {
-            return PartS.Rows(call, "Sample", "[JobID] = @p0 ORDER BY [SampleSequence], [SampleID]", call["JobID"]);
+            return TableRows.Rows(call, "Sample", "[JobID] = @p0 ORDER BY [SampleSequence], [SampleID]", call["JobID"]);
         }
 
         /// <summary>The samples of the job with no result of the digest (and of the listed elements, when given) carrying
@@ -425,29 +425,29 @@ namespace LimsSqlServer
 
         static DataTable SamplesWithNoFlags(ProcedureCall call, object elementSymbols, bool excludeStandards)
         {
-            string digest = PartS.Text(call["DigestCode"]);
-            List<string> elements = PartS.List(elementSymbols);
-            long mask = PartS.List(call["resultflags"]).Aggregate(0L, (m, f) => { long v; return long.TryParse(f, out v) ? m | v : m; });
+            string digest = TableRows.Text(call["DigestCode"]);
+            List<string> elements = TableRows.List(elementSymbols);
+            long mask = TableRows.List(call["resultflags"]).Aggregate(0L, (m, f) => { long v; return long.TryParse(f, out v) ? m | v : m; });
             HashSet<long> flagged = new HashSet<long>();
-            foreach (DataRow r in PartS.Rows(call, "Result", "[JobID] = @p0", call["JobID"]).Rows)
+            foreach (DataRow r in TableRows.Rows(call, "Result", "[JobID] = @p0", call["JobID"]).Rows)
             {
-                if (!string.IsNullOrEmpty(digest) && !string.Equals(digest, PartS.Text(PartS.Get(r, "DigestCode")), StringComparison.OrdinalIgnoreCase)) continue;
-                if (!PartS.In(elements, PartS.Get(r, "ElementSymbol"))) continue;
-                long flags = PartS.Long(PartS.Get(r, "Flags")) ?? 0;
-                if (mask == 0 ? flags != 0 : (flags & mask) != 0) flagged.Add(PartS.Long(PartS.Get(r, "SampleID")) ?? 0);
+                if (!string.IsNullOrEmpty(digest) && !string.Equals(digest, TableRows.Text(TableRows.Get(r, "DigestCode")), StringComparison.OrdinalIgnoreCase)) continue;
+                if (!TableRows.In(elements, TableRows.Get(r, "ElementSymbol"))) continue;
+                long flags = TableRows.Long(TableRows.Get(r, "Flags")) ?? 0;
+                if (mask == 0 ? flags != 0 : (flags & mask) != 0) flagged.Add(TableRows.Long(TableRows.Get(r, "SampleID")) ?? 0);
             }
-            Dictionary<long, DataRow> categories = PartS.ByKey(PartS.Rows(call, "SampleCategory"), "SampleCategoryID");
-            List<string> standards = PartS.List(call["PrepValue"]);
+            Dictionary<long, DataRow> categories = TableRows.ByKey(TableRows.Rows(call, "SampleCategory"), "SampleCategoryID");
+            List<string> standards = TableRows.List(call["PrepValue"]);
             Func<DataRow, bool> standard = s =>
             {
-                DataRow category = PartS.Find(categories, PartS.Get(s, "SampleCategoryID"));
-                string name = PartS.Text(PartS.Get(category, "SampleCategoryName"));
-                if (standards.Count > 0) return PartS.Get(s, "SampleCategoryID") != null && (PartS.In(standards, PartS.Get(s, "SampleCategoryID")) || PartS.In(standards, name ?? "\0"));
-                string kind = PartS.Kind(name);
+                DataRow category = TableRows.Find(categories, TableRows.Get(s, "SampleCategoryID"));
+                string name = TableRows.Text(TableRows.Get(category, "SampleCategoryName"));
+                if (standards.Count > 0) return TableRows.Get(s, "SampleCategoryID") != null && (TableRows.In(standards, TableRows.Get(s, "SampleCategoryID")) || TableRows.In(standards, name ?? "\0"));
+                string kind = TableRows.Kind(name);
                 return kind == "Standard" || kind == "CheckSTD";
             };
-            return PartS.Where(PartS.Rows(call, "Sample", "[JobID] = @p0 ORDER BY [SampleSequence], [SampleID]", call["JobID"]),
-                s => !flagged.Contains(PartS.Long(s["SampleID"]) ?? 0) && !(excludeStandards && standard(s)));
+            return TableRows.Where(TableRows.Rows(call, "Sample", "[JobID] = @p0 ORDER BY [SampleSequence], [SampleID]", call["JobID"]),
+                s => !flagged.Contains(TableRows.Long(s["SampleID"]) ?? 0) && !(excludeStandards && standard(s)));
         }
 
         /// <summary>Sets the samples of the job to the job's sample status (SampleStatusID), else to the job's status. No
@@ -467,14 +467,14 @@ namespace LimsSqlServer
         [Procedure("VF_UpdateFinalSampleCondition")]
         static DataTable VF_UpdateFinalSampleCondition(ProcedureCall call)
         {
-            foreach (string id in PartS.List(call["sampleIDs"]))
+            foreach (string id in TableRows.List(call["sampleIDs"]))
             {
-                DataTable rows = PartS.Rows(call, "Sample", "[SampleID] = @p0", PartS.Long(id));
+                DataTable rows = TableRows.Rows(call, "Sample", "[SampleID] = @p0", TableRows.Long(id));
                 if (rows.Rows.Count == 0) continue;
-                string seal = PartS.Text(PartS.Get(rows.Rows[0], "SealNumber")), retained = PartS.Text(PartS.Get(rows.Rows[0], "RetainedSealNumber"));
+                string seal = TableRows.Text(TableRows.Get(rows.Rows[0], "SealNumber")), retained = TableRows.Text(TableRows.Get(rows.Rows[0], "RetainedSealNumber"));
                 string condition = string.IsNullOrEmpty(seal) ? "Unsealed" : string.IsNullOrEmpty(retained) || retained == seal ? "Sealed" : "Seal mismatch";
                 string colour = condition == "Sealed" ? "Green" : condition == "Unsealed" ? "Amber" : "Red";
-                call.Execute("UPDATE [Sample] SET [FinalCondition] = @p1, [FinalConditionColor] = @p2 WHERE [SampleID] = @p0", PartS.Long(id), condition, colour);
+                call.Execute("UPDATE [Sample] SET [FinalCondition] = @p1, [FinalConditionColor] = @p2 WHERE [SampleID] = @p0", TableRows.Long(id), condition, colour);
             }
             return null;
         }
@@ -484,8 +484,8 @@ namespace LimsSqlServer
         [Procedure("UpdateSampleInitialMassXML")]
         static DataTable UpdateSampleInitialMassXML(ProcedureCall call)
         {
-            List<long> keys = PartS.Save(call, "Sample", "XML");
-            return PartS.Where(PartS.Rows(call, "Sample", "1 ORDER BY [SampleID]"), s => keys.Contains(PartS.Long(s["SampleID"]) ?? 0));
+            List<long> keys = TableRows.Save(call, "Sample", "XML");
+            return TableRows.Where(TableRows.Rows(call, "Sample", "1 ORDER BY [SampleID]"), s => keys.Contains(TableRows.Long(s["SampleID"]) ?? 0));
         }
 
         /// <summary>The mill rows of the samples of the job.</summary>
@@ -493,7 +493,7 @@ namespace LimsSqlServer
         static DataTable GetSampleMillByJobID(ProcedureCall call)
         {
             return call.Query("SELECT m.* FROM [SampleMill] m JOIN [Sample] s ON s.[SampleID] = m.[SampleID] WHERE s.[JobID] = @p0 ORDER BY m.[SampleMillID]",
-                PartS.Long(call["jobID"]));
+                TableRows.Long(call["jobID"]));
         }
 
         /// <summary>The MMT rows of the samples of the job (the job ID comes as text).</summary>
@@ -501,7 +501,7 @@ namespace LimsSqlServer
         static DataTable GetManySampleMMTsByJobID(ProcedureCall call)
         {
             return call.Query("SELECT m.* FROM [SampleMMT] m JOIN [Sample] s ON s.[SampleID] = m.[SampleID] WHERE s.[JobID] = @p0 ORDER BY m.[SampleID]",
-                PartS.Long(call["JobID"]));
+                TableRows.Long(call["JobID"]));
         }
 
         // ---- Scheme, scheme elements, specs ----
@@ -514,17 +514,17 @@ namespace LimsSqlServer
         static DataTable UpdateVariantStructureChange(ProcedureCall call)
         {
             object schemeID = call["schemeID"];
-            string method = (PartS.Text(call["changeMethod"]) ?? "").Trim().ToLowerInvariant();
+            string method = (TableRows.Text(call["changeMethod"]) ?? "").Trim().ToLowerInvariant();
             string action = method.StartsWith("add") || method.StartsWith("insert") ? "Insert" : method.StartsWith("remove") || method.StartsWith("delete") ? "Delete" : "Update";
-            List<string> ids = PartS.List(call["schemeElementIDs"]);
-            DataTable variants = PartS.Rows(call, "Scheme", "[ParentID] = @p0 ORDER BY [SchemeID]", schemeID);
-            DataTable elements = PartS.Where(PartS.Rows(call, "SchemeElement", "[SchemeID] = @p0", schemeID), e => PartS.In(ids, e["SchemeElementID"]));
+            List<string> ids = TableRows.List(call["schemeElementIDs"]);
+            DataTable variants = TableRows.Rows(call, "Scheme", "[ParentID] = @p0 ORDER BY [SchemeID]", schemeID);
+            DataTable elements = TableRows.Where(TableRows.Rows(call, "SchemeElement", "[SchemeID] = @p0", schemeID), e => TableRows.In(ids, e["SchemeElementID"]));
             foreach (DataRow variant in variants.Rows)
                 foreach (DataRow element in elements.Rows)
                 {
                     DataTable same = call.Query("SELECT * FROM [SchemeElement] WHERE [SchemeID] = @p0 AND [ElementID] IS @p1 AND [DigestCode] IS @p2",
-                        variant["SchemeID"], PartS.Get(element, "ElementID"), PartS.Get(element, "DigestCode"));
-                    Dictionary<string, object> values = PartS.Values(element);
+                        variant["SchemeID"], TableRows.Get(element, "ElementID"), TableRows.Get(element, "DigestCode"));
+                    Dictionary<string, object> values = TableRows.Values(element);
                     values.Remove("SchemeElementID");
                     values["SchemeID"] = variant["SchemeID"];
                     if (action == "Delete")
@@ -550,30 +550,30 @@ namespace LimsSqlServer
         {
             object header = call["preformedHeaderID"];
             HashSet<long> ids = new HashSet<long>();
-            foreach (DataRow row in PartS.Rows(call, "PreFormedHeader", "[PreFormedHeaderID] = @p0", header).Rows)
-                if (PartS.Long(PartS.Get(row, "SchemeID")) != null) ids.Add(PartS.Long(row["SchemeID"]).Value);
-            foreach (DataRow row in PartS.Rows(call, "PreFormedHeaderDetail", "[PreFormedHeaderID] = @p0 AND lower([BelongsTo]) = 'scheme'", header).Rows)
-                if (PartS.Long(PartS.Get(row, "RecordID")) != null) ids.Add(PartS.Long(row["RecordID"]).Value);
-            DataTable schemes = PartS.Where(PartS.Rows(call, "Scheme", "1 ORDER BY [SchemeID]"),
-                s => ids.Contains(PartS.Long(s["SchemeID"]) ?? 0) && (call["active"] == null || PartS.Flag(PartS.Get(s, "Active")) == PartS.Flag(call["active"])));
-            Dictionary<string, DataRow> digests = PartS.Rows(call, "Digest").Rows.Cast<DataRow>()
-                .GroupBy(d => PartS.Text(PartS.Get(d, "DigestCode")) ?? "").ToDictionary(g => g.Key, g => g.First(), StringComparer.OrdinalIgnoreCase);
+            foreach (DataRow row in TableRows.Rows(call, "PreFormedHeader", "[PreFormedHeaderID] = @p0", header).Rows)
+                if (TableRows.Long(TableRows.Get(row, "SchemeID")) != null) ids.Add(TableRows.Long(row["SchemeID"]).Value);
+            foreach (DataRow row in TableRows.Rows(call, "PreFormedHeaderDetail", "[PreFormedHeaderID] = @p0 AND lower([BelongsTo]) = 'scheme'", header).Rows)
+                if (TableRows.Long(TableRows.Get(row, "RecordID")) != null) ids.Add(TableRows.Long(row["RecordID"]).Value);
+            DataTable schemes = TableRows.Where(TableRows.Rows(call, "Scheme", "1 ORDER BY [SchemeID]"),
+                s => ids.Contains(TableRows.Long(s["SchemeID"]) ?? 0) && (call["active"] == null || TableRows.Flag(TableRows.Get(s, "Active")) == TableRows.Flag(call["active"])));
+            Dictionary<string, DataRow> digests = TableRows.Rows(call, "Digest").Rows.Cast<DataRow>()
+                .GroupBy(d => TableRows.Text(TableRows.Get(d, "DigestCode")) ?? "").ToDictionary(g => g.Key, g => g.First(), StringComparer.OrdinalIgnoreCase);
             DataTable result = schemes.Clone();
             result.Columns.Add("RCount", typeof(int));
             foreach (DataRow scheme in schemes.Rows)
             {
-                Dictionary<string, object> values = PartS.Values(scheme);
+                Dictionary<string, object> values = TableRows.Values(scheme);
                 DataRow digest;
-                if (digests.TryGetValue(PartS.Text(PartS.Get(scheme, "DigestCode")) ?? "", out digest))
+                if (digests.TryGetValue(TableRows.Text(TableRows.Get(scheme, "DigestCode")) ?? "", out digest))
                 {
                     foreach (string column in new[] { "ReportTemplateID", "DigestName", "DigestTypeID", "SamplePerPage", "SamplePerCell", "CatchWeight",
                         "CommonName", "ASMethod", "CLTReportHeader", "BatchLink", "Description" })
-                        if (values.ContainsKey(column)) values[column] = values[column] ?? PartS.Get(digest, column);
+                        if (values.ContainsKey(column)) values[column] = values[column] ?? TableRows.Get(digest, column);
                     foreach (string column in new[] { "Active", "Flags", "LastUpdatedOn", "LastUpdatedBy", "CreatedOn", "CreatedBy" })
-                        values["Digest" + column] = PartS.Get(digest, column);
+                        values["Digest" + column] = TableRows.Get(digest, column);
                 }
                 values["RCount"] = schemes.Rows.Count;
-                PartS.Add(result, values);
+                TableRows.Add(result, values);
             }
             return result;
         }
@@ -583,13 +583,13 @@ namespace LimsSqlServer
         [Procedure("GetSchemeElementsByMethodCode")]
         static DataTable GetSchemeElementsByMethodCode(ProcedureCall call)
         {
-            DataTable result = PartS.Where(PartS.Rows(call, "SchemeElement", "1 ORDER BY [SchemeElementID]"),
-                e => string.Equals(PartS.Text(PartS.Get(e, "AnalysisCode")), PartS.Text(call["methodName"]), StringComparison.OrdinalIgnoreCase)
-                    && (string.IsNullOrEmpty(PartS.Text(call["locationID"])) || PartS.Same(call["locationID"], PartS.Get(e, "LocationID"))));
-            Dictionary<long, DataRow> schemes = PartS.ByKey(PartS.Rows(call, "Scheme"), "SchemeID");
+            DataTable result = TableRows.Where(TableRows.Rows(call, "SchemeElement", "1 ORDER BY [SchemeElementID]"),
+                e => string.Equals(TableRows.Text(TableRows.Get(e, "AnalysisCode")), TableRows.Text(call["methodName"]), StringComparison.OrdinalIgnoreCase)
+                    && (string.IsNullOrEmpty(TableRows.Text(call["locationID"])) || TableRows.Same(call["locationID"], TableRows.Get(e, "LocationID"))));
+            Dictionary<long, DataRow> schemes = TableRows.ByKey(TableRows.Rows(call, "Scheme"), "SchemeID");
             foreach (DataRow row in result.Rows)
-                if (row["SchemeName"] is DBNull && PartS.Get(PartS.Find(schemes, PartS.Get(row, "SchemeID")), "SchemeName") != null)
-                    row["SchemeName"] = PartS.Find(schemes, row["SchemeID"])["SchemeName"];
+                if (row["SchemeName"] is DBNull && TableRows.Get(TableRows.Find(schemes, TableRows.Get(row, "SchemeID")), "SchemeName") != null)
+                    row["SchemeName"] = TableRows.Find(schemes, row["SchemeID"])["SchemeName"];
             return result;
         }
 
@@ -599,12 +599,12 @@ namespace LimsSqlServer
         [Procedure("GetSpecByPreformedHeaderIDsSearch")]
         static DataTable GetSpecByPreformedHeaderIDsSearch(ProcedureCall call)
         {
-            List<string> headers = PartS.List(call["preformedHeaderIDs"]);
-            HashSet<long> ids = new HashSet<long>(PartS.Rows(call, "PreFormedHeaderDetail", "lower([BelongsTo]) = 'spec'").Rows.Cast<DataRow>()
-                .Where(d => headers.Count > 0 && PartS.In(headers, PartS.Get(d, "PreFormedHeaderID")) && PartS.Long(PartS.Get(d, "RecordID")) != null)
-                .Select(d => PartS.Long(d["RecordID"]).Value));
-            return PartS.Where(PartS.Rows(call, "Spec", "1 ORDER BY [SpecID]"), s => ids.Contains(PartS.Long(s["SpecID"]) ?? 0)
-                && (call["active"] == null || PartS.Flag(call["active"]) == ((PartS.Long(PartS.Get(s, "StatusID")) ?? 0) != 0)));
+            List<string> headers = TableRows.List(call["preformedHeaderIDs"]);
+            HashSet<long> ids = new HashSet<long>(TableRows.Rows(call, "PreFormedHeaderDetail", "lower([BelongsTo]) = 'spec'").Rows.Cast<DataRow>()
+                .Where(d => headers.Count > 0 && TableRows.In(headers, TableRows.Get(d, "PreFormedHeaderID")) && TableRows.Long(TableRows.Get(d, "RecordID")) != null)
+                .Select(d => TableRows.Long(d["RecordID"]).Value));
+            return TableRows.Where(TableRows.Rows(call, "Spec", "1 ORDER BY [SpecID]"), s => ids.Contains(TableRows.Long(s["SpecID"]) ?? 0)
+                && (call["active"] == null || TableRows.Flag(call["active"]) == ((TableRows.Long(TableRows.Get(s, "StatusID")) ?? 0) != 0)));
         }
 
         // ---- Standards ----
@@ -614,7 +614,7 @@ namespace LimsSqlServer
         static DataTable GetStandardByJobID(ProcedureCall call)
         {
             return call.Query("SELECT * FROM [Standard] WHERE [StandardID] IN (SELECT [StandardID] FROM [JobStandard] WHERE [JobID] = @p0) ORDER BY [StandardID]",
-                PartS.Long(call["jobID"]));
+                TableRows.Long(call["jobID"]));
         }
 
         /// <summary>The standards the job uses for the digest (its JobStandard rows of that digest code).</summary>
@@ -622,18 +622,18 @@ namespace LimsSqlServer
         static DataTable GetStandardByJobIDAndDigestCode(ProcedureCall call)
         {
             return call.Query("SELECT * FROM [Standard] WHERE [StandardID] IN (SELECT [StandardID] FROM [JobStandard] WHERE [JobID] = @p0 "
-                + "AND lower([DigestCode]) = lower(@p1)) ORDER BY [StandardID]", PartS.Long(call["jobID"]), PartS.Text(call["digestCode"]));
+                + "AND lower([DigestCode]) = lower(@p1)) ORDER BY [StandardID]", TableRows.Long(call["jobID"]), TableRows.Text(call["digestCode"]));
         }
 
         /// <summary>The listed standards, each with the name of its location.</summary>
         [Procedure("GetLocationsByStandardIDs")]
         static DataTable GetLocationsByStandardIDs(ProcedureCall call)
         {
-            List<string> ids = PartS.List(call["standardIDs"]);
-            DataTable result = PartS.Where(PartS.Rows(call, "Standard", "1 ORDER BY [StandardID]"), s => ids.Count > 0 && PartS.In(ids, s["StandardID"]));
+            List<string> ids = TableRows.List(call["standardIDs"]);
+            DataTable result = TableRows.Where(TableRows.Rows(call, "Standard", "1 ORDER BY [StandardID]"), s => ids.Count > 0 && TableRows.In(ids, s["StandardID"]));
             result.Columns.Add("LocationName", typeof(string));
-            Dictionary<long, DataRow> locations = PartS.ByKey(PartS.Rows(call, "Location"), "LocationID");
-            foreach (DataRow row in result.Rows) row["LocationName"] = PartS.Get(PartS.Find(locations, PartS.Get(row, "LocationID")), "LocationName") ?? (object)DBNull.Value;
+            Dictionary<long, DataRow> locations = TableRows.ByKey(TableRows.Rows(call, "Location"), "LocationID");
+            foreach (DataRow row in result.Rows) row["LocationName"] = TableRows.Get(TableRows.Find(locations, TableRows.Get(row, "LocationID")), "LocationName") ?? (object)DBNull.Value;
             return result;
         }
 
@@ -661,14 +661,14 @@ namespace LimsSqlServer
         [Procedure("ProcessManyStandardSettingsXML")]
         static DataTable ProcessManyStandardSettingsXML(ProcedureCall call)
         {
-            List<long> keys = PartS.Save(call, "Standard", "XML");
-            return PartS.Where(PartS.Rows(call, "Standard", "1 ORDER BY [StandardID]"), s => keys.Contains(PartS.Long(s["StandardID"]) ?? 0));
+            List<long> keys = TableRows.Save(call, "Standard", "XML");
+            return TableRows.Where(TableRows.Rows(call, "Standard", "1 ORDER BY [StandardID]"), s => keys.Contains(TableRows.Long(s["StandardID"]) ?? 0));
         }
 
         /// <summary>The StandardItem rows of a standard read as the job-ID factory reads them (StandradID is the standard).</summary>
         static DataTable StandardItems(ProcedureCall call, Func<DataRow, bool> test)
         {
-            DataTable result = PartS.Where(PartS.Rows(call, "StandardItem", "1 ORDER BY [StandardID], [StandardOrder], [StandardItemID]"), test);
+            DataTable result = TableRows.Where(TableRows.Rows(call, "StandardItem", "1 ORDER BY [StandardID], [StandardOrder], [StandardItemID]"), test);
             foreach (DataRow row in result.Rows) row["StandradID"] = row["StandardID"];
             return result;
         }
@@ -677,35 +677,35 @@ namespace LimsSqlServer
         [Procedure("GetAllFromStandardItemByJobID")]
         static DataTable GetAllFromStandardItemByJobID(ProcedureCall call)
         {
-            HashSet<long> standards = new HashSet<long>(PartS.Rows(call, "JobStandard", "[JobID] = @p0", PartS.Long(call["JobID"])).Rows.Cast<DataRow>()
-                .Select(r => PartS.Long(PartS.Get(r, "StandardID")) ?? 0));
-            return StandardItems(call, r => standards.Contains(PartS.Long(PartS.Get(r, "StandardID")) ?? -1));
+            HashSet<long> standards = new HashSet<long>(TableRows.Rows(call, "JobStandard", "[JobID] = @p0", TableRows.Long(call["JobID"])).Rows.Cast<DataRow>()
+                .Select(r => TableRows.Long(TableRows.Get(r, "StandardID")) ?? 0));
+            return StandardItems(call, r => standards.Contains(TableRows.Long(TableRows.Get(r, "StandardID")) ?? -1));
         }
 
         /// <summary>The items of the listed standards for the listed elements and digests (each a list; empty takes all).</summary>
         [Procedure("GetAllFromStandardItemByElementbyDigestByStandardID")]
         static DataTable GetAllFromStandardItemByElementbyDigestByStandardID(ProcedureCall call)
         {
-            List<string> elements = PartS.List(call["elementSymbol"]), digests = PartS.List(call["digestcode"]), standards = PartS.List(call["standardID"]);
-            return StandardItems(call, r => PartS.In(elements, PartS.Get(r, "ElementSymbol")) && PartS.In(digests, PartS.Get(r, "DigestCode"))
-                && PartS.In(standards, PartS.Get(r, "StandardID")));
+            List<string> elements = TableRows.List(call["elementSymbol"]), digests = TableRows.List(call["digestcode"]), standards = TableRows.List(call["standardID"]);
+            return StandardItems(call, r => TableRows.In(elements, TableRows.Get(r, "ElementSymbol")) && TableRows.In(digests, TableRows.Get(r, "DigestCode"))
+                && TableRows.In(standards, TableRows.Get(r, "StandardID")));
         }
 
         /// <summary>The items of the standard (the parameter is spelt standradID).</summary>
         [Procedure("GetStandardItemByStandradID")]
         static DataTable GetStandardItemByStandradID(ProcedureCall call)
         {
-            return StandardItems(call, r => PartS.Same(call["standradID"] ?? -1, PartS.Get(r, "StandardID")));
+            return StandardItems(call, r => TableRows.Same(call["standradID"] ?? -1, TableRows.Get(r, "StandardID")));
         }
 
         /// <summary>The StandardCRM rows that pass the list filters given (each a list; empty takes all), with OXIDEFACTOR
         /// (the stored oxide factor) for the readers that ask for it.</summary>
         static DataTable StandardCRMs(ProcedureCall call, object elements, object digests, object standards, object locations)
         {
-            List<string> e = PartS.List(elements), d = PartS.List(digests), s = PartS.List(standards), l = PartS.List(locations);
-            return PartS.Where(PartS.Rows(call, "StandardCRM", "1 ORDER BY [StandardID], [StandardCRMID]"),
-                r => PartS.In(e, PartS.Get(r, "ElementSymbol")) && PartS.In(d, PartS.Get(r, "DigestCode")) && PartS.In(s, PartS.Get(r, "StandardID"))
-                    && PartS.In(l, PartS.Get(r, "LocationID")));
+            List<string> e = TableRows.List(elements), d = TableRows.List(digests), s = TableRows.List(standards), l = TableRows.List(locations);
+            return TableRows.Where(TableRows.Rows(call, "StandardCRM", "1 ORDER BY [StandardID], [StandardCRMID]"),
+                r => TableRows.In(e, TableRows.Get(r, "ElementSymbol")) && TableRows.In(d, TableRows.Get(r, "DigestCode")) && TableRows.In(s, TableRows.Get(r, "StandardID"))
+                    && TableRows.In(l, TableRows.Get(r, "LocationID")));
         }
 
         [Procedure("GetStandardCRMByElementbyDigestByStandardID")]
@@ -736,20 +736,20 @@ namespace LimsSqlServer
 
         static DataTable StandardCRMCustom(ProcedureCall call, DataTable crms)
         {
-            DataTable result = PartS.Shape(call, "StandardCRMCustom");
+            DataTable result = TableRows.Shape(call, "StandardCRMCustom");
             foreach (string column in new[] { "standardid", "certifiedValueUnitId", "NominalValueUnitId", "UncertifiedValueUnitId", "oxfactor", "SignificantFigure" })
                 if (!result.Columns.Contains(column)) result.Columns.Add(column, column == "oxfactor" ? typeof(string) : typeof(int));
             if (!result.Columns.Contains("digestcode")) result.Columns.Add("digestcode", typeof(string));
             foreach (DataRow row in crms.Rows)
             {
-                Dictionary<string, object> values = PartS.Values(row);
+                Dictionary<string, object> values = TableRows.Values(row);
                 values["certifiedValueUnitId"] = values["CertifiedValueUnitID"];
-                values["NominalValueUnitId"] = PartS.Get(row, "NominalValueUnitId") ?? PartS.Get(row, "NominalValueUnit");
+                values["NominalValueUnitId"] = TableRows.Get(row, "NominalValueUnitId") ?? TableRows.Get(row, "NominalValueUnit");
                 values["UncertifiedValueUnitId"] = values["UnCertifiedValueUnitID"];
-                values["oxfactor"] = PartS.Get(row, "OXIDEFACTOR") ?? PartS.Get(row, "oxfactor");
-                values["HasCertified"] = PartS.Get(row, "CertifiedValue") != null;
+                values["oxfactor"] = TableRows.Get(row, "OXIDEFACTOR") ?? TableRows.Get(row, "oxfactor");
+                values["HasCertified"] = TableRows.Get(row, "CertifiedValue") != null;
                 values["SigFigure"] = values["SignificantFigure"];
-                PartS.Add(result, values);
+                TableRows.Add(result, values);
             }
             return result;
         }
@@ -766,9 +766,9 @@ namespace LimsSqlServer
         [Procedure("StandardCRMDefaultByElementbyStandardID")]
         static DataTable StandardCRMDefaultByElementbyStandardID(ProcedureCall call)
         {
-            List<string> elements = PartS.List(call["elementSymbol"]), standards = PartS.List(call["standardID"]);
-            return PartS.Where(PartS.Rows(call, "StandardCRMDefault", "1 ORDER BY [StandardCRMDefaultID]"),
-                r => PartS.In(elements, PartS.Get(r, "ElementSymbol")) && PartS.In(standards, PartS.Get(r, "StandardID")));
+            List<string> elements = TableRows.List(call["elementSymbol"]), standards = TableRows.List(call["standardID"]);
+            return TableRows.Where(TableRows.Rows(call, "StandardCRMDefault", "1 ORDER BY [StandardCRMDefaultID]"),
+                r => TableRows.In(elements, TableRows.Get(r, "ElementSymbol")) && TableRows.In(standards, TableRows.Get(r, "StandardID")));
         }
 
         // ---- Storage items, submission e-mails, suites ----
@@ -778,7 +778,7 @@ namespace LimsSqlServer
         [Procedure("GetStorageItemByJobIDAndSchemeID")]
         static DataTable GetStorageItemByJobIDAndSchemeID(ProcedureCall call)
         {
-            return StorageItemsHolding(call, null, PartS.Long(call["jobID"]));
+            return StorageItemsHolding(call, null, TableRows.Long(call["jobID"]));
         }
 
         /// <summary>The storage items with the barcode (their own, or that of a movement into them); with a scheme given,
@@ -786,38 +786,38 @@ namespace LimsSqlServer
         [Procedure("GetStorageItemByBarCodeAndSchemeID")]
         static DataTable GetStorageItemByBarCodeAndSchemeID(ProcedureCall call)
         {
-            return StorageItemsHolding(call, PartS.Text(call["barCode"]) ?? "", null);
+            return StorageItemsHolding(call, TableRows.Text(call["barCode"]) ?? "", null);
         }
 
         static DataTable StorageItemsHolding(ProcedureCall call, string barcode, long? jobID)
         {
-            long? scheme = string.IsNullOrEmpty(PartS.Text(call["schemeID"])) ? null : PartS.Long(call["schemeID"]);
-            Dictionary<long, DataRow> samples = PartS.ByKey(PartS.Rows(call, "Sample"), "SampleID");
-            Dictionary<long, DataRow> jobs = PartS.ByKey(PartS.Rows(call, "Job"), "JobID");
-            Dictionary<long, DataRow> containers = PartS.ByKey(PartS.Rows(call, "SampleContainer"), "SampleContainerID");
+            long? scheme = string.IsNullOrEmpty(TableRows.Text(call["schemeID"])) ? null : TableRows.Long(call["schemeID"]);
+            Dictionary<long, DataRow> samples = TableRows.ByKey(TableRows.Rows(call, "Sample"), "SampleID");
+            Dictionary<long, DataRow> jobs = TableRows.ByKey(TableRows.Rows(call, "Job"), "JobID");
+            Dictionary<long, DataRow> containers = TableRows.ByKey(TableRows.Rows(call, "SampleContainer"), "SampleContainerID");
             Dictionary<long, List<DataRow>> heldJobs = new Dictionary<long, List<DataRow>>();
             Dictionary<long, List<string>> barcodes = new Dictionary<long, List<string>>();
-            foreach (DataRow movement in PartS.Rows(call, "StorageMovement").Rows)
+            foreach (DataRow movement in TableRows.Rows(call, "StorageMovement").Rows)
             {
-                long item = PartS.Long(PartS.Get(movement, "StorageItemID")) ?? 0;
+                long item = TableRows.Long(TableRows.Get(movement, "StorageItemID")) ?? 0;
                 if (!barcodes.ContainsKey(item)) { barcodes[item] = new List<string>(); heldJobs[item] = new List<DataRow>(); }
-                barcodes[item].Add(PartS.Text(PartS.Get(movement, "Barcode")));
-                if (PartS.Get(movement, "OutOfStore") != null) continue;
-                string belongsTo = (PartS.Text(PartS.Get(movement, "BelongsTo")) ?? "").ToLowerInvariant();
-                object record = PartS.Get(movement, "RecordID");
-                DataRow sample = belongsTo.Contains("container") ? PartS.Find(samples, PartS.Get(PartS.Find(containers, record), "SampleID"))
-                    : belongsTo.Contains("sample") ? PartS.Find(samples, record) : null;
-                DataRow job = sample != null ? PartS.Find(jobs, PartS.Get(sample, "JobID")) : belongsTo.Contains("job") ? PartS.Find(jobs, record) : null;
+                barcodes[item].Add(TableRows.Text(TableRows.Get(movement, "Barcode")));
+                if (TableRows.Get(movement, "OutOfStore") != null) continue;
+                string belongsTo = (TableRows.Text(TableRows.Get(movement, "BelongsTo")) ?? "").ToLowerInvariant();
+                object record = TableRows.Get(movement, "RecordID");
+                DataRow sample = belongsTo.Contains("container") ? TableRows.Find(samples, TableRows.Get(TableRows.Find(containers, record), "SampleID"))
+                    : belongsTo.Contains("sample") ? TableRows.Find(samples, record) : null;
+                DataRow job = sample != null ? TableRows.Find(jobs, TableRows.Get(sample, "JobID")) : belongsTo.Contains("job") ? TableRows.Find(jobs, record) : null;
                 if (job != null) heldJobs[item].Add(job);
             }
-            return PartS.Where(PartS.Rows(call, "StorageItem", "1 ORDER BY [StorageItemID]"), i =>
+            return TableRows.Where(TableRows.Rows(call, "StorageItem", "1 ORDER BY [StorageItemID]"), i =>
             {
-                long id = PartS.Long(i["StorageItemID"]) ?? 0;
+                long id = TableRows.Long(i["StorageItemID"]) ?? 0;
                 List<DataRow> held = heldJobs.ContainsKey(id) ? heldJobs[id] : new List<DataRow>();
-                if (barcode != null && !string.Equals(PartS.Text(PartS.Get(i, "Barcode")), barcode, StringComparison.OrdinalIgnoreCase)
+                if (barcode != null && !string.Equals(TableRows.Text(TableRows.Get(i, "Barcode")), barcode, StringComparison.OrdinalIgnoreCase)
                     && !(barcodes.ContainsKey(id) && barcodes[id].Contains(barcode, StringComparer.OrdinalIgnoreCase))) return false;
-                if (jobID != null) held = held.Where(j => PartS.Same(jobID, j["JobID"])).ToList();
-                if (scheme != null) held = held.Where(j => PartS.Same(scheme, PartS.Get(j, "SchemeID"))).ToList();
+                if (jobID != null) held = held.Where(j => TableRows.Same(jobID, j["JobID"])).ToList();
+                if (scheme != null) held = held.Where(j => TableRows.Same(scheme, TableRows.Get(j, "SchemeID"))).ToList();
                 return (jobID == null && scheme == null) || held.Count > 0;
             });
         }
@@ -836,14 +836,14 @@ namespace LimsSqlServer
         [Procedure("DeleteAndInsertSuiteSelectionFactory")]
         static DataTable DeleteAndInsertSuiteSelectionFactory(ProcedureCall call)
         {
-            List<Dictionary<string, string>> rows = PartS.Xml(call, "XML");
-            foreach (string id in PartS.List(call["IDs"]))
-                call.Execute("DELETE FROM [SuiteInclusionExclusion] WHERE [SuiteInclusionExclusionID] = @p0", PartS.Long(id));
+            List<Dictionary<string, string>> rows = TableRows.Xml(call, "XML");
+            foreach (string id in TableRows.List(call["IDs"]))
+                call.Execute("DELETE FROM [SuiteInclusionExclusion] WHERE [SuiteInclusionExclusionID] = @p0", TableRows.Long(id));
             List<long> keys = rows
                 .Select(row => call.Insert("SuiteInclusionExclusion", row.Where(p => !p.Key.Equals("SuiteInclusionExclusionID", StringComparison.OrdinalIgnoreCase))
                     .ToDictionary(p => p.Key, p => (object)(p.Value.Length == 0 ? null : p.Value)))).ToList();
-            return PartS.Where(PartS.Rows(call, "SuiteInclusionExclusion", "1 ORDER BY [SuiteInclusionExclusionID]"),
-                r => keys.Contains(PartS.Long(r["SuiteInclusionExclusionID"]) ?? 0));
+            return TableRows.Where(TableRows.Rows(call, "SuiteInclusionExclusion", "1 ORDER BY [SuiteInclusionExclusionID]"),
+                r => keys.Contains(TableRows.Long(r["SuiteInclusionExclusionID"]) ?? 0));
         }
     }
 }
