@@ -95,7 +95,7 @@ namespace LIMS.Tests
                 object entity = Added(r, "before");
                 PropertyInfo stored = r.StoredProperty(entity, r.Call(r.GetByKeyMethod, r.Key.GetValue(entity)));
                 if (stored == null) throw new Exception("no column reads back as added");
-                object after = stored.PropertyType == typeof(string) ? (object)"after" : 4;
+                object after = stored.PropertyType == typeof(string) ? "after" : 4;
                 stored.SetValue(entity, after);
                 r.Call(save, entity);
                 object read = r.Call(r.GetByKeyMethod, r.Key.GetValue(entity));

@@ -122,7 +122,7 @@ namespace LIMS.Tests
             return search.GetParameters().Select(p =>
             {
                 string n = p.Name.ToLowerInvariant();
-                if (n == "currentpage") return (object)1;
+                if (n == "currentpage") return 1;
                 if (n == "pagesize") return pageSize;
                 if (n == "sortby" && (sortBy != null || Key != null)) return sortBy ?? Key.Name + " DESC";
                 if (Key != null && n == Key.Name.ToLowerInvariant() && key != null) return Convert.ChangeType(key, Nullable.GetUnderlyingType(p.ParameterType) ?? p.ParameterType);

@@ -273,7 +273,7 @@ namespace LimsSqlServer
                 string name = p.Name.ToLowerInvariant();
                 object value = name.Contains("win32") ? 0 : name.Contains("number") ? number : name.Contains("state") ? state
                     : name.Contains("class") ? 16 : name.Contains("server") ? "LimsSqlServer" : name.Contains("message") ? message
-                    : name.Contains("procedure") ? (procedure ?? "") : name.Contains("batch") ? -1 : (object)null;
+                    : name.Contains("procedure") ? (procedure ?? "") : name.Contains("batch") ? -1 : null;
                 if (value == null) return p.ParameterType.IsValueType ? Activator.CreateInstance(p.ParameterType) : null;
                 return System.Convert.ChangeType(value, p.ParameterType, CultureInfo.InvariantCulture);
             }).ToArray();
@@ -359,7 +359,7 @@ namespace LimsSqlServer
                     string value = a.Groups[2].Value;
                     DbParameter source = value.StartsWith("@") ? parameters.FirstOrDefault(p => SameName(p.ParameterName, value)) : null;
                     object argument = source != null ? source.Value : value.StartsWith("@") ? DBNull.Value
-                        : value.EndsWith("'") ? (object)value.Substring(value.IndexOf('\'') + 1, value.Length - value.IndexOf('\'') - 2).Replace("''", "'")
+                        : value.EndsWith("'") ? value.Substring(value.IndexOf('\'') + 1, value.Length - value.IndexOf('\'') - 2).Replace("''", "'")
                         : value.Equals("null", StringComparison.OrdinalIgnoreCase) ? DBNull.Value : value;
                     arguments.Add(new LimsParameter(a.Groups[1].Value, argument));
                 }

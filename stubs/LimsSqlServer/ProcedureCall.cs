@@ -123,7 +123,7 @@ namespace LimsSqlServer
             object key = null;
             if (t.Key != null && !names.Contains(t.Key.Name))
             {
-                key = t.Key.ClrType == typeof(Guid) ? (object)Guid.NewGuid()
+                key = t.Key.ClrType == typeof(Guid) ? Guid.NewGuid()
                     : t.Key.ClrType == typeof(string) ? Guid.NewGuid().ToString()
                     : Query("SELECT COALESCE(MAX([" + t.Key.Name + "]), 0) + 1 FROM [" + t.Name + "]").Rows[0][0];
                 names.Add(t.Key.Name);

@@ -371,7 +371,7 @@ namespace LimsSqlServer
                 if (!row.TryGetValue("JobID", out jobID) || jobID.Length == 0) throw call.ValidationError("jobXML", "Each row needs JobID.");
                 string order;
                 if (row.TryGetValue("PrepOrder", out order) && Schema.Has("JobSamplePreparation", "PrepOrder"))
-                    call.Execute("UPDATE [JobSamplePreparation] SET [PrepOrder] = @p0 WHERE [JobID] = @p1", order.Length == 0 ? null : (object)long.Parse(order, CultureInfo.InvariantCulture), long.Parse(jobID, CultureInfo.InvariantCulture));
+                    call.Execute("UPDATE [JobSamplePreparation] SET [PrepOrder] = @p0 WHERE [JobID] = @p1", order.Length == 0 ? null : long.Parse(order, CultureInfo.InvariantCulture), long.Parse(jobID, CultureInfo.InvariantCulture));
                 if (call["priorityID"] != null && Schema.Has("Job", "PriorityStatusID"))
                     call.Execute("UPDATE [Job] SET [PriorityStatusID] = @p0 WHERE [JobID] = @p1", call["priorityID"], long.Parse(jobID, CultureInfo.InvariantCulture));
             }

@@ -429,7 +429,7 @@ namespace LimsSqlServer
             DataColumn date = rows.Columns["LastUpdatedOn"], offset = new DataColumn("LastUpdatedOn\u0001", typeof(DateTimeOffset));
             rows.Columns.Add(offset);
             offset.SetOrdinal(date.Ordinal);
-            foreach (DataRow row in rows.Rows) row[offset] = row[date] is DateTime value ? new DateTimeOffset(value, TimeSpan.Zero) : (object)DBNull.Value;
+            foreach (DataRow row in rows.Rows) row[offset] = row[date] is DateTime value ? new DateTimeOffset(value, TimeSpan.Zero) : DBNull.Value;
             rows.Columns.Remove(date);
             offset.ColumnName = "LastUpdatedOn";
             return rows;

@@ -63,14 +63,14 @@ namespace LimsSqlServer
                 return row == null || !row.Table.Columns.Contains(column) || row[column] is DBNull ? null : row[column];
             }
 
-            public static long? Long(object value) { return value == null ? (long?)null : Convert.ToInt64(value, CultureInfo.InvariantCulture); }
+            public static long? Long(object value) { return value == null ? null : Convert.ToInt64(value, CultureInfo.InvariantCulture); }
             public static string Text(object value) { return value == null ? null : Convert.ToString(value, CultureInfo.InvariantCulture); }
             public static DateTime? Date(object value)
             {
                 if (value == null) return null;
                 if (value is DateTime) return (DateTime)value;
                 DateTime date;
-                return DateTime.TryParse(Text(value), CultureInfo.InvariantCulture, DateTimeStyles.None, out date) ? date : (DateTime?)null;
+                return DateTime.TryParse(Text(value), CultureInfo.InvariantCulture, DateTimeStyles.None, out date) ? date : null;
             }
             public static bool Flag(object value) { return value != null && Convert.ToBoolean(value, CultureInfo.InvariantCulture); }
 
@@ -296,7 +296,7 @@ namespace LimsSqlServer
                     if (!TableRows.Contains(call["clientSampleNo"], TableRows.Get(sample, "ClientSampleNo"))) continue;
                 }
 
-                int? daysHeld = inStore == null ? (int?)null : (int)Math.Floor(((outOfStore ?? asOf ?? DateTime.Now) - inStore.Value).TotalDays);
+                int? daysHeld = inStore == null ? null : (int)Math.Floor(((outOfStore ?? asOf ?? DateTime.Now) - inStore.Value).TotalDays);
                 long freeDays = TableRows.Long(TableRows.Get(regime, "FreeDays")) ?? 0;
                 Dictionary<string, object> values = TableRows.Values(item);
                 values["StorageMovementID"] = movement["StorageMovementID"];
@@ -387,7 +387,7 @@ namespace LimsSqlServer
                 DataRow root = byKey[TableRows.Long(row["SampleID"]).Value];
                 for (int depth = 0; depth < 100 && TableRows.Find(byKey, TableRows.Get(root, "ParentSampleID")) != null; depth++)
                     root = TableRows.Find(byKey, root["ParentSampleID"]);
-                row["RootClientSampleNo"] = TableRows.Get(root, "ClientSampleNo") ?? (object)DBNull.Value;
+                row["RootClientSampleNo"] = TableRows.Get(root, "ClientSampleNo") ?? DBNull.Value;
             }
             return result;
         }
@@ -633,7 +633,7 @@ namespace LimsSqlServer
             DataTable result = TableRows.Where(TableRows.Rows(call, "Standard", "1 ORDER BY [StandardID]"), s => ids.Count > 0 && TableRows.In(ids, s["StandardID"]));
             result.Columns.Add("LocationName", typeof(string));
             Dictionary<long, DataRow> locations = TableRows.ByKey(TableRows.Rows(call, "Location"), "LocationID");
-            foreach (DataRow row in result.Rows) row["LocationName"] = TableRows.Get(TableRows.Find(locations, TableRows.Get(row, "LocationID")), "LocationName") ?? (object)DBNull.Value;
+            foreach (DataRow row in result.Rows) row["LocationName"] = TableRows.Get(TableRows.Find(locations, TableRows.Get(row, "LocationID")), "LocationName") ?? DBNull.Value;
             return result;
         }
 
