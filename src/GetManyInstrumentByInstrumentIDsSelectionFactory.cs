@@ -11,7 +11,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
     ///  Creates a DbCommand and configures it to work with "GetManyInstrumentByInstrumentIDs" Select stored procedure.
     ///  This class is used by the InstrumentRepository class at runtime.
     /// </summary>
-    internal sealed class GetmanyInstrumentByInstrumentIDsSelectionFactory : ISelectionFactory<string>
+    internal sealed class GetManyInstrumentByInstrumentIDsSelectionFactory : ISelectionFactory<string>
     {
         /// <summary> 
         ///  Constructs the command to use.

@@ -14,7 +14,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 	/// The selection-factory form of the barcode lookup. It runs the same procedure with the same
 	/// single XML parameter as GetManySampleIDFromBarcodeXMLFactory.
 	/// </summary>
-	internal class GetManySampleIDFromBarcodeXMLFactory1 : ISelectionFactory<string>, IDbToBusinessEntityNameMapper
+	internal class GetManySampleIDFromBarcodeXMLSelectionFactory : ISelectionFactory<string>, IDbToBusinessEntityNameMapper
 	{
 		#region Methods
 

@@ -10,7 +10,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
     /// <summary>
 	/// This class contains methods to get ManyWorkFlowNodeAnalysisConfigurationByWorkFlowNodeAnalysisId using the passed in parameters.
     /// </summary>
-    internal sealed class GetManyWorkFlowNodeAnalysisConfigurationByWorkFlowNodeAnalysisIdsSeletionFactory : ISelectionFactory<String>,IDbToBusinessEntityNameMapper
+    internal sealed class GetManyWorkFlowNodeAnalysisConfigurationByWorkFlowNodeAnalysisIdsSelectionFactory : ISelectionFactory<String>,IDbToBusinessEntityNameMapper
     {
         /// <summary>
         /// Constructs the specific form of the SQL select statement.

@@ -64,7 +64,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
         public List<Instrument> GetManyInstrumentByInstrumentIDs(string iDs)
         {
-            ISelectionFactory<string> query = new GetmanyInstrumentByInstrumentIDsSelectionFactory();
+            ISelectionFactory<string> query = new GetManyInstrumentByInstrumentIDsSelectionFactory();
 
             try
             {

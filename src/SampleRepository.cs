@@ -42,7 +42,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             // This method has no try/catch, so a SqlException reaches the caller raw instead of
             // being turned into a repository exception.
-            var selectionFactory = new GetManySampleIDFromBarcodeXMLFactory1();
+            var selectionFactory = new GetManySampleIDFromBarcodeXMLSelectionFactory();
             return FindMultiple<string>(selectionFactory, new GetAllFromSampleFactory(), xml);
         }
 

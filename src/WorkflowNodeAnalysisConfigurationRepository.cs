@@ -169,7 +169,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             // The IDs arrive as one string, so any list format is left to the stored procedure;
             // this method does not split or check it.
-            var selectionFactory = new GetManyWorkFlowNodeAnalysisConfigurationByWorkFlowNodeAnalysisIdsSeletionFactory();
+            var selectionFactory = new GetManyWorkFlowNodeAnalysisConfigurationByWorkFlowNodeAnalysisIdsSelectionFactory();
             try
             {
                 // Rows are built with the factory used for the single-ID lookup, so this procedure
