@@ -37,9 +37,9 @@ namespace BraveNor.LIMS.DAL.DataAccess
             this.Extension = extension;
             this.FirstName = firstName;
             this.LastName = lastName;
-            // locationID is stored in the property spelled LocaitonID, which the selection factory
-            // reads by that name.
-            this.LocaitonID = locationID;
+            // locationID is stored in LocationID, which the selection factory sends as the
+            // locationID parameter.
+            this.LocationID = locationID;
             this.PageSize = pageSize;
             this.PhoneEmailFlags = phoneEmailFlags;
             this.PhoneEmailFlagsOperator = phoneEmailFlagsOperator;
@@ -62,7 +62,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         public Int32? ClientFlags { get; set; }
         public Int32? ClientFlagsOperator { get; set; }
         public String ClientName { get; set; }
-        public Int32? LocaitonID { get; set; }
+        public Int32? LocationID { get; set; }
         public Int32? ClientZigNo { get; set; }
         public Int32? ClientContactID { get; set; }
         public String FirstName { get; set; }

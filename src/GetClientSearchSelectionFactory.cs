@@ -34,9 +34,9 @@ namespace BraveNor.LIMS.DAL.DataAccess
             db.AddInParameter(dbCommand, "clientFlags", DbType.Int32, domainObject.ClientFlags);
             db.AddInParameter(dbCommand, "clientFlagsOperator", DbType.Int32, domainObject.ClientFlagsOperator);
             db.AddInParameter(dbCommand, "clientName", DbType.String, domainObject.ClientName);
-            // The value comes from the property spelled LocaitonID on the identity; the database
-            // parameter is still locationID.
-            db.AddInParameter(dbCommand, "locationID", DbType.Int32, domainObject.LocaitonID);
+            // The value comes from the identity's LocationID property; the database parameter is
+            // locationID.
+            db.AddInParameter(dbCommand, "locationID", DbType.Int32, domainObject.LocationID);
             db.AddInParameter(dbCommand, "clientZigNo", DbType.Int32, domainObject.ClientZigNo);
             db.AddInParameter(dbCommand, "clientContactID", DbType.Int32, domainObject.ClientContactID);
             db.AddInParameter(dbCommand, "firstName", DbType.String, domainObject.FirstName);

@@ -91,11 +91,9 @@ namespace BraveNor.LIMS.DAL.DataAccess
             }
         }
 
-        /// <summary> Retrieves or Sets the value of  LocaitonID field </summary>
-        public int? LocaitonID
+        /// <summary> Retrieves or Sets the value of  LocationID field </summary>
+        public int? LocationID
         {
-            // The name is spelled LocaitonID; the search factory reads it under that name, so
-            // renaming it means changing both.
             get
             {
                 return locationIDField;
@@ -155,7 +153,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         public GetSamplePrepTypeSearchIdentity(int? locationID, int? flags, int? flagsOperator, string samplePrepName, int? currentPage, int? pageSize, string sortBy, bool? active)
         {
             this.Active = active;
-            this.LocaitonID = locationID;
+            this.LocationID = locationID;
             this.Flags = flags;
             this.FlagsOperator = flagsOperator;
             this.SamplePrepName = samplePrepName;

@@ -35,9 +35,9 @@ namespace BraveNor.LIMS.DAL.DataAccess
             dbCommand = db.GetStoredProcCommand("GetSamplePrepTypeSearch");
             db.AddInParameter(dbCommand, "flags", DbType.Int32, domainObject.Flags);
             db.AddInParameter(dbCommand, "samplePrepName", DbType.String, domainObject.SamplePrepName);
-            // The value is read from the identity property spelled LocaitonID, which holds the
+            // The value is read from the identity's LocationID property, which holds the
             // locationID passed in.
-            db.AddInParameter(dbCommand, "locationID", DbType.Int32, domainObject.LocaitonID);
+            db.AddInParameter(dbCommand, "locationID", DbType.Int32, domainObject.LocationID);
             // Paging values go to the procedure as given; this method does no range check, for
             // example on a zero or negative page size.
             db.AddInParameter(dbCommand, "currentPage", DbType.Int32, domainObject.CurrentPage);

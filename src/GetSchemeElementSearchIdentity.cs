@@ -30,9 +30,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             this.PrintWorkSheet = printWorkSheet;
             this.SchemeElementFlags = schemeElementFlags;
             this.SchemeElementFlagsOperator = schemeElementFlagsOperator;
-            // The property keeps its spelling LocaitonID. The selection factory reads it under
-            // that name, so renaming it means changing both files together.
-            this.LocaitonID = locationID;
+            this.LocationID = locationID;
             this.SchemeID = schemeID;
             this.ElementID = elementID;
             this.UnitID = unitID;
@@ -72,7 +70,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 
         public System.Nullable<int> SchemeElementFlagsOperator { get; set; }
 
-        public System.Nullable<int> LocaitonID { get; set; }
+        public System.Nullable<int> LocationID { get; set; }
 
         public System.Nullable<int> SchemeID { get; set; }
 

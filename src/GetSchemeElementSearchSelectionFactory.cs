@@ -21,9 +21,9 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             DbCommand result = db.GetStoredProcCommand("GetSchemeElementSearch");
 
-            // LocaitonID is sent as "locationID". MapDbParameterToBusinessEntityProperty maps it
-            // back to "LocationID", not to the identity's own property name.
-            db.AddInParameter(result, "locationID", DbType.Int32, domainObject.LocaitonID);
+            // LocationID is sent as "locationID". MapDbParameterToBusinessEntityProperty maps it
+            // back to "LocationID".
+            db.AddInParameter(result, "locationID", DbType.Int32, domainObject.LocationID);
             db.AddInParameter(result, "multipleLocationIDs", DbType.String, domainObject.MultipleLocationIDs);
             db.AddInParameter(result, "schemeID", DbType.Int32, domainObject.SchemeID);
             db.AddInParameter(result, "schemeName", DbType.String, domainObject.SchemeName);

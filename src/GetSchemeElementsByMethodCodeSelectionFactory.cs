@@ -16,8 +16,8 @@ namespace BraveNor.LIMS.DAL.DataAccess
             DbCommand dbCommand = db.GetStoredProcCommand("GetSchemeElementsByMethodCode");
             // The procedure parameter "methodName" is filled from AnalysisCode.
             db.AddInParameter(dbCommand, "methodName", DbType.String, domainObject.AnalysisCode);
-            // The location is sent as a string parameter, whatever type LocaitonID has.
-            db.AddInParameter(dbCommand, "locationID", DbType.String, domainObject.LocaitonID);
+            // The location is sent as a string parameter, whatever type LocationID has.
+            db.AddInParameter(dbCommand, "locationID", DbType.String, domainObject.LocationID);
             return dbCommand;
         }
 

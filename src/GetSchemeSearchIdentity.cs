@@ -40,9 +40,9 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		{
 			this.Active = active;
 			this.SchemeID = schemeID;
-			// The location id is stored in LocaitonID, and the selection factory reads it from
+			// The location id is stored in LocationID, and the selection factory reads it from
 			// that property.
-			this.LocaitonID = locationID;
+			this.LocationID = locationID;
 			this.SchemeName = schemeName;
 			this.ReportedName = reportedName;
 			this.CurrentPage = currentPage;
@@ -72,7 +72,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 	
 		public bool? Active { get; set; }
 		public int? SchemeID { get; set; }
-		public int? LocaitonID { get; set; }
+		public int? LocationID { get; set; }
 		public string SchemeName { get; set; }
 		public string ReportedName { get; set; }
 		public string DigestCode { get; set; }

@@ -20,8 +20,8 @@ namespace BraveNor.LIMS.DAL.DataAccess
             // Parameters are bound by name, so each name below must match the procedure exactly;
             // the order of the calls does not matter.
             DbCommand dbCommand = db.GetStoredProcCommand("GetSchemeSearch");            
-            // The location filter comes from the LocaitonID property.
-            db.AddInParameter(dbCommand, "locationID", DbType.Int32, domainObject.LocaitonID);
+            // The location filter comes from the LocationID property.
+            db.AddInParameter(dbCommand, "locationID", DbType.Int32, domainObject.LocationID);
             db.AddInParameter(dbCommand, "schemeID", DbType.Int32, domainObject.SchemeID);
             db.AddInParameter(dbCommand, "schemeName", DbType.String, domainObject.SchemeName);
             db.AddInParameter(dbCommand, "reportedName", DbType.String, domainObject.ReportedName);
@@ -69,7 +69,6 @@ namespace BraveNor.LIMS.DAL.DataAccess
 					return "active";				
 				case "digestCode":
 					return "DigestCode";				
-				// locationID maps to LocationID, not to the LocaitonID property of the identity.
 				case "locationID":
 					return "LocationID";				
 				case "schemeID":

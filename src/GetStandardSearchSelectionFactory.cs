@@ -37,9 +37,9 @@ namespace BraveNor.LIMS.DAL.DataAccess
             string elementSymbol)
         {
             this.Active = active;
-            // The locationID argument is stored in LocaitonID, and the search factory reads that
-            // property for the locationID parameter, so both names have to stay in step.
-            this.LocaitonID = locationID;
+            // The locationID argument is stored in LocationID, which the search factory sends as
+            // the locationID parameter.
+            this.LocationID = locationID;
             this.StandardName = standardName;
             this.CurrentPage = currentPage;
             this.PageSize = pageSize;
@@ -61,7 +61,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         public Nullable<bool> Active { get; set; }
-        public Nullable<int> LocaitonID { get; set; }
+        public Nullable<int> LocationID { get; set; }
         public string StandardName { get; set; }
         public Nullable<int> Flags { get; set; }
         public Nullable<int> FlagsOperator { get; set; }
@@ -111,7 +111,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             // Every property is added even when it is null, so the procedure always sees the full
             // parameter list and has to treat a null argument as no filter.
             command = db.GetStoredProcCommand("GetStandardSearch");
-            db.AddInParameter(command, "locationID",DbType.Int32, domainObject.LocaitonID);
+            db.AddInParameter(command, "locationID",DbType.Int32, domainObject.LocationID);
             db.AddInParameter(command, "standardSetID",DbType.Int32, domainObject.StandardSetID);
             db.AddInParameter(command, "standardNumber",DbType.Int32, domainObject.StandardNumber);
             db.AddInParameter(command, "active",DbType.Boolean, domainObject.Active);

@@ -21,7 +21,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 				string sortBy
 			)
 		{
-			LocaitonID = locationID;
+			LocationID = locationID;
 			StatusTypeID = statusTypeID;
 			StatusTypeFlags = statusTypeFlags;
 			StatusTypeFlagsOperator = statusTypeFlagsOperator;
@@ -32,10 +32,9 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		}
 
 		/// <summary>
-		/// The property name is spelled as it stands and is read under this name by the selection
-		/// factory.
+		/// The location to search in, sent by the selection factory as the locationID parameter.
 		/// </summary>
-		public int? LocaitonID { get; set; }
+		public int? LocationID { get; set; }
 		public string StatusTypeName { get; set; }
 		public int? CurrentPage { get; set; }
 		public int? PageSize { get; set; }

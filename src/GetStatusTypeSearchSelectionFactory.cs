@@ -26,7 +26,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 
 			// Reads the property under its own spelling. Renaming it requires changing this line
 			// too.
-			db.AddInParameter(selectSearchCommand, "locationID", DbType.Int32, domainObject.LocaitonID);
+			db.AddInParameter(selectSearchCommand, "locationID", DbType.Int32, domainObject.LocationID);
 			db.AddInParameter(selectSearchCommand, "statusTypeID", DbType.Int32, domainObject.StatusTypeID);
 			db.AddInParameter(selectSearchCommand, "statusTypeFlags", DbType.Int32, domainObject.StatusTypeFlags);
 			db.AddInParameter(selectSearchCommand, "statusTypeFlagsOperator", DbType.Int32, domainObject.StatusTypeFlagsOperator);
