@@ -81,11 +81,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         public void Remove(string digestCode, int locationID)
         {
             IDeleteFactory<DigestDeleteIdentity> deleteFactory = new DigestDeleteFactory();
-            DigestDeleteIdentity digestDateteIdentity = new DigestDeleteIdentity(digestCode, locationID);
+            DigestDeleteIdentity digestDeleteIdentity = new DigestDeleteIdentity(digestCode, locationID);
 
             try
             {
-                base.Remove(deleteFactory, digestDateteIdentity);
+                base.Remove(deleteFactory, digestDeleteIdentity);
             }
             catch (SqlException sql)
             {

@@ -27,8 +27,8 @@ namespace BraveNor.LIMS.DAL.DataAccess
             ISelectionFactory<NullableIdentity> selectionFactory = new GetAllFromDisposalMethodSelectionFactory();
             try
             {
-                NullableIdentity lamdaExpression = new NullableIdentity();
-                return this.Find(selectionFactory, new GetAllFromDisposalMethodFactory(), lamdaExpression, null);
+                NullableIdentity nullableIdentity = new NullableIdentity();
+                return this.Find(selectionFactory, new GetAllFromDisposalMethodFactory(), nullableIdentity, null);
             }
             catch (SqlException ex)
             {
@@ -66,8 +66,8 @@ namespace BraveNor.LIMS.DAL.DataAccess
             ISelectionFactory<GetDisposalMethodSearchIdentity> selectionFactory = new GetDisposalMethodSearchSelectionFactory();
             try
             {
-                GetDisposalMethodSearchIdentity lamdaExpression = new GetDisposalMethodSearchIdentity(disposalMethodID, disposalMethodCode, disposalMethodDescription, active, divisionID, locationID, currentPage, pageSize, sortBy);
-                return this.Find(selectionFactory, new GetDisposalMethodSearchFactory(), lamdaExpression, null);
+                GetDisposalMethodSearchIdentity searchIdentity = new GetDisposalMethodSearchIdentity(disposalMethodID, disposalMethodCode, disposalMethodDescription, active, divisionID, locationID, currentPage, pageSize, sortBy);
+                return this.Find(selectionFactory, new GetDisposalMethodSearchFactory(), searchIdentity, null);
             }
             catch (SqlException ex)
             {
