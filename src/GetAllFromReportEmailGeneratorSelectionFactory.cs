@@ -4,10 +4,6 @@ using System.Globalization;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 using Entities = BraveNor.LIMS.DAL.BusinessEntities;
 using BraveNor.LIMS.DAL.DataAccess.Generic;
-using unsigned8 = System.Byte;
-using unsigned16 = System.UInt16;
-using unsigned32 = System.UInt32;
-using unsigned64 = System.UInt64;
 
 namespace BraveNor.LIMS.DAL.DataAccess
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using DatabaseDataReader = System.Data.SqlClient.SqlDataReader;
 using System.Diagnostics.CodeAnalysis;
 using BraveNor.LIMS.DAL.BusinessEntities;
 

@@ -5,10 +5,6 @@ using System.Data;
 using System.Data.Common;
 using System.Globalization;
 using Entities = BraveNor.LIMS.DAL.BusinessEntities;
-using unsigned8 = System.Byte;
-using unsigned16 = System.UInt16;
-using unsigned32 = System.UInt32;
-using unsigned64 = System.UInt64;
 
 namespace BraveNor.LIMS.DAL.DataAccess
 {
