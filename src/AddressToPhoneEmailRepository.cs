@@ -136,13 +136,13 @@ private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper m
 	{
 		switch (ex.State)
 		{
-			case (byte)SQLServer.ErrorCodes.ValidationError:
+			case SQLServer.ErrorCodes.ValidationError:
 				// The message must read "parameter:text"; with no colon, exceptionDetails[1]
 				// throws IndexOutOfRangeException.
 				string[] exceptionDetails = ex.Errors[0].Message.Split(':');
 				string domainObjectName = mapper.MapDbParameterToBusinessEntityProperty(exceptionDetails[0]);
 				throw new RepositoryValidationException(domainObjectName, exceptionDetails[1], ex);
-			case (byte)SQLServer.ErrorCodes.ConcurrencyViolationError:
+			case SQLServer.ErrorCodes.ConcurrencyViolationError:
 				throw new ConcurrencyViolationException(ex.Message, ex);
 		}
 	}

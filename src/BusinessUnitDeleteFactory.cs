@@ -18,7 +18,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         public DbCommand ConstructDeleteCommand(Database db, string businessUnitName)
         {
             DbCommand dbCommand = db.GetStoredProcCommand("DeleteBusinessUnit");
-            db.AddInParameter(dbCommand, "businessUnitName", System.Data.DbType.String, (object)businessUnitName);
+            db.AddInParameter(dbCommand, "businessUnitName", System.Data.DbType.String, businessUnitName);
 
             return dbCommand;
         }

@@ -25,66 +25,66 @@ namespace BraveNor.LIMS.DAL.DataAccess
             // bool is sent.
             if (businessUnit.Active == null)
             {
-                db.AddInParameter(dbCommand, "active", System.Data.DbType.Boolean, (object)DBNull.Value);
+                db.AddInParameter(dbCommand, "active", System.Data.DbType.Boolean, DBNull.Value);
             }
             else
             {
-                db.AddInParameter(dbCommand, "active", System.Data.DbType.Boolean, (object)businessUnit.Active);
+                db.AddInParameter(dbCommand, "active", System.Data.DbType.Boolean, businessUnit.Active);
             }
             if (businessUnit.BusinessUnitDescription == null)
             {
-                db.AddInParameter(dbCommand, "businessUnitDescription", System.Data.DbType.String, (object)DBNull.Value);
+                db.AddInParameter(dbCommand, "businessUnitDescription", System.Data.DbType.String, DBNull.Value);
             }
             else
             {
-                db.AddInParameter(dbCommand, "businessUnitDescription", System.Data.DbType.String, (object)businessUnit.BusinessUnitDescription);
+                db.AddInParameter(dbCommand, "businessUnitDescription", System.Data.DbType.String, businessUnit.BusinessUnitDescription);
             }
             if (businessUnit.BusinessUnitName == null)
             {
-                db.AddInParameter(dbCommand, "businessUnitName", System.Data.DbType.String, (object)DBNull.Value);
+                db.AddInParameter(dbCommand, "businessUnitName", System.Data.DbType.String, DBNull.Value);
             }
             else
             {
-                db.AddInParameter(dbCommand, "businessUnitName", System.Data.DbType.String, (object)businessUnit.BusinessUnitName);
+                db.AddInParameter(dbCommand, "businessUnitName", System.Data.DbType.String, businessUnit.BusinessUnitName);
             }
             if (businessUnit.CreatedBy == null)
             {
-                db.AddInParameter(dbCommand, "createdBy", System.Data.DbType.String, (object)DBNull.Value);
+                db.AddInParameter(dbCommand, "createdBy", System.Data.DbType.String, DBNull.Value);
             }
             else
             {
-                db.AddInParameter(dbCommand, "createdBy", System.Data.DbType.String, (object)businessUnit.CreatedBy);
+                db.AddInParameter(dbCommand, "createdBy", System.Data.DbType.String, businessUnit.CreatedBy);
             }
             // Audit timestamps come from the entity. This method does not fill in the current
             // time.
             if (businessUnit.CreatedOn == null)
             {
-                db.AddInParameter(dbCommand, "createdOn", System.Data.DbType.DateTime, (object)DBNull.Value);
+                db.AddInParameter(dbCommand, "createdOn", System.Data.DbType.DateTime, DBNull.Value);
             }
             else
             {
-                db.AddInParameter(dbCommand, "createdOn", System.Data.DbType.DateTime, (object)businessUnit.CreatedOn);
+                db.AddInParameter(dbCommand, "createdOn", System.Data.DbType.DateTime, businessUnit.CreatedOn);
             }
             if (businessUnit.LastUpdatedBy == null)
             {
-                db.AddInParameter(dbCommand, "lastUpdatedBy", System.Data.DbType.String, (object)DBNull.Value);
+                db.AddInParameter(dbCommand, "lastUpdatedBy", System.Data.DbType.String, DBNull.Value);
             }
             else
             {
-                db.AddInParameter(dbCommand, "lastUpdatedBy", System.Data.DbType.String, (object)businessUnit.LastUpdatedBy);
+                db.AddInParameter(dbCommand, "lastUpdatedBy", System.Data.DbType.String, businessUnit.LastUpdatedBy);
             }
             if (businessUnit.LastUpdatedOn == null)
             {
-                db.AddInParameter(dbCommand, "lastUpdatedOn", System.Data.DbType.DateTime, (object)DBNull.Value);
+                db.AddInParameter(dbCommand, "lastUpdatedOn", System.Data.DbType.DateTime, DBNull.Value);
             }
             else
             {
-                db.AddInParameter(dbCommand, "lastUpdatedOn", System.Data.DbType.DateTime, (object)businessUnit.LastUpdatedOn);
+                db.AddInParameter(dbCommand, "lastUpdatedOn", System.Data.DbType.DateTime, businessUnit.LastUpdatedOn);
             }
 
             // LocationID is added without a null check, unlike the other fields, so whatever value
             // the entity holds is sent directly.
-            db.AddInParameter(dbCommand, "locationID", System.Data.DbType.Int32, (object)businessUnit.LocationID);
+            db.AddInParameter(dbCommand, "locationID", System.Data.DbType.Int32, businessUnit.LocationID);
 
             return dbCommand;
         }

@@ -24,63 +24,63 @@ namespace BraveNor.LIMS.DAL.DataAccess
 
             if (businessUnit.Active == null)
             {
-                db.AddInParameter(cmd, "active", System.Data.DbType.Boolean, (object)DBNull.Value);
+                db.AddInParameter(cmd, "active", System.Data.DbType.Boolean, DBNull.Value);
             }
             else
             {
-                db.AddInParameter(cmd, "active", System.Data.DbType.Boolean, (object)businessUnit.Active);
+                db.AddInParameter(cmd, "active", System.Data.DbType.Boolean, businessUnit.Active);
             }
             if (businessUnit.BusinessUnitDescription == null)
             {
-                db.AddInParameter(cmd, "businessUnitDescription", System.Data.DbType.String, (object)DBNull.Value);
+                db.AddInParameter(cmd, "businessUnitDescription", System.Data.DbType.String, DBNull.Value);
             }
             else
             {
-                db.AddInParameter(cmd, "businessUnitDescription", System.Data.DbType.String, (object)businessUnit.BusinessUnitDescription);
+                db.AddInParameter(cmd, "businessUnitDescription", System.Data.DbType.String, businessUnit.BusinessUnitDescription);
             }
             if (businessUnit.BusinessUnitName == null)
             {
-                db.AddInParameter(cmd, "businessUnitName", System.Data.DbType.String, (object)DBNull.Value);
+                db.AddInParameter(cmd, "businessUnitName", System.Data.DbType.String, DBNull.Value);
             }
             else
             {
-                db.AddInParameter(cmd, "businessUnitName", System.Data.DbType.String, (object)businessUnit.BusinessUnitName);
+                db.AddInParameter(cmd, "businessUnitName", System.Data.DbType.String, businessUnit.BusinessUnitName);
             }
             if (businessUnit.CreatedBy == null)
             {
-                db.AddInParameter(cmd, "createdBy", System.Data.DbType.String, (object)DBNull.Value);
+                db.AddInParameter(cmd, "createdBy", System.Data.DbType.String, DBNull.Value);
             }
             else
             {
-                db.AddInParameter(cmd, "createdBy", System.Data.DbType.String, (object)businessUnit.CreatedBy);
+                db.AddInParameter(cmd, "createdBy", System.Data.DbType.String, businessUnit.CreatedBy);
             }
             if (businessUnit.CreatedOn == null)
             {
-                db.AddInParameter(cmd, "createdOn", System.Data.DbType.DateTime, (object)DBNull.Value);
+                db.AddInParameter(cmd, "createdOn", System.Data.DbType.DateTime, DBNull.Value);
             }
             else
             {
-                db.AddInParameter(cmd, "createdOn", System.Data.DbType.DateTime, (object)businessUnit.CreatedOn);
+                db.AddInParameter(cmd, "createdOn", System.Data.DbType.DateTime, businessUnit.CreatedOn);
             }
             if (businessUnit.LastUpdatedBy == null)
             {
-                db.AddInParameter(cmd, "lastUpdatedBy", System.Data.DbType.String, (object)DBNull.Value);
+                db.AddInParameter(cmd, "lastUpdatedBy", System.Data.DbType.String, DBNull.Value);
             }
             else
             {
-                db.AddInParameter(cmd, "lastUpdatedBy", System.Data.DbType.String, (object)businessUnit.LastUpdatedBy);
+                db.AddInParameter(cmd, "lastUpdatedBy", System.Data.DbType.String, businessUnit.LastUpdatedBy);
             }
             if (businessUnit.LastUpdatedOn == null)
             {
-                db.AddInParameter(cmd, "lastUpdatedOn", System.Data.DbType.DateTime, (object)DBNull.Value);
+                db.AddInParameter(cmd, "lastUpdatedOn", System.Data.DbType.DateTime, DBNull.Value);
             }
             else
             {
-                db.AddInParameter(cmd, "lastUpdatedOn", System.Data.DbType.DateTime, (object)businessUnit.LastUpdatedOn);
+                db.AddInParameter(cmd, "lastUpdatedOn", System.Data.DbType.DateTime, businessUnit.LastUpdatedOn);
             }
 
             // LocationID is sent without a null check, exactly as in the insert factory.
-            db.AddInParameter(cmd, "locationID", System.Data.DbType.Int32, (object)businessUnit.LocationID);
+            db.AddInParameter(cmd, "locationID", System.Data.DbType.Int32, businessUnit.LocationID);
 
             return cmd;
 	    }

@@ -118,7 +118,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             {
                 switch (ex.State)
                 {
-                    case (byte)SQLServer.ErrorCodes.ValidationError:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // The first error message is expected to read "parameterName:message". For
                         // example, "buyerName:required" maps to the BuyerName property with the
                         // message "required". If there is no colon, parameters[1] throws
@@ -127,7 +127,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                         String propertyName = mapper.MapDbParameterToBusinessEntityProperty(parameters[0]);
                         String errorMessage = parameters[1];
                         throw new RepositoryValidationException(propertyName, errorMessage, ex);
-                    case (byte)SQLServer.ErrorCodes.ConcurrencyViolationError:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         throw new ConcurrencyViolationException(ex.Message, ex);
                 }
             }

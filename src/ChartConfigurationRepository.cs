@@ -211,14 +211,14 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			{
 				switch (ex.State)
 				{
-					case ((byte)SQLServer.ErrorCodes.ValidationError):
+					case SQLServer.ErrorCodes.ValidationError:
 						// The validation message must have the form "parameter:text". Without a
 						// colon, message[1] throws IndexOutOfRangeException.
 						string[] message = ex.Errors[0].Message.Split(':');
 						// The mapper throws ArgumentException for a parameter name it does not
 						// know, which replaces the validation error.
 						throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(message[0]), message[1], ex);
-					case ((byte)SQLServer.ErrorCodes.ConcurrencyViolationError):
+					case SQLServer.ErrorCodes.ConcurrencyViolationError:
 						throw new ConcurrencyViolationException(ex.Message, ex);
 				}
 			}

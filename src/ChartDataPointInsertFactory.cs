@@ -388,7 +388,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 
             // Writes the generated key back onto the same object, so the caller sees the new ID
             // after Add returns.
-            chartDataPoint.ChartDataPointID = (long?)newChartDataPointID;
+            chartDataPoint.ChartDataPointID = newChartDataPointID;
         } //end SetNewID
         #endregion
         #region [IDbToBusinessEntityNameMapper Members]

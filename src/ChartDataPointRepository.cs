@@ -33,7 +33,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                 NullableIdentity nullableIdentity = new NullableIdentity();
                 // The cast relies on Find returning a List of ChartDataPoint for this factory
                 // pair.
-                return (List<ChartDataPoint>)Find(factory,
+                return Find(factory,
                                         new GetAllFromChartDataPointFactory(),
                                         nullableIdentity);
             }
@@ -54,7 +54,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             try
             {
                 // The last argument passes null to FindOne.
-                return (ChartDataPoint)FindOne(factory,
+                return FindOne(factory,
                                         new GetChartDataPointByChartDataPointIDFactory(),
                                         ChartDataPointIDField, null);
             }
@@ -78,7 +78,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                 // Every filter is nullable, so a caller can leave any of them unset. Paging and
                 // sorting go through the same identity object.
                 GetChartDataPointSearchIdentity chartDataPointIdentityValues = new GetChartDataPointSearchIdentity(chartDataPointID, chartDataID, chartSetID, description, sequence, resultID, sampleID, testedDateTime, testedBy, parentRecordID, dataPointType, chartStatusID, standardID, active, flags, currentPage, pageSize, sortBy);
-                return (List<ChartDataPoint>)Find(factory,
+                return Find(factory,
                                         new GetChartDataPointSearchFactory(),
                                          chartDataPointIdentityValues);
             }
@@ -160,7 +160,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             {
                 // The XML string is passed through as it is. Its schema is defined by the
                 // procedure.
-                return (List<ChartDataPoint>)Find(factory,
+                return Find(factory,
                                         new ProcessManyChartDataPointXMLFactory(),
                                          itemXML);
             }
@@ -181,7 +181,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             {
                 // The IDs arrive as one string, and the procedure defines how that string is
                 // split.
-                return (List<ChartDataPoint>) Find(factory,
+                return Find(factory,
                     new GetChartDataPointsByChartDataPointIDsFactory(),
                     chartDataPointIds);
             }

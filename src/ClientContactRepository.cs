@@ -27,7 +27,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             try
             {
                 var identity = new NullableIdentity();
-                var returnValueOne = (List<ClientContact>)this.Find(factory, new GetAllFromClientContactFactory(), identity, null);
+                var returnValueOne = this.Find(factory, new GetAllFromClientContactFactory(), identity, null);
                 return returnValueOne;
             }
             catch (SqlException ex)
@@ -46,7 +46,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 
             try
             {
-                var returnValue = (ClientContact)this.FindOne(factory,
+                var returnValue = this.FindOne(factory,
                     new GetClientContactByClientContactIDFactory(), clientContactIDField, null);
                 return returnValue;
             }
@@ -117,7 +117,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 
             try
             {
-                var returnValue = (List<ClientContact>)this.Find(factory, new ProcessManyClientContactXMLFactory(), itemXML, null);
+                var returnValue = this.Find(factory, new ProcessManyClientContactXMLFactory(), itemXML, null);
                 return returnValue;
             }
             catch (SqlException ex)
@@ -181,7 +181,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                                                                        currentPage, pageSize, sortBy, copies, multipleClientIDs, multipleLocationIds);
                 // Rows are built with the by-ID row factory, so the search procedure's result set
                 // must contain every column that factory reads.
-                var returnValueOne = (List<ClientContact>)this.Find(factory, new GetClientContactByClientContactIDFactory(), identity, null);
+                var returnValueOne = this.Find(factory, new GetClientContactByClientContactIDFactory(), identity, null);
                 return returnValueOne;
             }
             catch (SqlException ex)

@@ -28,7 +28,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 				db.AddInParameter(cmd, "clientID", DbType.Int32, clientReportDefinition.ClientID);
 
 			// Cast to object so the ID is sent as a plain input value.
-			db.AddInParameter(cmd, "clientReportDefinitionID", DbType.Int32, (object)clientReportDefinition.ClientReportDefinitionID);
+			db.AddInParameter(cmd, "clientReportDefinitionID", DbType.Int32, clientReportDefinition.ClientReportDefinitionID);
 
 			if (clientReportDefinition.CreatedBy == null)
 				db.AddInParameter(cmd, "createdBy", DbType.String);

@@ -137,7 +137,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 				switch (ex.State)
 				{
 					// User defined 'RepositoryValidationException'
-					case (int)SQLServer.ErrorCodes.ValidationError:
+					case SQLServer.ErrorCodes.ValidationError:
 						// The message must be "parameterName:text"; without a colon
 						// messageArray[1] throws IndexOutOfRangeException, and an unknown
 						// parameter name makes the mapper throw ArgumentException.
@@ -146,7 +146,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 																messageArray[1],
 																ex);
 					// User Defined 'ConcurrencyViolationException'
-					case (int)SQLServer.ErrorCodes.ConcurrencyViolationError:
+					case SQLServer.ErrorCodes.ConcurrencyViolationError:
 						throw new ConcurrencyViolationException(ex.Message, ex);
 				}
 			}

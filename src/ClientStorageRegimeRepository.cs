@@ -124,7 +124,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 				switch (ex.State)
 				{
 					// User defined 'RepositoryValidationException'
-					case (int)SQLServer.ErrorCodes.ValidationError:
+					case SQLServer.ErrorCodes.ValidationError:
 						// The message must read "parameterName:text"; the name is translated by
 						// the insert, update, delete or selection factory that raised it.
 						string[] messageArray = ex.Errors[0].Message.Split(':');
@@ -132,7 +132,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 																messageArray[1],
 																ex);
 					// User Defined 'ConcurrencyViolationException'
-					case (int)SQLServer.ErrorCodes.ConcurrencyViolationError:
+					case SQLServer.ErrorCodes.ConcurrencyViolationError:
 						throw new ConcurrencyViolationException(ex.Message, ex);
 				}
 			}

@@ -63,7 +63,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             ISelectionFactory<int> selectionFactory = new GetClientToAddressByClientIDSelectionFactory();
             try
             {
-                return (ClientToAddress)this.FindOne(selectionFactory, new GetClientToAddressByClientIDFactory(), clientIDField);
+                return this.FindOne(selectionFactory, new GetClientToAddressByClientIDFactory(), clientIDField);
             }
             catch (SqlException sqlException)
             {
@@ -138,10 +138,10 @@ namespace BraveNor.LIMS.DAL.DataAccess
 					// The first error message must contain a colon, in the form parameter:message.
 					// Without a colon, messageParts[1] throws IndexOutOfRangeException. An
 					// unmapped parameter throws ArgumentException from the mapper.
-					case (byte)SQLServer.ErrorCodes.ValidationError:
+					case SQLServer.ErrorCodes.ValidationError:
 						string[] messageParts = ex.Errors[0].Message.Split(':');
 						throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(messageParts[0]), messageParts[1], ex);
-					case (byte)SQLServer.ErrorCodes.ConcurrencyViolationError:
+					case SQLServer.ErrorCodes.ConcurrencyViolationError:
 						throw new ConcurrencyViolationException(ex.Message, ex);
 				}
 			}

@@ -32,7 +32,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             {
                 if (!reader.IsDBNull(columnIndex))
                 {
-                    costItemCategory.Active = (bool?)reader.GetBoolean(columnIndex);
+                    costItemCategory.Active = reader.GetBoolean(columnIndex);
                 }
 
             }
@@ -40,13 +40,13 @@ namespace BraveNor.LIMS.DAL.DataAccess
             columnIndex = reader.GetOrdinal("CostItemCategoryCode");
             if (!reader.IsDBNull(columnIndex))
             {
-                costItemCategory.CostItemCategoryCode = (string)reader.GetString(columnIndex);
+                costItemCategory.CostItemCategoryCode = reader.GetString(columnIndex);
             }
 
             columnIndex = reader.GetOrdinal("CostItemCategoryDesc");
             if (!reader.IsDBNull(columnIndex))
             {
-                costItemCategory.CostItemCategoryDesc = (string)reader.GetString(columnIndex);
+                costItemCategory.CostItemCategoryDesc = reader.GetString(columnIndex);
             }
 
             // The ID is read only when not null, so a row with a null ID leaves the key at the int
@@ -54,7 +54,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             columnIndex = reader.GetOrdinal("CostItemCategoryID");
             if (!reader.IsDBNull(columnIndex))
             {
-                costItemCategory.CostItemCategoryID = (int)reader.GetInt32(columnIndex);
+                costItemCategory.CostItemCategoryID = reader.GetInt32(columnIndex);
             }
 
             // Flags is nullable on the entity, so a null column stays null and is not read as
@@ -62,13 +62,13 @@ namespace BraveNor.LIMS.DAL.DataAccess
             columnIndex = reader.GetOrdinal("Flags");
             if (!reader.IsDBNull(columnIndex))
             {
-                costItemCategory.Flags = (int?)reader.GetInt32(columnIndex);
+                costItemCategory.Flags = reader.GetInt32(columnIndex);
             }
 
             columnIndex = reader.GetOrdinal("CreatedBy");
             if (!reader.IsDBNull(columnIndex))
             {
-                costItemCategory.CreatedBy = (string)reader.GetString(columnIndex);
+                costItemCategory.CreatedBy = reader.GetString(columnIndex);
             }
 
             columnIndex = reader.GetOrdinal("CreatedOn");
@@ -84,7 +84,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             columnIndex = reader.GetOrdinal("LastUpdatedBy");
             if (!reader.IsDBNull(columnIndex))
             {
-                costItemCategory.LastUpdatedBy = (string)reader.GetString(columnIndex);
+                costItemCategory.LastUpdatedBy = reader.GetString(columnIndex);
             }
 
             columnIndex = reader.GetOrdinal("LastUpdatedOn");

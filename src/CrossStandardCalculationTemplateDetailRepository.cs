@@ -32,7 +32,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             try
             {
                 NullableIdentity nullableIdentity = new NullableIdentity();
-                return (List<CrossStandardCalculationTemplateDetail>)Find(selectionFactory, new GetAllFromCrossStandardCalculationTemplateDetailFactory(), nullableIdentity);
+                return Find(selectionFactory, new GetAllFromCrossStandardCalculationTemplateDetailFactory(), nullableIdentity);
             }
             catch (SqlException e) { HandleSqlException(e, selectionFactory); }
             // Reached only by the compiler's flow analysis, since HandleSqlException never returns
@@ -49,7 +49,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             ISelectionFactory<long> selectionFactory = new GetCrossStandardCalculationTemplateDetailByCrossStandardCalculationTemplateDetailIDSelectionFactory();
             try
             {
-                return (CrossStandardCalculationTemplateDetail)FindOne(selectionFactory, new GetCrossStandardCalculationTemplateDetailByCrossStandardCalculationTemplateDetailIDFactory(), CrossStandardCalculationTemplateDetailIDField);
+                return FindOne(selectionFactory, new GetCrossStandardCalculationTemplateDetailByCrossStandardCalculationTemplateDetailIDFactory(), CrossStandardCalculationTemplateDetailIDField);
             }
             catch (SqlException e) { HandleSqlException(e, selectionFactory); }
             // Like the other fallback returns, this only satisfies the compiler, because the
@@ -67,7 +67,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             try
             {
                 GetCrossStandardCalculationTemplateDetailSearchIdentity identity = new GetCrossStandardCalculationTemplateDetailSearchIdentity(crossStandardCalculationTemplateDetailID, crossStandardCalculationTemplateID, dependentSchemeElementID, dependentElementSymbol, schemeID, flags, locationID, currentPage, pageSize, sortBy);
-                return (List<CrossStandardCalculationTemplateDetail>)Find(selectionFactory, new GetCrossStandardCalculationTemplateDetailSearchFactory(), identity);
+                return Find(selectionFactory, new GetCrossStandardCalculationTemplateDetailSearchFactory(), identity);
             }
             catch (SqlException e) { HandleSqlException(e, selectionFactory); }
             return new List<CrossStandardCalculationTemplateDetail>();
@@ -125,7 +125,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             ISelectionFactory<string> selectionFactory = new InsertManyCrossStandardCalculationTemplateDetailXMLSelectionFactory();
             try
             {
-                return (List<CrossStandardCalculationTemplateDetail>)Find(selectionFactory, new InsertManyCrossStandardCalculationTemplateDetailFactory(), objectsXML);
+                return Find(selectionFactory, new InsertManyCrossStandardCalculationTemplateDetailFactory(), objectsXML);
             }
             catch (SqlException e) { HandleSqlException(e, selectionFactory); }
             return new List<CrossStandardCalculationTemplateDetail>();
@@ -154,7 +154,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             ISelectionFactory<GetCrossStandardCalculationTemplateDetailByFieldIdentity> selectionFactory = new GetManyCrossStandardCalculationTemplateDetailsByFieldIDsSelectionFactory();
             try
             {
-                return (List<CrossStandardCalculationTemplateDetail>)Find(selectionFactory, new GetManyCrossStandardCalculationTemplateDetailsByFieldIDsFactory(), identity);
+                return Find(selectionFactory, new GetManyCrossStandardCalculationTemplateDetailsByFieldIDsFactory(), identity);
             }
             catch (SqlException e) { HandleSqlException(e, selectionFactory); }
             return new List<CrossStandardCalculationTemplateDetail>();

@@ -134,13 +134,13 @@ namespace BraveNor.LIMS.DAL.DataAccess
             {
                 switch ( ex.State )
                 {
-                    case ( int )SQLServer.ErrorCodes.ValidationError:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // The message is expected as "parameter:text". Without a colon, parts[1]
                         // throws IndexOutOfRange. A colon inside the text cuts the text off at
                         // that colon.
                         var parts = ex.Errors[0].Message.Split( new[] { ':' } );
                         throw new RepositoryValidationException( mapper.MapDbParameterToBusinessEntityProperty( parts[0] ), parts[1], ex );
-                    case ( int )SQLServer.ErrorCodes.ConcurrencyViolationError:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         // A known state that is not matched by either case falls through to the
                         // generic failure exception.
                         throw new ConcurrencyViolationException( ex.Message, ex );

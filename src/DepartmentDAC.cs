@@ -113,7 +113,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             int newDepartmentsID = (int)database.GetParameterValue(
                 command,
                 "departmentsID");
-            department.DepartmentsID = (int)newDepartmentsID;
+            department.DepartmentsID = newDepartmentsID;
         }
         #endregion
 

@@ -164,7 +164,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                 // The cast succeeds because DivisionInsertFactory implements both interfaces.
                 HandleSqlException
                         (ex,
-                         (IDbToBusinessEntityNameMapper)divisionInsertFactory);
+                         divisionInsertFactory);
             }
         }
 
@@ -191,7 +191,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             {
                 HandleSqlException
                         (ex,
-                         (IDbToBusinessEntityNameMapper)divisionDeleterFactory);
+                         divisionDeleterFactory);
             }
         }
 
@@ -216,7 +216,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             {
                 HandleSqlException
                         (ex,
-                         (IDbToBusinessEntityNameMapper)divisionUpdateFactory);
+                         divisionUpdateFactory);
             }
         }
 

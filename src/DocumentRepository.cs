@@ -164,7 +164,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             {
                 HandleSqlException
                         (ex,
-                         (IDbToBusinessEntityNameMapper)documentInsertFactory);
+                         documentInsertFactory);
             }
         }
 
@@ -192,7 +192,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             {
                 HandleSqlException
                         (ex,
-                         (IDbToBusinessEntityNameMapper)documentDeleterFactory);
+                         documentDeleterFactory);
             }
         }
 
@@ -217,7 +217,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             {
                 HandleSqlException
                         (ex,
-                         (IDbToBusinessEntityNameMapper)documentUpdateFactory);
+                         documentUpdateFactory);
             }
         }
 
@@ -244,7 +244,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                 // repository exception rather than an InvalidCastException.
                 HandleSqlException
                         (ex,
-                         (IDbToBusinessEntityNameMapper)documentUpdateInsertFactory);
+                         documentUpdateInsertFactory);
             }
         }
 

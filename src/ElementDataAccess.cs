@@ -320,7 +320,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			// unboxing throws InvalidCastException, and NullReferenceException if the value is
 			// null.
 			newElementID = (int)db.GetParameterValue(command, "elementID");
-			element.ElementID = (int)newElementID;
+			element.ElementID = newElementID;
 		}
 		//
 		// <summary>

@@ -172,7 +172,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             // Raiserror may be 50000, User-defined error
             if (ex.Number == 50000)
             {
-                if (ex.State == (int)SQLServer.ErrorCodes.ValidationError)
+                if (ex.State == SQLServer.ErrorCodes.ValidationError)
                 {
                     // A validation message is expected in the form "parameterName:message", for
                     // example "recordID:Required". A message without a colon makes components[1]
@@ -183,7 +183,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                     // replaces the validation exception.
                     throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(components[0]), components[1], ex);
                 }
-                else if (ex.State == (int)SQLServer.ErrorCodes.ConcurrencyViolationError)
+                else if (ex.State == SQLServer.ErrorCodes.ConcurrencyViolationError)
                 {
                     throw new ConcurrencyViolationException(ex.Message, ex);
                 }

@@ -118,7 +118,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			{
 				switch (ex.State)
 				{
-					case (byte)SQLServer.ErrorCodes.ValidationError:
+					case SQLServer.ErrorCodes.ValidationError:
 						// Business errors are expected as "parameterName:message", for example
 						// "flags:must be positive" gives property Flags with the text "must be
 						// positive". Without a colon, errors[1] throws IndexOutOfRangeException.
@@ -128,7 +128,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 						// factory's parameter names resolve. An unknown name throws
 						// ArgumentException instead of the validation exception.
 						throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(errors[0]), errors[1], ex);
-					case (byte)SQLServer.ErrorCodes.ConcurrencyViolationError:
+					case SQLServer.ErrorCodes.ConcurrencyViolationError:
 						throw new ConcurrencyViolationException(ex.Message, ex);
 				}
 			}

@@ -187,11 +187,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			{
 				switch (ex.State)
 				{
-					case (byte)SQLServer.ErrorCodes.ValidationError:
+					case SQLServer.ErrorCodes.ValidationError:
 						string[] errors = ex.Errors[0].Message.Split(':');
 
 						throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(errors[0]), errors[1], ex);
-					case (byte)SQLServer.ErrorCodes.ConcurrencyViolationError:
+					case SQLServer.ErrorCodes.ConcurrencyViolationError:
 						throw new ConcurrencyViolationException(ex.Message, ex);
 				}
 			}

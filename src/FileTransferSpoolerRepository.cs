@@ -174,12 +174,12 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			{
 				switch(ex.State)
 				{
-					case ((byte)SQLServer.ErrorCodes.ValidationError):
+					case SQLServer.ErrorCodes.ValidationError:
 						string[] exceptionValues = ex.Errors[0].Message.Split(new char[]{':'});
 						// Only the part before the first colon names the parameter. Only the part
 						// between the first and second colon becomes the message.
 						throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(exceptionValues[0]), exceptionValues[1], ex); 
-					case ((byte)SQLServer.ErrorCodes.ConcurrencyViolationError):
+					case SQLServer.ErrorCodes.ConcurrencyViolationError:
 						throw new ConcurrencyViolationException(ex.Message, ex);
 				}
 			}

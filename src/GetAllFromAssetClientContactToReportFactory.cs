@@ -38,13 +38,13 @@ namespace BraveNor.LIMS.DAL.DataAccess
             int clientContactIDOrdinal = reader.GetOrdinal("ClientContactID");
             if (!reader.IsDBNull(clientContactIDOrdinal))
             {
-                assetClientContactToReport.ClientContactID = (int?)reader.GetInt32(clientContactIDOrdinal);
+                assetClientContactToReport.ClientContactID = reader.GetInt32(clientContactIDOrdinal);
             }
             
             int reportIDOrdinal = reader.GetOrdinal("ReportID");
             if (!reader.IsDBNull(reportIDOrdinal))
             {
-                assetClientContactToReport.ReportID = (int?)reader.GetInt32(reportIDOrdinal);
+                assetClientContactToReport.ReportID = reader.GetInt32(reportIDOrdinal);
             }
             
             int sequenceNoOrdinal = reader.GetOrdinal("SequenceNo");
@@ -52,19 +52,19 @@ namespace BraveNor.LIMS.DAL.DataAccess
             {
                 // SequenceNo must come back as smallint, because GetInt16 does not widen or narrow
                 // the value.
-                assetClientContactToReport.SequenceNo = (short?)reader.GetInt16(sequenceNoOrdinal);
+                assetClientContactToReport.SequenceNo = reader.GetInt16(sequenceNoOrdinal);
             }
             
             int activeOrdinal = reader.GetOrdinal("Active");
             if (!reader.IsDBNull(activeOrdinal))
             {
-                assetClientContactToReport.Active = (bool?)reader.GetBoolean(activeOrdinal);
+                assetClientContactToReport.Active = reader.GetBoolean(activeOrdinal);
             }
             
             int flagsOrdinal = reader.GetOrdinal("Flags");
             if (!reader.IsDBNull(flagsOrdinal))
             {
-                assetClientContactToReport.Flags = (int?)reader.GetInt32(flagsOrdinal);
+                assetClientContactToReport.Flags = reader.GetInt32(flagsOrdinal);
             }
             
             int createdByOrdinal = reader.GetOrdinal("CreatedBy");

@@ -32,21 +32,21 @@ namespace BraveNor.LIMS.DAL.DataAccess
 
 			if (!reader.IsDBNull(businessUnitDescriptionOrdinal))
 			{
-				businessUnit.BusinessUnitDescription = (string)reader.GetString(businessUnitDescriptionOrdinal);
+				businessUnit.BusinessUnitDescription = reader.GetString(businessUnitDescriptionOrdinal);
 			}
 
 			int businessUnitNameOrdinal = reader.GetOrdinal("BusinessUnitName");
 
 			if (!reader.IsDBNull(businessUnitNameOrdinal))
 			{
-				businessUnit.BusinessUnitName = (string)reader.GetString(businessUnitNameOrdinal);
+				businessUnit.BusinessUnitName = reader.GetString(businessUnitNameOrdinal);
 			}
 
 			int createdByOrdinal = reader.GetOrdinal("CreatedBy");
 
 			if (!reader.IsDBNull(createdByOrdinal))
 			{
-				businessUnit.CreatedBy = (string)reader.GetString(createdByOrdinal);
+				businessUnit.CreatedBy = reader.GetString(createdByOrdinal);
 			}
 
 			int createdOnOrdinal = reader.GetOrdinal("CreatedOn");
@@ -63,7 +63,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 
 			if (!reader.IsDBNull(lastUpdatedByOrdinal))
 			{
-				businessUnit.LastUpdatedBy = (string)reader.GetString(lastUpdatedByOrdinal);
+				businessUnit.LastUpdatedBy = reader.GetString(lastUpdatedByOrdinal);
 			}
 
 			int lastUpdatedOnOrdinal = reader.GetOrdinal("LastUpdatedOn");
@@ -81,7 +81,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 
 			if (!reader.IsDBNull(locationIDOrdinal))
 			{
-				businessUnit.LocationID = (int)reader.GetInt32(locationIDOrdinal);
+				businessUnit.LocationID = reader.GetInt32(locationIDOrdinal);
 			}
 
             return businessUnit;

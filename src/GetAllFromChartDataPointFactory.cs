@@ -32,21 +32,21 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			{
                 // ChartDataPointID is the only property cast to a non-nullable type. On a null key
                 // it stays at zero rather than null.
-                chartDataPoint.ChartDataPointID = (System.Int64)reader.GetInt64(_ChartDataPoint_ChartDataPointID_Ordinal);
+                chartDataPoint.ChartDataPointID = reader.GetInt64(_ChartDataPoint_ChartDataPointID_Ordinal);
             }
 
 
             int _ChartDataPoint_ChartDataID_Ordinal = reader.GetOrdinal("ChartDataID");
 			if (!reader.IsDBNull(_ChartDataPoint_ChartDataID_Ordinal))
 			{
-                chartDataPoint.ChartDataID = (System.Int64?)reader.GetInt64(_ChartDataPoint_ChartDataID_Ordinal);
+                chartDataPoint.ChartDataID = reader.GetInt64(_ChartDataPoint_ChartDataID_Ordinal);
             }
 
 
             int _ChartDataPoint_ChartSetID_Ordinal = reader.GetOrdinal("ChartSetID");
 			if (!reader.IsDBNull(_ChartDataPoint_ChartSetID_Ordinal))
 			{
-                chartDataPoint.ChartSetID = (System.Int64?)reader.GetInt64(_ChartDataPoint_ChartSetID_Ordinal);
+                chartDataPoint.ChartSetID = reader.GetInt64(_ChartDataPoint_ChartSetID_Ordinal);
             }
 
 
@@ -55,14 +55,14 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			{
                 // GetString requires a character column. A non-string column type raises
                 // InvalidCastException instead of being converted.
-                chartDataPoint.Description = (System.String)reader.GetString(_ChartDataPoint_Description_Ordinal);
+                chartDataPoint.Description = reader.GetString(_ChartDataPoint_Description_Ordinal);
             }
 
 
             int _ChartDataPoint_Sequence_Ordinal = reader.GetOrdinal("Sequence");
 			if (!reader.IsDBNull(_ChartDataPoint_Sequence_Ordinal))
 			{
-                chartDataPoint.Sequence = (System.Int32?)reader.GetInt32(_ChartDataPoint_Sequence_Ordinal);
+                chartDataPoint.Sequence = reader.GetInt32(_ChartDataPoint_Sequence_Ordinal);
             }
 
 
@@ -71,112 +71,112 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			{
                 // GetDecimal needs the column to be a decimal type. A float column in the result
                 // set would throw here.
-                chartDataPoint.Value = (System.Decimal?)reader.GetDecimal(_ChartDataPoint_Value_Ordinal);
+                chartDataPoint.Value = reader.GetDecimal(_ChartDataPoint_Value_Ordinal);
             }
 
 
             int _ChartDataPoint_FormatedValue_Ordinal = reader.GetOrdinal("FormatedValue");
 			if (!reader.IsDBNull(_ChartDataPoint_FormatedValue_Ordinal))
 			{
-                chartDataPoint.FormatedValue = (System.String)reader.GetString(_ChartDataPoint_FormatedValue_Ordinal);
+                chartDataPoint.FormatedValue = reader.GetString(_ChartDataPoint_FormatedValue_Ordinal);
             }
 
 
             int _ChartDataPoint_TransformedValue_Ordinal = reader.GetOrdinal("TransformedValue");
 			if (!reader.IsDBNull(_ChartDataPoint_TransformedValue_Ordinal))
 			{
-                chartDataPoint.TransformedValue = (System.Decimal?)reader.GetDecimal(_ChartDataPoint_TransformedValue_Ordinal);
+                chartDataPoint.TransformedValue = reader.GetDecimal(_ChartDataPoint_TransformedValue_Ordinal);
             }
 
 
             int _ChartDataPoint_FormatedTransformedValue_Ordinal = reader.GetOrdinal("FormatedTransformedValue");
 			if (!reader.IsDBNull(_ChartDataPoint_FormatedTransformedValue_Ordinal))
 			{
-                chartDataPoint.FormatedTransformedValue = (System.String)reader.GetString(_ChartDataPoint_FormatedTransformedValue_Ordinal);
+                chartDataPoint.FormatedTransformedValue = reader.GetString(_ChartDataPoint_FormatedTransformedValue_Ordinal);
             }
 
 
             int _ChartDataPoint_PreTreatedValue_Ordinal = reader.GetOrdinal("PreTreatedValue");
 			if (!reader.IsDBNull(_ChartDataPoint_PreTreatedValue_Ordinal))
 			{
-                chartDataPoint.PreTreatedValue = (System.Decimal?)reader.GetDecimal(_ChartDataPoint_PreTreatedValue_Ordinal);
+                chartDataPoint.PreTreatedValue = reader.GetDecimal(_ChartDataPoint_PreTreatedValue_Ordinal);
             }
 
 
             int _ChartDataPoint_FormatedPreTreatedValue_Ordinal = reader.GetOrdinal("FormatedPreTreatedValue");
 			if (!reader.IsDBNull(_ChartDataPoint_FormatedPreTreatedValue_Ordinal))
 			{
-                chartDataPoint.FormatedPreTreatedValue = (System.String)reader.GetString(_ChartDataPoint_FormatedPreTreatedValue_Ordinal);
+                chartDataPoint.FormatedPreTreatedValue = reader.GetString(_ChartDataPoint_FormatedPreTreatedValue_Ordinal);
             }
 
 
             int _ChartDataPoint_DeltaValue_Ordinal = reader.GetOrdinal("DeltaValue");
 			if (!reader.IsDBNull(_ChartDataPoint_DeltaValue_Ordinal))
 			{
-                chartDataPoint.DeltaValue = (System.Decimal?)reader.GetDecimal(_ChartDataPoint_DeltaValue_Ordinal);
+                chartDataPoint.DeltaValue = reader.GetDecimal(_ChartDataPoint_DeltaValue_Ordinal);
             }
 
 
             int _ChartDataPoint_FormattedDeltaValue_Ordinal = reader.GetOrdinal("FormattedDeltaValue");
 			if (!reader.IsDBNull(_ChartDataPoint_FormattedDeltaValue_Ordinal))
 			{
-                chartDataPoint.FormattedDeltaValue = (System.String)reader.GetString(_ChartDataPoint_FormattedDeltaValue_Ordinal);
+                chartDataPoint.FormattedDeltaValue = reader.GetString(_ChartDataPoint_FormattedDeltaValue_Ordinal);
             }
 
 
             int _ChartDataPoint_PreTreatedDeltaValue_Ordinal = reader.GetOrdinal("PreTreatedDeltaValue");
 			if (!reader.IsDBNull(_ChartDataPoint_PreTreatedDeltaValue_Ordinal))
 			{
-                chartDataPoint.PreTreatedDeltaValue = (System.Decimal?)reader.GetDecimal(_ChartDataPoint_PreTreatedDeltaValue_Ordinal);
+                chartDataPoint.PreTreatedDeltaValue = reader.GetDecimal(_ChartDataPoint_PreTreatedDeltaValue_Ordinal);
             }
 
 
             int _ChartDataPoint_FormattedPreTreatedDeltaValue_Ordinal = reader.GetOrdinal("FormattedPreTreatedDeltaValue");
 			if (!reader.IsDBNull(_ChartDataPoint_FormattedPreTreatedDeltaValue_Ordinal))
 			{
-                chartDataPoint.FormattedPreTreatedDeltaValue = (System.String)reader.GetString(_ChartDataPoint_FormattedPreTreatedDeltaValue_Ordinal);
+                chartDataPoint.FormattedPreTreatedDeltaValue = reader.GetString(_ChartDataPoint_FormattedPreTreatedDeltaValue_Ordinal);
             }
 
 
             int _ChartDataPoint_ZscoreValue_Ordinal = reader.GetOrdinal("ZscoreValue");
 			if (!reader.IsDBNull(_ChartDataPoint_ZscoreValue_Ordinal))
 			{
-                chartDataPoint.ZscoreValue = (System.Decimal?)reader.GetDecimal(_ChartDataPoint_ZscoreValue_Ordinal);
+                chartDataPoint.ZscoreValue = reader.GetDecimal(_ChartDataPoint_ZscoreValue_Ordinal);
             }
 
 
             int _ChartDataPoint_EWMAValue_Ordinal = reader.GetOrdinal("EWMAValue");
 			if (!reader.IsDBNull(_ChartDataPoint_EWMAValue_Ordinal))
 			{
-                chartDataPoint.EWMAValue = (System.Decimal?)reader.GetDecimal(_ChartDataPoint_EWMAValue_Ordinal);
+                chartDataPoint.EWMAValue = reader.GetDecimal(_ChartDataPoint_EWMAValue_Ordinal);
             }
 
 
             int _ChartDataPoint_FormatedEWMAValue_Ordinal = reader.GetOrdinal("FormatedEWMAValue");
 			if (!reader.IsDBNull(_ChartDataPoint_FormatedEWMAValue_Ordinal))
 			{
-                chartDataPoint.FormatedEWMAValue = (System.String)reader.GetString(_ChartDataPoint_FormatedEWMAValue_Ordinal);
+                chartDataPoint.FormatedEWMAValue = reader.GetString(_ChartDataPoint_FormatedEWMAValue_Ordinal);
             }
 
 
             int _ChartDataPoint_ZoneTypeID_Ordinal = reader.GetOrdinal("ZoneTypeID");
 			if (!reader.IsDBNull(_ChartDataPoint_ZoneTypeID_Ordinal))
 			{
-                chartDataPoint.ZoneTypeID = (System.Int32?)reader.GetInt32(_ChartDataPoint_ZoneTypeID_Ordinal);
+                chartDataPoint.ZoneTypeID = reader.GetInt32(_ChartDataPoint_ZoneTypeID_Ordinal);
             }
 
 
             int _ChartDataPoint_ResultID_Ordinal = reader.GetOrdinal("ResultID");
 			if (!reader.IsDBNull(_ChartDataPoint_ResultID_Ordinal))
 			{
-                chartDataPoint.ResultID = (System.Int64?)reader.GetInt64(_ChartDataPoint_ResultID_Ordinal);
+                chartDataPoint.ResultID = reader.GetInt64(_ChartDataPoint_ResultID_Ordinal);
             }
 
 
             int _ChartDataPoint_SampleID_Ordinal = reader.GetOrdinal("SampleID");
 			if (!reader.IsDBNull(_ChartDataPoint_SampleID_Ordinal))
 			{
-                chartDataPoint.SampleID = (System.Int64?)reader.GetInt64(_ChartDataPoint_SampleID_Ordinal);
+                chartDataPoint.SampleID = reader.GetInt64(_ChartDataPoint_SampleID_Ordinal);
             }
 
 
@@ -190,14 +190,14 @@ namespace BraveNor.LIMS.DAL.DataAccess
             int _ChartDataPoint_TestedBy_Ordinal = reader.GetOrdinal("TestedBy");
 			if (!reader.IsDBNull(_ChartDataPoint_TestedBy_Ordinal))
 			{
-                chartDataPoint.TestedBy = (System.String)reader.GetString(_ChartDataPoint_TestedBy_Ordinal);
+                chartDataPoint.TestedBy = reader.GetString(_ChartDataPoint_TestedBy_Ordinal);
             }
 
 
             int _ChartDataPoint_ParentRecordID_Ordinal = reader.GetOrdinal("ParentRecordID");
 			if (!reader.IsDBNull(_ChartDataPoint_ParentRecordID_Ordinal))
 			{
-                chartDataPoint.ParentRecordID = (System.Int64?)reader.GetInt64(_ChartDataPoint_ParentRecordID_Ordinal);
+                chartDataPoint.ParentRecordID = reader.GetInt64(_ChartDataPoint_ParentRecordID_Ordinal);
             }
 
 
@@ -206,56 +206,56 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			{
                 // GetBoolean expects a bit column. An integer column of zeros and ones is not
                 // converted.
-                chartDataPoint.IsOutlier = (System.Boolean?)reader.GetBoolean(_ChartDataPoint_IsOutlier_Ordinal);
+                chartDataPoint.IsOutlier = reader.GetBoolean(_ChartDataPoint_IsOutlier_Ordinal);
             }
 
 
             int _ChartDataPoint_AcceptanceReferenceValue_Ordinal = reader.GetOrdinal("AcceptanceReferenceValue");
 			if (!reader.IsDBNull(_ChartDataPoint_AcceptanceReferenceValue_Ordinal))
 			{
-                chartDataPoint.AcceptanceReferenceValue = (System.String)reader.GetString(_ChartDataPoint_AcceptanceReferenceValue_Ordinal);
+                chartDataPoint.AcceptanceReferenceValue = reader.GetString(_ChartDataPoint_AcceptanceReferenceValue_Ordinal);
             }
 
 
             int _ChartDataPoint_LIMSVersion_Ordinal = reader.GetOrdinal("LIMSVersion");
 			if (!reader.IsDBNull(_ChartDataPoint_LIMSVersion_Ordinal))
 			{
-                chartDataPoint.LIMSVersion = (System.Int32?)reader.GetInt32(_ChartDataPoint_LIMSVersion_Ordinal);
+                chartDataPoint.LIMSVersion = reader.GetInt32(_ChartDataPoint_LIMSVersion_Ordinal);
             }
 
 
             int _ChartDataPoint_DataPointType_Ordinal = reader.GetOrdinal("DataPointType");
 			if (!reader.IsDBNull(_ChartDataPoint_DataPointType_Ordinal))
 			{
-                chartDataPoint.DataPointType = (System.Int32?)reader.GetInt32(_ChartDataPoint_DataPointType_Ordinal);
+                chartDataPoint.DataPointType = reader.GetInt32(_ChartDataPoint_DataPointType_Ordinal);
             }
 
 
             int _ChartDataPoint_ChartStatusID_Ordinal = reader.GetOrdinal("ChartStatusID");
 			if (!reader.IsDBNull(_ChartDataPoint_ChartStatusID_Ordinal))
 			{
-                chartDataPoint.ChartStatusID = (System.Int32?)reader.GetInt32(_ChartDataPoint_ChartStatusID_Ordinal);
+                chartDataPoint.ChartStatusID = reader.GetInt32(_ChartDataPoint_ChartStatusID_Ordinal);
             }
 
 
             int _ChartDataPoint_StandardID_Ordinal = reader.GetOrdinal("StandardID");
 			if (!reader.IsDBNull(_ChartDataPoint_StandardID_Ordinal))
 			{
-                chartDataPoint.StandardID = (System.Int32?)reader.GetInt32(_ChartDataPoint_StandardID_Ordinal);
+                chartDataPoint.StandardID = reader.GetInt32(_ChartDataPoint_StandardID_Ordinal);
             }
 
 
             int _ChartDataPoint_Active_Ordinal = reader.GetOrdinal("Active");
 			if (!reader.IsDBNull(_ChartDataPoint_Active_Ordinal))
 			{
-                chartDataPoint.Active = (System.Boolean?)reader.GetBoolean(_ChartDataPoint_Active_Ordinal);
+                chartDataPoint.Active = reader.GetBoolean(_ChartDataPoint_Active_Ordinal);
             }
 
 
             int _ChartDataPoint_Flags_Ordinal = reader.GetOrdinal("Flags");
 			if (!reader.IsDBNull(_ChartDataPoint_Flags_Ordinal))
 			{
-                chartDataPoint.Flags = (System.Int32?)reader.GetInt32(_ChartDataPoint_Flags_Ordinal);
+                chartDataPoint.Flags = reader.GetInt32(_ChartDataPoint_Flags_Ordinal);
             }
 
 
@@ -269,7 +269,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             int _ChartDataPoint_CreatedBy_Ordinal = reader.GetOrdinal("CreatedBy");
 			if (!reader.IsDBNull(_ChartDataPoint_CreatedBy_Ordinal))
 			{
-                chartDataPoint.CreatedBy = (System.String)reader.GetString(_ChartDataPoint_CreatedBy_Ordinal);
+                chartDataPoint.CreatedBy = reader.GetString(_ChartDataPoint_CreatedBy_Ordinal);
             }
 
 
@@ -283,21 +283,21 @@ namespace BraveNor.LIMS.DAL.DataAccess
             int _ChartDataPoint_LastUpdatedBy_Ordinal = reader.GetOrdinal("LastUpdatedBy");
 			if (!reader.IsDBNull(_ChartDataPoint_LastUpdatedBy_Ordinal))
 			{
-                chartDataPoint.LastUpdatedBy = (System.String)reader.GetString(_ChartDataPoint_LastUpdatedBy_Ordinal);
+                chartDataPoint.LastUpdatedBy = reader.GetString(_ChartDataPoint_LastUpdatedBy_Ordinal);
             }
 
 
             int _ChartDataPoint_RuleViolation_Ordinal = reader.GetOrdinal("RuleViolation");
 			if (!reader.IsDBNull(_ChartDataPoint_RuleViolation_Ordinal))
 			{
-                chartDataPoint.RuleViolation = (System.String)reader.GetString(_ChartDataPoint_RuleViolation_Ordinal);
+                chartDataPoint.RuleViolation = reader.GetString(_ChartDataPoint_RuleViolation_Ordinal);
             }
 
 
             int _ChartDataPoint_ViolationFlags_Ordinal = reader.GetOrdinal("ViolationFlags");
 			if (!reader.IsDBNull(_ChartDataPoint_ViolationFlags_Ordinal))
 			{
-                chartDataPoint.ViolationFlags = (System.Int64?)reader.GetInt64(_ChartDataPoint_ViolationFlags_Ordinal);
+                chartDataPoint.ViolationFlags = reader.GetInt64(_ChartDataPoint_ViolationFlags_Ordinal);
             }
 
 

@@ -28,7 +28,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		public string MapDbParameterToBusinessEntityProperty(string dbParameter)
         {
             throw new ArgumentException(String.Format(CultureInfo.CurrentCulture,
-                        GenericResources.InvalidParameterName), (string)dbParameter);
+                        GenericResources.InvalidParameterName), dbParameter);
         }
     }
 }

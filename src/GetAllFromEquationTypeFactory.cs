@@ -30,7 +30,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             // EquationType gives it.
             if (!reader.IsDBNull(ordinal))
             {
-                equationType.Active = (reader.IsDBNull(ordinal)) ? (Nullable<Boolean>) null : reader.GetBoolean(ordinal);
+                equationType.Active = (reader.IsDBNull(ordinal)) ? null : reader.GetBoolean(ordinal);
             }
 
             ordinal = reader.GetOrdinal("CreatedBy");
@@ -42,7 +42,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             ordinal = reader.GetOrdinal("CreatedOn");
             if (!reader.IsDBNull(ordinal))
             {
-                equationType.CreatedOn = (reader.IsDBNull(ordinal)) ? (Nullable<DateTime>) null : reader.GetDateTime(ordinal);
+                equationType.CreatedOn = (reader.IsDBNull(ordinal)) ? null : reader.GetDateTime(ordinal);
             }
 
             ordinal = reader.GetOrdinal("EquationType");
@@ -62,7 +62,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             ordinal = reader.GetOrdinal("Flags");
             if (!reader.IsDBNull(ordinal))
             {
-                equationType.Flags = (reader.IsDBNull(ordinal)) ? (Nullable<Int32>) null : reader.GetInt32(ordinal);
+                equationType.Flags = (reader.IsDBNull(ordinal)) ? null : reader.GetInt32(ordinal);
             }
 
             ordinal = reader.GetOrdinal("LastUpdatedBy");
@@ -74,7 +74,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             ordinal = reader.GetOrdinal("LastUpdatedOn");
             if (!reader.IsDBNull(ordinal))
             {
-                equationType.LastUpdatedOn = (reader.IsDBNull(ordinal)) ? (Nullable<DateTime>) null : reader.GetDateTime(ordinal);
+                equationType.LastUpdatedOn = (reader.IsDBNull(ordinal)) ? null : reader.GetDateTime(ordinal);
             }
 
             return equationType;

@@ -36,7 +36,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             ordinal = reader.GetOrdinal("CreatedOn");
             if (!reader.IsDBNull(ordinal))
             {
-                fileParserLog.CreatedOn = (reader.IsDBNull(ordinal)) ? (Nullable<DateTime>) null : reader.GetDateTime(ordinal);
+                fileParserLog.CreatedOn = (reader.IsDBNull(ordinal)) ? null : reader.GetDateTime(ordinal);
             }
 
             ordinal = reader.GetOrdinal("ErrorDescription");
@@ -68,7 +68,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             ordinal = reader.GetOrdinal("Flags");
             if (!reader.IsDBNull(ordinal))
             {
-                fileParserLog.Flags = (reader.IsDBNull(ordinal)) ? (Nullable<Int32>) null : reader.GetInt32(ordinal);
+                fileParserLog.Flags = (reader.IsDBNull(ordinal)) ? null : reader.GetInt32(ordinal);
             }
 
             ordinal = reader.GetOrdinal("LastUpdatedBy");
@@ -80,7 +80,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             ordinal = reader.GetOrdinal("LastUpdatedOn");
             if (!reader.IsDBNull(ordinal))
             {
-                fileParserLog.LastUpdatedOn = (reader.IsDBNull(ordinal)) ? (Nullable<DateTime>) null : reader.GetDateTime(ordinal);
+                fileParserLog.LastUpdatedOn = (reader.IsDBNull(ordinal)) ? null : reader.GetDateTime(ordinal);
             }
 
             ordinal = reader.GetOrdinal("LocationID");
@@ -98,7 +98,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             ordinal = reader.GetOrdinal("StatusID");
             if (!reader.IsDBNull(ordinal))
             {
-                fileParserLog.StatusID = (reader.IsDBNull(ordinal)) ? (Nullable<Int32>) null : reader.GetInt32(ordinal);
+                fileParserLog.StatusID = (reader.IsDBNull(ordinal)) ? null : reader.GetInt32(ordinal);
             }
 
             return fileParserLog;

@@ -24,26 +24,26 @@ namespace BraveNor.LIMS.DAL.DataAccess
             int invoiceGroupIDColumnIndex = reader.GetOrdinal("InvoiceGroupID");
             if(!reader.IsDBNull(invoiceGroupIDColumnIndex))
             {
-                businessEntity.InvoiceGroupID = (int)reader.GetInt32(invoiceGroupIDColumnIndex);
+                businessEntity.InvoiceGroupID = reader.GetInt32(invoiceGroupIDColumnIndex);
             }
 
             int locationIDColumnIndex = reader.GetOrdinal("LocationID");
             if(!reader.IsDBNull(locationIDColumnIndex))
             {
-                businessEntity.LocationID = (int)reader.GetInt32(locationIDColumnIndex);
+                businessEntity.LocationID = reader.GetInt32(locationIDColumnIndex);
             }
 
             int workTypeIDColumnIndex = reader.GetOrdinal("WorkTypeID");
             if(!reader.IsDBNull(workTypeIDColumnIndex))
             {
-                businessEntity.WorkTypeID = (int)reader.GetInt32(workTypeIDColumnIndex);
+                businessEntity.WorkTypeID = reader.GetInt32(workTypeIDColumnIndex);
             }
 
             // GetString is only reached for non-NULL values, because it throws on DBNull.
             int invoiceGroupNameColumnIndex = reader.GetOrdinal("InvoiceGroupName");
             if(!reader.IsDBNull(invoiceGroupNameColumnIndex))
             {
-                businessEntity.InvoiceGroupName = (string)reader.GetString(invoiceGroupNameColumnIndex);
+                businessEntity.InvoiceGroupName = reader.GetString(invoiceGroupNameColumnIndex);
             }
 
             // Column "Active" allows NULLs so we need to 
@@ -51,7 +51,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             int activeColumnIndex = reader.GetOrdinal("Active");
             if(!reader.IsDBNull(activeColumnIndex))
             {
-                businessEntity.Active = (bool)reader.GetBoolean(activeColumnIndex);
+                businessEntity.Active = reader.GetBoolean(activeColumnIndex);
             }
 
             // Column "Flags" allows NULLs so we need to 
@@ -59,7 +59,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             int flagsColumnIndex = reader.GetOrdinal("Flags");
             if(!reader.IsDBNull(flagsColumnIndex))
             {
-                businessEntity.Flags = (int)reader.GetInt32(flagsColumnIndex);
+                businessEntity.Flags = reader.GetInt32(flagsColumnIndex);
             }
 
             // Column "CreatedOn" allows NULLs so we need to 
@@ -67,7 +67,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             int createdOnColumnIndex = reader.GetOrdinal("CreatedOn");
             if(!reader.IsDBNull(createdOnColumnIndex))
             {
-                businessEntity.CreatedOn = (DateTime)reader.GetDateTime(createdOnColumnIndex);
+                businessEntity.CreatedOn = reader.GetDateTime(createdOnColumnIndex);
             }
 
             // Column "CreatedBy" allows NULLs so we need to 
@@ -75,7 +75,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             int createdByColumnIndex = reader.GetOrdinal("CreatedBy");
             if(!reader.IsDBNull(createdByColumnIndex))
             {
-                businessEntity.CreatedBy = (string)reader.GetString(createdByColumnIndex);
+                businessEntity.CreatedBy = reader.GetString(createdByColumnIndex);
             }
 
             // Column "LastUpdatedOn" allows NULLs so we need to 
@@ -83,7 +83,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             int lastUpdatedOnColumnIndex = reader.GetOrdinal("LastUpdatedOn");
             if(!reader.IsDBNull(lastUpdatedOnColumnIndex))
             {
-                businessEntity.LastUpdatedOn = (DateTime)reader.GetDateTime(lastUpdatedOnColumnIndex);
+                businessEntity.LastUpdatedOn = reader.GetDateTime(lastUpdatedOnColumnIndex);
             }
 
             // Column "LastUpdatedBy" allows NULLs so we need to 
@@ -91,7 +91,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             int lastUpdatedByColumnIndex = reader.GetOrdinal("LastUpdatedBy");
             if(!reader.IsDBNull(lastUpdatedByColumnIndex))
             {
-                businessEntity.LastUpdatedBy = (string)reader.GetString(lastUpdatedByColumnIndex);
+                businessEntity.LastUpdatedBy = reader.GetString(lastUpdatedByColumnIndex);
             }
 
             // The reader is not advanced here; the caller owns the loop over rows.

@@ -26,13 +26,13 @@ namespace BraveNor.LIMS.DAL.DataAccess
             // column missing from the result makes GetOrdinal throw.
             if(reader.IsDBNull(ordinalJobMasterID) == false)
             {
-                jobMaster.JobMasterID = (System.Int64)reader.GetInt64(ordinalJobMasterID);
+                jobMaster.JobMasterID = reader.GetInt64(ordinalJobMasterID);
             }
 
             int ordinalJobName = reader.GetOrdinal("JobName");
             if(reader.IsDBNull(ordinalJobName) == false)
             {
-                jobMaster.JobName = (System.String)reader.GetString(ordinalJobName);
+                jobMaster.JobName = reader.GetString(ordinalJobName);
             }
 
             int ordinalWorktypeID = reader.GetOrdinal("WorktypeID");
@@ -40,31 +40,31 @@ namespace BraveNor.LIMS.DAL.DataAccess
             {
                 // The cast only widens the int to the nullable property, which stays null when the
                 // column is NULL.
-                jobMaster.WorktypeID = (System.Int32?)reader.GetInt32(ordinalWorktypeID);
+                jobMaster.WorktypeID = reader.GetInt32(ordinalWorktypeID);
             }
 
             int ordinalDivisionID = reader.GetOrdinal("DivisionID");
             if(reader.IsDBNull(ordinalDivisionID) == false)
             {
-                jobMaster.DivisionID = (System.Int32?)reader.GetInt32(ordinalDivisionID);
+                jobMaster.DivisionID = reader.GetInt32(ordinalDivisionID);
             }
 
             int ordinalLocationID = reader.GetOrdinal("LocationID");
             if(reader.IsDBNull(ordinalLocationID) == false)
             {
-                jobMaster.LocationID = (System.Int32?)reader.GetInt32(ordinalLocationID);
+                jobMaster.LocationID = reader.GetInt32(ordinalLocationID);
             }
 
             int ordinalFlags = reader.GetOrdinal("Flags");
             if(reader.IsDBNull(ordinalFlags) == false)
             {
-                jobMaster.Flags = (System.Int32?)reader.GetInt32(ordinalFlags);
+                jobMaster.Flags = reader.GetInt32(ordinalFlags);
             }
 
             int ordinalCreatedBy = reader.GetOrdinal("CreatedBy");
             if(reader.IsDBNull(ordinalCreatedBy) == false)
             {
-                jobMaster.CreatedBy = (System.String)reader.GetString(ordinalCreatedBy);
+                jobMaster.CreatedBy = reader.GetString(ordinalCreatedBy);
             }
 
             int ordinalCreatedOn = reader.GetOrdinal("CreatedOn");
@@ -77,7 +77,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             int ordinalLastUpdatedBy = reader.GetOrdinal("LastUpdatedBy");
             if(reader.IsDBNull(ordinalLastUpdatedBy) == false)
             {
-                jobMaster.LastUpdatedBy = (System.String)reader.GetString(ordinalLastUpdatedBy);
+                jobMaster.LastUpdatedBy = reader.GetString(ordinalLastUpdatedBy);
             }
 
             int ordinalLastUpdatedOn = reader.GetOrdinal("LastUpdatedOn");

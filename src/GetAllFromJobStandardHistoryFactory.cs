@@ -27,7 +27,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			Int32 ordConvertedResultValue = reader.GetOrdinal("ConvertedResultValue");
 			if (!reader.IsDBNull(ordConvertedResultValue))
 			{
-				jobStandardHistory.ConvertedResultValue = (String)reader.GetString(ordConvertedResultValue);
+				jobStandardHistory.ConvertedResultValue = reader.GetString(ordConvertedResultValue);
 			}
 			Int32 ordCreatedOn = reader.GetOrdinal("CreatedOn");
 			if (!reader.IsDBNull(ordCreatedOn))
@@ -42,25 +42,25 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			{
 				if (!reader.IsDBNull(ordFlags))
 				{
-					jobStandardHistory.Flags = (Int32?)reader.GetInt32(ordFlags);
+					jobStandardHistory.Flags = reader.GetInt32(ordFlags);
 				}
 			}
 			Int32 ordJobName = reader.GetOrdinal("JobName");
 			if (!reader.IsDBNull(ordJobName))
 			{
-				jobStandardHistory.JobName = (String)reader.GetString(ordJobName);
+				jobStandardHistory.JobName = reader.GetString(ordJobName);
 			}
 			Int32 ordJobStandardHistoryID = reader.GetOrdinal("JobStandardHistoryID");
 			if (!reader.IsDBNull(ordJobStandardHistoryID))
 			{
 				// The history ID must be a bigint column; a null leaves zero in the non-nullable
 				// property.
-				jobStandardHistory.JobStandardHistoryID = (Int64)reader.GetInt64(ordJobStandardHistoryID);
+				jobStandardHistory.JobStandardHistoryID = reader.GetInt64(ordJobStandardHistoryID);
 			}
 			Int32 ordReportedFormattedEntry = reader.GetOrdinal("ReportedFormattedEntry");
 			if (!reader.IsDBNull(ordReportedFormattedEntry))
 			{
-				jobStandardHistory.ReportedFormattedEntry = (String)reader.GetString(ordReportedFormattedEntry);
+				jobStandardHistory.ReportedFormattedEntry = reader.GetString(ordReportedFormattedEntry);
 			}
 			Int32 ordReportedResultEntry = reader.GetOrdinal("ReportedResultEntry");
 			if (!reader.IsDBNull(ordReportedResultEntry))
@@ -68,7 +68,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 				if (!reader.IsDBNull(ordReportedResultEntry))
 				{
 					// The reported result must be a decimal column for GetDecimal to succeed.
-					jobStandardHistory.ReportedResultEntry = (Decimal?)reader.GetDecimal(ordReportedResultEntry);
+					jobStandardHistory.ReportedResultEntry = reader.GetDecimal(ordReportedResultEntry);
 				}
 			}
 			Int32 ordReportedResultUnitID = reader.GetOrdinal("ReportedResultUnitID");
@@ -76,7 +76,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			{
 				if (!reader.IsDBNull(ordReportedResultUnitID))
 				{
-					jobStandardHistory.ReportedResultUnitID = (Int32?)reader.GetInt32(ordReportedResultUnitID);
+					jobStandardHistory.ReportedResultUnitID = reader.GetInt32(ordReportedResultUnitID);
 				}
 			}
 			Int32 ordResultID = reader.GetOrdinal("ResultID");
@@ -84,13 +84,13 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			{
 				if (!reader.IsDBNull(ordResultID))
 				{
-					jobStandardHistory.ResultID = (Int64?)reader.GetInt64(ordResultID);
+					jobStandardHistory.ResultID = reader.GetInt64(ordResultID);
 				}
 			}
 			Int32 ordSampleName = reader.GetOrdinal("SampleName");
 			if (!reader.IsDBNull(ordSampleName))
 			{
-				jobStandardHistory.SampleName = (String)reader.GetString(ordSampleName);
+				jobStandardHistory.SampleName = reader.GetString(ordSampleName);
 			}
 			// StandardCRMID must be an int column for GetInt32 to succeed.
 			Int32 ordStandardCRMID = reader.GetOrdinal("StandardCRMID");
@@ -98,7 +98,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			{
 				if (!reader.IsDBNull(ordStandardCRMID))
 				{
-					jobStandardHistory.StandardCRMID = (Int32?)reader.GetInt32(ordStandardCRMID);
+					jobStandardHistory.StandardCRMID = reader.GetInt32(ordStandardCRMID);
 				}
 			}
 			return jobStandardHistory;

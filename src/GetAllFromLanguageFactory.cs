@@ -47,7 +47,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             {
                 // GetInt32 requires an int column; a column of another integer width throws
                 // InvalidCastException.
-                language.Flags = (int?)reader.GetInt32(flagsIndex);
+                language.Flags = reader.GetInt32(flagsIndex);
             }
 
             int createdOnIndex = reader.GetOrdinal("CreatedOn");

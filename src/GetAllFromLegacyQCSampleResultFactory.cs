@@ -40,7 +40,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             int flagsIndex = reader.GetOrdinal("Flags");
             if (!reader.IsDBNull(flagsIndex)) 
             {
-                legacyQCSampleResult.Flags = (int?)reader.GetInt32(flagsIndex);
+                legacyQCSampleResult.Flags = reader.GetInt32(flagsIndex);
             }
 
             // FormatedEntry is spelled this way to match the column name exactly.

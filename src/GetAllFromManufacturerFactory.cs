@@ -19,80 +19,80 @@ namespace BraveNor.LIMS.DAL.DataAccess
             // rule.
             if (!reader.IsDBNull(ManufacturerIDOrdinal)) 
             { 
-                manufacturerNew.ManufacturerID = (int)reader.GetInt32(ManufacturerIDOrdinal); 
+                manufacturerNew.ManufacturerID = reader.GetInt32(ManufacturerIDOrdinal); 
             } 
  
             int ManufacturerNameOrdinal = reader.GetOrdinal("ManufacturerName"); 
             if (!reader.IsDBNull(ManufacturerNameOrdinal)) 
             { 
-                manufacturerNew.ManufacturerName = (string)reader.GetString(ManufacturerNameOrdinal); 
+                manufacturerNew.ManufacturerName = reader.GetString(ManufacturerNameOrdinal); 
             } 
  
             int ManufacturerDescriptionOrdinal = reader.GetOrdinal("ManufacturerDescription"); 
             if (!reader.IsDBNull(ManufacturerDescriptionOrdinal)) 
             { 
-                manufacturerNew.ManufacturerDescription = (string)reader.GetString(ManufacturerDescriptionOrdinal); 
+                manufacturerNew.ManufacturerDescription = reader.GetString(ManufacturerDescriptionOrdinal); 
             } 
  
             int ManufacturerCodeOrdinal = reader.GetOrdinal("ManufacturerCode"); 
             if (!reader.IsDBNull(ManufacturerCodeOrdinal)) 
             { 
-                manufacturerNew.ManufacturerCode = (string)reader.GetString(ManufacturerCodeOrdinal); 
+                manufacturerNew.ManufacturerCode = reader.GetString(ManufacturerCodeOrdinal); 
             } 
  
             int ManufacturerTypeOrdinal = reader.GetOrdinal("ManufacturerType"); 
             if (!reader.IsDBNull(ManufacturerTypeOrdinal)) 
             { 
-                manufacturerNew.ManufacturerType = (string)reader.GetString(ManufacturerTypeOrdinal); 
+                manufacturerNew.ManufacturerType = reader.GetString(ManufacturerTypeOrdinal); 
             } 
  
             int ActiveOrdinal = reader.GetOrdinal("Active"); 
             if (!reader.IsDBNull(ActiveOrdinal)) 
             { 
-                manufacturerNew.Active = (bool)reader.GetBoolean(ActiveOrdinal); 
+                manufacturerNew.Active = reader.GetBoolean(ActiveOrdinal); 
             } 
  
             int FlagsOrdinal = reader.GetOrdinal("Flags"); 
             if (!reader.IsDBNull(FlagsOrdinal)) 
             { 
-                manufacturerNew.Flags = (int)reader.GetInt32(FlagsOrdinal); 
+                manufacturerNew.Flags = reader.GetInt32(FlagsOrdinal); 
             } 
  
             int LocationIDOrdinal = reader.GetOrdinal("LocationID"); 
             if (!reader.IsDBNull(LocationIDOrdinal)) 
             { 
-                manufacturerNew.LocationID = (int)reader.GetInt32(LocationIDOrdinal); 
+                manufacturerNew.LocationID = reader.GetInt32(LocationIDOrdinal); 
             } 
  
             int DivisionIDOrdinal = reader.GetOrdinal("DivisionID"); 
             if (!reader.IsDBNull(DivisionIDOrdinal)) 
             { 
                 // Read as Int16, so the column must be smallint or the read throws.
-                manufacturerNew.DivisionID = (short)reader.GetInt16(DivisionIDOrdinal); 
+                manufacturerNew.DivisionID = reader.GetInt16(DivisionIDOrdinal); 
             } 
  
             int CreatedOnOrdinal = reader.GetOrdinal("CreatedOn"); 
             if (!reader.IsDBNull(CreatedOnOrdinal)) 
             { 
-                manufacturerNew.CreatedOn = (System.DateTime)reader.GetDateTime(CreatedOnOrdinal); 
+                manufacturerNew.CreatedOn = reader.GetDateTime(CreatedOnOrdinal); 
             } 
  
             int CreatedByOrdinal = reader.GetOrdinal("CreatedBy"); 
             if (!reader.IsDBNull(CreatedByOrdinal)) 
             { 
-                manufacturerNew.CreatedBy = (string)reader.GetString(CreatedByOrdinal); 
+                manufacturerNew.CreatedBy = reader.GetString(CreatedByOrdinal); 
             } 
  
             int LastUpdatedOnOrdinal = reader.GetOrdinal("LastUpdatedOn"); 
             if (!reader.IsDBNull(LastUpdatedOnOrdinal)) 
             { 
-                manufacturerNew.LastUpdatedOn = (System.DateTime)reader.GetDateTime(LastUpdatedOnOrdinal); 
+                manufacturerNew.LastUpdatedOn = reader.GetDateTime(LastUpdatedOnOrdinal); 
             } 
  
             int LastUpdatedByOrdinal = reader.GetOrdinal("LastUpdatedBy"); 
             if (!reader.IsDBNull(LastUpdatedByOrdinal)) 
             { 
-                manufacturerNew.LastUpdatedBy = (string)reader.GetString(LastUpdatedByOrdinal); 
+                manufacturerNew.LastUpdatedBy = reader.GetString(LastUpdatedByOrdinal); 
             } 
  
             return manufacturerNew;

@@ -28,69 +28,69 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			{
 				// GetInt16 requires a smallint column; a wider column type raises an
 				// InvalidCastException instead of converting.
-				sQCChartTemplate.SQCChartTemplateID = (System.Int16)reader.GetInt16(SQCChartTemplateIDFieldIndex);
+				sQCChartTemplate.SQCChartTemplateID = reader.GetInt16(SQCChartTemplateIDFieldIndex);
 			}
 			int NameFieldIndex = reader.GetOrdinal("Name");		
 			if (!reader.IsDBNull(NameFieldIndex))
 			{
-				sQCChartTemplate.Name = (System.String)reader.GetString(NameFieldIndex);
+				sQCChartTemplate.Name = reader.GetString(NameFieldIndex);
 			}
 			int SQCChartTypeIDFieldIndex = reader.GetOrdinal("SQCChartTypeID");		
 			if (!reader.IsDBNull(SQCChartTypeIDFieldIndex))
 			{
-				sQCChartTemplate.SQCChartTypeID = (System.Int32)reader.GetInt32(SQCChartTypeIDFieldIndex);
+				sQCChartTemplate.SQCChartTypeID = reader.GetInt32(SQCChartTypeIDFieldIndex);
 			}
 			int SequenceFieldIndex = reader.GetOrdinal("Sequence");		
 			if (!reader.IsDBNull(SequenceFieldIndex))
 			{
-				sQCChartTemplate.Sequence = (System.Int32)reader.GetInt32(SequenceFieldIndex);
+				sQCChartTemplate.Sequence = reader.GetInt32(SequenceFieldIndex);
 			}
 			int SQCDataSourceIDFieldIndex = reader.GetOrdinal("SQCDataSourceID");		
 			if (!reader.IsDBNull(SQCDataSourceIDFieldIndex))
 			{
-				sQCChartTemplate.SQCDataSourceID = (System.Int32)reader.GetInt32(SQCDataSourceIDFieldIndex);
+				sQCChartTemplate.SQCDataSourceID = reader.GetInt32(SQCDataSourceIDFieldIndex);
 			}
 			int LocationIDFieldIndex = reader.GetOrdinal("LocationID");		
 			if (!reader.IsDBNull(LocationIDFieldIndex))
 			{
-				sQCChartTemplate.LocationID = (System.Int32)reader.GetInt32(LocationIDFieldIndex);
+				sQCChartTemplate.LocationID = reader.GetInt32(LocationIDFieldIndex);
 			}
 			int DivisionIDFieldIndex = reader.GetOrdinal("DivisionID");		
 			if (!reader.IsDBNull(DivisionIDFieldIndex))
 			{
 				// DivisionID is read as Int16 while LocationID is read as Int32, so each column
 				// type has to match its reader call.
-				sQCChartTemplate.DivisionID = (System.Int16)reader.GetInt16(DivisionIDFieldIndex);
+				sQCChartTemplate.DivisionID = reader.GetInt16(DivisionIDFieldIndex);
 			}
 			int ActiveFieldIndex = reader.GetOrdinal("Active");		
 			if (!reader.IsDBNull(ActiveFieldIndex))
 			{
-				sQCChartTemplate.Active = (System.Boolean)reader.GetBoolean(ActiveFieldIndex);
+				sQCChartTemplate.Active = reader.GetBoolean(ActiveFieldIndex);
 			}
 			int FlagsFieldIndex = reader.GetOrdinal("Flags");		
 			if (!reader.IsDBNull(FlagsFieldIndex))
 			{
-				sQCChartTemplate.Flags = (System.Int32)reader.GetInt32(FlagsFieldIndex);
+				sQCChartTemplate.Flags = reader.GetInt32(FlagsFieldIndex);
 			}
 			int CreatedOnFieldIndex = reader.GetOrdinal("CreatedOn");		
 			if (!reader.IsDBNull(CreatedOnFieldIndex))
 			{
-				sQCChartTemplate.CreatedOn = (System.DateTime)reader.GetDateTime(CreatedOnFieldIndex);
+				sQCChartTemplate.CreatedOn = reader.GetDateTime(CreatedOnFieldIndex);
 			}
 			int CreatedByFieldIndex = reader.GetOrdinal("CreatedBy");		
 			if (!reader.IsDBNull(CreatedByFieldIndex))
 			{
-				sQCChartTemplate.CreatedBy = (System.String)reader.GetString(CreatedByFieldIndex);
+				sQCChartTemplate.CreatedBy = reader.GetString(CreatedByFieldIndex);
 			}
 			int LastUpdatedOnFieldIndex = reader.GetOrdinal("LastUpdatedOn");		
 			if (!reader.IsDBNull(LastUpdatedOnFieldIndex))
 			{
-				sQCChartTemplate.LastUpdatedOn = (System.DateTime)reader.GetDateTime(LastUpdatedOnFieldIndex);
+				sQCChartTemplate.LastUpdatedOn = reader.GetDateTime(LastUpdatedOnFieldIndex);
 			}
 			int LastUpdatedByFieldIndex = reader.GetOrdinal("LastUpdatedBy");		
 			if (!reader.IsDBNull(LastUpdatedByFieldIndex))
 			{
-				sQCChartTemplate.LastUpdatedBy = (System.String)reader.GetString(LastUpdatedByFieldIndex);
+				sQCChartTemplate.LastUpdatedBy = reader.GetString(LastUpdatedByFieldIndex);
 			}
 			return sQCChartTemplate;
 		}

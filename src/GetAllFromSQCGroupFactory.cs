@@ -28,62 +28,62 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			{
 				// GetInt64 needs a bigint column. The typed getters do not convert, so a change to
 				// a column type breaks the read with InvalidCastException.
-				sQCGroup.SQCGroupID = (long)reader.GetInt64(sQCGroupIDIndex);
+				sQCGroup.SQCGroupID = reader.GetInt64(sQCGroupIDIndex);
 			}
 
 			int groupNameIndex = reader.GetOrdinal("GroupName");
 			if (!reader.IsDBNull(groupNameIndex))
 			{
-				sQCGroup.GroupName = (string)reader.GetString(groupNameIndex);
+				sQCGroup.GroupName = reader.GetString(groupNameIndex);
 			}
 
 			int groupTypeIDIndex = reader.GetOrdinal("GroupTypeID");
 			if (!reader.IsDBNull(groupTypeIDIndex))
 			{
-				sQCGroup.GroupTypeID = (int?)reader.GetInt32(groupTypeIDIndex);
+				sQCGroup.GroupTypeID = reader.GetInt32(groupTypeIDIndex);
 			}
 
 			int belongsToIndex = reader.GetOrdinal("BelongsTo");
 			if (!reader.IsDBNull(belongsToIndex))
 			{
-				sQCGroup.BelongsTo = (string)reader.GetString(belongsToIndex);
+				sQCGroup.BelongsTo = reader.GetString(belongsToIndex);
 			}
 
 			int recordIDIndex = reader.GetOrdinal("RecordID");
 			if (!reader.IsDBNull(recordIDIndex))
 			{
-				sQCGroup.RecordID = (string)reader.GetString(recordIDIndex);
+				sQCGroup.RecordID = reader.GetString(recordIDIndex);
 			}
 
 			int sequenceIndex = reader.GetOrdinal("Sequence");
 			if (!reader.IsDBNull(sequenceIndex))
 			{
-				sQCGroup.Sequence = (int?)reader.GetInt32(sequenceIndex);
+				sQCGroup.Sequence = reader.GetInt32(sequenceIndex);
 			}
 
 			int locationIDIndex = reader.GetOrdinal("LocationID");
 			if (!reader.IsDBNull(locationIDIndex))
 			{
-				sQCGroup.LocationID = (int?)reader.GetInt32(locationIDIndex);
+				sQCGroup.LocationID = reader.GetInt32(locationIDIndex);
 			}
 
 			int divisionIDIndex = reader.GetOrdinal("DivisionID");
 			if (!reader.IsDBNull(divisionIDIndex))
 			{
 				// DivisionID is read with GetInt16, so the column must be smallint.
-				sQCGroup.DivisionID = (short?)reader.GetInt16(divisionIDIndex);
+				sQCGroup.DivisionID = reader.GetInt16(divisionIDIndex);
 			}
 
 			int activeIndex = reader.GetOrdinal("Active");
 			if (!reader.IsDBNull(activeIndex))
 			{
-				sQCGroup.Active = (bool?)reader.GetBoolean(activeIndex);
+				sQCGroup.Active = reader.GetBoolean(activeIndex);
 			}
 
 			int flagsIndex = reader.GetOrdinal("Flags");
 			if (!reader.IsDBNull(flagsIndex))
 			{
-				sQCGroup.Flags = (int?)reader.GetInt32(flagsIndex);
+				sQCGroup.Flags = reader.GetInt32(flagsIndex);
 			}
 
 			int createdOnIndex = reader.GetOrdinal("CreatedOn");
@@ -95,7 +95,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			int createdByIndex = reader.GetOrdinal("CreatedBy");
 			if (!reader.IsDBNull(createdByIndex))
 			{
-				sQCGroup.CreatedBy = (string)reader.GetString(createdByIndex);
+				sQCGroup.CreatedBy = reader.GetString(createdByIndex);
 			}
 
 			int lastUpdatedOnIndex = reader.GetOrdinal("LastUpdatedOn");
@@ -107,7 +107,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			int lastUpdatedByIndex = reader.GetOrdinal("LastUpdatedBy");
 			if (!reader.IsDBNull(lastUpdatedByIndex))
 			{
-				sQCGroup.LastUpdatedBy = (string)reader.GetString(lastUpdatedByIndex);
+				sQCGroup.LastUpdatedBy = reader.GetString(lastUpdatedByIndex);
 			}
 
 			return sQCGroup;

@@ -38,13 +38,13 @@ namespace BraveNor.LIMS.DAL.DataAccess
             ordinal = reader.GetOrdinal("Flags");
             if (!reader.IsDBNull(ordinal))
             {
-                workCenterJobTrackingDetail.Flags = (int)reader.GetInt32(ordinal);
+                workCenterJobTrackingDetail.Flags = reader.GetInt32(ordinal);
             }
             // NULL columns are skipped, so the entity keeps its default values for them.
             ordinal = reader.GetOrdinal("UpdatedOn");
             if (!reader.IsDBNull(ordinal))
             {
-                workCenterJobTrackingDetail.UpdatedOn = (DateTime)reader.GetDateTime(ordinal);
+                workCenterJobTrackingDetail.UpdatedOn = reader.GetDateTime(ordinal);
             }
             ordinal = reader.GetOrdinal("UpdatedBy");
             if (!reader.IsDBNull(ordinal))

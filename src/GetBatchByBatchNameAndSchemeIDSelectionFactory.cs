@@ -26,8 +26,8 @@ namespace BraveNor.LIMS.DAL.DataAccess
         public DbCommand ConstructSelectCommand(Database db, GetBatchCustomSearchIdentity domainObject)
         {
             DbCommand getB = db.GetStoredProcCommand("GetBatchByBatchNameAndSchemeID");
-            db.AddInParameter(getB, "batchName", System.Data.DbType.String, (object)domainObject.BatchName);
-            db.AddInParameter(getB, "schemeID", System.Data.DbType.Int32, (object)domainObject.SchemeID);
+            db.AddInParameter(getB, "batchName", System.Data.DbType.String, domainObject.BatchName);
+            db.AddInParameter(getB, "schemeID", System.Data.DbType.Int32, domainObject.SchemeID);
 
             return getB;
         }

@@ -19,34 +19,34 @@ namespace BraveNor.LIMS.DAL.DataAccess
 
             // Nullable values are boxed and passed as they are. These parameter names must match
             // the ones the procedure declares.
-            db.AddInParameter(dbCommand, "batchID", DbType.Int64, (object)domainObject.BatchID);
-            db.AddInParameter(dbCommand, "locationID", DbType.Int32, (object)domainObject.LocationID);
-            db.AddInParameter(dbCommand, "prefix", DbType.String, (object)domainObject.Prefix);
-            db.AddInParameter(dbCommand, "name", DbType.String, (object)domainObject.Name);
-            db.AddInParameter(dbCommand, "statusID", DbType.Int32, (object)domainObject.StatusID);
-            db.AddInParameter(dbCommand, "batchStartDate", DbType.String, (object)domainObject.BatchStartDate);
-            db.AddInParameter(dbCommand, "batchFinishDate", DbType.String, (object)domainObject.BatchFinishDate);
-            db.AddInParameter(dbCommand, "batchSize", DbType.Int32, (object)domainObject.BatchSize);
-            db.AddInParameter(dbCommand, "description", DbType.String, (object)domainObject.Description);
-            db.AddInParameter(dbCommand, "flag", DbType.Int32, (object)domainObject.Flag);
-            db.AddInParameter(dbCommand, "flagOperator", DbType.Int32, (object)domainObject.FlagOperator);
-            db.AddInParameter(dbCommand, "active", DbType.Boolean, (object)domainObject.Active);
-            db.AddInParameter(dbCommand, "templateBatchID", DbType.Int64, (object)domainObject.TemplateBatchID);
-            db.AddInParameter(dbCommand, "currentPage", DbType.Int32, (object)domainObject.CurrentPage);
-            db.AddInParameter(dbCommand, "pageSize", DbType.Int32, (object)domainObject.PageSize);
-            db.AddInParameter(dbCommand, "sortBy", DbType.String, (object)domainObject.SortBy);
-            db.AddInParameter(dbCommand, "sampleID", DbType.Int64, (object)domainObject.SampleID);
-            db.AddInParameter(dbCommand, "ExPrepLabFlag", DbType.Int32, (object)domainObject.ExPrepLabFlag);
-            db.AddInParameter(dbCommand, "SchemeID", DbType.Int32, (object)domainObject.SchemeID);
-            db.AddInParameter(dbCommand, "createdBy", DbType.String, (object)domainObject.CreatedBy);
-            db.AddInParameter(dbCommand, "jobName", DbType.String, (object)domainObject.JobName);
-            db.AddInParameter(dbCommand, "methodName", DbType.String, (object)domainObject.MethodName);
+            db.AddInParameter(dbCommand, "batchID", DbType.Int64, domainObject.BatchID);
+            db.AddInParameter(dbCommand, "locationID", DbType.Int32, domainObject.LocationID);
+            db.AddInParameter(dbCommand, "prefix", DbType.String, domainObject.Prefix);
+            db.AddInParameter(dbCommand, "name", DbType.String, domainObject.Name);
+            db.AddInParameter(dbCommand, "statusID", DbType.Int32, domainObject.StatusID);
+            db.AddInParameter(dbCommand, "batchStartDate", DbType.String, domainObject.BatchStartDate);
+            db.AddInParameter(dbCommand, "batchFinishDate", DbType.String, domainObject.BatchFinishDate);
+            db.AddInParameter(dbCommand, "batchSize", DbType.Int32, domainObject.BatchSize);
+            db.AddInParameter(dbCommand, "description", DbType.String, domainObject.Description);
+            db.AddInParameter(dbCommand, "flag", DbType.Int32, domainObject.Flag);
+            db.AddInParameter(dbCommand, "flagOperator", DbType.Int32, domainObject.FlagOperator);
+            db.AddInParameter(dbCommand, "active", DbType.Boolean, domainObject.Active);
+            db.AddInParameter(dbCommand, "templateBatchID", DbType.Int64, domainObject.TemplateBatchID);
+            db.AddInParameter(dbCommand, "currentPage", DbType.Int32, domainObject.CurrentPage);
+            db.AddInParameter(dbCommand, "pageSize", DbType.Int32, domainObject.PageSize);
+            db.AddInParameter(dbCommand, "sortBy", DbType.String, domainObject.SortBy);
+            db.AddInParameter(dbCommand, "sampleID", DbType.Int64, domainObject.SampleID);
+            db.AddInParameter(dbCommand, "ExPrepLabFlag", DbType.Int32, domainObject.ExPrepLabFlag);
+            db.AddInParameter(dbCommand, "SchemeID", DbType.Int32, domainObject.SchemeID);
+            db.AddInParameter(dbCommand, "createdBy", DbType.String, domainObject.CreatedBy);
+            db.AddInParameter(dbCommand, "jobName", DbType.String, domainObject.JobName);
+            db.AddInParameter(dbCommand, "methodName", DbType.String, domainObject.MethodName);
             // departmentID is sent as DbType.String even though the value is an integer, so the
             // provider converts it into the procedure's parameter type.
-            db.AddInParameter(dbCommand, "departmentID", DbType.String, (object)domainObject.DepartmentID);
-            db.AddInParameter(dbCommand, "isPilotBatch", DbType.Boolean, (object)domainObject.IsPilotBatch);
-            db.AddInParameter(dbCommand, "clientSampleNo", DbType.String, (object)domainObject.ClientSampleNo);
-            db.AddInParameter(dbCommand, "runNumber", DbType.String, (object)domainObject.RunNumber);
+            db.AddInParameter(dbCommand, "departmentID", DbType.String, domainObject.DepartmentID);
+            db.AddInParameter(dbCommand, "isPilotBatch", DbType.Boolean, domainObject.IsPilotBatch);
+            db.AddInParameter(dbCommand, "clientSampleNo", DbType.String, domainObject.ClientSampleNo);
+            db.AddInParameter(dbCommand, "runNumber", DbType.String, domainObject.RunNumber);
             return dbCommand;
         }
 

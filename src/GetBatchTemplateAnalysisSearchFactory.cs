@@ -47,27 +47,27 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			{
 				// GetInt32 requires an int column; a bigint or smallint column makes the typed
 				// getter throw an invalid cast.
-				businessEntity.StandardID = (int?)reader.GetInt32(ordinalStandardID);
+				businessEntity.StandardID = reader.GetInt32(ordinalStandardID);
 			}
 			int ordinalPosition = reader.GetOrdinal("Position");
 			if (!reader.IsDBNull(ordinalPosition))
 			{
-				businessEntity.Position = (int?)reader.GetInt32(ordinalPosition);
+				businessEntity.Position = reader.GetInt32(ordinalPosition);
 			}
 			int ordinalStandardAtBeginning = reader.GetOrdinal("StandardAtBeginning");
 			if (!reader.IsDBNull(ordinalStandardAtBeginning))
 			{
-				businessEntity.StandardAtBeginning = (bool?)reader.GetBoolean(ordinalStandardAtBeginning);
+				businessEntity.StandardAtBeginning = reader.GetBoolean(ordinalStandardAtBeginning);
 			}
 			int ordinalStandardAtEnd = reader.GetOrdinal("StandardAtEnd");
 			if (!reader.IsDBNull(ordinalStandardAtEnd))
 			{
-				businessEntity.StandardAtEnd = (bool?)reader.GetBoolean(ordinalStandardAtEnd);
+				businessEntity.StandardAtEnd = reader.GetBoolean(ordinalStandardAtEnd);
 			}
 			int ordinalFlag = reader.GetOrdinal("Flag");
 			if (!reader.IsDBNull(ordinalFlag))
 			{
-				businessEntity.Flag = (int?)reader.GetInt32(ordinalFlag);
+				businessEntity.Flag = reader.GetInt32(ordinalFlag);
 			}
 			int ordinalLastModifiedBy = reader.GetOrdinal("LastModifiedBy");
 			if (!reader.IsDBNull(ordinalLastModifiedBy))
@@ -82,17 +82,17 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			int ordinalActive = reader.GetOrdinal("Active");
 			if (!reader.IsDBNull(ordinalActive))
 			{
-				businessEntity.Active = (bool?)reader.GetBoolean(ordinalActive);
+				businessEntity.Active = reader.GetBoolean(ordinalActive);
 			}
 			int ordinalCycleSize = reader.GetOrdinal("CycleSize");
 			if (!reader.IsDBNull(ordinalCycleSize))
 			{
-				businessEntity.CycleSize = (int?)reader.GetInt32(ordinalCycleSize);
+				businessEntity.CycleSize = reader.GetInt32(ordinalCycleSize);
 			}
 			int ordinalStandardsPerCycle = reader.GetOrdinal("StandardsPerCycle");
 			if (!reader.IsDBNull(ordinalStandardsPerCycle))
 			{
-				businessEntity.StandardsPerCycle = (int?)reader.GetInt32(ordinalStandardsPerCycle);
+				businessEntity.StandardsPerCycle = reader.GetInt32(ordinalStandardsPerCycle);
 			}
 			int ordinalName = reader.GetOrdinal("Name");
 			if (!reader.IsDBNull(ordinalName))
@@ -113,7 +113,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			if (!reader.IsDBNull(ordinalParentID))
 			{
 				// ParentID is read as Int64, so the column must be bigint.
-				businessEntity.ParentID = (long?)reader.GetInt64(ordinalParentID);
+				businessEntity.ParentID = reader.GetInt64(ordinalParentID);
 			}
 			// PostionType is the column name as the procedure returns it; changing the spelling
 			// here breaks the lookup.
@@ -127,17 +127,17 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			{
 				// Sequence, StartIndex and EndIndex are read with GetInt16, so these columns must
 				// be smallint.
-				businessEntity.Sequence = (short?)reader.GetInt16(ordinalSequence);
+				businessEntity.Sequence = reader.GetInt16(ordinalSequence);
 			}
 			int ordinalStartIndex = reader.GetOrdinal("StartIndex");
 			if (!reader.IsDBNull(ordinalStartIndex))
 			{
-				businessEntity.StartIndex = (short?)reader.GetInt16(ordinalStartIndex);
+				businessEntity.StartIndex = reader.GetInt16(ordinalStartIndex);
 			}
 			int ordinalEndIndex = reader.GetOrdinal("EndIndex");
 			if (!reader.IsDBNull(ordinalEndIndex))
 			{
-				businessEntity.EndIndex = (short?)reader.GetInt16(ordinalEndIndex);
+				businessEntity.EndIndex = reader.GetInt16(ordinalEndIndex);
 			}
 			return businessEntity;
 		}

@@ -34,28 +34,28 @@ namespace BraveNor.LIMS.DAL.DataAccess
 
             if (!reader.IsDBNull(berthDescriptionOrdinal))
             {
-                berth.BerthDescription = (string)reader.GetString(berthDescriptionOrdinal);
+                berth.BerthDescription = reader.GetString(berthDescriptionOrdinal);
             }
 
             int berthIDOrdinal = reader.GetOrdinal("BerthID");
 
             if (!reader.IsDBNull(berthIDOrdinal))
             {
-                berth.BerthID = (int)reader.GetInt32(berthIDOrdinal);
+                berth.BerthID = reader.GetInt32(berthIDOrdinal);
             }
 
             int berthNameOrdinal = reader.GetOrdinal("BerthName");
 
             if (!reader.IsDBNull(berthNameOrdinal))
             {
-                berth.BerthName = (string)reader.GetString(berthNameOrdinal);
+                berth.BerthName = reader.GetString(berthNameOrdinal);
             }
 
             int createdByOrdinal = reader.GetOrdinal("CreatedBy");
 
             if (!reader.IsDBNull(createdByOrdinal))
             {
-                berth.CreatedBy = (string)reader.GetString(createdByOrdinal);
+                berth.CreatedBy = reader.GetString(createdByOrdinal);
             }
 
             int createdOnOrdinal = reader.GetOrdinal("CreatedOn");
@@ -72,7 +72,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 
             if (!reader.IsDBNull(lastUpdatedByOrdinal))
             {
-                berth.LastUpdatedBy = (string)reader.GetString(lastUpdatedByOrdinal);
+                berth.LastUpdatedBy = reader.GetString(lastUpdatedByOrdinal);
             }
 
             int lastUpdatedOnOrdinal = reader.GetOrdinal("LastUpdatedOn");
@@ -89,7 +89,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 
             if (!reader.IsDBNull(loadPortIDOrdinal))
             {
-                berth.LoadPortID = (int)reader.GetInt32(loadPortIDOrdinal);
+                berth.LoadPortID = reader.GetInt32(loadPortIDOrdinal);
             }
 
             // The column is read with GetInt16, so the procedure must return a smallint. A wider

@@ -20,7 +20,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         public DbCommand ConstructSelectCommand(Database db, int berthID)
         {
             DbCommand dbCommand = db.GetStoredProcCommand("GetBerthByBerthID");
-            db.AddInParameter(dbCommand, "berthID", System.Data.DbType.Int32, (object)berthID);
+            db.AddInParameter(dbCommand, "berthID", System.Data.DbType.Int32, berthID);
 
             return dbCommand;
         }

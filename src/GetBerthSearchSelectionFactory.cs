@@ -25,15 +25,15 @@ namespace BraveNor.LIMS.DAL.DataAccess
         public DbCommand ConstructSelectCommand(Database db, GetBerthSearchIdentity domainObject)
         {
             DbCommand dbCommand = db.GetStoredProcCommand("GetBerthSearch");
-            db.AddInParameter(dbCommand, "active", System.Data.DbType.Boolean, (object)domainObject.Active);
-            db.AddInParameter(dbCommand, "loadPortID", System.Data.DbType.Int32, (object)domainObject.LoadPortID);
-            db.AddInParameter(dbCommand, "berthName", System.Data.DbType.String, (object)domainObject.BerthName);
-            db.AddInParameter(dbCommand, "berthDescription", System.Data.DbType.String, (object)domainObject.BerthDescription);
-            db.AddInParameter(dbCommand, "currentPage", System.Data.DbType.Int32, (object)domainObject.CurrentPage);
-            db.AddInParameter(dbCommand, "pageSize", System.Data.DbType.Int32, (object)domainObject.PageSize);
+            db.AddInParameter(dbCommand, "active", System.Data.DbType.Boolean, domainObject.Active);
+            db.AddInParameter(dbCommand, "loadPortID", System.Data.DbType.Int32, domainObject.LoadPortID);
+            db.AddInParameter(dbCommand, "berthName", System.Data.DbType.String, domainObject.BerthName);
+            db.AddInParameter(dbCommand, "berthDescription", System.Data.DbType.String, domainObject.BerthDescription);
+            db.AddInParameter(dbCommand, "currentPage", System.Data.DbType.Int32, domainObject.CurrentPage);
+            db.AddInParameter(dbCommand, "pageSize", System.Data.DbType.Int32, domainObject.PageSize);
             // sortBy is passed as a value parameter, so the procedure, not this code, decides
             // which sort keys it accepts.
-            db.AddInParameter(dbCommand, "sortBy", System.Data.DbType.String, (object)domainObject.SortBy);
+            db.AddInParameter(dbCommand, "sortBy", System.Data.DbType.String, domainObject.SortBy);
 
             return dbCommand;
         }

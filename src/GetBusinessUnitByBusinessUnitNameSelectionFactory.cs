@@ -18,7 +18,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         public DbCommand ConstructSelectCommand(Database db, string businessUnitName)
         {
 			DbCommand dbCommand = db.GetStoredProcCommand("GetBusinessUnitByBusinessUnitName");
-			db.AddInParameter(dbCommand, "businessUnitName", System.Data.DbType.String, (object)businessUnitName);
+			db.AddInParameter(dbCommand, "businessUnitName", System.Data.DbType.String, businessUnitName);
 
 			return dbCommand;
         }

@@ -22,7 +22,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 
 		    if (!reader.IsDBNull(rcountOrdinal))
 		    {
-			    businessUnit.RCount = (int)reader.GetInt32(rcountOrdinal);
+			    businessUnit.RCount = reader.GetInt32(rcountOrdinal);
 		    }
 
 			int activeOrdinal = reader.GetOrdinal("Active");
@@ -36,21 +36,21 @@ namespace BraveNor.LIMS.DAL.DataAccess
 
 			if (!reader.IsDBNull(businessUnitDescriptionOrdinal))
 			{
-				businessUnit.BusinessUnitDescription = (string)reader.GetString(businessUnitDescriptionOrdinal);
+				businessUnit.BusinessUnitDescription = reader.GetString(businessUnitDescriptionOrdinal);
 			}
 
 			int businessUnitNameOrdinal = reader.GetOrdinal("BusinessUnitName");
 
 			if (!reader.IsDBNull(businessUnitNameOrdinal))
 			{
-				businessUnit.BusinessUnitName = (string)reader.GetString(businessUnitNameOrdinal);
+				businessUnit.BusinessUnitName = reader.GetString(businessUnitNameOrdinal);
 			}
 
 			int createdByOrdinal = reader.GetOrdinal("CreatedBy");
 
 			if (!reader.IsDBNull(createdByOrdinal))
 			{
-				businessUnit.CreatedBy = (string)reader.GetString(createdByOrdinal);
+				businessUnit.CreatedBy = reader.GetString(createdByOrdinal);
 			}
 
 			int createdOnOrdinal = reader.GetOrdinal("CreatedOn");
@@ -64,7 +64,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 
 			if (!reader.IsDBNull(lastUpdatedByOrdinal))
 			{
-				businessUnit.LastUpdatedBy = (string)reader.GetString(lastUpdatedByOrdinal);
+				businessUnit.LastUpdatedBy = reader.GetString(lastUpdatedByOrdinal);
 			}
 
 			int lastUpdatedOnOrdinal = reader.GetOrdinal("LastUpdatedOn");
@@ -79,7 +79,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 
 			if (!reader.IsDBNull(locationIDOrdinal))
 			{
-				businessUnit.LocationID = (int)reader.GetInt32(locationIDOrdinal);
+				businessUnit.LocationID = reader.GetInt32(locationIDOrdinal);
 			}
 
 			return businessUnit;

@@ -19,12 +19,12 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			DbCommand dbCommand = db.GetStoredProcCommand("GetBusinessUnitSearch");
 			// Null filters are boxed as null references rather than DBNull.Value, unlike the
 			// insert and update factories.
-			db.AddInParameter(dbCommand, "active", System.Data.DbType.Boolean, (object)domainObject.Active);
-            db.AddInParameter(dbCommand, "locationID", System.Data.DbType.Int32, (object)domainObject.LocationID);
-            db.AddInParameter(dbCommand, "businessUnitName", System.Data.DbType.String, (object)domainObject.BusinessUnitName);
-            db.AddInParameter(dbCommand, "currentPage", System.Data.DbType.Int32, (object)domainObject.CurrentPage);
-            db.AddInParameter(dbCommand, "pageSize", System.Data.DbType.Int32, (object)domainObject.PageSize);
-            db.AddInParameter(dbCommand, "sortBy", System.Data.DbType.String, (object)domainObject.SortBy);
+			db.AddInParameter(dbCommand, "active", System.Data.DbType.Boolean, domainObject.Active);
+            db.AddInParameter(dbCommand, "locationID", System.Data.DbType.Int32, domainObject.LocationID);
+            db.AddInParameter(dbCommand, "businessUnitName", System.Data.DbType.String, domainObject.BusinessUnitName);
+            db.AddInParameter(dbCommand, "currentPage", System.Data.DbType.Int32, domainObject.CurrentPage);
+            db.AddInParameter(dbCommand, "pageSize", System.Data.DbType.Int32, domainObject.PageSize);
+            db.AddInParameter(dbCommand, "sortBy", System.Data.DbType.String, domainObject.SortBy);
 
 			return dbCommand;
         }

@@ -37,7 +37,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                     return "ContractSampleID";
                 default:
                     throw new ArgumentException(String.Format(CultureInfo.CurrentCulture,
-                        GenericResources.InvalidParameterName), (string)dbParameter);
+                        GenericResources.InvalidParameterName), dbParameter);
             }
         }
     }

@@ -68,31 +68,31 @@ namespace BraveNor.LIMS.DAL.DataAccess
             columnIndex = reader.GetOrdinal("CostItemCategoryID");
             if (!reader.IsDBNull(columnIndex))
             {
-                costItemCategory.CostItemCategoryID = (int)reader.GetInt32(columnIndex);
+                costItemCategory.CostItemCategoryID = reader.GetInt32(columnIndex);
             }
 
             columnIndex = reader.GetOrdinal("CostItemCategoryCode");
             if (!reader.IsDBNull(columnIndex))
             {
-                costItemCategory.CostItemCategoryCode = (string)reader.GetString(columnIndex);
+                costItemCategory.CostItemCategoryCode = reader.GetString(columnIndex);
             }
 
             columnIndex = reader.GetOrdinal("CostItemCategoryDesc");
             if (!reader.IsDBNull(columnIndex))
             {
-                costItemCategory.CostItemCategoryDesc = (string)reader.GetString(columnIndex);
+                costItemCategory.CostItemCategoryDesc = reader.GetString(columnIndex);
             }
 
             columnIndex = reader.GetOrdinal("Active");
             if (!reader.IsDBNull(columnIndex))
             {
-                costItemCategory.Active = (bool?)reader.GetBoolean(columnIndex);
+                costItemCategory.Active = reader.GetBoolean(columnIndex);
             }
 
             columnIndex = reader.GetOrdinal("Flags");
             if (!reader.IsDBNull(columnIndex))
             {
-                costItemCategory.Flags = (int?)reader.GetInt32(columnIndex);
+                costItemCategory.Flags = reader.GetInt32(columnIndex);
             }
 
             columnIndex = reader.GetOrdinal("CreatedOn");
@@ -104,7 +104,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             columnIndex = reader.GetOrdinal("CreatedBy");
             if (!reader.IsDBNull(columnIndex))
             {
-                costItemCategory.CreatedBy = (string)reader.GetString(columnIndex);
+                costItemCategory.CreatedBy = reader.GetString(columnIndex);
             }
 
             columnIndex = reader.GetOrdinal("LastUpdatedOn");
@@ -116,7 +116,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             columnIndex = reader.GetOrdinal("LastUpdatedBy");
             if (!reader.IsDBNull(columnIndex))
             {
-                costItemCategory.LastUpdatedBy = (string)reader.GetString(columnIndex);
+                costItemCategory.LastUpdatedBy = reader.GetString(columnIndex);
             }
 
             return costItemCategory;

@@ -29,7 +29,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             // A DBNull column is skipped, leaving the property at its default on the new instance.
             if (!reader.IsDBNull(ordinal))
             {
-                equationType.Active = (reader.IsDBNull(ordinal)) ? (Nullable<Boolean>) null : reader.GetBoolean(ordinal);
+                equationType.Active = (reader.IsDBNull(ordinal)) ? null : reader.GetBoolean(ordinal);
             }
 
             ordinal = reader.GetOrdinal("CreatedBy");
@@ -41,7 +41,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             ordinal = reader.GetOrdinal("CreatedOn");
             if (!reader.IsDBNull(ordinal))
             {
-                equationType.CreatedOn = (reader.IsDBNull(ordinal)) ? (Nullable<DateTime>) null : reader.GetDateTime(ordinal);
+                equationType.CreatedOn = (reader.IsDBNull(ordinal)) ? null : reader.GetDateTime(ordinal);
             }
 
             ordinal = reader.GetOrdinal("EquationType");
@@ -59,7 +59,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             ordinal = reader.GetOrdinal("Flags");
             if (!reader.IsDBNull(ordinal))
             {
-                equationType.Flags = (reader.IsDBNull(ordinal)) ? (Nullable<Int32>) null : reader.GetInt32(ordinal);
+                equationType.Flags = (reader.IsDBNull(ordinal)) ? null : reader.GetInt32(ordinal);
             }
 
             ordinal = reader.GetOrdinal("LastUpdatedBy");
@@ -71,7 +71,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             ordinal = reader.GetOrdinal("LastUpdatedOn");
             if (!reader.IsDBNull(ordinal))
             {
-                equationType.LastUpdatedOn = (reader.IsDBNull(ordinal)) ? (Nullable<DateTime>) null : reader.GetDateTime(ordinal);
+                equationType.LastUpdatedOn = (reader.IsDBNull(ordinal)) ? null : reader.GetDateTime(ordinal);
             }
 
             return equationType;

@@ -54,12 +54,12 @@ namespace BraveNor.LIMS.DAL.DataAccess
             {
                 // GetDecimal needs a decimal or numeric column; a float column would throw here
                 // rather than convert.
-                internInventoryActivityObj.Quantity = (Decimal?)reader.GetDecimal(ordinal);
+                internInventoryActivityObj.Quantity = reader.GetDecimal(ordinal);
             }
             ordinal = reader.GetOrdinal("Cost");
             if (!reader.IsDBNull(ordinal))
             {
-                internInventoryActivityObj.Cost = (Decimal?)reader.GetDecimal(ordinal);
+                internInventoryActivityObj.Cost = reader.GetDecimal(ordinal);
             }
             ordinal = reader.GetOrdinal("Comment");
             if (!reader.IsDBNull(ordinal))
@@ -91,7 +91,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             {
                 // OrderID, Flags and Active are nullable on the entity, so a NULL column leaves
                 // them null instead of zero or false.
-                internInventoryActivityObj.OrderID = (Int32?)reader.GetInt32(ordinal);
+                internInventoryActivityObj.OrderID = reader.GetInt32(ordinal);
             }
             ordinal = reader.GetOrdinal("CreatedOn");
             if (!reader.IsDBNull(ordinal))
@@ -117,12 +117,12 @@ namespace BraveNor.LIMS.DAL.DataAccess
             if (!reader.IsDBNull(ordinal))
             {
                 // The Active column must be a SQL bit for GetBoolean to succeed.
-                internInventoryActivityObj.Active = (Boolean?)reader.GetBoolean(ordinal);
+                internInventoryActivityObj.Active = reader.GetBoolean(ordinal);
             }
             ordinal = reader.GetOrdinal("Flags");
             if (!reader.IsDBNull(ordinal))
             {
-                internInventoryActivityObj.Flags = (Int32?)reader.GetInt32(ordinal);
+                internInventoryActivityObj.Flags = reader.GetInt32(ordinal);
             }
 
             // The reader is positioned and advanced by the caller; this method reads only the

@@ -25,19 +25,19 @@ namespace BraveNor.LIMS.DAL.DataAccess
             int ordinal = reader.GetOrdinal("RCount");
             if (!reader.IsDBNull(ordinal))
             {
-                internInventoryActivityObj.RCount = (int?)reader.GetInt32(ordinal);
+                internInventoryActivityObj.RCount = reader.GetInt32(ordinal);
             }
             ordinal = reader.GetOrdinal("InventoryActivityID");
             if (!reader.IsDBNull(ordinal))
             {
                 // The nullable casts only widen; a NULL column still leaves the property
                 // unassigned.
-                internInventoryActivityObj.InventoryActivityID = (int?)reader.GetInt32(ordinal);
+                internInventoryActivityObj.InventoryActivityID = reader.GetInt32(ordinal);
             }
             ordinal = reader.GetOrdinal("InventoryID");
             if (!reader.IsDBNull(ordinal))
             {
-                internInventoryActivityObj.InventoryID = (int?)reader.GetInt32(ordinal);
+                internInventoryActivityObj.InventoryID = reader.GetInt32(ordinal);
             }
             ordinal = reader.GetOrdinal("TransactionON");
             if (!reader.IsDBNull(ordinal))
@@ -59,12 +59,12 @@ namespace BraveNor.LIMS.DAL.DataAccess
             {
                 // Quantity and Cost must come back as decimal or numeric columns for GetDecimal to
                 // work.
-                internInventoryActivityObj.Quantity = (decimal?)reader.GetDecimal(ordinal);
+                internInventoryActivityObj.Quantity = reader.GetDecimal(ordinal);
             }
             ordinal = reader.GetOrdinal("Cost");
             if (!reader.IsDBNull(ordinal))
             {
-                internInventoryActivityObj.Cost = (decimal?)reader.GetDecimal(ordinal);
+                internInventoryActivityObj.Cost = reader.GetDecimal(ordinal);
             }
             ordinal = reader.GetOrdinal("Comment");
             if (!reader.IsDBNull(ordinal))
@@ -94,7 +94,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             ordinal = reader.GetOrdinal("OrderID");
             if (!reader.IsDBNull(ordinal))
             {
-                internInventoryActivityObj.OrderID = (int?)reader.GetInt32(ordinal);
+                internInventoryActivityObj.OrderID = reader.GetInt32(ordinal);
             }
             ordinal = reader.GetOrdinal("CreatedOn");
             if (!reader.IsDBNull(ordinal))
@@ -119,12 +119,12 @@ namespace BraveNor.LIMS.DAL.DataAccess
             ordinal = reader.GetOrdinal("Active");
             if (!reader.IsDBNull(ordinal))
             {
-                internInventoryActivityObj.Active = (bool?)reader.GetBoolean(ordinal);
+                internInventoryActivityObj.Active = reader.GetBoolean(ordinal);
             }
             ordinal = reader.GetOrdinal("Flags");
             if (!reader.IsDBNull(ordinal))
             {
-                internInventoryActivityObj.Flags = (int?)reader.GetInt32(ordinal);
+                internInventoryActivityObj.Flags = reader.GetInt32(ordinal);
             }
 
             // Rows are built one at a time, so the returned object holds no reference to the

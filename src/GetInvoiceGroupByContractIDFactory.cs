@@ -24,19 +24,19 @@ namespace BraveNor.LIMS.DAL.DataAccess
             int invoiceGroupIDColumnIndex = reader.GetOrdinal("InvoiceGroupID");
             if(!reader.IsDBNull(invoiceGroupIDColumnIndex))
             {
-                businessEntity.InvoiceGroupID = (int)reader.GetInt32(invoiceGroupIDColumnIndex);
+                businessEntity.InvoiceGroupID = reader.GetInt32(invoiceGroupIDColumnIndex);
             }
 
             int locationIDColumnIndex = reader.GetOrdinal("LocationID");
             if(!reader.IsDBNull(locationIDColumnIndex))
             {
-                businessEntity.LocationID = (int)reader.GetInt32(locationIDColumnIndex);
+                businessEntity.LocationID = reader.GetInt32(locationIDColumnIndex);
             }
 
             int workTypeIDColumnIndex = reader.GetOrdinal("WorkTypeID");
             if(!reader.IsDBNull(workTypeIDColumnIndex))
             {
-                businessEntity.WorkTypeID = (int)reader.GetInt32(workTypeIDColumnIndex);
+                businessEntity.WorkTypeID = reader.GetInt32(workTypeIDColumnIndex);
             }
 
             // GetString and GetDateTime throw on DBNull, which is why each read sits behind an
@@ -44,7 +44,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             int invoiceGroupNameColumnIndex = reader.GetOrdinal("InvoiceGroupName");
             if(!reader.IsDBNull(invoiceGroupNameColumnIndex))
             {
-                businessEntity.InvoiceGroupName = (string)reader.GetString(invoiceGroupNameColumnIndex);
+                businessEntity.InvoiceGroupName = reader.GetString(invoiceGroupNameColumnIndex);
             }
 
             // Column "Active" allows NULLs so we need to 
@@ -52,7 +52,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             int activeColumnIndex = reader.GetOrdinal("Active");
             if(!reader.IsDBNull(activeColumnIndex))
             {
-                businessEntity.Active = (bool)reader.GetBoolean(activeColumnIndex);
+                businessEntity.Active = reader.GetBoolean(activeColumnIndex);
             }
 
             // Column "Flags" allows NULLs so we need to 
@@ -60,7 +60,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             int flagsColumnIndex = reader.GetOrdinal("Flags");
             if(!reader.IsDBNull(flagsColumnIndex))
             {
-                businessEntity.Flags = (int)reader.GetInt32(flagsColumnIndex);
+                businessEntity.Flags = reader.GetInt32(flagsColumnIndex);
             }
 
             // Column "CreatedOn" allows NULLs so we need to 
@@ -68,7 +68,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             int createdOnColumnIndex = reader.GetOrdinal("CreatedOn");
             if(!reader.IsDBNull(createdOnColumnIndex))
             {
-                businessEntity.CreatedOn = (DateTime)reader.GetDateTime(createdOnColumnIndex);
+                businessEntity.CreatedOn = reader.GetDateTime(createdOnColumnIndex);
             }
 
             // Column "CreatedBy" allows NULLs so we need to 
@@ -76,7 +76,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             int createdByColumnIndex = reader.GetOrdinal("CreatedBy");
             if(!reader.IsDBNull(createdByColumnIndex))
             {
-                businessEntity.CreatedBy = (string)reader.GetString(createdByColumnIndex);
+                businessEntity.CreatedBy = reader.GetString(createdByColumnIndex);
             }
 
             // Column "LastUpdatedOn" allows NULLs so we need to 
@@ -84,7 +84,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             int lastUpdatedOnColumnIndex = reader.GetOrdinal("LastUpdatedOn");
             if(!reader.IsDBNull(lastUpdatedOnColumnIndex))
             {
-                businessEntity.LastUpdatedOn = (DateTime)reader.GetDateTime(lastUpdatedOnColumnIndex);
+                businessEntity.LastUpdatedOn = reader.GetDateTime(lastUpdatedOnColumnIndex);
             }
 
             // Column "LastUpdatedBy" allows NULLs so we need to 
@@ -92,7 +92,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             int lastUpdatedByColumnIndex = reader.GetOrdinal("LastUpdatedBy");
             if(!reader.IsDBNull(lastUpdatedByColumnIndex))
             {
-                businessEntity.LastUpdatedBy = (string)reader.GetString(lastUpdatedByColumnIndex);
+                businessEntity.LastUpdatedBy = reader.GetString(lastUpdatedByColumnIndex);
             }
 
             return businessEntity;

@@ -25,7 +25,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         public DbCommand ConstructSelectCommand(Database db, int JobChargeID)
         {
             DbCommand cmd = db.GetStoredProcCommand("GetJobChargeByJobChargeID");
-            db.AddInParameter(cmd, "JobChargeID", DbType.Int32, (object)JobChargeID);
+            db.AddInParameter(cmd, "JobChargeID", DbType.Int32, JobChargeID);
             return cmd;
         }
 

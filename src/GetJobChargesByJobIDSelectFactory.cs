@@ -21,7 +21,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			DbCommand dbCommand = db.GetStoredProcCommand("getJobChargeByJobID");
 			// The parameter name carries an @ prefix while the mapper below expects jobID without
 			// it, so the two names differ.
-			db.AddInParameter(dbCommand, "@jobID", DbType.Int64, (long)jobID); 
+			db.AddInParameter(dbCommand, "@jobID", DbType.Int64, jobID); 
 			return dbCommand;           
         }
 		/// <Summary>

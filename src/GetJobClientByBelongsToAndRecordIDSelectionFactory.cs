@@ -19,8 +19,8 @@ namespace BraveNor.LIMS.DAL.DataAccess
 
 			// A null string item is passed to the procedure as a null parameter value. No check is
 			// made here.
-			db.AddInParameter(command, "BelongsTo", System.Data.DbType.String, (String)ids.Item1);
-			db.AddInParameter(command, "RecordID", System.Data.DbType.String, (String)ids.Item2);
+			db.AddInParameter(command, "BelongsTo", System.Data.DbType.String, ids.Item1);
+			db.AddInParameter(command, "RecordID", System.Data.DbType.String, ids.Item2);
 
             return command;
         }

@@ -19,8 +19,8 @@ namespace BraveNor.LIMS.DAL.DataAccess
 
             // The order of the tuple items matters, because a Tuple<Int64, Int32> built with the
             // values swapped would not compile only when the types differ.
-            db.AddInParameter(command, "JobID", System.Data.DbType.Int64, (Int64)ids.Item1);
-			db.AddInParameter(command, "ClientID", System.Data.DbType.Int32, (Int32)ids.Item2);
+            db.AddInParameter(command, "JobID", System.Data.DbType.Int64, ids.Item1);
+			db.AddInParameter(command, "ClientID", System.Data.DbType.Int32, ids.Item2);
 
             return command;
         }

@@ -17,7 +17,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             DbCommand command = db.GetStoredProcCommand("GetJobClientByJobID");
 
-            db.AddInParameter(command, "JobID", System.Data.DbType.Int64, (Int64)jobID);
+            db.AddInParameter(command, "JobID", System.Data.DbType.Int64, jobID);
 
             return command;
         }

@@ -25,19 +25,19 @@ namespace BraveNor.LIMS.DAL.DataAccess
             int ordinalJobCoalID = reader.GetOrdinal("JobCoalID");
             if(reader.IsDBNull(ordinalJobCoalID) == false)
             {
-                jobCoal.JobCoalID = (System.Int64)reader.GetInt64(ordinalJobCoalID);
+                jobCoal.JobCoalID = reader.GetInt64(ordinalJobCoalID);
             }
 
             int ordinalJobMasterID = reader.GetOrdinal("JobMasterID");
             if(reader.IsDBNull(ordinalJobMasterID) == false)
             {
-                jobCoal.JobMasterID = (System.Int64)reader.GetInt64(ordinalJobMasterID);
+                jobCoal.JobMasterID = reader.GetInt64(ordinalJobMasterID);
             }
 
             int ordinalJobCoalDescription = reader.GetOrdinal("JobCoalDescription");
             if(reader.IsDBNull(ordinalJobCoalDescription) == false)
             {
-                jobCoal.JobCoalDescription = (System.String)reader.GetString(ordinalJobCoalDescription);
+                jobCoal.JobCoalDescription = reader.GetString(ordinalJobCoalDescription);
             }
 
             return jobCoal;

@@ -25,19 +25,19 @@ namespace BraveNor.LIMS.DAL.DataAccess
             // entity keeps its default of zero for the non-nullable Int32.
             if(reader.IsDBNull(ordinalRCount) == false)
             {
-                jobCoal.RCount = (System.Int32)reader.GetInt32(ordinalRCount);
+                jobCoal.RCount = reader.GetInt32(ordinalRCount);
             }
 
             int ordinalJobCoalID = reader.GetOrdinal("JobCoalID");
             if(reader.IsDBNull(ordinalJobCoalID) == false)
             {
-                jobCoal.JobCoalID = (System.Int64)reader.GetInt64(ordinalJobCoalID);
+                jobCoal.JobCoalID = reader.GetInt64(ordinalJobCoalID);
             }
 
             int ordinalJobMasterID = reader.GetOrdinal("JobMasterID");
             if(reader.IsDBNull(ordinalJobMasterID) == false)
             {
-                jobCoal.JobMasterID = (System.Int64)reader.GetInt64(ordinalJobMasterID);
+                jobCoal.JobMasterID = reader.GetInt64(ordinalJobMasterID);
             }
 
             // JobName through LastUpdatedOn fill properties that the other JobCoal factories leave
@@ -45,7 +45,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             int ordinalJobName = reader.GetOrdinal("JobName");
             if(reader.IsDBNull(ordinalJobName) == false)
             {
-                jobCoal.JobName = (System.String)reader.GetString(ordinalJobName);
+                jobCoal.JobName = reader.GetString(ordinalJobName);
             }
 
             int ordinalWorktypeID = reader.GetOrdinal("WorktypeID");
@@ -54,31 +54,31 @@ namespace BraveNor.LIMS.DAL.DataAccess
                 // GetInt32 returns a plain int, and the cast only widens it to the nullable
                 // property. The property stays null when the column is NULL, and the same holds
                 // for the DateTime? columns below.
-                jobCoal.WorktypeID = (System.Int32?)reader.GetInt32(ordinalWorktypeID);
+                jobCoal.WorktypeID = reader.GetInt32(ordinalWorktypeID);
             }
 
             int ordinalDivisionID = reader.GetOrdinal("DivisionID");
             if(reader.IsDBNull(ordinalDivisionID) == false)
             {
-                jobCoal.DivisionID = (System.Int32?)reader.GetInt32(ordinalDivisionID);
+                jobCoal.DivisionID = reader.GetInt32(ordinalDivisionID);
             }
 
             int ordinalLocationID = reader.GetOrdinal("LocationID");
             if(reader.IsDBNull(ordinalLocationID) == false)
             {
-                jobCoal.LocationID = (System.Int32?)reader.GetInt32(ordinalLocationID);
+                jobCoal.LocationID = reader.GetInt32(ordinalLocationID);
             }
 
             int ordinalFlags = reader.GetOrdinal("Flags");
             if(reader.IsDBNull(ordinalFlags) == false)
             {
-                jobCoal.Flags = (System.Int32?)reader.GetInt32(ordinalFlags);
+                jobCoal.Flags = reader.GetInt32(ordinalFlags);
             }
 
             int ordinalCreatedBy = reader.GetOrdinal("CreatedBy");
             if(reader.IsDBNull(ordinalCreatedBy) == false)
             {
-                jobCoal.CreatedBy = (System.String)reader.GetString(ordinalCreatedBy);
+                jobCoal.CreatedBy = reader.GetString(ordinalCreatedBy);
             }
 
             int ordinalCreatedOn = reader.GetOrdinal("CreatedOn");
@@ -90,7 +90,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             int ordinalLastUpdatedBy = reader.GetOrdinal("LastUpdatedBy");
             if(reader.IsDBNull(ordinalLastUpdatedBy) == false)
             {
-                jobCoal.LastUpdatedBy = (System.String)reader.GetString(ordinalLastUpdatedBy);
+                jobCoal.LastUpdatedBy = reader.GetString(ordinalLastUpdatedBy);
             }
 
             int ordinalLastUpdatedOn = reader.GetOrdinal("LastUpdatedOn");
@@ -102,7 +102,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             int ordinalJobCoalDescription = reader.GetOrdinal("JobCoalDescription");
             if(reader.IsDBNull(ordinalJobCoalDescription) == false)
             {
-                jobCoal.JobCoalDescription = (System.String)reader.GetString(ordinalJobCoalDescription);
+                jobCoal.JobCoalDescription = reader.GetString(ordinalJobCoalDescription);
             }
 
             return jobCoal;

@@ -26,13 +26,13 @@ namespace BraveNor.LIMS.DAL.DataAccess
             // row whose stored ID is zero.
             if(reader.IsDBNull(ordinalJobMasterID) == false)
             {
-                jobMaster.JobMasterID = (System.Int64)reader.GetInt64(ordinalJobMasterID);
+                jobMaster.JobMasterID = reader.GetInt64(ordinalJobMasterID);
             }
 
             int ordinalJobName = reader.GetOrdinal("JobName");
             if(reader.IsDBNull(ordinalJobName) == false)
             {
-                jobMaster.JobName = (System.String)reader.GetString(ordinalJobName);
+                jobMaster.JobName = reader.GetString(ordinalJobName);
             }
 
             int ordinalWorktypeID = reader.GetOrdinal("WorktypeID");
@@ -40,25 +40,25 @@ namespace BraveNor.LIMS.DAL.DataAccess
             {
                 // Nullable properties stay null on a NULL column. The cast only turns the int into
                 // Int32?.
-                jobMaster.WorktypeID = (System.Int32?)reader.GetInt32(ordinalWorktypeID);
+                jobMaster.WorktypeID = reader.GetInt32(ordinalWorktypeID);
             }
 
             int ordinalDivisionID = reader.GetOrdinal("DivisionID");
             if(reader.IsDBNull(ordinalDivisionID) == false)
             {
-                jobMaster.DivisionID = (System.Int32?)reader.GetInt32(ordinalDivisionID);
+                jobMaster.DivisionID = reader.GetInt32(ordinalDivisionID);
             }
 
             int ordinalLocationID = reader.GetOrdinal("LocationID");
             if(reader.IsDBNull(ordinalLocationID) == false)
             {
-                jobMaster.LocationID = (System.Int32?)reader.GetInt32(ordinalLocationID);
+                jobMaster.LocationID = reader.GetInt32(ordinalLocationID);
             }
 
             int ordinalFlags = reader.GetOrdinal("Flags");
             if(reader.IsDBNull(ordinalFlags) == false)
             {
-                jobMaster.Flags = (System.Int32?)reader.GetInt32(ordinalFlags);
+                jobMaster.Flags = reader.GetInt32(ordinalFlags);
             }
 
             int ordinalCreatedBy = reader.GetOrdinal("CreatedBy");
@@ -66,7 +66,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             {
                 // Strings are taken as stored, and an empty string stays empty rather than
                 // becoming null.
-                jobMaster.CreatedBy = (System.String)reader.GetString(ordinalCreatedBy);
+                jobMaster.CreatedBy = reader.GetString(ordinalCreatedBy);
             }
 
             int ordinalCreatedOn = reader.GetOrdinal("CreatedOn");
@@ -78,7 +78,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             int ordinalLastUpdatedBy = reader.GetOrdinal("LastUpdatedBy");
             if(reader.IsDBNull(ordinalLastUpdatedBy) == false)
             {
-                jobMaster.LastUpdatedBy = (System.String)reader.GetString(ordinalLastUpdatedBy);
+                jobMaster.LastUpdatedBy = reader.GetString(ordinalLastUpdatedBy);
             }
 
             int ordinalLastUpdatedOn = reader.GetOrdinal("LastUpdatedOn");

@@ -26,7 +26,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             // property is a plain Int32.
             if(reader.IsDBNull(ordinalRCount) == false)
             {
-                jobMaster.RCount = (System.Int32)reader.GetInt32(ordinalRCount);
+                jobMaster.RCount = reader.GetInt32(ordinalRCount);
             }
 
             int ordinalJobMasterID = reader.GetOrdinal("JobMasterID");
@@ -34,13 +34,13 @@ namespace BraveNor.LIMS.DAL.DataAccess
             {
                 // From here on, the columns match the list and by-ID factories. Each NULL column
                 // leaves its property at the default, and a missing column makes GetOrdinal throw.
-                jobMaster.JobMasterID = (System.Int64)reader.GetInt64(ordinalJobMasterID);
+                jobMaster.JobMasterID = reader.GetInt64(ordinalJobMasterID);
             }
 
             int ordinalJobName = reader.GetOrdinal("JobName");
             if(reader.IsDBNull(ordinalJobName) == false)
             {
-                jobMaster.JobName = (System.String)reader.GetString(ordinalJobName);
+                jobMaster.JobName = reader.GetString(ordinalJobName);
             }
 
             int ordinalWorktypeID = reader.GetOrdinal("WorktypeID");
@@ -48,31 +48,31 @@ namespace BraveNor.LIMS.DAL.DataAccess
             {
                 // The nullable casts only widen the int and DateTime values, and the properties
                 // stay null when a column is NULL.
-                jobMaster.WorktypeID = (System.Int32?)reader.GetInt32(ordinalWorktypeID);
+                jobMaster.WorktypeID = reader.GetInt32(ordinalWorktypeID);
             }
 
             int ordinalDivisionID = reader.GetOrdinal("DivisionID");
             if(reader.IsDBNull(ordinalDivisionID) == false)
             {
-                jobMaster.DivisionID = (System.Int32?)reader.GetInt32(ordinalDivisionID);
+                jobMaster.DivisionID = reader.GetInt32(ordinalDivisionID);
             }
 
             int ordinalLocationID = reader.GetOrdinal("LocationID");
             if(reader.IsDBNull(ordinalLocationID) == false)
             {
-                jobMaster.LocationID = (System.Int32?)reader.GetInt32(ordinalLocationID);
+                jobMaster.LocationID = reader.GetInt32(ordinalLocationID);
             }
 
             int ordinalFlags = reader.GetOrdinal("Flags");
             if(reader.IsDBNull(ordinalFlags) == false)
             {
-                jobMaster.Flags = (System.Int32?)reader.GetInt32(ordinalFlags);
+                jobMaster.Flags = reader.GetInt32(ordinalFlags);
             }
 
             int ordinalCreatedBy = reader.GetOrdinal("CreatedBy");
             if(reader.IsDBNull(ordinalCreatedBy) == false)
             {
-                jobMaster.CreatedBy = (System.String)reader.GetString(ordinalCreatedBy);
+                jobMaster.CreatedBy = reader.GetString(ordinalCreatedBy);
             }
 
             int ordinalCreatedOn = reader.GetOrdinal("CreatedOn");
@@ -84,7 +84,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             int ordinalLastUpdatedBy = reader.GetOrdinal("LastUpdatedBy");
             if(reader.IsDBNull(ordinalLastUpdatedBy) == false)
             {
-                jobMaster.LastUpdatedBy = (System.String)reader.GetString(ordinalLastUpdatedBy);
+                jobMaster.LastUpdatedBy = reader.GetString(ordinalLastUpdatedBy);
             }
 
             int ordinalLastUpdatedOn = reader.GetOrdinal("LastUpdatedOn");

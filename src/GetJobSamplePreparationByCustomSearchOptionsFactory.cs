@@ -23,7 +23,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			iIndex = reader.GetOrdinal("CreatedBy");
 			if (!reader.IsDBNull(iIndex))
 			{
-				sReturn.CreatedBy = (string)reader.GetString(iIndex);
+				sReturn.CreatedBy = reader.GetString(iIndex);
 			}
 			iIndex = reader.GetOrdinal("CreatedOn");
 			if (!reader.IsDBNull(iIndex))
@@ -33,12 +33,12 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			iIndex = reader.GetOrdinal("CrusherID");
 			if (!reader.IsDBNull(iIndex))
 			{
-				sReturn.CrusherID = (int?)reader.GetInt32(iIndex);
+				sReturn.CrusherID = reader.GetInt32(iIndex);
 			}
 			iIndex = reader.GetOrdinal("CrushingStatus");
 			if (!reader.IsDBNull(iIndex))
 			{
-				sReturn.CrushingStatus = (int?)reader.GetInt32(iIndex);
+				sReturn.CrushingStatus = reader.GetInt32(iIndex);
 			}
 			iIndex = reader.GetOrdinal("DryingStatusID");
 			if (!reader.IsDBNull(iIndex))
@@ -46,49 +46,49 @@ namespace BraveNor.LIMS.DAL.DataAccess
 				// GetInt32 throws InvalidCastException if the column's database type is not a
 				// 32-bit integer, so the procedure must return int here and in every other
 				// GetInt32 read.
-				sReturn.DryingStatusID = (int)reader.GetInt32(iIndex);
+				sReturn.DryingStatusID = reader.GetInt32(iIndex);
 			}
 			iIndex = reader.GetOrdinal("DryingTime");
 			if (!reader.IsDBNull(iIndex))
 			{
-				sReturn.DryingTime = (int?)reader.GetInt32(iIndex);
+				sReturn.DryingTime = reader.GetInt32(iIndex);
 			}
 			iIndex = reader.GetOrdinal("JobID");
 			if (!reader.IsDBNull(iIndex))
 			{
 				// JobID is read as a 64-bit value, so the column must be bigint; GetInt64 does not
 				// widen an int column.
-				sReturn.JobID = (long)reader.GetInt64(iIndex);
+				sReturn.JobID = reader.GetInt64(iIndex);
 			}
 			iIndex = reader.GetOrdinal("JobStatusID");
 			if (!reader.IsDBNull(iIndex))
 			{
-				sReturn.JobStatusID = (int)reader.GetInt32(iIndex);
+				sReturn.JobStatusID = reader.GetInt32(iIndex);
 			}
 			iIndex = reader.GetOrdinal("JobName");
 			if (!reader.IsDBNull(iIndex))
 			{
-				sReturn.JobName = (string)reader.GetString(iIndex);
+				sReturn.JobName = reader.GetString(iIndex);
 			}
 			iIndex = reader.GetOrdinal("JobSamplePreparationID");
 			if (!reader.IsDBNull(iIndex))
 			{
-				sReturn.JobSamplePreparationID = (int)reader.GetInt32(iIndex);
+				sReturn.JobSamplePreparationID = reader.GetInt32(iIndex);
 			}
 			iIndex = reader.GetOrdinal("LabelPrintingDone");
 			if (!reader.IsDBNull(iIndex))
 			{
-				sReturn.LabelPrintingDone = (bool)reader.GetBoolean(iIndex);
+				sReturn.LabelPrintingDone = reader.GetBoolean(iIndex);
 			}
 			iIndex = reader.GetOrdinal("SizingDone");
 			if (!reader.IsDBNull(iIndex))
 			{
-				sReturn.SizingDone = (bool)reader.GetBoolean(iIndex);
+				sReturn.SizingDone = reader.GetBoolean(iIndex);
 			}
 			iIndex = reader.GetOrdinal("LastUpdatedBy");
 			if (!reader.IsDBNull(iIndex))
 			{
-				sReturn.LastUpdatedBy = (string)reader.GetString(iIndex);
+				sReturn.LastUpdatedBy = reader.GetString(iIndex);
 			}
 			iIndex = reader.GetOrdinal("LastUpdatedOn");
 			if (!reader.IsDBNull(iIndex))
@@ -110,81 +110,81 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			iIndex = reader.GetOrdinal("PacketAndBoxStatus");
 			if (!reader.IsDBNull(iIndex))
 			{
-				sReturn.PacketAndBoxStatus = (int?)reader.GetInt32(iIndex);
+				sReturn.PacketAndBoxStatus = reader.GetInt32(iIndex);
 			}
 			iIndex = reader.GetOrdinal("PreparationLocationID");
 			if (!reader.IsDBNull(iIndex))
 			{
-				sReturn.PreparationLocationID = (int?)reader.GetInt32(iIndex);
+				sReturn.PreparationLocationID = reader.GetInt32(iIndex);
 			}
 			iIndex = reader.GetOrdinal("PreparationMode");
 			if (!reader.IsDBNull(iIndex))
 			{
 				// PreparationMode is a nullable bool, so DBNull and false stay distinct on the
 				// object.
-				sReturn.PreparationMode = (bool?)reader.GetBoolean(iIndex);
+				sReturn.PreparationMode = reader.GetBoolean(iIndex);
 			}
 			iIndex = reader.GetOrdinal("PreWeighingStatus");
 			if (!reader.IsDBNull(iIndex))
 			{
-				sReturn.PreWeighingStatus = (int?)reader.GetInt32(iIndex);
+				sReturn.PreWeighingStatus = reader.GetInt32(iIndex);
 			}
 			iIndex = reader.GetOrdinal("PulverizerID");
 			if (!reader.IsDBNull(iIndex))
 			{
-				sReturn.PulverizerID = (int?)reader.GetInt32(iIndex);
+				sReturn.PulverizerID = reader.GetInt32(iIndex);
 			}
 			iIndex = reader.GetOrdinal("PulverizerStatusID");
 			if (!reader.IsDBNull(iIndex))
 			{
-				sReturn.PulverizerStatusID = (int?)reader.GetInt32(iIndex);
+				sReturn.PulverizerStatusID = reader.GetInt32(iIndex);
 			}
 			iIndex = reader.GetOrdinal("SieveSpecification");
 			if (!reader.IsDBNull(iIndex))
 			{
-				sReturn.SieveSpecification = (string)reader.GetString(iIndex);
+				sReturn.SieveSpecification = reader.GetString(iIndex);
 			}
 			iIndex = reader.GetOrdinal("SampleCount");
 			if (!reader.IsDBNull(iIndex))
 			{
-				sReturn.SampleCount = (int)reader.GetInt32(iIndex);
+				sReturn.SampleCount = reader.GetInt32(iIndex);
 			}
 			iIndex = reader.GetOrdinal("SplitSampleCount");
 			if (!reader.IsDBNull(iIndex))
 			{
-				sReturn.SplitSampleCount = (int)reader.GetInt32(iIndex);
+				sReturn.SplitSampleCount = reader.GetInt32(iIndex);
 			}
 			iIndex = reader.GetOrdinal("WeighedSampleCount");
 			if (!reader.IsDBNull(iIndex))
 			{
-				sReturn.WeighedSampleCount = (int)reader.GetInt32(iIndex);
+				sReturn.WeighedSampleCount = reader.GetInt32(iIndex);
 			}
 			iIndex = reader.GetOrdinal("JobMessageCount");
 			if (!reader.IsDBNull(iIndex))
 			{
-				sReturn.JobMessageCount = (int)reader.GetInt32(iIndex);
+				sReturn.JobMessageCount = reader.GetInt32(iIndex);
 			}
 			iIndex = reader.GetOrdinal("JobOvens");
 			if (!reader.IsDBNull(iIndex))
 			{
-				sReturn.JobOvens = (string)reader.GetString(iIndex);
+				sReturn.JobOvens = reader.GetString(iIndex);
 			}
 			iIndex = reader.GetOrdinal("ClientName");
 			if (!reader.IsDBNull(iIndex))
 			{
-				sReturn.ClientName = (string)reader.GetString(iIndex);
+				sReturn.ClientName = reader.GetString(iIndex);
 			}
 			iIndex = reader.GetOrdinal("ClientID");
 			if (!reader.IsDBNull(iIndex))
 			{
-				sReturn.ClientID = (int)reader.GetInt32(iIndex);
+				sReturn.ClientID = reader.GetInt32(iIndex);
 			}
 			// The result column is JobPriority, but it fills JobPriorityStatusID; renaming either
 			// side breaks this mapping.
 			iIndex = reader.GetOrdinal("JobPriority");
 			if (!reader.IsDBNull(iIndex))
 			{
-				sReturn.JobPriorityStatusID = (int)reader.GetInt32(iIndex);
+				sReturn.JobPriorityStatusID = reader.GetInt32(iIndex);
 			}
 			iIndex = reader.GetOrdinal("DateReceived");
 			if (!reader.IsDBNull(iIndex))
@@ -194,39 +194,39 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			iIndex = reader.GetOrdinal("Age");
 			if (!reader.IsDBNull(iIndex))
 			{
-				sReturn.Age = (int)reader.GetInt32(iIndex);
+				sReturn.Age = reader.GetInt32(iIndex);
 			}
 			iIndex = reader.GetOrdinal("PrepOrder");
 			if (!reader.IsDBNull(iIndex))
 			{
-				sReturn.PrepOrder = (int)reader.GetInt32(iIndex);
+				sReturn.PrepOrder = reader.GetInt32(iIndex);
 			}
 			// BlockNumber is read with GetInt16, so the column must be smallint.
 			iIndex = reader.GetOrdinal("BlockNumber");
 			if (!reader.IsDBNull(iIndex))
 			{
-				sReturn.BlockNumber = (short)reader.GetInt16(iIndex);
+				sReturn.BlockNumber = reader.GetInt16(iIndex);
 			}
 			iIndex = reader.GetOrdinal("LocationID");
 			if (!reader.IsDBNull(iIndex))
 			{
-				sReturn.LocationID = (int?)reader.GetInt32(iIndex);
+				sReturn.LocationID = reader.GetInt32(iIndex);
 			}
 			iIndex = reader.GetOrdinal("Flags");
 			if (!reader.IsDBNull(iIndex))
 			{
-				sReturn.Flags = (int?)reader.GetInt32(iIndex);
+				sReturn.Flags = reader.GetInt32(iIndex);
 			}
 			iIndex = reader.GetOrdinal("SampleID");
 			if (!reader.IsDBNull(iIndex))
 			{
 				// SampleID is read as 64-bit, like JobID.
-				sReturn.SampleID = (long?)reader.GetInt64(iIndex);
+				sReturn.SampleID = reader.GetInt64(iIndex);
 			}
 			iIndex = reader.GetOrdinal("ClientSampleNo");
 			if (!reader.IsDBNull(iIndex))
 			{
-				sReturn.ClientSampleNo = (string)reader.GetString(iIndex);
+				sReturn.ClientSampleNo = reader.GetString(iIndex);
 			}
 			iIndex = reader.GetOrdinal("PrepFinishedDate");
 			if (!reader.IsDBNull(iIndex))
@@ -236,32 +236,32 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			iIndex = reader.GetOrdinal("WorkTypeID");
 			if (!reader.IsDBNull(iIndex))
 			{
-				sReturn.WorkTypeID = (int?)reader.GetInt32(iIndex);
+				sReturn.WorkTypeID = reader.GetInt32(iIndex);
 			}
 			iIndex = reader.GetOrdinal("EstimatedDaysToFinish");
 			if (!reader.IsDBNull(iIndex))
 			{
-				sReturn.EstimatedDaysToFinish = (int?)reader.GetInt32(iIndex);
+				sReturn.EstimatedDaysToFinish = reader.GetInt32(iIndex);
 			}
 			iIndex = reader.GetOrdinal("CoalTypeID");
 			if (!reader.IsDBNull(iIndex))
 			{
-				sReturn.CoalTypeID = (int?)reader.GetInt32(iIndex);
+				sReturn.CoalTypeID = reader.GetInt32(iIndex);
 			}
 			iIndex = reader.GetOrdinal("SpecType");
 			if (!reader.IsDBNull(iIndex))
 			{
-				sReturn.SpecType = (string)reader.GetString(iIndex);
+				sReturn.SpecType = reader.GetString(iIndex);
 			}
 			iIndex = reader.GetOrdinal("PrepFinishedBy");
 			if (!reader.IsDBNull(iIndex))
 			{
-				sReturn.PrepFinishedBy = (string)reader.GetString(iIndex);
+				sReturn.PrepFinishedBy = reader.GetString(iIndex);
 			}
 			iIndex = reader.GetOrdinal("SetupBy");
 			if (!reader.IsDBNull(iIndex))
 			{
-				sReturn.SetupBy = (string)reader.GetString(iIndex);
+				sReturn.SetupBy = reader.GetString(iIndex);
 			}
 			iIndex = reader.GetOrdinal("SetupOn");
 			if (!reader.IsDBNull(iIndex))
@@ -271,7 +271,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			iIndex = reader.GetOrdinal("PreppedBy");
 			if (!reader.IsDBNull(iIndex))
 			{
-				sReturn.PreppedBy = (string)reader.GetString(iIndex);
+				sReturn.PreppedBy = reader.GetString(iIndex);
 			}
 			iIndex = reader.GetOrdinal("PreppedOn");
 			if (!reader.IsDBNull(iIndex))
@@ -281,7 +281,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			iIndex = reader.GetOrdinal("CheckedBy");
 			if (!reader.IsDBNull(iIndex))
 			{
-				sReturn.CheckedBy = (string)reader.GetString(iIndex);
+				sReturn.CheckedBy = reader.GetString(iIndex);
 			}
 			iIndex = reader.GetOrdinal("CheckedOn");
 			if (!reader.IsDBNull(iIndex))
@@ -291,7 +291,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			iIndex = reader.GetOrdinal("Team");
 			if (!reader.IsDBNull(iIndex))
 			{
-				sReturn.Team = (string)reader.GetString(iIndex);
+				sReturn.Team = reader.GetString(iIndex);
 			}
 			iIndex = reader.GetOrdinal("IsActivatedOn");
 			if (!reader.IsDBNull(iIndex))
@@ -306,17 +306,17 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			iIndex = reader.GetOrdinal("GradeName");
 			if (!reader.IsDBNull(iIndex))
 			{
-				sReturn.GradeName = (string)reader.GetString(iIndex);
+				sReturn.GradeName = reader.GetString(iIndex);
 			}
 			iIndex = reader.GetOrdinal("ProductName");
 			if (!reader.IsDBNull(iIndex))
 			{
-				sReturn.ProductName = (string)reader.GetString(iIndex);
+				sReturn.ProductName = reader.GetString(iIndex);
 			}
 			iIndex = reader.GetOrdinal("StorageItemID");
 			if (!reader.IsDBNull(iIndex))
 			{
-				sReturn.StorageItemID = (int?)reader.GetInt32(iIndex);
+				sReturn.StorageItemID = reader.GetInt32(iIndex);
 			}
 			return sReturn;
 		}

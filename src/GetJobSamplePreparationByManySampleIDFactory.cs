@@ -41,7 +41,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			// value look the same to callers.
 			if (!reader.IsDBNull(ordCreatedBy))
 			{
-				jobsampleprep.CreatedBy = (String)reader.GetString(ordCreatedBy);
+				jobsampleprep.CreatedBy = reader.GetString(ordCreatedBy);
 			}
 			Int32 ordCreatedOn = reader.GetOrdinal("CreatedOn");
 			if (!reader.IsDBNull(ordCreatedOn))
@@ -51,46 +51,46 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			Int32 ordCrusherID = reader.GetOrdinal("CrusherID");
 			if (!reader.IsDBNull(ordCrusherID))
 			{
-				jobsampleprep.CrusherID = (Int32?)reader.GetInt32(ordCrusherID);
+				jobsampleprep.CrusherID = reader.GetInt32(ordCrusherID);
 			}
 			Int32 ordCrushingStatus = reader.GetOrdinal("CrushingStatus");
 			if (!reader.IsDBNull(ordCrushingStatus))
 			{
-				jobsampleprep.CrushingStatus = (Int32?)reader.GetInt32(ordCrushingStatus);
+				jobsampleprep.CrushingStatus = reader.GetInt32(ordCrushingStatus);
 			}
 			// The property takes a plain Int32, so a null drying status stays at zero rather than
 			// null.
 			Int32 ordDryingStatusID = reader.GetOrdinal("DryingStatusID");
 			if (!reader.IsDBNull(ordDryingStatusID))
 			{
-				jobsampleprep.DryingStatusID = (Int32)reader.GetInt32(ordDryingStatusID);
+				jobsampleprep.DryingStatusID = reader.GetInt32(ordDryingStatusID);
 			}
 			Int32 ordDryingTime = reader.GetOrdinal("DryingTime");
 			if (!reader.IsDBNull(ordDryingTime))
 			{
-				jobsampleprep.DryingTime = (Int32?)reader.GetInt32(ordDryingTime);
+				jobsampleprep.DryingTime = reader.GetInt32(ordDryingTime);
 			}
 			// The column must be a bigint; GetInt64 does not widen a narrower column and throws on
 			// a type mismatch.
 			Int32 ordJobID = reader.GetOrdinal("JobID");
 			if (!reader.IsDBNull(ordJobID))
 			{
-				jobsampleprep.JobID = (Int64)reader.GetInt64(ordJobID);
+				jobsampleprep.JobID = reader.GetInt64(ordJobID);
 			}
 			Int32 ordJobSamplePreparationID = reader.GetOrdinal("JobSamplePreparationID");
 			if (!reader.IsDBNull(ordJobSamplePreparationID))
 			{
-				jobsampleprep.JobSamplePreparationID = (Int32)reader.GetInt32(ordJobSamplePreparationID);
+				jobsampleprep.JobSamplePreparationID = reader.GetInt32(ordJobSamplePreparationID);
 			}
 			Int32 ordLabelPrintingDone = reader.GetOrdinal("LabelPrintingDone");
 			if (!reader.IsDBNull(ordLabelPrintingDone))
 			{
-				jobsampleprep.LabelPrintingDone = (Boolean)reader.GetBoolean(ordLabelPrintingDone);
+				jobsampleprep.LabelPrintingDone = reader.GetBoolean(ordLabelPrintingDone);
 			}
 			Int32 ordLastUpdatedBy = reader.GetOrdinal("LastUpdatedBy");
 			if (!reader.IsDBNull(ordLastUpdatedBy))
 			{
-				jobsampleprep.LastUpdatedBy = (String)reader.GetString(ordLastUpdatedBy);
+				jobsampleprep.LastUpdatedBy = reader.GetString(ordLastUpdatedBy);
 			}
 			Int32 ordLastUpdatedOn = reader.GetOrdinal("LastUpdatedOn");
 			if (!reader.IsDBNull(ordLastUpdatedOn))
@@ -119,67 +119,67 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			Int32 ordPacketAndBoxStatus = reader.GetOrdinal("PacketAndBoxStatus");
 			if (!reader.IsDBNull(ordPacketAndBoxStatus))
 			{
-				jobsampleprep.PacketAndBoxStatus = (Int32?)reader.GetInt32(ordPacketAndBoxStatus);
+				jobsampleprep.PacketAndBoxStatus = reader.GetInt32(ordPacketAndBoxStatus);
 			}
 			Int32 ordPreparationLocationID = reader.GetOrdinal("PreparationLocationID");
 			if (!reader.IsDBNull(ordPreparationLocationID))
 			{
-				jobsampleprep.PreparationLocationID = (Int32?)reader.GetInt32(ordPreparationLocationID);
+				jobsampleprep.PreparationLocationID = reader.GetInt32(ordPreparationLocationID);
 			}
 			Int32 ordPreparationMode = reader.GetOrdinal("PreparationMode");
 			if (!reader.IsDBNull(ordPreparationMode))
 			{
-				jobsampleprep.PreparationMode = (Boolean?)reader.GetBoolean(ordPreparationMode);
+				jobsampleprep.PreparationMode = reader.GetBoolean(ordPreparationMode);
 			}
 			Int32 ordPreWeighingStatus = reader.GetOrdinal("PreWeighingStatus");
 			if (!reader.IsDBNull(ordPreWeighingStatus))
 			{
-				jobsampleprep.PreWeighingStatus = (Int32?)reader.GetInt32(ordPreWeighingStatus);
+				jobsampleprep.PreWeighingStatus = reader.GetInt32(ordPreWeighingStatus);
 			}
 			Int32 ordPulverizerID = reader.GetOrdinal("PulverizerID");
 			if (!reader.IsDBNull(ordPulverizerID))
 			{
-				jobsampleprep.PulverizerID = (Int32?)reader.GetInt32(ordPulverizerID);
+				jobsampleprep.PulverizerID = reader.GetInt32(ordPulverizerID);
 			}
 			Int32 ordPulverizerStatusID = reader.GetOrdinal("PulverizerStatusID");
 			if (!reader.IsDBNull(ordPulverizerStatusID))
 			{
-				jobsampleprep.PulverizerStatusID = (Int32?)reader.GetInt32(ordPulverizerStatusID);
+				jobsampleprep.PulverizerStatusID = reader.GetInt32(ordPulverizerStatusID);
 			}
 			Int32 ordSieveSpecification = reader.GetOrdinal("SieveSpecification");
 			if (!reader.IsDBNull(ordSieveSpecification))
 			{
-				jobsampleprep.SieveSpecification = (String)reader.GetString(ordSieveSpecification);
+				jobsampleprep.SieveSpecification = reader.GetString(ordSieveSpecification);
 			}
 			// A null prep order leaves the non-nullable property at zero, which sorts the same as
 			// a real zero.
 			Int32 ordPrepOrder = reader.GetOrdinal("PrepOrder");
 			if (!reader.IsDBNull(ordPrepOrder))
 			{
-				jobsampleprep.PrepOrder = (Int32)reader.GetInt32(ordPrepOrder);
+				jobsampleprep.PrepOrder = reader.GetInt32(ordPrepOrder);
 			}
 			// BlockNumber is read with GetInt16, so the column must be a smallint.
 			Int32 ordBlockNumber = reader.GetOrdinal("BlockNumber");
 			if (!reader.IsDBNull(ordBlockNumber))
 			{
-				jobsampleprep.BlockNumber = (System.Int16)reader.GetInt16(ordBlockNumber);
+				jobsampleprep.BlockNumber = reader.GetInt16(ordBlockNumber);
 			}
 			Int32 ordLocationID = reader.GetOrdinal("LocationID");
 			if (!reader.IsDBNull(ordLocationID))
 			{
-				jobsampleprep.LocationID = (Int32?)reader.GetInt32(ordLocationID);
+				jobsampleprep.LocationID = reader.GetInt32(ordLocationID);
 			}
 			Int32 ordFlags = reader.GetOrdinal("Flags");
 			if (!reader.IsDBNull(ordFlags))
 			{
-				jobsampleprep.Flags = (Int32?)reader.GetInt32(ordFlags);
+				jobsampleprep.Flags = reader.GetInt32(ordFlags);
 			}
 			// SampleID is read as Int64 even though the filter that selects these rows passes
 			// sample IDs as a string.
 			Int32 ordSampleID = reader.GetOrdinal("SampleID");
 			if (!reader.IsDBNull(ordSampleID))
 			{
-				jobsampleprep.SampleID = (long?)reader.GetInt64(ordSampleID);
+				jobsampleprep.SampleID = reader.GetInt64(ordSampleID);
 			}
 			Int32 ordPrepFinishedDate = reader.GetOrdinal("PrepFinishedDate");
 			if (!reader.IsDBNull(ordPrepFinishedDate))
@@ -189,12 +189,12 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			Int32 ordPrepFinishedBy = reader.GetOrdinal("PrepFinishedBy");
 			if (!reader.IsDBNull(ordPrepFinishedBy))
 			{
-				jobsampleprep.PrepFinishedBy = (String)reader.GetString(ordPrepFinishedBy);
+				jobsampleprep.PrepFinishedBy = reader.GetString(ordPrepFinishedBy);
 			}
 			Int32 ordSetupBy = reader.GetOrdinal("SetupBy");
 			if (!reader.IsDBNull(ordSetupBy))
 			{
-				jobsampleprep.SetupBy = (String)reader.GetString(ordSetupBy);
+				jobsampleprep.SetupBy = reader.GetString(ordSetupBy);
 			}
 			Int32 ordSetupOn = reader.GetOrdinal("SetupOn");
 			if (!reader.IsDBNull(ordSetupOn))
@@ -204,7 +204,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			Int32 ordPreppedBy = reader.GetOrdinal("PreppedBy");
 			if (!reader.IsDBNull(ordPreppedBy))
 			{
-				jobsampleprep.PreppedBy = (String)reader.GetString(ordPreppedBy);
+				jobsampleprep.PreppedBy = reader.GetString(ordPreppedBy);
 			}
 			Int32 ordPreppedOn = reader.GetOrdinal("PreppedOn");
 			if (!reader.IsDBNull(ordPreppedOn))
@@ -214,7 +214,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			Int32 ordCheckedBy = reader.GetOrdinal("CheckedBy");
 			if (!reader.IsDBNull(ordCheckedBy))
 			{
-				jobsampleprep.CheckedBy = (String)reader.GetString(ordCheckedBy);
+				jobsampleprep.CheckedBy = reader.GetString(ordCheckedBy);
 			}
 			Int32 ordCheckedOn = reader.GetOrdinal("CheckedOn");
 			if (!reader.IsDBNull(ordCheckedOn))
@@ -224,7 +224,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			Int32 ordTeam = reader.GetOrdinal("Team");
 			if (!reader.IsDBNull(ordTeam))
 			{
-				jobsampleprep.Team = (String)reader.GetString(ordTeam);
+				jobsampleprep.Team = reader.GetString(ordTeam);
 			}
 			Int32 ordIsActivatedOn = reader.GetOrdinal("IsActivatedOn");
 			if (!reader.IsDBNull(ordIsActivatedOn))
@@ -239,17 +239,17 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			Int32 ordGradeName = reader.GetOrdinal("GradeName");
 			if (!reader.IsDBNull(ordGradeName))
 			{
-				jobsampleprep.GradeName = (String)reader.GetString(ordGradeName);
+				jobsampleprep.GradeName = reader.GetString(ordGradeName);
 			}
 			Int32 ordProductName = reader.GetOrdinal("ProductName");
 			if (!reader.IsDBNull(ordProductName))
 			{
-				jobsampleprep.ProductName = (String)reader.GetString(ordProductName);
+				jobsampleprep.ProductName = reader.GetString(ordProductName);
 			}
 			Int32 ordStorageItemID = reader.GetOrdinal("StorageItemID");
 			if (!reader.IsDBNull(ordStorageItemID))
 			{
-				jobsampleprep.StorageItemID = (Int32?)reader.GetInt32(ordStorageItemID);
+				jobsampleprep.StorageItemID = reader.GetInt32(ordStorageItemID);
 			}
 
 			return jobsampleprep;

@@ -29,7 +29,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			Int32 ordConvertedResultValue = reader.GetOrdinal("ConvertedResultValue");
 			if (!reader.IsDBNull(ordConvertedResultValue))
 			{
-				jobStandardHistory.ConvertedResultValue = (String)reader.GetString(ordConvertedResultValue);
+				jobStandardHistory.ConvertedResultValue = reader.GetString(ordConvertedResultValue);
 			}
 			Int32 ordCreatedOn = reader.GetOrdinal("CreatedOn");
 			if (!reader.IsDBNull(ordCreatedOn))
@@ -44,25 +44,25 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			{
 				if (!reader.IsDBNull(ordFlags))
 				{
-					jobStandardHistory.Flags = (Int32?)reader.GetInt32(ordFlags);
+					jobStandardHistory.Flags = reader.GetInt32(ordFlags);
 				}
 			}
 			Int32 ordJobName = reader.GetOrdinal("JobName");
 			if (!reader.IsDBNull(ordJobName))
 			{
-				jobStandardHistory.JobName = (String)reader.GetString(ordJobName);
+				jobStandardHistory.JobName = reader.GetString(ordJobName);
 			}
 			// A null ID leaves zero, which cannot be told apart from a record that was never
 			// found.
 			Int32 ordJobStandardHistoryID = reader.GetOrdinal("JobStandardHistoryID");
 			if (!reader.IsDBNull(ordJobStandardHistoryID))
 			{
-				jobStandardHistory.JobStandardHistoryID = (Int64)reader.GetInt64(ordJobStandardHistoryID);
+				jobStandardHistory.JobStandardHistoryID = reader.GetInt64(ordJobStandardHistoryID);
 			}
 			Int32 ordReportedFormattedEntry = reader.GetOrdinal("ReportedFormattedEntry");
 			if (!reader.IsDBNull(ordReportedFormattedEntry))
 			{
-				jobStandardHistory.ReportedFormattedEntry = (String)reader.GetString(ordReportedFormattedEntry);
+				jobStandardHistory.ReportedFormattedEntry = reader.GetString(ordReportedFormattedEntry);
 			}
 			Int32 ordReportedResultEntry = reader.GetOrdinal("ReportedResultEntry");
 			if (!reader.IsDBNull(ordReportedResultEntry))
@@ -70,7 +70,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 				if (!reader.IsDBNull(ordReportedResultEntry))
 				{
 					// The reported result must be a decimal column for GetDecimal to succeed.
-					jobStandardHistory.ReportedResultEntry = (Decimal?)reader.GetDecimal(ordReportedResultEntry);
+					jobStandardHistory.ReportedResultEntry = reader.GetDecimal(ordReportedResultEntry);
 				}
 			}
 			Int32 ordReportedResultUnitID = reader.GetOrdinal("ReportedResultUnitID");
@@ -78,7 +78,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			{
 				if (!reader.IsDBNull(ordReportedResultUnitID))
 				{
-					jobStandardHistory.ReportedResultUnitID = (Int32?)reader.GetInt32(ordReportedResultUnitID);
+					jobStandardHistory.ReportedResultUnitID = reader.GetInt32(ordReportedResultUnitID);
 				}
 			}
 			Int32 ordResultID = reader.GetOrdinal("ResultID");
@@ -86,20 +86,20 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			{
 				if (!reader.IsDBNull(ordResultID))
 				{
-					jobStandardHistory.ResultID = (Int64?)reader.GetInt64(ordResultID);
+					jobStandardHistory.ResultID = reader.GetInt64(ordResultID);
 				}
 			}
 			Int32 ordSampleName = reader.GetOrdinal("SampleName");
 			if (!reader.IsDBNull(ordSampleName))
 			{
-				jobStandardHistory.SampleName = (String)reader.GetString(ordSampleName);
+				jobStandardHistory.SampleName = reader.GetString(ordSampleName);
 			}
 			Int32 ordStandardCRMID = reader.GetOrdinal("StandardCRMID");
 			if (!reader.IsDBNull(ordStandardCRMID))
 			{
 				if (!reader.IsDBNull(ordStandardCRMID))
 				{
-					jobStandardHistory.StandardCRMID = (Int32?)reader.GetInt32(ordStandardCRMID);
+					jobStandardHistory.StandardCRMID = reader.GetInt32(ordStandardCRMID);
 				}
 			}
 

@@ -32,12 +32,12 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			// RCount carries the total row count for paging, repeated on each row of the page.
 			if (!reader.IsDBNull(ordRCount))
 			{
-				jobStandardHistory.RCount = (Int32)reader.GetInt32(ordRCount);
+				jobStandardHistory.RCount = reader.GetInt32(ordRCount);
 			}
 			Int32 ordConvertedResultValue = reader.GetOrdinal("ConvertedResultValue");
 			if (!reader.IsDBNull(ordConvertedResultValue))
 			{
-				jobStandardHistory.ConvertedResultValue = (String)reader.GetString(ordConvertedResultValue);
+				jobStandardHistory.ConvertedResultValue = reader.GetString(ordConvertedResultValue);
 			}
 			Int32 ordCreatedOn = reader.GetOrdinal("CreatedOn");
 			if (!reader.IsDBNull(ordCreatedOn))
@@ -52,24 +52,24 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			{
 				if (!reader.IsDBNull(ordFlags))
 				{
-					jobStandardHistory.Flags = (Int32?)reader.GetInt32(ordFlags);
+					jobStandardHistory.Flags = reader.GetInt32(ordFlags);
 				}
 			}
 			Int32 ordJobName = reader.GetOrdinal("JobName");
 			if (!reader.IsDBNull(ordJobName))
 			{
-				jobStandardHistory.JobName = (String)reader.GetString(ordJobName);
+				jobStandardHistory.JobName = reader.GetString(ordJobName);
 			}
 			// The history ID column must be a bigint; a null leaves the property at zero.
 			Int32 ordJobStandardHistoryID = reader.GetOrdinal("JobStandardHistoryID");
 			if (!reader.IsDBNull(ordJobStandardHistoryID))
 			{
-				jobStandardHistory.JobStandardHistoryID = (Int64)reader.GetInt64(ordJobStandardHistoryID);
+				jobStandardHistory.JobStandardHistoryID = reader.GetInt64(ordJobStandardHistoryID);
 			}
 			Int32 ordReportedFormattedEntry = reader.GetOrdinal("ReportedFormattedEntry");
 			if (!reader.IsDBNull(ordReportedFormattedEntry))
 			{
-				jobStandardHistory.ReportedFormattedEntry = (String)reader.GetString(ordReportedFormattedEntry);
+				jobStandardHistory.ReportedFormattedEntry = reader.GetString(ordReportedFormattedEntry);
 			}
 			// The reported result is read with GetDecimal, so the column must be decimal or
 			// numeric, not float.
@@ -78,7 +78,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			{
 				if (!reader.IsDBNull(ordReportedResultEntry))
 				{
-					jobStandardHistory.ReportedResultEntry = (Decimal?)reader.GetDecimal(ordReportedResultEntry);
+					jobStandardHistory.ReportedResultEntry = reader.GetDecimal(ordReportedResultEntry);
 				}
 			}
 			Int32 ordReportedResultUnitID = reader.GetOrdinal("ReportedResultUnitID");
@@ -86,7 +86,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			{
 				if (!reader.IsDBNull(ordReportedResultUnitID))
 				{
-					jobStandardHistory.ReportedResultUnitID = (Int32?)reader.GetInt32(ordReportedResultUnitID);
+					jobStandardHistory.ReportedResultUnitID = reader.GetInt32(ordReportedResultUnitID);
 				}
 			}
 			Int32 ordResultID = reader.GetOrdinal("ResultID");
@@ -94,13 +94,13 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			{
 				if (!reader.IsDBNull(ordResultID))
 				{
-					jobStandardHistory.ResultID = (Int64?)reader.GetInt64(ordResultID);
+					jobStandardHistory.ResultID = reader.GetInt64(ordResultID);
 				}
 			}
 			Int32 ordSampleName = reader.GetOrdinal("SampleName");
 			if (!reader.IsDBNull(ordSampleName))
 			{
-				jobStandardHistory.SampleName = (String)reader.GetString(ordSampleName);
+				jobStandardHistory.SampleName = reader.GetString(ordSampleName);
 			}
 			// StandardCRMID is read as Int32 here, although the matching filter passes the IDs as
 			// a string.
@@ -109,7 +109,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			{
 				if (!reader.IsDBNull(ordStandardCRMID))
 				{
-					jobStandardHistory.StandardCRMID = (Int32?)reader.GetInt32(ordStandardCRMID);
+					jobStandardHistory.StandardCRMID = reader.GetInt32(ordStandardCRMID);
 				}
 			}
 

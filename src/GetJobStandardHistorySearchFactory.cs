@@ -30,12 +30,12 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			// RCount is the total number of matches across all pages, repeated on each row.
 			if (!reader.IsDBNull(ordRCount))
 			{
-				jobStandardHistory.RCount = (Int32)reader.GetInt32(ordRCount);
+				jobStandardHistory.RCount = reader.GetInt32(ordRCount);
 			}
 			Int32 ordConvertedResultValue = reader.GetOrdinal("ConvertedResultValue");
 			if (!reader.IsDBNull(ordConvertedResultValue))
 			{
-				jobStandardHistory.ConvertedResultValue = (String)reader.GetString(ordConvertedResultValue);
+				jobStandardHistory.ConvertedResultValue = reader.GetString(ordConvertedResultValue);
 			}
 			Int32 ordCreatedOn = reader.GetOrdinal("CreatedOn");
 			if (!reader.IsDBNull(ordCreatedOn))
@@ -50,30 +50,30 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			{
 				if (!reader.IsDBNull(ordFlags))
 				{
-					jobStandardHistory.Flags = (Int32?)reader.GetInt32(ordFlags);
+					jobStandardHistory.Flags = reader.GetInt32(ordFlags);
 				}
 			}
 			Int32 ordJobName = reader.GetOrdinal("JobName");
 			if (!reader.IsDBNull(ordJobName))
 			{
-				jobStandardHistory.JobName = (String)reader.GetString(ordJobName);
+				jobStandardHistory.JobName = reader.GetString(ordJobName);
 			}
 			Int32 ordJobStandardHistoryID = reader.GetOrdinal("JobStandardHistoryID");
 			if (!reader.IsDBNull(ordJobStandardHistoryID))
 			{
-				jobStandardHistory.JobStandardHistoryID = (Int64)reader.GetInt64(ordJobStandardHistoryID);
+				jobStandardHistory.JobStandardHistoryID = reader.GetInt64(ordJobStandardHistoryID);
 			}
 			Int32 ordReportedFormattedEntry = reader.GetOrdinal("ReportedFormattedEntry");
 			if (!reader.IsDBNull(ordReportedFormattedEntry))
 			{
-				jobStandardHistory.ReportedFormattedEntry = (String)reader.GetString(ordReportedFormattedEntry);
+				jobStandardHistory.ReportedFormattedEntry = reader.GetString(ordReportedFormattedEntry);
 			}
 			Int32 ordReportedResultEntry = reader.GetOrdinal("ReportedResultEntry");
 			if (!reader.IsDBNull(ordReportedResultEntry))
 			{
 				if (!reader.IsDBNull(ordReportedResultEntry))
 				{
-					jobStandardHistory.ReportedResultEntry = (Decimal?)reader.GetDecimal(ordReportedResultEntry);
+					jobStandardHistory.ReportedResultEntry = reader.GetDecimal(ordReportedResultEntry);
 				}
 			}
 			Int32 ordReportedResultUnitID = reader.GetOrdinal("ReportedResultUnitID");
@@ -81,7 +81,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			{
 				if (!reader.IsDBNull(ordReportedResultUnitID))
 				{
-					jobStandardHistory.ReportedResultUnitID = (Int32?)reader.GetInt32(ordReportedResultUnitID);
+					jobStandardHistory.ReportedResultUnitID = reader.GetInt32(ordReportedResultUnitID);
 				}
 			}
 			Int32 ordResultID = reader.GetOrdinal("ResultID");
@@ -89,44 +89,44 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			{
 				if (!reader.IsDBNull(ordResultID))
 				{
-					jobStandardHistory.ResultID = (Int64?)reader.GetInt64(ordResultID);
+					jobStandardHistory.ResultID = reader.GetInt64(ordResultID);
 				}
 			}
 			Int32 ordSampleName = reader.GetOrdinal("SampleName");
 			if (!reader.IsDBNull(ordSampleName))
 			{
-				jobStandardHistory.SampleName = (String)reader.GetString(ordSampleName);
+				jobStandardHistory.SampleName = reader.GetString(ordSampleName);
 			}
 			Int32 ordStandardCRMID = reader.GetOrdinal("StandardCRMID");
 			if (!reader.IsDBNull(ordStandardCRMID))
 			{
 				if (!reader.IsDBNull(ordStandardCRMID))
 				{
-					jobStandardHistory.StandardCRMID = (Int32?)reader.GetInt32(ordStandardCRMID);
+					jobStandardHistory.StandardCRMID = reader.GetInt32(ordStandardCRMID);
 				}
 			}
 			Int32 ordSchemeName = reader.GetOrdinal("SchemeName");
 			if (!reader.IsDBNull(ordSchemeName))
 			{
-				jobStandardHistory.SchemeName = (String)reader.GetString(ordSchemeName);
+				jobStandardHistory.SchemeName = reader.GetString(ordSchemeName);
 			}
 			// SchemeID is non-nullable, so a null scheme leaves zero.
 			Int32 ordSchemeID = reader.GetOrdinal("SchemeID");
 			if (!reader.IsDBNull(ordSchemeID))
 			{
-				jobStandardHistory.SchemeID = (Int32)reader.GetInt32(ordSchemeID);
+				jobStandardHistory.SchemeID = reader.GetInt32(ordSchemeID);
 			}
 			Int32 ordMethodCode = reader.GetOrdinal("MethodCode");
 			if (!reader.IsDBNull(ordMethodCode))
 			{
-				jobStandardHistory.MethodCode = (String)reader.GetString(ordMethodCode);
+				jobStandardHistory.MethodCode = reader.GetString(ordMethodCode);
 			}
 			// Every column read here must be in the result set, including when no scheme is
 			// joined, or GetOrdinal throws.
 			Int32 ordElementSymbol = reader.GetOrdinal("ElementSymbol");
 			if (!reader.IsDBNull(ordElementSymbol))
 			{
-				jobStandardHistory.ElementSymbol = (String)reader.GetString(ordElementSymbol);
+				jobStandardHistory.ElementSymbol = reader.GetString(ordElementSymbol);
 			}
 			return jobStandardHistory;
 		}

@@ -37,24 +37,24 @@ namespace BraveNor.LIMS.DAL.DataAccess
             DbCommand dbCommand = db.GetStoredProcCommand(spName);
             // The first six parameter names are capitalised and the rest start with a lower-case
             // letter. Each name must keep the exact casing the procedure declares.
-            db.AddInParameter(dbCommand,"JobID",DbType.Int64, ((GetJobStorageRegimeSearchIdentity)domainObject).JobID);
-            db.AddInParameter(dbCommand,"SampleID",DbType.Int64, ((GetJobStorageRegimeSearchIdentity)domainObject).SampleID);
-            db.AddInParameter(dbCommand,"JobStorageRegimeID",DbType.Int32, ((GetJobStorageRegimeSearchIdentity)domainObject).JobStorageRegimeID);
-            db.AddInParameter(dbCommand,"ClientStorageConfigurationID",DbType.Int32, ((GetJobStorageRegimeSearchIdentity)domainObject).ClientStorageConfigurationID);
+            db.AddInParameter(dbCommand,"JobID",DbType.Int64, domainObject.JobID);
+            db.AddInParameter(dbCommand,"SampleID",DbType.Int64, domainObject.SampleID);
+            db.AddInParameter(dbCommand,"JobStorageRegimeID",DbType.Int32, domainObject.JobStorageRegimeID);
+            db.AddInParameter(dbCommand,"ClientStorageConfigurationID",DbType.Int32, domainObject.ClientStorageConfigurationID);
             // Comments is sent as DbType.String, which maps to a Unicode parameter.
-            db.AddInParameter(dbCommand,"Comments",DbType.String, ((GetJobStorageRegimeSearchIdentity)domainObject).Comments);      
-            db.AddInParameter(dbCommand,"Flags",DbType.Int32, ((GetJobStorageRegimeSearchIdentity)domainObject).Flags);
+            db.AddInParameter(dbCommand,"Comments",DbType.String, domainObject.Comments);      
+            db.AddInParameter(dbCommand,"Flags",DbType.Int32, domainObject.Flags);
             // FlagsOperator is read without the cast the other lines use. Both forms read the same
             // property.
             db.AddInParameter(dbCommand,"FlagsOperator",DbType.Int32, domainObject.FlagsOperator);
-            db.AddInParameter(dbCommand,"storageMaterialTypeID",DbType.Int32, ((GetJobStorageRegimeSearchIdentity)domainObject).StorageMaterialTypeID);
-            db.AddInParameter(dbCommand,"currentPage",DbType.Int32, ((GetJobStorageRegimeSearchIdentity)domainObject).CurrentPage);
-            db.AddInParameter(dbCommand,"pageSize",DbType.Int32, ((GetJobStorageRegimeSearchIdentity)domainObject).PageSize);
-            db.AddInParameter(dbCommand, "sortBy", DbType.String, ((GetJobStorageRegimeSearchIdentity)domainObject).SortBy);
+            db.AddInParameter(dbCommand,"storageMaterialTypeID",DbType.Int32, domainObject.StorageMaterialTypeID);
+            db.AddInParameter(dbCommand,"currentPage",DbType.Int32, domainObject.CurrentPage);
+            db.AddInParameter(dbCommand,"pageSize",DbType.Int32, domainObject.PageSize);
+            db.AddInParameter(dbCommand, "sortBy", DbType.String, domainObject.SortBy);
             // BelongsTo and RecordID are passed as strings, so the procedure receives whatever
             // text the caller supplied, including null.
-            db.AddInParameter(dbCommand, "belongsTo", DbType.String, ((GetJobStorageRegimeSearchIdentity)domainObject).BelongsTo);
-            db.AddInParameter(dbCommand, "recordID", DbType.String, ((GetJobStorageRegimeSearchIdentity)domainObject).RecordID);
+            db.AddInParameter(dbCommand, "belongsTo", DbType.String, domainObject.BelongsTo);
+            db.AddInParameter(dbCommand, "recordID", DbType.String, domainObject.RecordID);
             
             return dbCommand;
         }

@@ -39,18 +39,18 @@ namespace BraveNor.LIMS.DAL.DataAccess
             DbCommand dbCommand = db.GetStoredProcCommand(spName);
             // The casts to GetJobStorageSearchIdentity have no effect, because the parameter
             // already has that type.
-            db.AddInParameter(dbCommand,"jobID",DbType.Int64, ((GetJobStorageSearchIdentity)domainObject).JobID);
-            db.AddInParameter(dbCommand,"clientStorageConfigurationID",DbType.Int32, ((GetJobStorageSearchIdentity)domainObject).ClientStorageConfigurationID);
-            db.AddInParameter(dbCommand,"flags",DbType.Int32, ((GetJobStorageSearchIdentity)domainObject).Flags);
+            db.AddInParameter(dbCommand,"jobID",DbType.Int64, domainObject.JobID);
+            db.AddInParameter(dbCommand,"clientStorageConfigurationID",DbType.Int32, domainObject.ClientStorageConfigurationID);
+            db.AddInParameter(dbCommand,"flags",DbType.Int32, domainObject.Flags);
             // Null nullable values are handed to AddInParameter as they are, so each procedure
             // parameter must accept an unset value for a filter the caller leaves out.
             db.AddInParameter(dbCommand,"flagsOperator",DbType.Int32, domainObject.FlagsOperator);
-            db.AddInParameter(dbCommand,"currentPage",DbType.Int32, ((GetJobStorageSearchIdentity)domainObject).CurrentPage);
-            db.AddInParameter(dbCommand,"pageSize",DbType.Int32, ((GetJobStorageSearchIdentity)domainObject).PageSize);
-            db.AddInParameter(dbCommand,"sortBy",DbType.String, ((GetJobStorageSearchIdentity)domainObject).SortBy);
+            db.AddInParameter(dbCommand,"currentPage",DbType.Int32, domainObject.CurrentPage);
+            db.AddInParameter(dbCommand,"pageSize",DbType.Int32, domainObject.PageSize);
+            db.AddInParameter(dbCommand,"sortBy",DbType.String, domainObject.SortBy);
             // SampleID is capitalised here, while the other parameters start with a lower-case
             // letter. The case used must match the parameter name in the procedure.
-            db.AddInParameter(dbCommand,"SampleID",DbType.Int64, ((GetJobStorageSearchIdentity)domainObject).SampleID);
+            db.AddInParameter(dbCommand,"SampleID",DbType.Int64, domainObject.SampleID);
             
             return dbCommand;
         }

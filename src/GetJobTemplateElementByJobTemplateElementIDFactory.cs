@@ -26,7 +26,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 
 			// Each NULL check keeps the property at its default rather than throwing on DBNull.
 			if (!reader.IsDBNull(iRCount))
-				jobTemplateElement.RCount = (System.Int32)reader.GetInt32(iRCount);
+				jobTemplateElement.RCount = reader.GetInt32(iRCount);
 			int iAllowNegatives = reader.GetOrdinal("AllowNegatives");
 
 			if (!reader.IsDBNull(iAllowNegatives))
@@ -104,7 +104,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			int iReported = reader.GetOrdinal("Reported");
 
 			if (!reader.IsDBNull(iReported))
-				jobTemplateElement.Reported = (System.Boolean)reader.GetBoolean(iReported);
+				jobTemplateElement.Reported = reader.GetBoolean(iReported);
 			int iReportOrder = reader.GetOrdinal("ReportOrder");
 
 			if (!reader.IsDBNull(iReportOrder))

@@ -25,7 +25,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 
 			// NULL columns keep their defaults instead of throwing.
 			if (!reader.IsDBNull(iRCount))
-				jobTemplateElement.RCount = (System.Int32)reader.GetInt32(iRCount);
+				jobTemplateElement.RCount = reader.GetInt32(iRCount);
 			int iAllowNegatives = reader.GetOrdinal("AllowNegatives");
 
 			if (!reader.IsDBNull(iAllowNegatives))
@@ -103,7 +103,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			int iReported = reader.GetOrdinal("Reported");
 
 			if (!reader.IsDBNull(iReported))
-				jobTemplateElement.Reported = (System.Boolean)reader.GetBoolean(iReported);
+				jobTemplateElement.Reported = reader.GetBoolean(iReported);
 			int iReportOrder = reader.GetOrdinal("ReportOrder");
 
 			if (!reader.IsDBNull(iReportOrder))

@@ -24,15 +24,15 @@ namespace BraveNor.LIMS.DAL.DataAccess
             DbCommand dbCommand = db.GetStoredProcCommand("GetJobTrackingWorkflowDependencySearch");
             // Nullable values are boxed, so an empty filter is passed as a null value and left for
             // the procedure to treat.
-            db.AddInParameter(dbCommand, "jobTrackingWorkflowDependencyID", DbType.Int64, (object)domainObject.JobTrackingWorkflowDependencyID);
-            db.AddInParameter(dbCommand, "jobTrackingWorkflowID", DbType.Int64, (object)domainObject.JobTrackingWorkflowID);
-            db.AddInParameter(dbCommand, "statusID", DbType.Int32, (object)domainObject.StatusID);
-            db.AddInParameter(dbCommand, "belongsTo", DbType.String, (object)domainObject.BelongsTo);
-            db.AddInParameter(dbCommand, "recordID", DbType.String, (object)domainObject.RecordID);
-            db.AddInParameter(dbCommand, "description", DbType.String, (object)domainObject.Description);
-            db.AddInParameter(dbCommand, "currentPage", DbType.Int32, (object)domainObject.CurrentPage);
-            db.AddInParameter(dbCommand, "pageSize", DbType.Int32, (object)domainObject.PageSize);
-            db.AddInParameter(dbCommand, "sortBy", DbType.String, (object)domainObject.SortBy);
+            db.AddInParameter(dbCommand, "jobTrackingWorkflowDependencyID", DbType.Int64, domainObject.JobTrackingWorkflowDependencyID);
+            db.AddInParameter(dbCommand, "jobTrackingWorkflowID", DbType.Int64, domainObject.JobTrackingWorkflowID);
+            db.AddInParameter(dbCommand, "statusID", DbType.Int32, domainObject.StatusID);
+            db.AddInParameter(dbCommand, "belongsTo", DbType.String, domainObject.BelongsTo);
+            db.AddInParameter(dbCommand, "recordID", DbType.String, domainObject.RecordID);
+            db.AddInParameter(dbCommand, "description", DbType.String, domainObject.Description);
+            db.AddInParameter(dbCommand, "currentPage", DbType.Int32, domainObject.CurrentPage);
+            db.AddInParameter(dbCommand, "pageSize", DbType.Int32, domainObject.PageSize);
+            db.AddInParameter(dbCommand, "sortBy", DbType.String, domainObject.SortBy);
             return dbCommand;
         }
         /// <summary>

@@ -56,25 +56,25 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			#region JobWorkflowNodeID
 			// Nullable columns are mapped to null when the value is DBNull. Otherwise they are
 			// read with a typed getter, which requires the column to hold that exact SQL type.
-			jobWorkflowNodeLabel.JobWorkflowNodeID = (reader.GetOrdinal("JobWorkflowNodeID") == -1) ? null : (Convert.IsDBNull(reader["JobWorkflowNodeID"])) ? (int?)null : reader.GetInt32(reader.GetOrdinal("JobWorkflowNodeID"));
+			jobWorkflowNodeLabel.JobWorkflowNodeID = (reader.GetOrdinal("JobWorkflowNodeID") == -1) ? null : (Convert.IsDBNull(reader["JobWorkflowNodeID"])) ? null : reader.GetInt32(reader.GetOrdinal("JobWorkflowNodeID"));
 			#endregion
 
 			#region LabelTypeID
-			jobWorkflowNodeLabel.LabelTypeID = (reader.GetOrdinal("LabelTypeID") == -1) ? null : (Convert.IsDBNull(reader["LabelTypeID"])) ? (int?)null : reader.GetInt32(reader.GetOrdinal("LabelTypeID"));
+			jobWorkflowNodeLabel.LabelTypeID = (reader.GetOrdinal("LabelTypeID") == -1) ? null : (Convert.IsDBNull(reader["LabelTypeID"])) ? null : reader.GetInt32(reader.GetOrdinal("LabelTypeID"));
 			#endregion
 
 			#region Line1Text
 			// The text columns must be character types, because GetString does not convert other
 			// types.
-			jobWorkflowNodeLabel.Line1Text = (reader.GetOrdinal("Line1Text") == -1) ? null : (Convert.IsDBNull(reader["Line1Text"])) ? (string)null : reader.GetString(reader.GetOrdinal("Line1Text"));
+			jobWorkflowNodeLabel.Line1Text = (reader.GetOrdinal("Line1Text") == -1) ? null : (Convert.IsDBNull(reader["Line1Text"])) ? null : reader.GetString(reader.GetOrdinal("Line1Text"));
 			#endregion
 
 			#region Line2Text
-			jobWorkflowNodeLabel.Line2Text = (reader.GetOrdinal("Line2Text") == -1) ? null : (Convert.IsDBNull(reader["Line2Text"])) ? (string)null : reader.GetString(reader.GetOrdinal("Line2Text"));
+			jobWorkflowNodeLabel.Line2Text = (reader.GetOrdinal("Line2Text") == -1) ? null : (Convert.IsDBNull(reader["Line2Text"])) ? null : reader.GetString(reader.GetOrdinal("Line2Text"));
 			#endregion
 
 			#region Flags
-			jobWorkflowNodeLabel.Flags = (reader.GetOrdinal("Flags") == -1) ? null : (Convert.IsDBNull(reader["Flags"])) ? (int?)null : reader.GetInt32(reader.GetOrdinal("Flags"));
+			jobWorkflowNodeLabel.Flags = (reader.GetOrdinal("Flags") == -1) ? null : (Convert.IsDBNull(reader["Flags"])) ? null : reader.GetInt32(reader.GetOrdinal("Flags"));
 			#endregion
 
 			#region LocationID
@@ -88,21 +88,21 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			#endregion
 
 			#region CreatedBy
-			jobWorkflowNodeLabel.CreatedBy = (reader.GetOrdinal("CreatedBy") == -1) ? null : (Convert.IsDBNull(reader["CreatedBy"])) ? (string)null : reader.GetString(reader.GetOrdinal("CreatedBy"));
+			jobWorkflowNodeLabel.CreatedBy = (reader.GetOrdinal("CreatedBy") == -1) ? null : (Convert.IsDBNull(reader["CreatedBy"])) ? null : reader.GetString(reader.GetOrdinal("CreatedBy"));
 			#endregion
 
 			#region CreatedOn
 			// CreatedOn and LastUpdatedOn must be datetime-compatible columns for GetDateTime to
 			// succeed.
-			jobWorkflowNodeLabel.CreatedOn = (reader.GetOrdinal("CreatedOn") == -1) ? null : (Convert.IsDBNull(reader["CreatedOn"])) ? (DateTime?)null : reader.GetDateTime(reader.GetOrdinal("CreatedOn"));
+			jobWorkflowNodeLabel.CreatedOn = (reader.GetOrdinal("CreatedOn") == -1) ? null : (Convert.IsDBNull(reader["CreatedOn"])) ? null : reader.GetDateTime(reader.GetOrdinal("CreatedOn"));
 			#endregion
 
 			#region LastUpdatedBy
-			jobWorkflowNodeLabel.LastUpdatedBy = (reader.GetOrdinal("LastUpdatedBy") == -1) ? null : (Convert.IsDBNull(reader["LastUpdatedBy"])) ? (string)null : reader.GetString(reader.GetOrdinal("LastUpdatedBy"));
+			jobWorkflowNodeLabel.LastUpdatedBy = (reader.GetOrdinal("LastUpdatedBy") == -1) ? null : (Convert.IsDBNull(reader["LastUpdatedBy"])) ? null : reader.GetString(reader.GetOrdinal("LastUpdatedBy"));
 			#endregion
 
 			#region LastUpdatedOn
-			jobWorkflowNodeLabel.LastUpdatedOn = (reader.GetOrdinal("LastUpdatedOn") == -1) ? null : (Convert.IsDBNull(reader["LastUpdatedOn"])) ? (DateTime?)null : reader.GetDateTime(reader.GetOrdinal("LastUpdatedOn"));
+			jobWorkflowNodeLabel.LastUpdatedOn = (reader.GetOrdinal("LastUpdatedOn") == -1) ? null : (Convert.IsDBNull(reader["LastUpdatedOn"])) ? null : reader.GetDateTime(reader.GetOrdinal("LastUpdatedOn"));
 			#endregion
 
 			return jobWorkflowNodeLabel;

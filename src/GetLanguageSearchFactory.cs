@@ -44,7 +44,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             int flagsIndex = reader.GetOrdinal("Flags");
             if (!reader.IsDBNull(flagsIndex)) 
             {
-                language.Flags = (int?)reader.GetInt32(flagsIndex);
+                language.Flags = reader.GetInt32(flagsIndex);
             }
 
             int createdOnIndex = reader.GetOrdinal("CreatedOn");

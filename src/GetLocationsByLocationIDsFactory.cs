@@ -18,17 +18,17 @@ namespace BraveNor.LIMS.DAL.DataAccess
             iIndex = reader.GetOrdinal("Active");
             if (!reader.IsDBNull(iIndex))
             {
-                sReturn.Active = (bool)reader.GetBoolean(iIndex);
+                sReturn.Active = reader.GetBoolean(iIndex);
             }
             iIndex = reader.GetOrdinal("AddressID");
             if (!reader.IsDBNull(iIndex))
             {
-                sReturn.AddressID = (int)reader.GetInt32(iIndex);
+                sReturn.AddressID = reader.GetInt32(iIndex);
             }
             iIndex = reader.GetOrdinal("CreatedBy");
             if (!reader.IsDBNull(iIndex))
             {
-                sReturn.CreatedBy = (string)reader.GetString(iIndex);
+                sReturn.CreatedBy = reader.GetString(iIndex);
             }
             iIndex = reader.GetOrdinal("CreatedOn");
             if (!reader.IsDBNull(iIndex))
@@ -38,22 +38,22 @@ namespace BraveNor.LIMS.DAL.DataAccess
             iIndex = reader.GetOrdinal("Description");
             if (!reader.IsDBNull(iIndex))
             {
-                sReturn.Description = (string)reader.GetString(iIndex);
+                sReturn.Description = reader.GetString(iIndex);
             }
             iIndex = reader.GetOrdinal("TimeZone");
             if (!reader.IsDBNull(iIndex))
             {
-                sReturn.TimeZone = (string)reader.GetString(iIndex);
+                sReturn.TimeZone = reader.GetString(iIndex);
             }
             iIndex = reader.GetOrdinal("Flags");
             if (!reader.IsDBNull(iIndex))
             {
-                sReturn.Flags = (int?)reader.GetInt32(iIndex);
+                sReturn.Flags = reader.GetInt32(iIndex);
             }
             iIndex = reader.GetOrdinal("LastUpdatedBy");
             if (!reader.IsDBNull(iIndex))
             {
-                sReturn.LastUpdatedBy = (string)reader.GetString(iIndex);
+                sReturn.LastUpdatedBy = reader.GetString(iIndex);
             }
             iIndex = reader.GetOrdinal("LastUpdatedOn");
             if (!reader.IsDBNull(iIndex))
@@ -63,55 +63,55 @@ namespace BraveNor.LIMS.DAL.DataAccess
             iIndex = reader.GetOrdinal("LocationID");
             if (!reader.IsDBNull(iIndex))
             {
-                sReturn.LocationID = (int)reader.GetInt32(iIndex);
+                sReturn.LocationID = reader.GetInt32(iIndex);
             }
             iIndex = reader.GetOrdinal("LocationName");
             if (!reader.IsDBNull(iIndex))
             {
-                sReturn.LocationName = (string)reader.GetString(iIndex);
+                sReturn.LocationName = reader.GetString(iIndex);
             }
             iIndex = reader.GetOrdinal("LocationAbbreviation");
             if (!reader.IsDBNull(iIndex))
             {
-                sReturn.LocationAbbreviation = (string)reader.GetString(iIndex);
+                sReturn.LocationAbbreviation = reader.GetString(iIndex);
             }
             iIndex = reader.GetOrdinal("CurrencyID");
             if (!reader.IsDBNull(iIndex))
             {
-                sReturn.CurrencyID = (int?)reader.GetInt32(iIndex);
+                sReturn.CurrencyID = reader.GetInt32(iIndex);
             }
             iIndex = reader.GetOrdinal("GlobalCurrencyID");
             if (!reader.IsDBNull(iIndex))
             {
-                sReturn.GlobalCurrencyID = (int?)reader.GetInt32(iIndex);
+                sReturn.GlobalCurrencyID = reader.GetInt32(iIndex);
             }
             iIndex = reader.GetOrdinal("ConnectionString");
             if (!reader.IsDBNull(iIndex))
             {
                 // The ConnectionString and WCFString values are copied as stored, with no parsing
                 // or checking here.
-                sReturn.ConnectionString = (string)reader.GetString(iIndex);
+                sReturn.ConnectionString = reader.GetString(iIndex);
             }
             iIndex = reader.GetOrdinal("WCFString");
             if (!reader.IsDBNull(iIndex))
             {
-                sReturn.WCFString = (string)reader.GetString(iIndex);
+                sReturn.WCFString = reader.GetString(iIndex);
             }
             iIndex = reader.GetOrdinal("IsDirectCall");
             if (!reader.IsDBNull(iIndex))
             {
-                sReturn.IsDirectCall = (bool?)reader.GetBoolean(iIndex);
+                sReturn.IsDirectCall = reader.GetBoolean(iIndex);
             }
             iIndex = reader.GetOrdinal("DivisionID");
             if (!reader.IsDBNull(iIndex))
             {
                 // DivisionID is read with GetInt16, so the column must be smallint.
-                sReturn.DivisionID = (short?)reader.GetInt16(iIndex);
+                sReturn.DivisionID = reader.GetInt16(iIndex);
             }
             iIndex = reader.GetOrdinal("ResponsibleUnit");
             if (!reader.IsDBNull(iIndex))
             {
-                sReturn.ResponsibleUnit = (string)reader.GetString(iIndex);
+                sReturn.ResponsibleUnit = reader.GetString(iIndex);
             }
             return sReturn;
         }

@@ -25,7 +25,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			int OrderIDIndex = reader.GetOrdinal("OrderID");
 			if (!reader.IsDBNull(OrderIDIndex))
 			{
-				order.OrderID = (int)reader.GetInt32(OrderIDIndex);
+				order.OrderID = reader.GetInt32(OrderIDIndex);
 			}
 
 			int DescriptionIndex = reader.GetOrdinal("Description");
@@ -61,7 +61,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			int VendorIDIndex = reader.GetOrdinal("VendorID");
 			if (!reader.IsDBNull(VendorIDIndex))
 			{
-				order.VendorID = (int)reader.GetInt32(VendorIDIndex);
+				order.VendorID = reader.GetInt32(VendorIDIndex);
 			}
 
 			int ApprovedByIndex = reader.GetOrdinal("ApprovedBy");
@@ -80,7 +80,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			if (!reader.IsDBNull(DivisionIDIndex))
 			{
 				// DivisionID is read with GetInt16, so the column must stay smallint-sized.
-				order.DivisionID = (short)reader.GetInt16(DivisionIDIndex);
+				order.DivisionID = reader.GetInt16(DivisionIDIndex);
 			}
 
 			int StatusIndex = reader.GetOrdinal("Status");
@@ -110,19 +110,19 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			int ActiveIndex = reader.GetOrdinal("Active");
 			if (!reader.IsDBNull(ActiveIndex))
 			{
-				order.Active = (bool)reader.GetBoolean(ActiveIndex);
+				order.Active = reader.GetBoolean(ActiveIndex);
 			}
 
 			int FlagsIndex = reader.GetOrdinal("Flags");
 			if (!reader.IsDBNull(FlagsIndex))
 			{
-				order.Flags = (int)reader.GetInt32(FlagsIndex);
+				order.Flags = reader.GetInt32(FlagsIndex);
 			}
 
 			int LocationIDIndex = reader.GetOrdinal("LocationID");
 			if (!reader.IsDBNull(LocationIDIndex))
 			{
-				order.LocationID = (int)reader.GetInt32(LocationIDIndex);
+				order.LocationID = reader.GetInt32(LocationIDIndex);
 			}
 
 			return order;

@@ -25,110 +25,110 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			int RCountIndex= reader.GetOrdinal("RCount");
 			if (!reader.IsDBNull(RCountIndex)) 
 			{
-                order.RCount = (int)reader.GetInt32(RCountIndex);
+                order.RCount = reader.GetInt32(RCountIndex);
 			}
 
 			int OrderIDIndex= reader.GetOrdinal("OrderID");
 			if (!reader.IsDBNull(OrderIDIndex)) 
 			{
-                order.OrderID = (int)reader.GetInt32(OrderIDIndex);
+                order.OrderID = reader.GetInt32(OrderIDIndex);
 			}
 
 			int DescriptionIndex= reader.GetOrdinal("Description");
 			if (!reader.IsDBNull(DescriptionIndex)) 
 			{
-                order.Description = (string)reader.GetString(DescriptionIndex);
+                order.Description = reader.GetString(DescriptionIndex);
 			}
 
 			int CreatedByIndex= reader.GetOrdinal("CreatedBy");
 			if (!reader.IsDBNull(CreatedByIndex)) 
 			{
-                order.CreatedBy = (string)reader.GetString(CreatedByIndex);
+                order.CreatedBy = reader.GetString(CreatedByIndex);
 			}
 
 			int CreatedOnIndex= reader.GetOrdinal("CreatedOn");
 			if (!reader.IsDBNull(CreatedOnIndex)) 
 			{
-                order.CreatedOn = (DateTime)reader.GetDateTime(CreatedOnIndex);
+                order.CreatedOn = reader.GetDateTime(CreatedOnIndex);
 			}
 
 			int LastUpdatedByIndex= reader.GetOrdinal("LastUpdatedBy");
 			if (!reader.IsDBNull(LastUpdatedByIndex)) 
 			{
-                order.LastUpdatedBy = (string)reader.GetString(LastUpdatedByIndex);
+                order.LastUpdatedBy = reader.GetString(LastUpdatedByIndex);
 			}
 
 			int LastUpdatedOnIndex= reader.GetOrdinal("LastUpdatedOn");
 			if (!reader.IsDBNull(LastUpdatedOnIndex)) 
 			{
-                order.LastUpdatedOn = (DateTime)reader.GetDateTime(LastUpdatedOnIndex);
+                order.LastUpdatedOn = reader.GetDateTime(LastUpdatedOnIndex);
 			}
 
 			int VendorIDIndex= reader.GetOrdinal("VendorID");
 			if (!reader.IsDBNull(VendorIDIndex)) 
 			{
-                order.VendorID = (int)reader.GetInt32(VendorIDIndex);
+                order.VendorID = reader.GetInt32(VendorIDIndex);
 			}
 
 			int ApprovedByIndex= reader.GetOrdinal("ApprovedBy");
 			if (!reader.IsDBNull(ApprovedByIndex)) 
 			{
-                order.ApprovedBy = (string)reader.GetString(ApprovedByIndex);
+                order.ApprovedBy = reader.GetString(ApprovedByIndex);
 			}
 
 			int ApprovedOnIndex= reader.GetOrdinal("ApprovedOn");
 			if (!reader.IsDBNull(ApprovedOnIndex)) 
 			{
-                order.ApprovedOn = (DateTime)reader.GetDateTime(ApprovedOnIndex);
+                order.ApprovedOn = reader.GetDateTime(ApprovedOnIndex);
 			}
 
 			int DivisionIDIndex= reader.GetOrdinal("DivisionID");
 			if (!reader.IsDBNull(DivisionIDIndex)) 
 			{
                 // DivisionID is read with GetInt16, so the column must be smallint-sized.
-                order.DivisionID = (short)reader.GetInt16(DivisionIDIndex);
+                order.DivisionID = reader.GetInt16(DivisionIDIndex);
 			}
 
 			int StatusIndex= reader.GetOrdinal("Status");
 			if (!reader.IsDBNull(StatusIndex)) 
 			{
-                order.Status = (string)reader.GetString(StatusIndex);
+                order.Status = reader.GetString(StatusIndex);
 			}
 
 			int InvoiceNumberIndex= reader.GetOrdinal("InvoiceNumber");
 			if (!reader.IsDBNull(InvoiceNumberIndex)) 
 			{
-                order.InvoiceNumber = (string)reader.GetString(InvoiceNumberIndex);
+                order.InvoiceNumber = reader.GetString(InvoiceNumberIndex);
 			}
 
 			int PONumberIndex= reader.GetOrdinal("PONumber");
 			if (!reader.IsDBNull(PONumberIndex)) 
 			{
-                order.PONumber = (string)reader.GetString(PONumberIndex);
+                order.PONumber = reader.GetString(PONumberIndex);
 			}
 
 			int OrderedByIndex= reader.GetOrdinal("OrderedBy");
 			if (!reader.IsDBNull(OrderedByIndex)) 
 			{
-                order.OrderedBy = (string)reader.GetString(OrderedByIndex);
+                order.OrderedBy = reader.GetString(OrderedByIndex);
 			}
 
 			int ActiveIndex= reader.GetOrdinal("Active");
 			if (!reader.IsDBNull(ActiveIndex)) 
 			{
-                order.Active = (bool)reader.GetBoolean(ActiveIndex);
+                order.Active = reader.GetBoolean(ActiveIndex);
 			}
 
 			int FlagsIndex= reader.GetOrdinal("Flags");
 			if (!reader.IsDBNull(FlagsIndex)) 
 			{
-                order.Flags = (int)reader.GetInt32(FlagsIndex);
+                order.Flags = reader.GetInt32(FlagsIndex);
 			}
 
 			int LocationIDIndex= reader.GetOrdinal("LocationID");
 			if (!reader.IsDBNull(LocationIDIndex)) 
 			{
-                order.LocationID = (int)reader.GetInt32(LocationIDIndex);
+                order.LocationID = reader.GetInt32(LocationIDIndex);
 			}
 
 			return order;

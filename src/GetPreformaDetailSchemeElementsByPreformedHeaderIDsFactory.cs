@@ -16,108 +16,108 @@ namespace BraveNor.LIMS.DAL.DataAccess
             iIndex = reader.GetOrdinal("PreformaDetailSchemeElementID");
             if (!reader.IsDBNull(iIndex))
             {
-                sReturn.PreformaDetailSchemeElementID = (int)reader.GetInt32(iIndex);
+                sReturn.PreformaDetailSchemeElementID = reader.GetInt32(iIndex);
             }
             iIndex = reader.GetOrdinal("SchemeID");
             if (!reader.IsDBNull(iIndex))
             {
-                sReturn.SchemeID = (int)reader.GetInt32(iIndex);
+                sReturn.SchemeID = reader.GetInt32(iIndex);
             }
             // The column name is spelled "PreformedheaderID" with a lowercase h, and it must match
             // the result set exactly.
             iIndex = reader.GetOrdinal("PreformedheaderID");
             if (!reader.IsDBNull(iIndex))
             {
-                sReturn.PreformedheaderID = (int)reader.GetInt32(iIndex);
+                sReturn.PreformedheaderID = reader.GetInt32(iIndex);
             }
             iIndex = reader.GetOrdinal("SpecType");
             if (!reader.IsDBNull(iIndex))
             {
-                sReturn.SpecType = (string)reader.GetString(iIndex);
+                sReturn.SpecType = reader.GetString(iIndex);
             }
             iIndex = reader.GetOrdinal("ElementSymbol");
             if (!reader.IsDBNull(iIndex))
             {
-                sReturn.ElementSymbol = (string)reader.GetString(iIndex);
+                sReturn.ElementSymbol = reader.GetString(iIndex);
             }
             // DetectionLimit, ResultIncrement and the min and max DL values are read as strings,
             // so these columns must be character types; GetString does not convert numbers.
             iIndex = reader.GetOrdinal("DetectionLimit");
             if (!reader.IsDBNull(iIndex))
             {
-                sReturn.DetectionLimit = (string)reader.GetString(iIndex);
+                sReturn.DetectionLimit = reader.GetString(iIndex);
             }
             iIndex = reader.GetOrdinal("ResultIncrement");
             if (!reader.IsDBNull(iIndex))
             {
-                sReturn.ResultIncrement = (string)reader.GetString(iIndex);
+                sReturn.ResultIncrement = reader.GetString(iIndex);
             }
             iIndex = reader.GetOrdinal("SignificantFigure");
             if (!reader.IsDBNull(iIndex))
             {
-                sReturn.SignificantFigure = (int?)reader.GetInt32(iIndex);
+                sReturn.SignificantFigure = reader.GetInt32(iIndex);
             }
             iIndex = reader.GetOrdinal("UnitID");
             if (!reader.IsDBNull(iIndex))
             {
-                sReturn.UnitID = (int?)reader.GetInt32(iIndex);
+                sReturn.UnitID = reader.GetInt32(iIndex);
             }
             iIndex = reader.GetOrdinal("ReportedName");
             if (!reader.IsDBNull(iIndex))
             {
-                sReturn.ReportedName = (string)reader.GetString(iIndex);
+                sReturn.ReportedName = reader.GetString(iIndex);
             }
             iIndex = reader.GetOrdinal("Reported");
             if (!reader.IsDBNull(iIndex))
             {
                 // Reported is a non-nullable bool here, so a DBNull leaves it at the entity's
                 // default; IsRemoved is nullable and keeps null.
-                sReturn.Reported = (bool)reader.GetBoolean(iIndex);
+                sReturn.Reported = reader.GetBoolean(iIndex);
             }
             iIndex = reader.GetOrdinal("RepUnitID");
             if (!reader.IsDBNull(iIndex))
             {
-                sReturn.RepUnitID = (int?)reader.GetInt32(iIndex);
+                sReturn.RepUnitID = reader.GetInt32(iIndex);
             }
             iIndex = reader.GetOrdinal("DisplayFormat");
             if (!reader.IsDBNull(iIndex))
             {
-                sReturn.DisplayFormat = (string)reader.GetString(iIndex);
+                sReturn.DisplayFormat = reader.GetString(iIndex);
             }
             iIndex = reader.GetOrdinal("ReportedFormat");
             if (!reader.IsDBNull(iIndex))
             {
-                sReturn.ReportedFormat = (string)reader.GetString(iIndex);
+                sReturn.ReportedFormat = reader.GetString(iIndex);
             }
             iIndex = reader.GetOrdinal("MinDL");
             if (!reader.IsDBNull(iIndex))
             {
-                sReturn.MinDL = (string)reader.GetString(iIndex);
+                sReturn.MinDL = reader.GetString(iIndex);
             }
             iIndex = reader.GetOrdinal("MinDLDisplay");
             if (!reader.IsDBNull(iIndex))
             {
-                sReturn.MinDLDisplay = (string)reader.GetString(iIndex);
+                sReturn.MinDLDisplay = reader.GetString(iIndex);
             }
             iIndex = reader.GetOrdinal("MaxDL");
             if (!reader.IsDBNull(iIndex))
             {
-                sReturn.MaxDL = (string)reader.GetString(iIndex);
+                sReturn.MaxDL = reader.GetString(iIndex);
             }
             iIndex = reader.GetOrdinal("MaxDLDisplay");
             if (!reader.IsDBNull(iIndex))
             {
-                sReturn.MaxDLDisplay = (string)reader.GetString(iIndex);
+                sReturn.MaxDLDisplay = reader.GetString(iIndex);
             }
             iIndex = reader.GetOrdinal("IsRemoved");
             if (!reader.IsDBNull(iIndex))
             {
-                sReturn.IsRemoved = (bool?)reader.GetBoolean(iIndex);
+                sReturn.IsRemoved = reader.GetBoolean(iIndex);
             }
             iIndex = reader.GetOrdinal("Flags");
             if (!reader.IsDBNull(iIndex))
             {
-                sReturn.Flags = (int?)reader.GetInt32(iIndex);
+                sReturn.Flags = reader.GetInt32(iIndex);
             }
             iIndex = reader.GetOrdinal("CreatedOn");
             if (!reader.IsDBNull(iIndex))
@@ -127,7 +127,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             iIndex = reader.GetOrdinal("CreatedBy");
             if (!reader.IsDBNull(iIndex))
             {
-                sReturn.CreatedBy = (string)reader.GetString(iIndex);
+                sReturn.CreatedBy = reader.GetString(iIndex);
             }
             iIndex = reader.GetOrdinal("ModifiedOn");
             if (!reader.IsDBNull(iIndex))
@@ -137,7 +137,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             iIndex = reader.GetOrdinal("ModifiedBy");
             if (!reader.IsDBNull(iIndex))
             {
-                sReturn.ModifiedBy = (string)reader.GetString(iIndex);
+                sReturn.ModifiedBy = reader.GetString(iIndex);
             }
             return sReturn;
         }

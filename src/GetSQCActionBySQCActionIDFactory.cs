@@ -40,24 +40,24 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			int ordinalLocationID = reader.GetOrdinal("LocationID");
             if (!reader.IsDBNull(ordinalLocationID))
             {
-                aSQCAction.LocationID = (int)reader.GetInt32(ordinalLocationID); 
+                aSQCAction.LocationID = reader.GetInt32(ordinalLocationID); 
             }
 			int ordinalDivisionID = reader.GetOrdinal("DivisionID");
             if (!reader.IsDBNull(ordinalDivisionID))
             {
                 // DivisionID is read as a 16-bit integer, so the column must be a smallint.
-                aSQCAction.DivisionID = (short)reader.GetInt16(ordinalDivisionID); 
+                aSQCAction.DivisionID = reader.GetInt16(ordinalDivisionID); 
             }
 			int ordinalFlags = reader.GetOrdinal("Flags");
             if (!reader.IsDBNull(ordinalFlags))
             {
-                aSQCAction.Flags = (int)reader.GetInt32(ordinalFlags); 
+                aSQCAction.Flags = reader.GetInt32(ordinalFlags); 
             }
 			int ordinalCreatedOn = reader.GetOrdinal("CreatedOn");
             if (!reader.IsDBNull(ordinalCreatedOn))
             {
                 // A null CreatedOn column leaves the property unset rather than throwing.
-                aSQCAction.CreatedOn = (DateTime)reader.GetDateTime(ordinalCreatedOn); 
+                aSQCAction.CreatedOn = reader.GetDateTime(ordinalCreatedOn); 
             }
 			int ordinalCreatedBy = reader.GetOrdinal("CreatedBy");
             if (!reader.IsDBNull(ordinalCreatedBy))
@@ -67,7 +67,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			int ordinalLastUpdatedOn = reader.GetOrdinal("LastUpdatedOn");
             if (!reader.IsDBNull(ordinalLastUpdatedOn))
             {
-                aSQCAction.LastUpdatedOn = (DateTime)reader.GetDateTime(ordinalLastUpdatedOn); 
+                aSQCAction.LastUpdatedOn = reader.GetDateTime(ordinalLastUpdatedOn); 
             }
 			int ordinalLastUpdatedBy = reader.GetOrdinal("LastUpdatedBy");
             if (!reader.IsDBNull(ordinalLastUpdatedBy))

@@ -27,75 +27,75 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			int RCountFieldIndex = reader.GetOrdinal("RCount");			
 			if (!reader.IsDBNull(RCountFieldIndex))
 			{
-				sQCChartTemplate.RCount = (System.Int32)reader.GetInt32(RCountFieldIndex);
+				sQCChartTemplate.RCount = reader.GetInt32(RCountFieldIndex);
 			}
 			int SQCChartTemplateIDFieldIndex = reader.GetOrdinal("SQCChartTemplateID");		
 			if (!reader.IsDBNull(SQCChartTemplateIDFieldIndex))
 			{
 				// The ID must be a smallint column, matching the Int16 filter in the search
 				// identity.
-				sQCChartTemplate.SQCChartTemplateID = (System.Int16)reader.GetInt16(SQCChartTemplateIDFieldIndex);
+				sQCChartTemplate.SQCChartTemplateID = reader.GetInt16(SQCChartTemplateIDFieldIndex);
 			}
 			int NameFieldIndex = reader.GetOrdinal("Name");		
 			if (!reader.IsDBNull(NameFieldIndex))
 			{
-				sQCChartTemplate.Name = (System.String)reader.GetString(NameFieldIndex);
+				sQCChartTemplate.Name = reader.GetString(NameFieldIndex);
 			}
 			int SQCChartTypeIDFieldIndex = reader.GetOrdinal("SQCChartTypeID");		
 			if (!reader.IsDBNull(SQCChartTypeIDFieldIndex))
 			{
-				sQCChartTemplate.SQCChartTypeID = (System.Int32)reader.GetInt32(SQCChartTypeIDFieldIndex);
+				sQCChartTemplate.SQCChartTypeID = reader.GetInt32(SQCChartTypeIDFieldIndex);
 			}
 			int SequenceFieldIndex = reader.GetOrdinal("Sequence");		
 			if (!reader.IsDBNull(SequenceFieldIndex))
 			{
-				sQCChartTemplate.Sequence = (System.Int32)reader.GetInt32(SequenceFieldIndex);
+				sQCChartTemplate.Sequence = reader.GetInt32(SequenceFieldIndex);
 			}
 			int SQCDataSourceIDFieldIndex = reader.GetOrdinal("SQCDataSourceID");		
 			if (!reader.IsDBNull(SQCDataSourceIDFieldIndex))
 			{
-				sQCChartTemplate.SQCDataSourceID = (System.Int32)reader.GetInt32(SQCDataSourceIDFieldIndex);
+				sQCChartTemplate.SQCDataSourceID = reader.GetInt32(SQCDataSourceIDFieldIndex);
 			}
 			int LocationIDFieldIndex = reader.GetOrdinal("LocationID");		
 			if (!reader.IsDBNull(LocationIDFieldIndex))
 			{
-				sQCChartTemplate.LocationID = (System.Int32)reader.GetInt32(LocationIDFieldIndex);
+				sQCChartTemplate.LocationID = reader.GetInt32(LocationIDFieldIndex);
 			}
 			int DivisionIDFieldIndex = reader.GetOrdinal("DivisionID");		
 			if (!reader.IsDBNull(DivisionIDFieldIndex))
 			{
 				// DivisionID must be smallint, as in the other template factories.
-				sQCChartTemplate.DivisionID = (System.Int16)reader.GetInt16(DivisionIDFieldIndex);
+				sQCChartTemplate.DivisionID = reader.GetInt16(DivisionIDFieldIndex);
 			}
 			int ActiveFieldIndex = reader.GetOrdinal("Active");		
 			if (!reader.IsDBNull(ActiveFieldIndex))
 			{
-				sQCChartTemplate.Active = (System.Boolean)reader.GetBoolean(ActiveFieldIndex);
+				sQCChartTemplate.Active = reader.GetBoolean(ActiveFieldIndex);
 			}
 			int FlagsFieldIndex = reader.GetOrdinal("Flags");		
 			if (!reader.IsDBNull(FlagsFieldIndex))
 			{
-				sQCChartTemplate.Flags = (System.Int32)reader.GetInt32(FlagsFieldIndex);
+				sQCChartTemplate.Flags = reader.GetInt32(FlagsFieldIndex);
 			}
 			int CreatedOnFieldIndex = reader.GetOrdinal("CreatedOn");		
 			if (!reader.IsDBNull(CreatedOnFieldIndex))
 			{
-				sQCChartTemplate.CreatedOn = (System.DateTime)reader.GetDateTime(CreatedOnFieldIndex);
+				sQCChartTemplate.CreatedOn = reader.GetDateTime(CreatedOnFieldIndex);
 			}
 			int CreatedByFieldIndex = reader.GetOrdinal("CreatedBy");		
 			if (!reader.IsDBNull(CreatedByFieldIndex))
 			{
-				sQCChartTemplate.CreatedBy = (System.String)reader.GetString(CreatedByFieldIndex);
+				sQCChartTemplate.CreatedBy = reader.GetString(CreatedByFieldIndex);
 			}
 			int LastUpdatedOnFieldIndex = reader.GetOrdinal("LastUpdatedOn");		
 			if (!reader.IsDBNull(LastUpdatedOnFieldIndex))
 			{
-				sQCChartTemplate.LastUpdatedOn = (System.DateTime)reader.GetDateTime(LastUpdatedOnFieldIndex);
+				sQCChartTemplate.LastUpdatedOn = reader.GetDateTime(LastUpdatedOnFieldIndex);
 			}
 			int LastUpdatedByFieldIndex = reader.GetOrdinal("LastUpdatedBy");		
 			if (!reader.IsDBNull(LastUpdatedByFieldIndex))
 			{
-				sQCChartTemplate.LastUpdatedBy = (System.String)reader.GetString(LastUpdatedByFieldIndex);
+				sQCChartTemplate.LastUpdatedBy = reader.GetString(LastUpdatedByFieldIndex);
 			}
 			return sQCChartTemplate;
 		}

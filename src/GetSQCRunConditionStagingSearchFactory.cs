@@ -40,7 +40,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             {
                 // The typed getters must match the SQL column types exactly; for example GetInt16
                 // on an int column throws InvalidCastException rather than narrowing.
-                sQCRunConditionStaging.TestID = (long?)reader.GetInt64(ordinalTestID);
+                sQCRunConditionStaging.TestID = reader.GetInt64(ordinalTestID);
 
             }
             int ordinalStatus = reader.GetOrdinal("Status");
@@ -51,13 +51,13 @@ namespace BraveNor.LIMS.DAL.DataAccess
             int ordinalDivisionID = reader.GetOrdinal("DivisionID");
             if (!reader.IsDBNull(ordinalDivisionID))
             {
-                sQCRunConditionStaging.DivisionID = (short?)reader.GetInt16(ordinalDivisionID);
+                sQCRunConditionStaging.DivisionID = reader.GetInt16(ordinalDivisionID);
 
             }
             int ordinalLocationID = reader.GetOrdinal("LocationID");
             if (!reader.IsDBNull(ordinalLocationID))
             {
-                sQCRunConditionStaging.LocationID = (int?)reader.GetInt32(ordinalLocationID);
+                sQCRunConditionStaging.LocationID = reader.GetInt32(ordinalLocationID);
 
             }
             int ordinalDigestCode = reader.GetOrdinal("DigestCode");
@@ -68,7 +68,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             int ordinalInstrumentID = reader.GetOrdinal("InstrumentID");
             if (!reader.IsDBNull(ordinalInstrumentID))
             {
-                sQCRunConditionStaging.InstrumentID = (int?)reader.GetInt32(ordinalInstrumentID);
+                sQCRunConditionStaging.InstrumentID = reader.GetInt32(ordinalInstrumentID);
 
             }
             int ordinalProcessedBy = reader.GetOrdinal("ProcessedBy");
@@ -85,7 +85,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             int ordinalFlags = reader.GetOrdinal("Flags");
             if (!reader.IsDBNull(ordinalFlags))
             {
-                sQCRunConditionStaging.Flags = (int?)reader.GetInt32(ordinalFlags);
+                sQCRunConditionStaging.Flags = reader.GetInt32(ordinalFlags);
 
             }
             int ordinalCreatedOn = reader.GetOrdinal("CreatedOn");

@@ -128,23 +128,23 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			int flagsOrdinal = reader.GetOrdinal("Flags");
 			// The cast to Sample means the assignment goes to members declared on the base entity.
 			if (!reader.IsDBNull(flagsOrdinal))
-				((Sample)sampleFood).Flags = reader.GetInt64(flagsOrdinal);
+				sampleFood.Flags = reader.GetInt64(flagsOrdinal);
 
 			int createdOnOrdinal = reader.GetOrdinal("CreatedOn");
 			if (!reader.IsDBNull(createdOnOrdinal))
-				((Sample)sampleFood).CreatedOn = reader.GetDateTime(createdOnOrdinal);
+				sampleFood.CreatedOn = reader.GetDateTime(createdOnOrdinal);
 
 			int createdByOrdinal = reader.GetOrdinal("CreatedBy");
 			if (!reader.IsDBNull(createdByOrdinal))
-				((Sample)sampleFood).CreatedBy = reader.GetString(createdByOrdinal);
+				sampleFood.CreatedBy = reader.GetString(createdByOrdinal);
 
 			int lastUpdatedOnOrdinal = reader.GetOrdinal("LastUpdatedOn");
 			if (!reader.IsDBNull(lastUpdatedOnOrdinal))
-				((Sample)sampleFood).LastUpdatedOn = reader.GetDateTime(lastUpdatedOnOrdinal);
+				sampleFood.LastUpdatedOn = reader.GetDateTime(lastUpdatedOnOrdinal);
 
 			int lastUpdatedByOrdinal = reader.GetOrdinal("LastUpdatedBy");
 			if (!reader.IsDBNull(lastUpdatedByOrdinal))
-				((Sample)sampleFood).LastUpdatedBy = reader.GetString(lastUpdatedByOrdinal);
+				sampleFood.LastUpdatedBy = reader.GetString(lastUpdatedByOrdinal);
 			// </ extentions >
 
 			int deliveredDateOrdinal = reader.GetOrdinal("DeliveredDate");

@@ -33,61 +33,61 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			int CertifiedSTDDEVIndex = reader.GetOrdinal("CertifiedSTDDEV");
 			if (!reader.IsDBNull(CertifiedSTDDEVIndex)) 
 			{
-				standardCRMDefault.CertifiedSTDDEV = (string) reader.GetString(CertifiedSTDDEVIndex);
+				standardCRMDefault.CertifiedSTDDEV = reader.GetString(CertifiedSTDDEVIndex);
 			}
 
 			int CertifiedValueIndex = reader.GetOrdinal("CertifiedValue");
 			if (!reader.IsDBNull(CertifiedValueIndex)) 
 			{
-				standardCRMDefault.CertifiedValue = (string) reader.GetString(CertifiedValueIndex);
+				standardCRMDefault.CertifiedValue = reader.GetString(CertifiedValueIndex);
 			}
 
 			int CertifiedValueUnitIDIndex = reader.GetOrdinal("CertifiedValueUnitID");
 			if (!reader.IsDBNull(CertifiedValueUnitIDIndex)) 
 			{
-				standardCRMDefault.CertifiedValueUnitID = (int) reader.GetInt32(CertifiedValueUnitIDIndex);
+				standardCRMDefault.CertifiedValueUnitID = reader.GetInt32(CertifiedValueUnitIDIndex);
 			}
 
 			int CreatedByIndex = reader.GetOrdinal("CreatedBy");
 			if (!reader.IsDBNull(CreatedByIndex)) 
 			{
-				standardCRMDefault.CreatedBy = (string) reader.GetString(CreatedByIndex);
+				standardCRMDefault.CreatedBy = reader.GetString(CreatedByIndex);
 			}
 
 			int CreatedOnIndex = reader.GetOrdinal("CreatedOn");
 			if (!reader.IsDBNull(CreatedOnIndex)) 
 			{
-				standardCRMDefault.CreatedOn = (DateTime) reader.GetDateTime(CreatedOnIndex);
+				standardCRMDefault.CreatedOn = reader.GetDateTime(CreatedOnIndex);
 			}
 
 			int DigestCodeIndex = reader.GetOrdinal("DigestCode");
 			if (!reader.IsDBNull(DigestCodeIndex)) 
 			{
-				standardCRMDefault.DigestCode = (string) reader.GetString(DigestCodeIndex);
+				standardCRMDefault.DigestCode = reader.GetString(DigestCodeIndex);
 			}
 
 			int ElementSymbolIndex = reader.GetOrdinal("ElementSymbol");
 			if (!reader.IsDBNull(ElementSymbolIndex)) 
 			{
-				standardCRMDefault.ElementSymbol = (string) reader.GetString(ElementSymbolIndex);
+				standardCRMDefault.ElementSymbol = reader.GetString(ElementSymbolIndex);
 			}
 
 			int LastUpdateByIndex = reader.GetOrdinal("LastUpdateBy");
 			if (!reader.IsDBNull(LastUpdateByIndex)) 
 			{
-				standardCRMDefault.LastUpdateBy = (string) reader.GetString(LastUpdateByIndex);
+				standardCRMDefault.LastUpdateBy = reader.GetString(LastUpdateByIndex);
 			}
 
 			int LastUpdatedOnIndex = reader.GetOrdinal("LastUpdatedOn");
 			if (!reader.IsDBNull(LastUpdatedOnIndex)) 
 			{
-				standardCRMDefault.LastUpdatedOn = (DateTime) reader.GetDateTime(LastUpdatedOnIndex);
+				standardCRMDefault.LastUpdatedOn = reader.GetDateTime(LastUpdatedOnIndex);
 			}
 
 			int LCLIndex = reader.GetOrdinal("LCL");
 			if (!reader.IsDBNull(LCLIndex)) 
 			{
-				standardCRMDefault.LCL = (string) reader.GetString(LCLIndex);
+				standardCRMDefault.LCL = reader.GetString(LCLIndex);
 			}
 
 			// The key is read even though the caller asked for it by ID, so the object holds
@@ -95,31 +95,31 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			int StandardCRMDefaultIDIndex = reader.GetOrdinal("StandardCRMDefaultID");
 			if(!reader.IsDBNull(StandardCRMDefaultIDIndex)) 
 			{
-				standardCRMDefault.StandardCRMDefaultID = (int) reader.GetInt32(StandardCRMDefaultIDIndex);
+				standardCRMDefault.StandardCRMDefaultID = reader.GetInt32(StandardCRMDefaultIDIndex);
 			}
 
 			int StandardIDIndex = reader.GetOrdinal("StandardID");
 			if (!reader.IsDBNull(StandardIDIndex)) 
 			{
-				standardCRMDefault.StandardID = (int) reader.GetInt32(StandardIDIndex);
+				standardCRMDefault.StandardID = reader.GetInt32(StandardIDIndex);
 			}
 
 			int UCLIndex = reader.GetOrdinal("UCL");
 			if (!reader.IsDBNull(UCLIndex)) 
 			{
-				standardCRMDefault.UCL = (string) reader.GetString(UCLIndex);
+				standardCRMDefault.UCL = reader.GetString(UCLIndex);
 			}
 
 			int UnCertifiedValueIndex = reader.GetOrdinal("UnCertifiedValue");
 			if (!reader.IsDBNull(UnCertifiedValueIndex)) 
 			{
-				standardCRMDefault.UnCertifiedValue = (string) reader.GetString(UnCertifiedValueIndex);
+				standardCRMDefault.UnCertifiedValue = reader.GetString(UnCertifiedValueIndex);
 			}
 
 			int UnCertifiedValueUnitIDIndex = reader.GetOrdinal("UnCertifiedValueUnitID");
 			if (!reader.IsDBNull(UnCertifiedValueUnitIDIndex)) 
 			{
-				standardCRMDefault.UnCertifiedValueUnitID = (int) reader.GetInt32(UnCertifiedValueUnitIDIndex);
+				standardCRMDefault.UnCertifiedValueUnitID = reader.GetInt32(UnCertifiedValueUnitIDIndex);
 			}
 
 			// The misspelled column name has to match the procedure's output exactly, because
@@ -127,61 +127,61 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			int PrecissionTypeIndex = reader.GetOrdinal("PrecissionType");
 			if (!reader.IsDBNull(PrecissionTypeIndex)) 
 			{
-				standardCRMDefault.PrecissionType = (string) reader.GetString(PrecissionTypeIndex);
+				standardCRMDefault.PrecissionType = reader.GetString(PrecissionTypeIndex);
 			}
 
 			int CertifiedCountIndex = reader.GetOrdinal("CertifiedCount");
 			if (!reader.IsDBNull(CertifiedCountIndex)) 
 			{
-				standardCRMDefault.CertifiedCount = (int) reader.GetInt32(CertifiedCountIndex);
+				standardCRMDefault.CertifiedCount = reader.GetInt32(CertifiedCountIndex);
 			}
 
 			int STDErrorIndex = reader.GetOrdinal("STDError");
 			if (!reader.IsDBNull(STDErrorIndex)) 
 			{
-				standardCRMDefault.STDError = (string) reader.GetString(STDErrorIndex);
+				standardCRMDefault.STDError = reader.GetString(STDErrorIndex);
 			}
 
 			int TestMethodRIndex = reader.GetOrdinal("TestMethodR");
 			if (!reader.IsDBNull(TestMethodRIndex)) 
 			{
-				standardCRMDefault.TestMethodR = (string) reader.GetString(TestMethodRIndex);
+				standardCRMDefault.TestMethodR = reader.GetString(TestMethodRIndex);
 			}
 
 			int RepeatabilityIndex = reader.GetOrdinal("Repeatability");
 			if (!reader.IsDBNull(RepeatabilityIndex)) 
 			{
-				standardCRMDefault.Repeatability = (string) reader.GetString(RepeatabilityIndex);
+				standardCRMDefault.Repeatability = reader.GetString(RepeatabilityIndex);
 			}
 
 			int PTRIndex = reader.GetOrdinal("PTR");
 			if (!reader.IsDBNull(PTRIndex)) 
 			{
-				standardCRMDefault.PTR = (string) reader.GetString(PTRIndex);
+				standardCRMDefault.PTR = reader.GetString(PTRIndex);
 			}
 
 			int TPIIndex = reader.GetOrdinal("TPI");
 			if (!reader.IsDBNull(TPIIndex)) 
 			{
-				standardCRMDefault.TPI = (string) reader.GetString(TPIIndex);
+				standardCRMDefault.TPI = reader.GetString(TPIIndex);
 			}
 
 			int ADIndex = reader.GetOrdinal("AD");
 			if (!reader.IsDBNull(ADIndex)) 
 			{
-				standardCRMDefault.AD = (string) reader.GetString(ADIndex);
+				standardCRMDefault.AD = reader.GetString(ADIndex);
 			}
 
 			int PrecisionPerformanceIndex = reader.GetOrdinal("PrecisionPerformance");
 			if (!reader.IsDBNull(PrecisionPerformanceIndex)) 
 			{
-				standardCRMDefault.PrecisionPerformance = (string) reader.GetString(PrecisionPerformanceIndex);
+				standardCRMDefault.PrecisionPerformance = reader.GetString(PrecisionPerformanceIndex);
 			}
 
 			int NormalityAssessmentIndex = reader.GetOrdinal("NormalityAssessment");
 			if (!reader.IsDBNull(NormalityAssessmentIndex)) 
 			{
-				standardCRMDefault.NormalityAssessment = (string) reader.GetString(NormalityAssessmentIndex);
+				standardCRMDefault.NormalityAssessment = reader.GetString(NormalityAssessmentIndex);
 			}
 
 			// The caller positions the reader on a row and disposes it; this method reads only the

@@ -54,17 +54,17 @@ namespace BraveNor.LIMS.DAL.DataAccess
             ordinal = reader.GetOrdinal("Capacity");
             if (!reader.IsDBNull(ordinal))
             {
-                workCenterDetail.Capacity = (int)reader.GetInt32(ordinal);
+                workCenterDetail.Capacity = reader.GetInt32(ordinal);
             }
             ordinal = reader.GetOrdinal("Flags");
             if (!reader.IsDBNull(ordinal))
             {
-                workCenterDetail.Flags = (int)reader.GetInt32(ordinal);
+                workCenterDetail.Flags = reader.GetInt32(ordinal);
             }
             ordinal = reader.GetOrdinal("LastUpdatedOn");
             if (!reader.IsDBNull(ordinal))
             {
-                workCenterDetail.LastUpdatedOn = (DateTime)reader.GetDateTime(ordinal);
+                workCenterDetail.LastUpdatedOn = reader.GetDateTime(ordinal);
             }
             ordinal = reader.GetOrdinal("LastUpdatedBy");
             if (!reader.IsDBNull(ordinal))
@@ -74,7 +74,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             ordinal = reader.GetOrdinal("CreatedOn");
             if (!reader.IsDBNull(ordinal))
             {
-                workCenterDetail.CreatedOn = (DateTime)reader.GetDateTime(ordinal);
+                workCenterDetail.CreatedOn = reader.GetDateTime(ordinal);
             }
             ordinal = reader.GetOrdinal("CreatedBy");
             if (!reader.IsDBNull(ordinal))

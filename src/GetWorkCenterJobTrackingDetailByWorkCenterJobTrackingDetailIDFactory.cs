@@ -37,12 +37,12 @@ namespace BraveNor.LIMS.DAL.DataAccess
             ordinal = reader.GetOrdinal("Flags");
             if (!reader.IsDBNull(ordinal))
             {
-                workCenterJobTrackingDetail.Flags = (int)reader.GetInt32(ordinal);
+                workCenterJobTrackingDetail.Flags = reader.GetInt32(ordinal);
             }
             ordinal = reader.GetOrdinal("UpdatedOn");
             if (!reader.IsDBNull(ordinal))
             {
-                workCenterJobTrackingDetail.UpdatedOn = (DateTime)reader.GetDateTime(ordinal);
+                workCenterJobTrackingDetail.UpdatedOn = reader.GetDateTime(ordinal);
             }
             ordinal = reader.GetOrdinal("UpdatedBy");
             if (!reader.IsDBNull(ordinal))

@@ -20,7 +20,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// <returns>The database command to retrieve the data.</returns>
         public DbCommand ConstructSelectCommand(Database db, int WorkCenterTypeID)
         {
-            DbCommand command = (DbCommand)db.GetStoredProcCommand("GetWorkCenterTypeByWorkCenterTypeID");
+            DbCommand command = db.GetStoredProcCommand("GetWorkCenterTypeByWorkCenterTypeID");
             // The parameter name here is capitalised, unlike the camel-case names used by the
             // insert and update commands. The mapper below matches this exact spelling.
             db.AddInParameter(command, "WorkCenterTypeID", DbType.Int32, WorkCenterTypeID);

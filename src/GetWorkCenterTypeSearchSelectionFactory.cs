@@ -23,7 +23,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             // All six parameters are always added, even when their values are null, so the
             // procedure receives a fixed argument list.
-            DbCommand command = (DbCommand)db.GetStoredProcCommand("GetWorkCenterTypeSearch");
+            DbCommand command = db.GetStoredProcCommand("GetWorkCenterTypeSearch");
             db.AddInParameter(command, "workCenterTypeID", DbType.Int32, domainObject.WorkCenterTypeID);
             db.AddInParameter(command, "workCenterTypeName", DbType.String, domainObject.WorkCenterTypeName);
             db.AddInParameter(command, "locationID", DbType.Int32, domainObject.LocationID);

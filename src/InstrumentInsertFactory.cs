@@ -257,7 +257,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 
             // This writes the generated ID back onto the same entity that was passed in, so the
             // caller sees the new ID on its own object.
-            instrument.InstrumentID = (int)instrumentIDfromDb;
+            instrument.InstrumentID = instrumentIDfromDb;
 
         }
 

@@ -37,7 +37,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             {
                 // HandleSqlException always throws. The fallback return after it can never be
                 // reached, so these methods never return an empty result on a SqlException.
-                HandleSqlException((SqlException)ex, query);
+                HandleSqlException(ex, query);
             }
 
             return new List<Instrument>();
@@ -55,7 +55,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 
             catch (SqlException ex)
             {
-                HandleSqlException((SqlException)ex, query);
+                HandleSqlException(ex, query);
             }
 
             // This line is never reached, because the handler always throws. A lookup that finds
@@ -73,7 +73,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 
             catch (SqlException ex)
             {
-                HandleSqlException((SqlException)ex, query);
+                HandleSqlException(ex, query);
             }
 
             return new List<Instrument>();
@@ -92,7 +92,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             }
             catch (SqlException ex)
             {
-                HandleSqlException((SqlException)ex, query);
+                HandleSqlException(ex, query);
             }
 
         }
@@ -106,7 +106,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             }
             catch (SqlException ex)
             {
-                HandleSqlException((SqlException)ex, query);
+                HandleSqlException(ex, query);
             }
         }
         public void Save(Instrument instrument)
@@ -119,7 +119,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             }
             catch (SqlException ex)
             {
-                HandleSqlException((SqlException)ex, query);
+                HandleSqlException(ex, query);
             }
         }
         #endregion
@@ -192,7 +192,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 
             catch (SqlException ex)
             {
-                HandleSqlException((SqlException)ex, query);
+                HandleSqlException(ex, query);
             }
 
             return new List<Instrument>();

@@ -198,7 +198,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             // 50000 is the SQL Server number for errors raised with a custom message; the state
             // then picks how the error is surfaced.
-            if ((Int32)ex.Number == 50000)
+            if (ex.Number == 50000)
             {
 				switch (ex.State)
 				{

@@ -22,7 +22,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         public DbCommand ConstructDeleteCommand(Database db, int InventoryActivityID)
         {
             DbCommand command = db.GetStoredProcCommand("DeleteInventoryActivity");
-            db.AddInParameter(command, "InventoryActivityID", DbType.Int32, (Int32)InventoryActivityID);
+            db.AddInParameter(command, "InventoryActivityID", DbType.Int32, InventoryActivityID);
             return command;
         }
 

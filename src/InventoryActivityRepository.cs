@@ -122,7 +122,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             {
                 // The cast is needed because the local variable is typed as IDeleteFactory;
                 // InventoryActivityDeleteFactory also implements the mapper.
-                HandleSqlException(ex, (IDbToBusinessEntityNameMapper)factory);
+                HandleSqlException(ex, factory);
             }
         }
 

@@ -28,7 +28,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         var nullableIdentity = new NullableIdentity();
         // The result is cast with "as", so a non-list result from Find comes back as null rather
         // than throwing.
-        return Find(selectionFactory, new GetAllFromInvoiceCalConfigDetailFactory(), nullableIdentity, null) as List<InvoiceCalConfigDetail>;
+        return Find(selectionFactory, new GetAllFromInvoiceCalConfigDetailFactory(), nullableIdentity, null);
       }
       catch(SqlException ex)
       {
@@ -46,7 +46,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         // The same identity type is used for both the "not flags" and "with flags" queries; only
         // the selection factory differs.
         var getInvoiceCalConfigDetailByContractandNotTestFlagsSearchIdentity = new GetInvoiceCalConfigDetailByContractandNotTestFlagsSearchIdentity(contractID, flag);
-        return Find(selectionFactory, new GetAllFromInvoiceCalConfigDetailFactory(), getInvoiceCalConfigDetailByContractandNotTestFlagsSearchIdentity, null) as List<InvoiceCalConfigDetail>;
+        return Find(selectionFactory, new GetAllFromInvoiceCalConfigDetailFactory(), getInvoiceCalConfigDetailByContractandNotTestFlagsSearchIdentity, null);
       }
       catch(SqlException ex)
       {
@@ -61,7 +61,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
       try
       {
         var getInvoiceCalConfigDetailByContractandNotTestFlagsSearchIdentity = new GetInvoiceCalConfigDetailByContractandNotTestFlagsSearchIdentity(contractID, flag);
-        return Find(selectionFactory, new GetAllFromInvoiceCalConfigDetailFactory(), getInvoiceCalConfigDetailByContractandNotTestFlagsSearchIdentity, null) as List<InvoiceCalConfigDetail>;
+        return Find(selectionFactory, new GetAllFromInvoiceCalConfigDetailFactory(), getInvoiceCalConfigDetailByContractandNotTestFlagsSearchIdentity, null);
       }
       catch(SqlException ex)
       {
@@ -96,7 +96,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
       try
       {
         var getInvoiceCalConfigDetailSearchIdentity = new GetInvoiceCalConfigDetailSearchIdentity(invoiceCalConfigDetailID, invoiceCalConfigID, invoiceCalConfigDetailName, flags, flagsOperator, currentPage, pageSize, sortBy);
-        return Find(selectionFactory, new GetInvoiceCalConfigDetailSearchFactory(), getInvoiceCalConfigDetailSearchIdentity, null) as List<InvoiceCalConfigDetail>;
+        return Find(selectionFactory, new GetInvoiceCalConfigDetailSearchFactory(), getInvoiceCalConfigDetailSearchIdentity, null);
       }
       catch(SqlException ex)
       {

@@ -187,7 +187,7 @@ public sealed class InvoiceRepository : Repository<Invoice>
 		{
 			switch (ex.State)
 			{
-				case (byte)SQLServer.ErrorCodes.ValidationError:
+				case SQLServer.ErrorCodes.ValidationError:
 				{
 					// The message must have the form "parameterName:message", for example
 					// "invoiceDate:Date is required". Text with no colon makes errorInfo[1] throw
@@ -196,7 +196,7 @@ public sealed class InvoiceRepository : Repository<Invoice>
 					String[] errorInfo = ex.Errors[0].Message.Split(':');
 					throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(errorInfo[0]), errorInfo[1], ex);
 				}
-				case (byte)SQLServer.ErrorCodes.ConcurrencyViolationError:
+				case SQLServer.ErrorCodes.ConcurrencyViolationError:
 					throw new ConcurrencyViolationException(ex.Message, ex);
 			}
 		}

@@ -33,108 +33,108 @@ namespace BraveNor.LIMS.DAL.DataAccess
 
             // ItemID is added without a null check because it is always sent with a value; it is
             // the key the procedure is given to find the row.
-            db.AddInParameter(cmd, "itemID", DbType.Int32, (object)item.ItemID);
+            db.AddInParameter(cmd, "itemID", DbType.Int32, item.ItemID);
             // A null reference property goes through the overload with no value, which leaves the
             // parameter with no value of its own, so the procedure sees a database null.
             if (item.ItemCode == null)
                 db.AddInParameter(cmd, "itemCode", DbType.String);
             else
-                db.AddInParameter(cmd, "itemCode", DbType.String, (object)item.ItemCode);
+                db.AddInParameter(cmd, "itemCode", DbType.String, item.ItemCode);
             if (item.Description == null)
                 db.AddInParameter(cmd, "description", DbType.String);
             else
-                db.AddInParameter(cmd, "description", DbType.String, (object)item.Description);
+                db.AddInParameter(cmd, "description", DbType.String, item.Description);
             // The same null split applies to nullable value types such as dates, costs and ids;
             // boxing a null nullable also yields null, but the explicit branch keeps every field
             // in one pattern.
             if (item.CreatedOn == null)
                 db.AddInParameter(cmd, "createdOn", DbType.DateTime);
             else
-                db.AddInParameter(cmd, "createdOn", DbType.DateTime, (object)item.CreatedOn);
+                db.AddInParameter(cmd, "createdOn", DbType.DateTime, item.CreatedOn);
             if (item.CreatedBy == null)
                 db.AddInParameter(cmd, "createdBy", DbType.String);
             else
-                db.AddInParameter(cmd, "createdBy", DbType.String, (object)item.CreatedBy);
+                db.AddInParameter(cmd, "createdBy", DbType.String, item.CreatedBy);
             if (item.LastUpdatedOn == null)
                 db.AddInParameter(cmd, "lastUpdatedOn", DbType.DateTime);
             else
-                db.AddInParameter(cmd, "lastUpdatedOn", DbType.DateTime, (object)item.LastUpdatedOn);
+                db.AddInParameter(cmd, "lastUpdatedOn", DbType.DateTime, item.LastUpdatedOn);
             if (item.LastUpdatedBy == null)
                 db.AddInParameter(cmd, "lastUpdatedBy", DbType.String);
             else
-                db.AddInParameter(cmd, "lastUpdatedBy", DbType.String, (object)item.LastUpdatedBy);
+                db.AddInParameter(cmd, "lastUpdatedBy", DbType.String, item.LastUpdatedBy);
             // Active, EnableInventory, LocationID and DivisionID are always sent with their
             // current value, so these fields can never be cleared to null by this command.
-            db.AddInParameter(cmd, "active", DbType.Boolean, (object)item.Active);
+            db.AddInParameter(cmd, "active", DbType.Boolean, item.Active);
             if (item.Type == null)
                 db.AddInParameter(cmd, "type", DbType.String);
             else
-                db.AddInParameter(cmd, "type", DbType.String, (object)item.Type);
+                db.AddInParameter(cmd, "type", DbType.String, item.Type);
             if (item.SubType == null)
                 db.AddInParameter(cmd, "subType", DbType.String);
             else
-                db.AddInParameter(cmd, "subType", DbType.String, (object)item.SubType);
+                db.AddInParameter(cmd, "subType", DbType.String, item.SubType);
             if (item.Manufacturer == null)
                 db.AddInParameter(cmd, "manufacturer", DbType.String);
             else
-                db.AddInParameter(cmd, "manufacturer", DbType.String, (object)item.Manufacturer);
+                db.AddInParameter(cmd, "manufacturer", DbType.String, item.Manufacturer);
             if (item.DefaultCost == null)
                 db.AddInParameter(cmd, "defaultCost", DbType.Decimal);
             else
-                db.AddInParameter(cmd, "defaultCost", DbType.Decimal, (object)item.DefaultCost);
+                db.AddInParameter(cmd, "defaultCost", DbType.Decimal, item.DefaultCost);
             if (item.DefaultCurrencyID == null)
                 db.AddInParameter(cmd, "defaultCurrencyID", DbType.Int32);
             else
-                db.AddInParameter(cmd, "defaultCurrencyID", DbType.Int32, (object)item.DefaultCurrencyID);
+                db.AddInParameter(cmd, "defaultCurrencyID", DbType.Int32, item.DefaultCurrencyID);
             if (item.DefaultQuantity == null)
                 db.AddInParameter(cmd, "defaultQuantity", DbType.Int32);
             else
-                db.AddInParameter(cmd, "defaultQuantity", DbType.Int32, (object)item.DefaultQuantity);
+                db.AddInParameter(cmd, "defaultQuantity", DbType.Int32, item.DefaultQuantity);
             if (item.DefaultVendorID == null)
                 db.AddInParameter(cmd, "defaultVendorID", DbType.Int32);
             else
-                db.AddInParameter(cmd, "defaultVendorID", DbType.Int32, (object)item.DefaultVendorID);
+                db.AddInParameter(cmd, "defaultVendorID", DbType.Int32, item.DefaultVendorID);
             if (item.DefaultStorageLocation == null)
                 db.AddInParameter(cmd, "defaultStorageLocation", DbType.String);
             else
-                db.AddInParameter(cmd, "defaultStorageLocation", DbType.String, (object)item.DefaultStorageLocation);
+                db.AddInParameter(cmd, "defaultStorageLocation", DbType.String, item.DefaultStorageLocation);
             if (item.DefaultUnitID == null)
                 db.AddInParameter(cmd, "defaultUnitID", DbType.Int32);
             else
-                db.AddInParameter(cmd, "defaultUnitID", DbType.Int32, (object)item.DefaultUnitID);
+                db.AddInParameter(cmd, "defaultUnitID", DbType.Int32, item.DefaultUnitID);
             if (item.ThresholdMinQty == null)
                 db.AddInParameter(cmd, "thresholdMinQty", DbType.Int32);
             else
-                db.AddInParameter(cmd, "thresholdMinQty", DbType.Int32, (object)item.ThresholdMinQty);
+                db.AddInParameter(cmd, "thresholdMinQty", DbType.Int32, item.ThresholdMinQty);
             if (item.ThresholdMaxQty == null)
                 db.AddInParameter(cmd, "thresholdMaxQty", DbType.Int32);
             else
-                db.AddInParameter(cmd, "thresholdMaxQty", DbType.Int32, (object)item.ThresholdMaxQty);
+                db.AddInParameter(cmd, "thresholdMaxQty", DbType.Int32, item.ThresholdMaxQty);
             if (item.Barcode == null)
                 db.AddInParameter(cmd, "barcode", DbType.String);
             else
-                db.AddInParameter(cmd, "barcode", DbType.String, (object)item.Barcode);
-            db.AddInParameter(cmd, "enableInventory", DbType.Boolean, (object)item.EnableInventory);
-            db.AddInParameter(cmd, "locationID", DbType.Int32, (object)item.LocationID);
+                db.AddInParameter(cmd, "barcode", DbType.String, item.Barcode);
+            db.AddInParameter(cmd, "enableInventory", DbType.Boolean, item.EnableInventory);
+            db.AddInParameter(cmd, "locationID", DbType.Int32, item.LocationID);
             // DivisionID is sent as Int16; the reader factory reads it back with GetInt16, so both
             // sides must change together if the column type changes.
-            db.AddInParameter(cmd, "divisionID", DbType.Int16, (object)item.DivisionID);
+            db.AddInParameter(cmd, "divisionID", DbType.Int16, item.DivisionID);
             if (item.BelongsTo == null)
                 db.AddInParameter(cmd, "belongsTo", DbType.String);
             else
-                db.AddInParameter(cmd, "belongsTo", DbType.String, (object)item.BelongsTo);
+                db.AddInParameter(cmd, "belongsTo", DbType.String, item.BelongsTo);
             if (item.RecordID == null)
                 db.AddInParameter(cmd, "recordID", DbType.String);
             else
-                db.AddInParameter(cmd, "recordID", DbType.String, (object)item.RecordID);
+                db.AddInParameter(cmd, "recordID", DbType.String, item.RecordID);
             if (item.Flags == null)
                 db.AddInParameter(cmd, "flags", DbType.Int32);
             else
-                db.AddInParameter(cmd, "flags", DbType.Int32, (object)item.Flags);
+                db.AddInParameter(cmd, "flags", DbType.Int32, item.Flags);
             if (item.DefaultStorageItemID == null)
                 db.AddInParameter(cmd, "defaultStorageItemID", DbType.Int32);
             else
-                db.AddInParameter(cmd, "defaultStorageItemID", DbType.Int32, (object)item.DefaultStorageItemID);
+                db.AddInParameter(cmd, "defaultStorageItemID", DbType.Int32, item.DefaultStorageItemID);
 			return cmd;
         }
 

@@ -188,7 +188,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             {
                 // The cast is needed because the variable is typed as IDeleteFactory<int>; the
                 // concrete factory also implements the mapper.
-                this.HandleSqlException(sqlException, (IDbToBusinessEntityNameMapper)deletionFactory);
+                this.HandleSqlException(sqlException, deletionFactory);
             }
         }
 

@@ -240,19 +240,19 @@ currentPage,
 						throw new RepositoryValidationException(
 							mapper.MapDbParameterToBusinessEntityProperty(arr[0]),
 							arr[1],
-							(Exception)ex);
+							ex);
 
 					// State 2 marks a concurrency conflict raised by the procedure.
 					case 2:
-		                throw new ConcurrencyViolationException(ex.Message, (Exception)ex);
+		                throw new ConcurrencyViolationException(ex.Message, ex);
 
 		            default :
-			            throw new RepositoryFailureException((Exception)ex);
+			            throw new RepositoryFailureException(ex);
 				}
 			}
 			else
 			{
-				throw new RepositoryFailureException((Exception)ex);
+				throw new RepositoryFailureException(ex);
 			}
 		}
 	}

@@ -127,7 +127,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			// The unboxing cast throws if the procedure leaves the output as NULL. Call this only
 			// after the command has run.
 			int id = (System.Int32)db.GetParameterValue(command, "normaliseSetID");
-			normaliseSet.NormaliseSetID = (Int32)id;
+			normaliseSet.NormaliseSetID = id;
         }
 
 		#endregion

@@ -44,7 +44,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             }
             catch (SqlException sqlException)
             {
-                this.HandleSqlException(sqlException, (IDbToBusinessEntityNameMapper)mapper);
+                this.HandleSqlException(sqlException, mapper);
             }
 
             // Reached only if HandleSqlException returns normally, which it never does as written;
@@ -66,7 +66,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             }
             catch (SqlException sqlException)
             {
-                this.HandleSqlException(sqlException, (IDbToBusinessEntityNameMapper)mapper);
+                this.HandleSqlException(sqlException, mapper);
             }
 
             // As with the list methods, this fallback only runs if the exception handler stops
@@ -95,7 +95,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             }
             catch (SqlException sqlException)
             {
-                this.HandleSqlException(sqlException, (IDbToBusinessEntityNameMapper)mapper);
+                this.HandleSqlException(sqlException, mapper);
             }
 
             return new List<Order>();
@@ -135,7 +135,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             }
             catch (SqlException sqlException)
             {
-                this.HandleSqlException(sqlException, (IDbToBusinessEntityNameMapper)mapper);
+                this.HandleSqlException(sqlException, mapper);
             }
         }
 
@@ -178,7 +178,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             }
             catch (SqlException sqlException)
             {
-                this.HandleSqlException(sqlException, (IDbToBusinessEntityNameMapper)mapper);
+                this.HandleSqlException(sqlException, mapper);
             }
 
             return new List<Order>();

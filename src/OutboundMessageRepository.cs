@@ -253,7 +253,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                         // The parameter name is translated to the entity property name. An unknown
                         // name makes the mapper throw ArgumentException here instead of
                         // RepositoryValidationException.
-                        throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(parms[0]), (string)parms[1], ex); //Mapped to Business entity property name
+                        throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(parms[0]), parms[1], ex); //Mapped to Business entity property name
                     case 2:
                         throw new ConcurrencyViolationException(ex.Message, ex);
                 }

@@ -171,7 +171,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                 // procedures and ErrorCodes must agree on these state values.
                 switch (ex.State)
                 {
-                    case (byte)SQLServer.ErrorCodes.ValidationError:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // A validation message is expected in the form "parameterName:text". The
                         // part before the first colon is mapped to a property name, and the part
                         // after it becomes the message.
@@ -179,7 +179,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                         // The parameter name must be one the mapper knows. Otherwise the mapper
                         // throws ArgumentException instead of the validation exception.
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(exMessage[0]), exMessage[1] , ex);
-                    case (byte)SQLServer.ErrorCodes.ConcurrencyViolationError:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         throw new ConcurrencyViolationException(ex.Message , ex);
                 }
             }

@@ -141,7 +141,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             {
                 switch (ex.State)
                 {
-                    case (int)SQLServer.ErrorCodes.ValidationError:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // The first error message is expected as "parameter:text", for example
                         // "digestCode:Required" gives the property DigestCode and the message
                         // "Required". A message without a colon makes s[1] throw
@@ -149,7 +149,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                         // throw.
                         string[] s = ex.Errors[0].Message.Split(':');
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(s[0]), s[1], ex);
-                    case (int)SQLServer.ErrorCodes.ConcurrencyViolationError:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         // A concurrency state maps to its own exception type so callers can tell
                         // it apart from validation errors.
                         throw new ConcurrencyViolationException(ex.Message, ex);

@@ -146,14 +146,14 @@ currentPage, pageSize, sortBy );
 		private void HandleSqlException( SqlException ex, IDbToBusinessEntityNameMapper mapper ) {
 			if( ex.Number == 50000 ) {
 				switch( ex.State ) {
-					case ( byte )SQLServer.ErrorCodes.ValidationError : 
+					case SQLServer.ErrorCodes.ValidationError : 
 						// Validation messages are expected as "parameter:message"; a message with
 						// no colon leaves only one part and indexing the second one fails.
 						string[] messageParts = ex.Errors[0].Message.Split(':');
 						// The parameter name is translated through the factory's mapper, so a name
 						// the mapper does not know raises ArgumentException instead.
 						throw new RepositoryValidationException( mapper.MapDbParameterToBusinessEntityProperty( messageParts[0] ), messageParts[1], ex );
-					case ( byte )SQLServer.ErrorCodes.ConcurrencyViolationError :
+					case SQLServer.ErrorCodes.ConcurrencyViolationError :
 						throw new ConcurrencyViolationException( ex.Message, ex );
 					default :
 						throw new RepositoryFailureException( ex );

@@ -36,7 +36,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             int locationIDOrdinal = reader.GetOrdinal("LocationID");
             if (!reader.IsDBNull(locationIDOrdinal))
             {
-                assaySplitLimit.LocationID = (int?)reader.GetInt32(locationIDOrdinal);
+                assaySplitLimit.LocationID = reader.GetInt32(locationIDOrdinal);
             }
 
             int assaySplitLimitDescOrdinal = reader.GetOrdinal("AssaySplitLimitDesc");
@@ -68,37 +68,37 @@ namespace BraveNor.LIMS.DAL.DataAccess
             {
                 // GetDecimal requires a decimal or numeric column; a float column would throw
                 // instead of converting.
-                assaySplitLimit.Value1 = (decimal?)reader.GetDecimal(value1Ordinal);
+                assaySplitLimit.Value1 = reader.GetDecimal(value1Ordinal);
             }
 
             int value2Ordinal = reader.GetOrdinal("Value2");
             if (!reader.IsDBNull(value2Ordinal))
             {
-                assaySplitLimit.Value2 = (decimal?)reader.GetDecimal(value2Ordinal);
+                assaySplitLimit.Value2 = reader.GetDecimal(value2Ordinal);
             }
 
             int unitIDOrdinal = reader.GetOrdinal("UnitID");
             if (!reader.IsDBNull(unitIDOrdinal))
             {
-                assaySplitLimit.UnitID = (int?)reader.GetInt32(unitIDOrdinal);
+                assaySplitLimit.UnitID = reader.GetInt32(unitIDOrdinal);
             }
 
             int value3Ordinal = reader.GetOrdinal("Value3");
             if (!reader.IsDBNull(value3Ordinal))
             {
-                assaySplitLimit.Value3 = (decimal?)reader.GetDecimal(value3Ordinal);
+                assaySplitLimit.Value3 = reader.GetDecimal(value3Ordinal);
             }
 
             int value3UnitIDOrdinal = reader.GetOrdinal("Value3UnitID");
             if (!reader.IsDBNull(value3UnitIDOrdinal))
             {
-                assaySplitLimit.Value3UnitID = (int?)reader.GetInt32(value3UnitIDOrdinal);
+                assaySplitLimit.Value3UnitID = reader.GetInt32(value3UnitIDOrdinal);
             }
 
             int schemeIDOrdinal = reader.GetOrdinal("SchemeID");
             if (!reader.IsDBNull(schemeIDOrdinal))
             {
-                assaySplitLimit.SchemeID = (int?)reader.GetInt32(schemeIDOrdinal);
+                assaySplitLimit.SchemeID = reader.GetInt32(schemeIDOrdinal);
             }
 
             int elementSymbolOrdinal = reader.GetOrdinal("ElementSymbol");
@@ -110,13 +110,13 @@ namespace BraveNor.LIMS.DAL.DataAccess
             int materialIDOrdinal = reader.GetOrdinal("MaterialID");
             if (!reader.IsDBNull(materialIDOrdinal))
             {
-                assaySplitLimit.MaterialID = (int?)reader.GetInt32(materialIDOrdinal);
+                assaySplitLimit.MaterialID = reader.GetInt32(materialIDOrdinal);
             }
 
             int gradeIDOrdinal = reader.GetOrdinal("GradeID");
             if (!reader.IsDBNull(gradeIDOrdinal))
             {
-                assaySplitLimit.GradeID = (int?)reader.GetInt32(gradeIDOrdinal);
+                assaySplitLimit.GradeID = reader.GetInt32(gradeIDOrdinal);
             }
 
             int methodNameOrdinal = reader.GetOrdinal("MethodName");
@@ -129,19 +129,19 @@ namespace BraveNor.LIMS.DAL.DataAccess
             if (!reader.IsDBNull(sequenceNoOrdinal))
             {
                 // SequenceNo is read as Int16, so the column must be a smallint.
-                assaySplitLimit.SequenceNo = (short?)reader.GetInt16(sequenceNoOrdinal);
+                assaySplitLimit.SequenceNo = reader.GetInt16(sequenceNoOrdinal);
             }
 
             int activeOrdinal = reader.GetOrdinal("Active");
             if (!reader.IsDBNull(activeOrdinal))
             {
-                assaySplitLimit.Active = (bool?)reader.GetBoolean(activeOrdinal);
+                assaySplitLimit.Active = reader.GetBoolean(activeOrdinal);
             }
 
             int flagsOrdinal = reader.GetOrdinal("Flags");
             if (!reader.IsDBNull(flagsOrdinal))
             {
-                assaySplitLimit.Flags = (int?)reader.GetInt32(flagsOrdinal);
+                assaySplitLimit.Flags = reader.GetInt32(flagsOrdinal);
             }
 
             int createdByOrdinal = reader.GetOrdinal("CreatedBy");

@@ -26,7 +26,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 				DbCommand cmd = db.GetStoredProcCommand("ProcessManyItemXML");
 				// The XML is sent as a string parameter, so parsing and any validation of its
 				// shape happen inside the procedure.
-				db.AddInParameter(cmd, "XML", DbType.String, (object)itemXML);
+				db.AddInParameter(cmd, "XML", DbType.String, itemXML);
 				return cmd;
 			}
 			

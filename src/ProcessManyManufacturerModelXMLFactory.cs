@@ -20,31 +20,31 @@ namespace BraveNor.LIMS.DAL.DataAccess
             // read; the same check guards every column below.
             if (!reader.IsDBNull(ManufacturerModelIDOrdinal)) 
             { 
-                manufacturerModelNew.ManufacturerModelID = (int)reader.GetInt32(ManufacturerModelIDOrdinal); 
+                manufacturerModelNew.ManufacturerModelID = reader.GetInt32(ManufacturerModelIDOrdinal); 
             } 
  
             int ManufacturerIDOrdinal = reader.GetOrdinal("ManufacturerID"); 
             if (!reader.IsDBNull(ManufacturerIDOrdinal)) 
             { 
-                manufacturerModelNew.ManufacturerID = (int)reader.GetInt32(ManufacturerIDOrdinal); 
+                manufacturerModelNew.ManufacturerID = reader.GetInt32(ManufacturerIDOrdinal); 
             } 
  
             int ModelNameOrdinal = reader.GetOrdinal("ModelName"); 
             if (!reader.IsDBNull(ModelNameOrdinal)) 
             { 
-                manufacturerModelNew.ModelName = (string)reader.GetString(ModelNameOrdinal); 
+                manufacturerModelNew.ModelName = reader.GetString(ModelNameOrdinal); 
             } 
  
             int ModelDescriptionOrdinal = reader.GetOrdinal("ModelDescription"); 
             if (!reader.IsDBNull(ModelDescriptionOrdinal)) 
             { 
-                manufacturerModelNew.ModelDescription = (string)reader.GetString(ModelDescriptionOrdinal); 
+                manufacturerModelNew.ModelDescription = reader.GetString(ModelDescriptionOrdinal); 
             } 
  
             int SerialNoOrdinal = reader.GetOrdinal("SerialNo"); 
             if (!reader.IsDBNull(SerialNoOrdinal)) 
             { 
-                manufacturerModelNew.SerialNo = (string)reader.GetString(SerialNoOrdinal); 
+                manufacturerModelNew.SerialNo = reader.GetString(SerialNoOrdinal); 
             } 
  
             int IsComponentOrdinal = reader.GetOrdinal("IsComponent"); 
@@ -52,68 +52,68 @@ namespace BraveNor.LIMS.DAL.DataAccess
             { 
                 // Read as Int16, so the column must be smallint; another integer type makes
                 // GetInt16 throw InvalidCastException.
-                manufacturerModelNew.IsComponent = (short)reader.GetInt16(IsComponentOrdinal); 
+                manufacturerModelNew.IsComponent = reader.GetInt16(IsComponentOrdinal); 
             } 
  
             int UnitTypeIDOrdinal = reader.GetOrdinal("UnitTypeID"); 
             if (!reader.IsDBNull(UnitTypeIDOrdinal)) 
             { 
-                manufacturerModelNew.UnitTypeID = (int)reader.GetInt32(UnitTypeIDOrdinal); 
+                manufacturerModelNew.UnitTypeID = reader.GetInt32(UnitTypeIDOrdinal); 
             } 
  
             int UnitOrdinal = reader.GetOrdinal("Unit"); 
             if (!reader.IsDBNull(UnitOrdinal)) 
             { 
-                manufacturerModelNew.Unit = (string)reader.GetString(UnitOrdinal); 
+                manufacturerModelNew.Unit = reader.GetString(UnitOrdinal); 
             } 
  
             int ActiveOrdinal = reader.GetOrdinal("Active"); 
             if (!reader.IsDBNull(ActiveOrdinal)) 
             { 
-                manufacturerModelNew.Active = (bool)reader.GetBoolean(ActiveOrdinal); 
+                manufacturerModelNew.Active = reader.GetBoolean(ActiveOrdinal); 
             } 
  
             int FlagsOrdinal = reader.GetOrdinal("Flags"); 
             if (!reader.IsDBNull(FlagsOrdinal)) 
             { 
-                manufacturerModelNew.Flags = (int)reader.GetInt32(FlagsOrdinal); 
+                manufacturerModelNew.Flags = reader.GetInt32(FlagsOrdinal); 
             } 
  
             int LocationIDOrdinal = reader.GetOrdinal("LocationID"); 
             if (!reader.IsDBNull(LocationIDOrdinal)) 
             { 
-                manufacturerModelNew.LocationID = (int)reader.GetInt32(LocationIDOrdinal); 
+                manufacturerModelNew.LocationID = reader.GetInt32(LocationIDOrdinal); 
             } 
  
             int DivisionIDOrdinal = reader.GetOrdinal("DivisionID"); 
             if (!reader.IsDBNull(DivisionIDOrdinal)) 
             { 
                 // Also Int16, to match the smallint divisionID parameter.
-                manufacturerModelNew.DivisionID = (short)reader.GetInt16(DivisionIDOrdinal); 
+                manufacturerModelNew.DivisionID = reader.GetInt16(DivisionIDOrdinal); 
             } 
  
             int CreatedOnOrdinal = reader.GetOrdinal("CreatedOn"); 
             if (!reader.IsDBNull(CreatedOnOrdinal)) 
             { 
-                manufacturerModelNew.CreatedOn = (System.DateTime)reader.GetDateTime(CreatedOnOrdinal); 
+                manufacturerModelNew.CreatedOn = reader.GetDateTime(CreatedOnOrdinal); 
             } 
  
             int CreatedByOrdinal = reader.GetOrdinal("CreatedBy"); 
             if (!reader.IsDBNull(CreatedByOrdinal)) 
             { 
-                manufacturerModelNew.CreatedBy = (string)reader.GetString(CreatedByOrdinal); 
+                manufacturerModelNew.CreatedBy = reader.GetString(CreatedByOrdinal); 
             } 
  
             int LastUpdatedOnOrdinal = reader.GetOrdinal("LastUpdatedOn"); 
             if (!reader.IsDBNull(LastUpdatedOnOrdinal)) 
             { 
-                manufacturerModelNew.LastUpdatedOn = (System.DateTime)reader.GetDateTime(LastUpdatedOnOrdinal); 
+                manufacturerModelNew.LastUpdatedOn = reader.GetDateTime(LastUpdatedOnOrdinal); 
             } 
  
             int LastUpdatedByOrdinal = reader.GetOrdinal("LastUpdatedBy"); 
             if (!reader.IsDBNull(LastUpdatedByOrdinal)) 
             { 
-                manufacturerModelNew.LastUpdatedBy = (string)reader.GetString(LastUpdatedByOrdinal); 
+                manufacturerModelNew.LastUpdatedBy = reader.GetString(LastUpdatedByOrdinal); 
             } 
  
             // Appears only in this bulk result and tells the caller what the procedure did or
@@ -121,7 +121,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             int ActionRequiredOrdinal = reader.GetOrdinal("ActionRequired"); 
             if (!reader.IsDBNull(ActionRequiredOrdinal)) 
             { 
-                manufacturerModelNew.ActionRequired = (string)reader.GetString(ActionRequiredOrdinal); 
+                manufacturerModelNew.ActionRequired = reader.GetString(ActionRequiredOrdinal); 
             } 
  
             return manufacturerModelNew;

@@ -28,13 +28,13 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			// same rule applies to every column below.
 			if (!reader.IsDBNull(OrderItemIDIndex))
 			{
-				orderItem.OrderItemID = (int)reader.GetInt32(OrderItemIDIndex);
+				orderItem.OrderItemID = reader.GetInt32(OrderItemIDIndex);
 			}
 
 			int ItemIDIndex = reader.GetOrdinal("ItemID");
 			if (!reader.IsDBNull(ItemIDIndex))
 			{
-				orderItem.ItemID = (int)reader.GetInt32(ItemIDIndex);
+				orderItem.ItemID = reader.GetInt32(ItemIDIndex);
 			}
 
 			int CreatedOnIndex = reader.GetOrdinal("CreatedOn");
@@ -73,25 +73,25 @@ namespace BraveNor.LIMS.DAL.DataAccess
 				// The typed getters need the column's provider type to match. For example,
 				// GetInt32 on a bigint or smallint column throws InvalidCastException, so a schema
 				// change must be mirrored here.
-				orderItem.SalesTax = (decimal)reader.GetDecimal(SalesTaxIndex);
+				orderItem.SalesTax = reader.GetDecimal(SalesTaxIndex);
 			}
 
 			int ItemCostIndex = reader.GetOrdinal("ItemCost");
 			if (!reader.IsDBNull(ItemCostIndex))
 			{
-				orderItem.ItemCost = (decimal)reader.GetDecimal(ItemCostIndex);
+				orderItem.ItemCost = reader.GetDecimal(ItemCostIndex);
 			}
 
 			int ActualCostIndex = reader.GetOrdinal("ActualCost");
 			if (!reader.IsDBNull(ActualCostIndex))
 			{
-				orderItem.ActualCost = (decimal)reader.GetDecimal(ActualCostIndex);
+				orderItem.ActualCost = reader.GetDecimal(ActualCostIndex);
 			}
 
 			int ReceivedQtyIndex = reader.GetOrdinal("ReceivedQty");
 			if (!reader.IsDBNull(ReceivedQtyIndex))
 			{
-				orderItem.ReceivedQty = (int)reader.GetInt32(ReceivedQtyIndex);
+				orderItem.ReceivedQty = reader.GetInt32(ReceivedQtyIndex);
 			}
 
 			int ReceivedOnIndex = reader.GetOrdinal("ReceivedOn");
@@ -109,7 +109,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			int OrderQtyIndex = reader.GetOrdinal("OrderQty");
 			if (!reader.IsDBNull(OrderQtyIndex))
 			{
-				orderItem.OrderQty = (int)reader.GetInt32(OrderQtyIndex);
+				orderItem.OrderQty = reader.GetInt32(OrderQtyIndex);
 			}
 
 			int StatusIndex = reader.GetOrdinal("Status");
@@ -145,7 +145,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			int InventoryIDIndex = reader.GetOrdinal("InventoryID");
 			if (!reader.IsDBNull(InventoryIDIndex))
 			{
-				orderItem.InventoryID = (int)reader.GetInt32(InventoryIDIndex);
+				orderItem.InventoryID = reader.GetInt32(InventoryIDIndex);
 			}
 
 			int ActiveIndex = reader.GetOrdinal("Active");
@@ -153,19 +153,19 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			{
 				// Active is assigned only when the column is not NULL, so a NULL in the database
 				// does not show up as false here.
-				orderItem.Active = (bool)reader.GetBoolean(ActiveIndex);
+				orderItem.Active = reader.GetBoolean(ActiveIndex);
 			}
 
 			int FlagsIndex = reader.GetOrdinal("Flags");
 			if (!reader.IsDBNull(FlagsIndex))
 			{
-				orderItem.Flags = (int)reader.GetInt32(FlagsIndex);
+				orderItem.Flags = reader.GetInt32(FlagsIndex);
 			}
 
 			int OrderIDIndex = reader.GetOrdinal("OrderID");
 			if (!reader.IsDBNull(OrderIDIndex))
 			{
-				orderItem.OrderID = (int)reader.GetInt32(OrderIDIndex);
+				orderItem.OrderID = reader.GetInt32(OrderIDIndex);
 			}
 
 			int ActionRequiredIndex = reader.GetOrdinal("ActionRequired");

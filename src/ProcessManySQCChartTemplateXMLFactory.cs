@@ -26,74 +26,74 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			if (!reader.IsDBNull(SQCChartTemplateIDFieldIndex))
 			{
 				// The ID must be a smallint column for GetInt16 to succeed.
-				sQCChartTemplate.SQCChartTemplateID = (System.Int16)reader.GetInt16(SQCChartTemplateIDFieldIndex);
+				sQCChartTemplate.SQCChartTemplateID = reader.GetInt16(SQCChartTemplateIDFieldIndex);
 			}
 			int NameFieldIndex = reader.GetOrdinal("Name");		
 			if (!reader.IsDBNull(NameFieldIndex))
 			{
-				sQCChartTemplate.Name = (System.String)reader.GetString(NameFieldIndex);
+				sQCChartTemplate.Name = reader.GetString(NameFieldIndex);
 			}
 			int SQCChartTypeIDFieldIndex = reader.GetOrdinal("SQCChartTypeID");		
 			if (!reader.IsDBNull(SQCChartTypeIDFieldIndex))
 			{
-				sQCChartTemplate.SQCChartTypeID = (System.Int32)reader.GetInt32(SQCChartTypeIDFieldIndex);
+				sQCChartTemplate.SQCChartTypeID = reader.GetInt32(SQCChartTypeIDFieldIndex);
 			}
 			int SequenceFieldIndex = reader.GetOrdinal("Sequence");		
 			if (!reader.IsDBNull(SequenceFieldIndex))
 			{
-				sQCChartTemplate.Sequence = (System.Int32)reader.GetInt32(SequenceFieldIndex);
+				sQCChartTemplate.Sequence = reader.GetInt32(SequenceFieldIndex);
 			}
 			int SQCDataSourceIDFieldIndex = reader.GetOrdinal("SQCDataSourceID");		
 			if (!reader.IsDBNull(SQCDataSourceIDFieldIndex))
 			{
-				sQCChartTemplate.SQCDataSourceID = (System.Int32)reader.GetInt32(SQCDataSourceIDFieldIndex);
+				sQCChartTemplate.SQCDataSourceID = reader.GetInt32(SQCDataSourceIDFieldIndex);
 			}
 			int LocationIDFieldIndex = reader.GetOrdinal("LocationID");		
 			if (!reader.IsDBNull(LocationIDFieldIndex))
 			{
-				sQCChartTemplate.LocationID = (System.Int32)reader.GetInt32(LocationIDFieldIndex);
+				sQCChartTemplate.LocationID = reader.GetInt32(LocationIDFieldIndex);
 			}
 			int DivisionIDFieldIndex = reader.GetOrdinal("DivisionID");		
 			if (!reader.IsDBNull(DivisionIDFieldIndex))
 			{
-				sQCChartTemplate.DivisionID = (System.Int16)reader.GetInt16(DivisionIDFieldIndex);
+				sQCChartTemplate.DivisionID = reader.GetInt16(DivisionIDFieldIndex);
 			}
 			int ActiveFieldIndex = reader.GetOrdinal("Active");		
 			if (!reader.IsDBNull(ActiveFieldIndex))
 			{
-				sQCChartTemplate.Active = (System.Boolean)reader.GetBoolean(ActiveFieldIndex);
+				sQCChartTemplate.Active = reader.GetBoolean(ActiveFieldIndex);
 			}
 			int FlagsFieldIndex = reader.GetOrdinal("Flags");		
 			if (!reader.IsDBNull(FlagsFieldIndex))
 			{
-				sQCChartTemplate.Flags = (System.Int32)reader.GetInt32(FlagsFieldIndex);
+				sQCChartTemplate.Flags = reader.GetInt32(FlagsFieldIndex);
 			}
 			int CreatedOnFieldIndex = reader.GetOrdinal("CreatedOn");		
 			if (!reader.IsDBNull(CreatedOnFieldIndex))
 			{
-				sQCChartTemplate.CreatedOn = (System.DateTime)reader.GetDateTime(CreatedOnFieldIndex);
+				sQCChartTemplate.CreatedOn = reader.GetDateTime(CreatedOnFieldIndex);
 			}
 			int CreatedByFieldIndex = reader.GetOrdinal("CreatedBy");		
 			if (!reader.IsDBNull(CreatedByFieldIndex))
 			{
-				sQCChartTemplate.CreatedBy = (System.String)reader.GetString(CreatedByFieldIndex);
+				sQCChartTemplate.CreatedBy = reader.GetString(CreatedByFieldIndex);
 			}
 			int LastUpdatedOnFieldIndex = reader.GetOrdinal("LastUpdatedOn");		
 			if (!reader.IsDBNull(LastUpdatedOnFieldIndex))
 			{
-				sQCChartTemplate.LastUpdatedOn = (System.DateTime)reader.GetDateTime(LastUpdatedOnFieldIndex);
+				sQCChartTemplate.LastUpdatedOn = reader.GetDateTime(LastUpdatedOnFieldIndex);
 			}
 			int LastUpdatedByFieldIndex = reader.GetOrdinal("LastUpdatedBy");		
 			if (!reader.IsDBNull(LastUpdatedByFieldIndex))
 			{
-				sQCChartTemplate.LastUpdatedBy = (System.String)reader.GetString(LastUpdatedByFieldIndex);
+				sQCChartTemplate.LastUpdatedBy = reader.GetString(LastUpdatedByFieldIndex);
 			}
 			// ActionRequired is read only from the bulk XML result; the other template factories
 			// do not read this column.
 			int ActionRequiredFieldIndex = reader.GetOrdinal("ActionRequired");		
 			if (!reader.IsDBNull(ActionRequiredFieldIndex))
 			{
-				sQCChartTemplate.ActionRequired = (System.String)reader.GetString(ActionRequiredFieldIndex);
+				sQCChartTemplate.ActionRequired = reader.GetString(ActionRequiredFieldIndex);
 			}
 			return sQCChartTemplate;
 		}

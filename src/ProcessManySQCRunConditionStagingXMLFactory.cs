@@ -28,7 +28,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             int ordinalTestID = reader.GetOrdinal("TestID");
             if (!reader.IsDBNull(ordinalTestID))
             {
-                sQCRunConditionStaging.TestID = (long?)reader.GetInt64(ordinalTestID);
+                sQCRunConditionStaging.TestID = reader.GetInt64(ordinalTestID);
 
             }
             int ordinalStatus = reader.GetOrdinal("Status");
@@ -39,13 +39,13 @@ namespace BraveNor.LIMS.DAL.DataAccess
             int ordinalDivisionID = reader.GetOrdinal("DivisionID");
             if (!reader.IsDBNull(ordinalDivisionID))
             {
-                sQCRunConditionStaging.DivisionID = (short?)reader.GetInt16(ordinalDivisionID);
+                sQCRunConditionStaging.DivisionID = reader.GetInt16(ordinalDivisionID);
 
             }
             int ordinalLocationID = reader.GetOrdinal("LocationID");
             if (!reader.IsDBNull(ordinalLocationID))
             {
-                sQCRunConditionStaging.LocationID = (int?)reader.GetInt32(ordinalLocationID);
+                sQCRunConditionStaging.LocationID = reader.GetInt32(ordinalLocationID);
 
             }
             int ordinalDigestCode = reader.GetOrdinal("DigestCode");
@@ -56,7 +56,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             int ordinalInstrumentID = reader.GetOrdinal("InstrumentID");
             if (!reader.IsDBNull(ordinalInstrumentID))
             {
-                sQCRunConditionStaging.InstrumentID = (int?)reader.GetInt32(ordinalInstrumentID);
+                sQCRunConditionStaging.InstrumentID = reader.GetInt32(ordinalInstrumentID);
 
             }
             int ordinalProcessedBy = reader.GetOrdinal("ProcessedBy");
@@ -73,7 +73,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             int ordinalFlags = reader.GetOrdinal("Flags");
             if (!reader.IsDBNull(ordinalFlags))
             {
-                sQCRunConditionStaging.Flags = (int?)reader.GetInt32(ordinalFlags);
+                sQCRunConditionStaging.Flags = reader.GetInt32(ordinalFlags);
 
             }
             int ordinalCreatedOn = reader.GetOrdinal("CreatedOn");

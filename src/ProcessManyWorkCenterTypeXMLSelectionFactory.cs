@@ -22,7 +22,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             // The whole batch goes to the procedure as one string parameter. Parsing it and
             // applying each item are left to the database.
-            DbCommand command = (DbCommand)db.GetStoredProcCommand("ProcessManyWorkCenterTypeXML");
+            DbCommand command = db.GetStoredProcCommand("ProcessManyWorkCenterTypeXML");
             db.AddInParameter(command, "XML", DbType.String, itemXML);
             return command;
         }

@@ -36,7 +36,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                 return Find<NullableIdentity>(selector, new GetAllFromProcessTypesFactory(), identity, null );
             }
             catch(SqlException ex)
-            {HandleSqlException(ex, (IDbToBusinessEntityNameMapper)selector);}
+            {HandleSqlException(ex, selector);}
 
             // Reached only if the handler returns, which it never does because every path throws;
             // the empty list only satisfies the compiler.
@@ -56,7 +56,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			} 
 			catch (SqlException ex) 
 			{ 
-				HandleSqlException(ex, (IDbToBusinessEntityNameMapper) selector); 
+				HandleSqlException(ex, selector); 
 			}
 			// Same as above: HandleSqlException always throws, so this default entity is never
 			// returned.
@@ -76,7 +76,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             }
             catch(SqlException ex)
             {
-                HandleSqlException(ex, (IDbToBusinessEntityNameMapper)factory);
+                HandleSqlException(ex, factory);
             }
 		}
         /// <summary>
@@ -91,7 +91,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			} 
 			catch (SqlException ex) 
 			{
-				HandleSqlException(ex, (IDbToBusinessEntityNameMapper) factory);
+				HandleSqlException(ex, factory);
 			}
 		}
         /// <summary>
@@ -106,7 +106,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			} 
 			catch (SqlException ex) 
 			{ 
-				HandleSqlException(ex, (IDbToBusinessEntityNameMapper) factory); 
+				HandleSqlException(ex, factory); 
 			}            
 		}
         /// <summary>

@@ -42,7 +42,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                 // HandleSqlException throws on every path, so the return below runs only after a
                 // successful try. It is there because the compiler cannot see that the helper
                 // always throws.
-                HandleSqlException((sq as SqlException), selectionFactory);
+                HandleSqlException(sq, selectionFactory);
             }
             return new List<QCRuleSetDetail>();
         }
@@ -62,7 +62,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             }
             catch (SqlException sq)
             {
-                HandleSqlException((sq as SqlException), selectionFactory);
+                HandleSqlException(sq, selectionFactory);
             }
 
             return new List<QCRuleSetDetail>();
@@ -83,7 +83,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             }
             catch (SqlException sq)
             {
-                HandleSqlException((sq as SqlException), selectionFactory);
+                HandleSqlException(sq, selectionFactory);
             }
             // This is reached only if HandleSqlException returns, which the shown helper never
             // does.
@@ -104,7 +104,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             }
             catch (SqlException sq)
             {
-                HandleSqlException((sq as SqlException), insertFactory);
+                HandleSqlException(sq, insertFactory);
             }
         }
         /// <summary>
@@ -121,7 +121,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             }
             catch (SqlException sq)
             {
-                HandleSqlException((sq as SqlException), deleteFactory);
+                HandleSqlException(sq, deleteFactory);
             }
         }
         /// <summary>
@@ -139,7 +139,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             }
             catch (SqlException sq)
             {
-                HandleSqlException((sq as SqlException), updateFactory);
+                HandleSqlException(sq, updateFactory);
             }
         }
         /// <summary>
@@ -198,7 +198,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             }
             catch (SqlException sq)
             {
-                HandleSqlException((sq as SqlException), selectionFactory);
+                HandleSqlException(sq, selectionFactory);
             }
 
             return new List<QCRuleSetDetail>();

@@ -30,7 +30,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                 // This stored procedure takes no parameters, so an empty identity is passed to
                 // satisfy the generic Find signature.
                 var cloneSelectionSets = new NullableIdentity();
-                return (List<ReportingTemplate>)Find<NullableIdentity>(selectionFactory, new GetAllFromReportingTemplateFactory(), cloneSelectionSets);
+                return Find<NullableIdentity>(selectionFactory, new GetAllFromReportingTemplateFactory(), cloneSelectionSets);
             }
             catch (SqlException ex)
             {
@@ -115,7 +115,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                     multipleLocationIds);
                 // Callers page with currentPage and pageSize and order with sortBy. The list
                 // returned is one page, not the full match set.
-                return (List<ReportingTemplate>)Find(selectionFactory, new GetReportingTemplateSearchFactory(), cloneSelectionSets);
+                return Find(selectionFactory, new GetReportingTemplateSearchFactory(), cloneSelectionSets);
             }
             catch (SqlException ex)
             {
@@ -188,7 +188,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             {
                 // The bulk insert, update and delete is sent as a single XML string. The rows the
                 // procedure returns are mapped back into entities.
-                return (List<ReportingTemplate>)Find<string>(selectionFactory, new ProcessManyReportingTemplateXMLFactory(), itemXML);
+                return Find<string>(selectionFactory, new ProcessManyReportingTemplateXMLFactory(), itemXML);
             }
             catch (SqlException ex)
             {

@@ -12,7 +12,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             // Widens the int element id to long and keeps null as null, so a null argument does
             // not turn into 0.
-            this.ElementID = elementID == null ? (long?)null : (long?)elementID.GetValueOrDefault();
+            this.ElementID = elementID == null ? null : elementID.GetValueOrDefault();
             this.JobID = jobID;
         }
 

@@ -89,7 +89,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                 NullableIdentity nullableIdentity = new NullableIdentity();
                 // The cast assumes the base Find returns a List; a different collection type would
                 // fail here with InvalidCastException.
-                return (List<ResultHistory>)Find(selectionFactory, new GetAllFromResultHistoryFactory(), nullableIdentity);
+                return Find(selectionFactory, new GetAllFromResultHistoryFactory(), nullableIdentity);
             }
             catch (System.Data.SqlClient.SqlException ex)
             {
@@ -113,7 +113,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 
             try
             {
-                return (List<ResultHistory>)Find(selectionFactory, new GetResultHistoryByResultIDFactory(), ResultIDField);
+                return Find(selectionFactory, new GetResultHistoryByResultIDFactory(), ResultIDField);
             }
             catch (System.Data.SqlClient.SqlException ex)
             {
@@ -138,7 +138,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                 // Null arguments are passed through unchanged and reach the stored procedure as
                 // database nulls.
                 GetResultHistorySearchIdentity searchIdentity = new GetResultHistorySearchIdentity(jobSampleElement, auditId, originalUnitId, resultID, lastUpdatedBy, currentPage, pageSize, sortBy);
-                return (List<ResultHistory>)Find(selectionFactory, new GetResultHistorySearchFactory(), searchIdentity);
+                return Find(selectionFactory, new GetResultHistorySearchFactory(), searchIdentity);
             }
             catch (System.Data.SqlClient.SqlException ex)
             {

@@ -36,7 +36,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			}
 			else
 			{
-				db.AddInParameter(dbCommand, "resultID", DbType.Int64, resultSpec.ResultID == null ? DBNull.Value : (object)resultSpec.ResultID);
+				db.AddInParameter(dbCommand, "resultID", DbType.Int64, resultSpec.ResultID == null ? DBNull.Value : resultSpec.ResultID);
 			}
 			if(!resultSpec.SpecID.HasValue)
 			{
@@ -44,7 +44,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			}
 			else
 			{
-				db.AddInParameter(dbCommand, "specID", DbType.Int32, resultSpec.SpecID == null ? DBNull.Value : (object)resultSpec.SpecID);
+				db.AddInParameter(dbCommand, "specID", DbType.Int32, resultSpec.SpecID == null ? DBNull.Value : resultSpec.SpecID);
 			}
 			// A null string is sent without a value. An empty string is sent as an empty string,
 			// not as null.
@@ -70,7 +70,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			}
 			else
 			{
-				db.AddInParameter(dbCommand, "specElementLimitID", DbType.Int32, resultSpec.SpecElementLimitID == null ? DBNull.Value : (object)resultSpec.SpecElementLimitID);
+				db.AddInParameter(dbCommand, "specElementLimitID", DbType.Int32, resultSpec.SpecElementLimitID == null ? DBNull.Value : resultSpec.SpecElementLimitID);
 			}
 			if(resultSpec.ElementCondition==null)
 			{
@@ -118,7 +118,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			}
 			else
 			{
-				db.AddInParameter(dbCommand, "subGroupID", DbType.Int32, resultSpec.SubGroupID == null ? DBNull.Value : (object)resultSpec.SubGroupID);
+				db.AddInParameter(dbCommand, "subGroupID", DbType.Int32, resultSpec.SubGroupID == null ? DBNull.Value : resultSpec.SubGroupID);
 			}
 			if(resultSpec.GroupCondition==null)
 			{
@@ -166,7 +166,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			}
 			else
 			{
-				db.AddInParameter(dbCommand, "flags", DbType.Int32, resultSpec.Flags == null ? DBNull.Value : (object)resultSpec.Flags);
+				db.AddInParameter(dbCommand, "flags", DbType.Int32, resultSpec.Flags == null ? DBNull.Value : resultSpec.Flags);
 			}
 			if(resultSpec.CreatedBy==null)
 			{
@@ -184,7 +184,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			}
 			else
 			{
-				db.AddInParameter(dbCommand, "createdOn", DbType.DateTime, resultSpec.CreatedOn == null ? DBNull.Value : (object)resultSpec.CreatedOn);
+				db.AddInParameter(dbCommand, "createdOn", DbType.DateTime, resultSpec.CreatedOn == null ? DBNull.Value : resultSpec.CreatedOn);
 			}
 			if(resultSpec.LastUpdatedBy==null)
 			{
@@ -200,7 +200,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			}
 			else
 			{
-				db.AddInParameter(dbCommand, "lastUpdatedOn", DbType.DateTime, resultSpec.LastUpdatedOn == null ? DBNull.Value : (object)resultSpec.LastUpdatedOn);
+				db.AddInParameter(dbCommand, "lastUpdatedOn", DbType.DateTime, resultSpec.LastUpdatedOn == null ? DBNull.Value : resultSpec.LastUpdatedOn);
 			}
 			if(resultSpec.ReportFormat==null)
 			{
@@ -248,7 +248,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			}
 			else
 			{
-				db.AddInParameter(dbCommand, "unitID", DbType.Int32, resultSpec.UnitID == null ? DBNull.Value : (object)resultSpec.UnitID);
+				db.AddInParameter(dbCommand, "unitID", DbType.Int32, resultSpec.UnitID == null ? DBNull.Value : resultSpec.UnitID);
 			}
 			// The command is returned unexecuted. The caller runs it and owns its lifetime.
 			return dbCommand;

@@ -137,7 +137,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			{
 				switch( exception.State )
 				{
-					case (byte) SQLServer.ErrorCodes.ValidationError :
+					case SQLServer.ErrorCodes.ValidationError :
 						// A validation message is expected as "parameter:text"; the part before
 						// the colon is mapped to a property and the part after becomes the
 						// message.
@@ -146,7 +146,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 						// throws IndexOutOfRangeException.
 						throw new RepositoryValidationException( mapper.MapDbParameterToBusinessEntityProperty( elements[0] ) , elements[1] , exception );
 
-					case (byte) SQLServer.ErrorCodes.ConcurrencyViolationError :
+					case SQLServer.ErrorCodes.ConcurrencyViolationError :
 						throw new ConcurrencyViolationException( exception.Message , exception );
 
 					default :

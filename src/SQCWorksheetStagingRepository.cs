@@ -202,14 +202,14 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		        // State falls through to the general failure below.
 		        switch( ex.State )
 		        {
-		            case (int) SQLServer.ErrorCodes.ValidationError:
+		            case SQLServer.ErrorCodes.ValidationError:
 				        // The message must look like "parameterName:text". With no colon, index 1
 				        // is out of range and throws IndexOutOfRangeException, and any extra
 				        // colons cut the text short.
 				        string[] exceptionMessage = ex.Errors[0].Message.Split(':');
 				        throw new RepositoryValidationException( mapper.MapDbParameterToBusinessEntityProperty( exceptionMessage[0] ), exceptionMessage[1], ex );
 
-		            case (int)SQLServer.ErrorCodes.ConcurrencyViolationError:
+		            case SQLServer.ErrorCodes.ConcurrencyViolationError:
 				        // ex.Message is used here, so the user sees the whole server message
 				        // without splitting.
 				        throw new ConcurrencyViolationException( ex.Message, ex );

@@ -77,7 +77,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			ISelectionFactory<GetSampleMMTSearchIdentity> selectionFactory = new GetSampleMMTSearchSelectionFactory();
 			try
 			{
-				GetSampleMMTSearchIdentity identity = new GetSampleMMTSearchIdentity(packageStatus, (long?)flags, currentPage, pageSize, sortBy);
+				GetSampleMMTSearchIdentity identity = new GetSampleMMTSearchIdentity(packageStatus, flags, currentPage, pageSize, sortBy);
 				return Find(selectionFactory, new GetSampleMMTSearchFactory(), identity, null);
 			}
 			catch (SqlException ex)

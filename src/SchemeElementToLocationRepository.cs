@@ -171,7 +171,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             {
                 switch (ex.State)
                 {
-                    case (int)SQLServer.ErrorCodes.ValidationError:
+                    case SQLServer.ErrorCodes.ValidationError:
                         char[] colonSeparator = { ':' };
                         // Expects the first error message in the form "parameterName:message". The
                         // text before the first colon names the parameter and the text after it is
@@ -184,7 +184,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                         // matches it case-sensitively, so any other spelling throws
                         // ArgumentException in place of the validation error.
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(propertyName), propertyErrorMessage, ex);
-                    case (int)SQLServer.ErrorCodes.ConcurrencyViolationError:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         throw new ConcurrencyViolationException(ex.Message, ex);
                 }
             }

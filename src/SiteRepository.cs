@@ -202,7 +202,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                 // of error it is.
                 switch (ex.State)
                 {
-                    case (int)SQLServer.ErrorCodes.ValidationError:
+                    case SQLServer.ErrorCodes.ValidationError:
                         {
                             // The message must look like "parameterName:text", for example
                             // "siteName:required", which gives the mapper "siteName" and the text
@@ -212,7 +212,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                             string[] msgSplit = ex.Errors[0].Message.Split(':');
                             throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(msgSplit[0]), msgSplit[1], ex);
                         }
-                    case (int)SQLServer.ErrorCodes.ConcurrencyViolationError:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         {
                             throw new ConcurrencyViolationException(ex.Message, ex);
                         }

@@ -192,7 +192,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                 // message string; State then tells validation errors from concurrency errors.
                 switch (ex.State)
                 {
-                    case (int)SQLServer.ErrorCodes.ValidationError:
+                    case SQLServer.ErrorCodes.ValidationError:
                         {
                             // The validation message must look like "parameterName:text", for
                             // example "siteID:required", which gives the mapper "siteID" and the
@@ -201,7 +201,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                             string[] msgSplit = ex.Errors[0].Message.Split(':');
                             throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(msgSplit[0]), msgSplit[1], ex);
                         }
-                    case (int)SQLServer.ErrorCodes.ConcurrencyViolationError:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         {
                             throw new ConcurrencyViolationException(ex.Message, ex);
                         }

@@ -41,25 +41,25 @@ namespace BraveNor.LIMS.DAL.DataAccess
             db.AddInParameter(command, "specGroupRuleID", DbType.Int32, specGroupRule.SpecGroupRuleID);
             db.AddInParameter(command, "specID", DbType.Int32, specGroupRule.SpecID);
             db.AddInParameter(command, "name", DbType.String,
-                specGroupRule.Name == null ? DBNull.Value : (object) specGroupRule.Name);
+                specGroupRule.Name == null ? DBNull.Value : specGroupRule.Name);
             db.AddInParameter(command, "displayOrder", DbType.Int16,
                 specGroupRule.DisplayOrder == null
                     ? DBNull.Value
-                    : (object) specGroupRule.DisplayOrder);
+                    : specGroupRule.DisplayOrder);
             db.AddInParameter(command, "flags", DbType.Int32,
-                specGroupRule.Flags == null ? DBNull.Value : (object) specGroupRule.Flags);
+                specGroupRule.Flags == null ? DBNull.Value : specGroupRule.Flags);
             db.AddInParameter(command, "createdBy", DbType.String,
-                specGroupRule.CreatedBy == null ? DBNull.Value : (object) specGroupRule.CreatedBy);
+                specGroupRule.CreatedBy == null ? DBNull.Value : specGroupRule.CreatedBy);
             db.AddInParameter(command, "createdOn", DbType.DateTime,
-                specGroupRule.CreatedOn == null ? DBNull.Value : (object) specGroupRule.CreatedOn);
+                specGroupRule.CreatedOn == null ? DBNull.Value : specGroupRule.CreatedOn);
             db.AddInParameter(command, "lastUpdatedBy", DbType.String,
                 specGroupRule.LastUpdatedBy == null
                     ? DBNull.Value
-                    : (object) specGroupRule.LastUpdatedBy);
+                    : specGroupRule.LastUpdatedBy);
             db.AddInParameter(command, "lastUpdatedOn", DbType.DateTime,
                 specGroupRule.LastUpdatedOn == null
                     ? DBNull.Value
-                    : (object) specGroupRule.LastUpdatedOn);
+                    : specGroupRule.LastUpdatedOn);
             return command;
         }
         #endregion IUpdateFactory Members

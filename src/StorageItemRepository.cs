@@ -35,7 +35,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                 NullableIdentity nullableIdentity = new NullableIdentity();
                 // SqlException is the only type caught. Other exceptions from Find pass through
                 // unchanged.
-                return (List<StorageItem>)this.Find(selector, new GetAllFromStorageItemFactory(), nullableIdentity, null);
+                return this.Find(selector, new GetAllFromStorageItemFactory(), nullableIdentity, null);
             }
             catch (SqlException ex)
             {
@@ -56,7 +56,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             try
             {
                 // The cast assumes FindOne returns a StorageItem or null.
-                return (StorageItem)this.FindOne(selector, new GetStorageItemByStorageItemIDFactory(), StorageItemIDField, null);
+                return this.FindOne(selector, new GetStorageItemByStorageItemIDFactory(), StorageItemIDField, null);
             }
             catch (SqlException ex)
             {
@@ -78,7 +78,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                 // unused barcode slot. GetAllFromStorageItemFactory is reused, so this procedure
                 // must return the same columns as GetAllFromStorageItem.
                 GetStorageItemCustomSearchIdentity getStorageItemCustomSearchIdentity = new GetStorageItemCustomSearchIdentity(string.Empty, jobID, schemeID);
-                return (List<StorageItem>)this.Find(selector, new GetAllFromStorageItemFactory(), getStorageItemCustomSearchIdentity, null);
+                return this.Find(selector, new GetAllFromStorageItemFactory(), getStorageItemCustomSearchIdentity, null);
             }
             catch (SqlException ex)
             {
@@ -99,7 +99,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                 // The job ID slot is null here, the counterpart of the string.Empty barcode in the
                 // job search.
                 GetStorageItemCustomSearchIdentity getStorageItemCustomSearchIdentity = new GetStorageItemCustomSearchIdentity(barCode, null, schemeID);
-                return (List<StorageItem>)this.Find(selector, new GetAllFromStorageItemFactory(), getStorageItemCustomSearchIdentity, null);
+                return this.Find(selector, new GetAllFromStorageItemFactory(), getStorageItemCustomSearchIdentity, null);
             }
             catch (SqlException ex)
             {
@@ -123,7 +123,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             try
             {
                 GetStorageItemSearchIdentity getStorageItemSearchIdentity = new GetStorageItemSearchIdentity(storageItemID, storageItemName, storageItemTemplateID, parentStorageItemID, active, statusID, locationID, clientID, storageMaterialTypeID, flags, flagsOperator, multipleLocationIDs, currentPage, pageSize, sortBy);
-                return (List<StorageItem>)this.Find(selector, new GetStorageItemSearchFactory(), getStorageItemSearchIdentity, null);
+                return this.Find(selector, new GetStorageItemSearchFactory(), getStorageItemSearchIdentity, null);
             }
             catch (SqlException ex)
             {
@@ -200,7 +200,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 
             try
             {
-                return (List<StorageItem>)this.Find(selector, new ProcessManyStorageItemXMLFactory(), itemXML, null);
+                return this.Find(selector, new ProcessManyStorageItemXMLFactory(), itemXML, null);
             }
             catch (SqlException ex)
             {

@@ -163,7 +163,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             {
                 switch (ex.State)
                 {
-                    case (byte)SQLServer.ErrorCodes.ValidationError:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // The first error message must take the form "parameterName:message". With
                         // no colon, reading index 1 throws an IndexOutOfRangeException; with extra
                         // colons, the text after the second colon is dropped.
@@ -171,7 +171,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                         // The parameter name goes through the mapper, so an unknown name throws an
                         // ArgumentException in place of the validation exception.
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(exceptionData[0]), exceptionData[1], ex);
-                    case (byte)SQLServer.ErrorCodes.ConcurrencyViolationError:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         throw new ConcurrencyViolationException(ex.Message, ex);
                 }
             }

@@ -45,7 +45,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			ISelectionFactory<long> selectionFactory = new GetWeighingDataDetailByWeighingDataDetailIDSelectionFactory();
 			try
 			{
-				return this.FindOne(selectionFactory, new GetWeighingDataDetailByWeighingDataDetailIDFactory(), (long)weighingDataDetailID);
+				return this.FindOne(selectionFactory, new GetWeighingDataDetailByWeighingDataDetailIDFactory(), weighingDataDetailID);
 			}
 			catch (SqlException ex)
 			{
@@ -74,7 +74,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			var deleteFactory = new WeighingDataDetailDeleteFactory();
 			try
 			{
-				this.Remove(deleteFactory, (long)weighingDataDetailID);
+				this.Remove(deleteFactory, weighingDataDetailID);
 			}
 			catch (SqlException ex)
 			{

@@ -26,18 +26,18 @@ namespace BraveNor.LIMS.DAL.DataAccess
             }
             else
             {
-                db.AddInParameter(dbCommand, "workCenterDetailName", DbType.String, (string)workCenterDetail.WorkCenterDetailName);
+                db.AddInParameter(dbCommand, "workCenterDetailName", DbType.String, workCenterDetail.WorkCenterDetailName);
             }
             // WorkCenterID has no null branch, so the cast throws InvalidOperationException before
             // any database call if it is unset.
-            db.AddInParameter(dbCommand, "workCenterID", DbType.Int32, (int)workCenterDetail.WorkCenterID);
+            db.AddInParameter(dbCommand, "workCenterID", DbType.Int32, workCenterDetail.WorkCenterID);
             if (workCenterDetail.DigestCode == null)
             {
                 db.AddInParameter(dbCommand, "digestCode", DbType.String, null);
             }
             else
             {
-                db.AddInParameter(dbCommand, "digestCode", DbType.String, (string)workCenterDetail.DigestCode);
+                db.AddInParameter(dbCommand, "digestCode", DbType.String, workCenterDetail.DigestCode);
             }
             if (workCenterDetail.AnalysisCode == null)
             {
@@ -45,7 +45,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             }
             else
             {
-                db.AddInParameter(dbCommand, "analysisCode", DbType.String, (string)workCenterDetail.AnalysisCode);
+                db.AddInParameter(dbCommand, "analysisCode", DbType.String, workCenterDetail.AnalysisCode);
             }
             if (workCenterDetail.Capacity == null)
             {
@@ -77,7 +77,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             }
             else
             {
-                db.AddInParameter(dbCommand, "lastUpdatedBy", DbType.String, (string)workCenterDetail.LastUpdatedBy);
+                db.AddInParameter(dbCommand, "lastUpdatedBy", DbType.String, workCenterDetail.LastUpdatedBy);
             }
             if (workCenterDetail.CreatedOn == null)
             {
@@ -93,7 +93,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             }
             else
             {
-                db.AddInParameter(dbCommand, "createdBy", DbType.String, (string)workCenterDetail.CreatedBy);
+                db.AddInParameter(dbCommand, "createdBy", DbType.String, workCenterDetail.CreatedBy);
             }
 
             // An 8-byte output parameter holds the Int64 identity that the procedure assigns.
@@ -112,7 +112,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             // Uses "WorkCenterDetailID" while the output was added as "workCenterDetailID". The
             // unboxing cast throws if the procedure leaves the value as DBNull.
             var idValue = (long)db.GetParameterValue(command, "WorkCenterDetailID");
-            workCenterDetail.WorkCenterDetailID = (long)idValue;
+            workCenterDetail.WorkCenterDetailID = idValue;
         }
 
         #endregion

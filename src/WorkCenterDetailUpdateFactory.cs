@@ -22,24 +22,24 @@ namespace BraveNor.LIMS.DAL.DataAccess
 
             // The id and WorkCenterID are cast without a null check; if either is unset, the cast
             // throws before the command runs.
-            db.AddInParameter(dbCommand, "workCenterDetailID", DbType.Int64, (long)workCenterDetail.WorkCenterDetailID);
+            db.AddInParameter(dbCommand, "workCenterDetailID", DbType.Int64, workCenterDetail.WorkCenterDetailID);
             if (workCenterDetail.WorkCenterDetailName == null)
             {
                 db.AddInParameter(dbCommand, "workCenterDetailName", DbType.String, null);
             }
             else
             {
-                db.AddInParameter(dbCommand, "workCenterDetailName", DbType.String, (string)workCenterDetail.WorkCenterDetailName);
+                db.AddInParameter(dbCommand, "workCenterDetailName", DbType.String, workCenterDetail.WorkCenterDetailName);
             }
             // WorkCenterID is required here, as it is for insert.
-            db.AddInParameter(dbCommand, "workCenterID", DbType.Int32, (int)workCenterDetail.WorkCenterID);
+            db.AddInParameter(dbCommand, "workCenterID", DbType.Int32, workCenterDetail.WorkCenterID);
             if (workCenterDetail.DigestCode == null)
             {
                 db.AddInParameter(dbCommand, "digestCode", DbType.String, null);
             }
             else
             {
-                db.AddInParameter(dbCommand, "digestCode", DbType.String, (string)workCenterDetail.DigestCode);
+                db.AddInParameter(dbCommand, "digestCode", DbType.String, workCenterDetail.DigestCode);
             }
             if (workCenterDetail.AnalysisCode == null)
             {
@@ -47,7 +47,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             }
             else
             {
-                db.AddInParameter(dbCommand, "analysisCode", DbType.String, (string)workCenterDetail.AnalysisCode);
+                db.AddInParameter(dbCommand, "analysisCode", DbType.String, workCenterDetail.AnalysisCode);
             }
             if (workCenterDetail.Capacity == null)
             {
@@ -81,7 +81,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             }
             else
             {
-                db.AddInParameter(dbCommand, "lastUpdatedBy", DbType.String, (string)workCenterDetail.LastUpdatedBy);
+                db.AddInParameter(dbCommand, "lastUpdatedBy", DbType.String, workCenterDetail.LastUpdatedBy);
             }
             if (workCenterDetail.CreatedOn == null)
             {
@@ -97,7 +97,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             }
             else
             {
-                db.AddInParameter(dbCommand, "createdBy", DbType.String, (string)workCenterDetail.CreatedBy);
+                db.AddInParameter(dbCommand, "createdBy", DbType.String, workCenterDetail.CreatedBy);
             }
 
             return dbCommand;

@@ -940,7 +940,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                 // the switch and becomes a RepositoryFailureException.
                 switch (ex.State)
                 {
-                    case (byte)SQLServer.ErrorCodes.ValidationError:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // Only the first error in the collection is read. Its message must have
                         // the form "parameterName:text", for example "jobID:Job does not exist".
                         // That example yields parts[0] = "jobID" and parts[1] = "Job does not
@@ -951,7 +951,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                         // ArgumentException from inside this handler, and that exception replaces
                         // the validation error.
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(parts[0]), parts[1], ex);
-                    case (byte)SQLServer.ErrorCodes.ConcurrencyViolationError:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         // The caller receives the whole server message here, not a single property
                         // name, because a concurrency violation concerns the record rather than
                         // one field.

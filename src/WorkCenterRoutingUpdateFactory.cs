@@ -24,7 +24,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             // Every argument of UpdateWorkCenterRouting is added by name. The mapper below must
             // know each of these names so that a validation error raised by the procedure can be
             // traced back to a property.
-            DbCommand command = db.GetStoredProcCommand("UpdateWorkCenterRouting") as DbCommand;
+            DbCommand command = db.GetStoredProcCommand("UpdateWorkCenterRouting");
 
             // The ID, work center, work center type, step and location values are passed as they
             // are, with no null check, unlike the optional fields below.

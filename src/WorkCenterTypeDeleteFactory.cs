@@ -21,7 +21,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// <returns>A command for performing the delete.</returns>
         public DbCommand ConstructDeleteCommand(Database db, int WorkCenterTypeID)
         {
-            DbCommand command = (DbCommand)db.GetStoredProcCommand("DeleteWorkCenterType");
+            DbCommand command = db.GetStoredProcCommand("DeleteWorkCenterType");
             // The ID parameter uses the same capitalised name as in the by-ID select, and the
             // mapper matches it exactly.
             db.AddInParameter(command, "WorkCenterTypeID", DbType.Int32, WorkCenterTypeID);

@@ -23,7 +23,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             // The ID is not sent as an input. The procedure returns it through an output parameter
             // added last.
-            DbCommand command = (DbCommand)db.GetStoredProcCommand("InsertWorkCenterType");
+            DbCommand command = db.GetStoredProcCommand("InsertWorkCenterType");
 
             if (workCenterType.WorkCenterTypeName == null)
             {

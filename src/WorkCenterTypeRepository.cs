@@ -116,7 +116,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
       }
             catch (SqlException ex)
             {
-                HandleSqlException(ex, (IDbToBusinessEntityNameMapper)factory);
+                HandleSqlException(ex, factory);
             }
         }
         /// <summary>
@@ -171,7 +171,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             {
                 switch (ex.State)
                 {
-                    case (byte)SQLServer.ErrorCodes.ValidationError:
+                    case SQLServer.ErrorCodes.ValidationError:
 
                         //Get the exceptions
                         string[] errorOrigin = ex.Errors[0].Message.Split(':');
@@ -179,7 +179,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                         // before the first colon is mapped to a property name, and the next part
                         // becomes the validation text.
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(errorOrigin[0]), errorOrigin[1], ex);
-                    case (byte)SQLServer.ErrorCodes.ConcurrencyViolationError:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         // A concurrency state is surfaced as its own exception type so callers can
                         // react to a stale update.
                         throw new ConcurrencyViolationException(ex.Message, ex);

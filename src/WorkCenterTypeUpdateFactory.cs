@@ -23,7 +23,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             // The parameter set matches the insert command, plus the ID, so both factories must
             // change together when a column is added.
-            DbCommand command = db.GetStoredProcCommand("UpdateWorkCenterType") as DbCommand;
+            DbCommand command = db.GetStoredProcCommand("UpdateWorkCenterType");
 
             // The ID is passed as an input here because it identifies the row to update.
             db.AddInParameter(command, "workCenterTypeID", DbType.Int32, workCenterType.WorkCenterTypeID);

@@ -141,7 +141,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			{
 				switch (ex.State)
 				{
-					case (byte)1:
+					case 1:
 					// For example, "statusID:Status is required" splits into "statusID" and
 					// "Status is required". A message without ':' leaves message[1] out of range
 					// and throws IndexOutOfRangeException.
@@ -149,7 +149,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 					// The mapper turns the procedure parameter name into the entity property name,
 					// and throws ArgumentException for a name it does not know.
 					throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(message[0]), message[1], ex);
-					case (byte)2:
+					case 2:
 					throw new ConcurrencyViolationException(ex.Message, ex);
 				}
 			}

@@ -161,14 +161,14 @@ public sealed class WorkflowNodeAnalysisRepository : Repository<WorkflowNodeAnal
             {
                 switch(ex.State)
                 {
-                    case (byte)SQLServer.ErrorCodes.ValidationError:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // Expected form of the error message: "PropertyName:invalid property value supplied"
                         var strs = ex.Errors[0].Message.Split(':');
                         // This assumes at least one colon in the message. If there is none,
                         // strs[1] throws IndexOutOfRangeException. An unknown parameter name makes
                         // the mapper throw ArgumentException.
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(strs[0]), strs[1], ex);
-                    case (byte)SQLServer.ErrorCodes.ConcurrencyViolationError:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         throw new ConcurrencyViolationException(ex.Message, ex);
                 }
             }
