@@ -807,12 +807,12 @@ namespace BraveNor.LIMS.DAL.DataAccess
             // SQL Server reports a RAISERROR given message text, rather than a catalogued message
             // id, as error number 50000. So only errors the procedures raise themselves reach the
             // branches below; every other number becomes RepositoryFailureException.
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 // State 1 marks a validation error. The first error's message must read
                 // parameterName:explanation. For example, "country:Value required" yields property
                 // Country with the text "Value required".
-                if(ex.State == 1)
+                if(ex.State == SQLServer.ErrorCodes.ValidationError)
                 {
                     //if a validation error occurs, get the external business entity property name out of database
                     //process error string and throw repository ValidationException
@@ -824,7 +824,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                 }
                 // State 2 marks a concurrency conflict. Number 50000 with any state other than 1
                 // or 2 falls through to RepositoryFailureException.
-                if(ex.State == 2)
+                if(ex.State == SQLServer.ErrorCodes.ConcurrencyViolationError)
                 {
                     throw new ConcurrencyViolationException(ex.Message, ex);
                 }

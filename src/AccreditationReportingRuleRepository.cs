@@ -184,11 +184,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             // 50000 is the error number SQL Server uses for RAISERROR with a message string; other
             // numbers are treated as plain failures.
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (ex.State)
                 {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // For state 1 the message must have the form "parameterName:text"; without
                         // a colon, args[1] throws IndexOutOfRangeException. Text after a second
                         // colon is dropped.
@@ -196,7 +196,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                         // The parameter name is mapped to the entity property so callers can
                         // attach the error to a field.
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(args[0]), args[1], ex);
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         // State 2 marks a concurrency conflict; the whole SQL message is passed
                         // on.
                         throw new ConcurrencyViolationException(ex.Message, ex);

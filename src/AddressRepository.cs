@@ -159,11 +159,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             // 50000 is the error number SQL Server gives to messages raised without a defined
             // message number; the State value selects how the error is treated.
-            if (exception.Number == 50000)
+            if (exception.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (exception.State)
                 {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // State 1 messages are expected to look like "parameter:message"; a
                         // message with no colon leaves errorSource with a single element, so
                         // errorSource[1] throws IndexOutOfRangeException.
@@ -172,7 +172,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                         // throws ArgumentException for names it does not know.
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(errorSource[0]), errorSource[1], exception);
 
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         throw new ConcurrencyViolationException(exception.Message, exception);
                 }
             }

@@ -132,7 +132,7 @@ public void Save(AddressToPhoneEmail addressToPhoneEmail)
 /// </summary>
 private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
 {
-	if (ex.Number == 50000) // is our error message the exception
+	if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError) // is our error message the exception
 	{
 		switch (ex.State)
 		{

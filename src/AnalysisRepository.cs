@@ -171,14 +171,14 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// </summary>
         private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
         {
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (ex.State)
                 {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         string[] values = ex.Errors[0].Message.Split(':');
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(values[0]), values[1], ex);
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         throw new ConcurrencyViolationException(ex.Message, ex);
                 }
             }

@@ -174,11 +174,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// </summary>
         private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
         {
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (ex.State)
                 {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // A message with no colon leaves a single element, so values[1] throws
                         // IndexOutOfRangeException. A text that holds more colons keeps only the
                         // part between the first and second colon.
@@ -188,7 +188,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                         // required" becomes property "AnalysisTypeName" with message "Name
                         // required".
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(values[0]), values[1], ex);
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         throw new ConcurrencyViolationException(ex.Message, ex);
                 }
             }

@@ -187,13 +187,13 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
 		{
 			// 50000 is the number given to errors raised from user defined code.
-			if (ex.Number == 50000)
+			if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
 			{
 				// the State tells us how we should handle the error.
 				switch(ex.State)
 				{
 					// throw a 'ValidationException'
-					case 1:
+					case SQLServer.ErrorCodes.ValidationError:
 
 						// The error message in the original exception contains the column name and the error
 						// message separated by a  ':'.
@@ -205,7 +205,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 						throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(errorMessage[0]), errorMessage[1], ex);
 
 					// throw a 'ConcurrencyViolationException'
-					case 2:
+					case SQLServer.ErrorCodes.ConcurrencyViolationError:
 						// State 2 is reserved for concurrency conflicts; the raw server message is
 						// kept because no column is involved.
 						throw new ConcurrencyViolationException(ex.Message, ex);

@@ -236,7 +236,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             SqlException ex,
             IDbToBusinessEntityNameMapper mapper)
         {
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (ex.State)
                 {
@@ -245,7 +245,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                     // ReportID with text "Required". A message with no colon makes message[1]
                     // throw IndexOutOfRangeException, and a colon inside the text cuts that text
                     // short.
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         {
                             // We know that the exception has come from the 
                             // preferred source so we start to worry...
@@ -261,7 +261,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                         }
                     // State 2 signals a concurrency conflict, so the record was changed or removed
                     // by someone else.
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         {
                             // We know that the exception has come from the 
                             // preferred source.

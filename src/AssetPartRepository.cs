@@ -164,9 +164,9 @@ namespace BraveNor.LIMS.DAL.DataAccess
             // Error number 50000 is what SQL Server gives to a RAISERROR call with a message
             // string. Its State field is used here as a code: 1 means a validation failure and 2
             // means a concurrency conflict.
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
-                if (ex.State == 1)
+                if (ex.State == SQLServer.ErrorCodes.ValidationError)
                 {
                     // A validation message must look like "parameterName:text". Text after a
                     // second colon is dropped, because only parts[1] is kept. A message with no
@@ -179,7 +179,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                     throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(parts[0]), parts[1], ex);;
                 }
                 // State 2 means the row changed or went away since it was read.
-                if (ex.State == 2)
+                if (ex.State == SQLServer.ErrorCodes.ConcurrencyViolationError)
                 {
                     throw new ConcurrencyViolationException(ex.Message, ex);;
                 }

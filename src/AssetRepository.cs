@@ -209,7 +209,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
         {
             //this happens when data integrity error occured - user entered wrong data
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 // State codes carry the procedure's error kind: 1 is validation, 2 is a
                 // concurrency conflict, and any other state falls through to
@@ -217,7 +217,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                 switch (ex.State)
                 {
                     //validation error
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         {
                             // The procedure message is expected as "parameterName:message", for
                             // example "assetNo:Already in use". A message without a colon makes
@@ -228,7 +228,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                             throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(errorLines[0]), errorLines[1], ex);
                         }
                     //concurrency violation error
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         throw new ConcurrencyViolationException(ex.Message, ex);
                 }
             }

@@ -236,7 +236,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		{
 			// Number 50000 is the one SQL Server gives to a RAISERROR that uses a message string.
 			// The State value then tells validation failures apart from concurrency failures.
-			if (ex.Number == 50000)
+			if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
 			{
 				// Our User Defined Exception
 				switch (ex.State)
@@ -245,13 +245,13 @@ namespace BraveNor.LIMS.DAL.DataAccess
 					// "flags:must be positive". values[0] is then mapped to a property name, and
 					// values[1] becomes the validation text. If the message has no colon,
 					// values[1] throws IndexOutOfRangeException.
-					case 1:
+					case SQLServer.ErrorCodes.ValidationError:
 						// Validation Exception
 						string[] values = ex.Errors[0].Message.Split(new char[]{':'});
 						throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(values[0]), values[1], ex);
 					// Any other state with number 50000 falls through to the general failure
 					// below.
-					case 2:
+					case SQLServer.ErrorCodes.ConcurrencyViolationError:
 						// Concurrency Exception
 						throw new ConcurrencyViolationException(ex.Message, ex);
 				}

@@ -137,13 +137,13 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             // 50000 is the number SQL Server gives a message raised without a number, used here
             // for errors the procedures raise on purpose.
-            if (ex.Number == 50000) // controlled error codes
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError) // controlled error codes
             {
                 switch (ex.State)
                 {
                     // The message must read "parameter:text"; without a colon errorDetail[1]
                     // throws IndexOutOfRangeException, and text after a second colon is lost.
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // User validation error
                         string[] errorDetail = ex.Errors[0].Message.Split(':');
                         // The parameter name goes through the mapper, so an unknown name throws
@@ -153,7 +153,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                             errorDetail[1],
                             ex);
                         
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         // Concurrency failure.
                         throw new ConcurrencyViolationException(ex.Message, ex);
                 }

@@ -164,9 +164,9 @@ namespace BraveNor.LIMS.DAL.DataAccess
             // Error number 50000 comes from RAISERROR calls made with a message string. State 1
             // means a validation failure and State 2 a concurrency conflict. Every other error
             // becomes a RepositoryFailureException.
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
-                if (ex.State == 1)
+                if (ex.State == SQLServer.ErrorCodes.ValidationError)
                 {
                     // A state 1 message must have the form "parameterName:text". For example,
                     // "jobID:Job not found" gives the property "JobID" and the text "Job not
@@ -176,7 +176,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                     // replaces the validation exception.
                     throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(messageParts[0]), messageParts[1], ex);
                 }
-                else if (ex.State == 2)
+                else if (ex.State == SQLServer.ErrorCodes.ConcurrencyViolationError)
                 {
                     throw new ConcurrencyViolationException(ex.Message, ex);
                 }

@@ -149,9 +149,9 @@ namespace BraveNor.LIMS.DAL.DataAccess
             // message string. For those errors, State chooses the outcome: 1 is a validation
             // failure and 2 is a concurrency conflict. Every other error, and every other state,
             // becomes a RepositoryFailureException.
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
-                if (ex.State == 1)
+                if (ex.State == SQLServer.ErrorCodes.ValidationError)
                 {
                     // A state 1 message must have the form "parameterName:text". For example,
                     // "auditTypeName:Name is required" gives the property "AuditTypeName" and the
@@ -162,7 +162,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                     // and that exception is raised in place of the validation exception.
                     throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(messageParts[0]), messageParts[1], ex);
                 }
-                else if (ex.State == 2)
+                else if (ex.State == SQLServer.ErrorCodes.ConcurrencyViolationError)
                 {
                     throw new ConcurrencyViolationException(ex.Message, ex);
                 }

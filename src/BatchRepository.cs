@@ -180,17 +180,17 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			// 50000 is the error number SQL Server gives to user messages raised without a number.
 			// State then picks the kind: 1 is a field validation error, 2 is a concurrency
 			// conflict.
-			if (ex.Number == 50000)
+			if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
 			{
 				switch (ex.State)
 				{
-					case 1:
+					case SQLServer.ErrorCodes.ValidationError:
 						// A state 1 message must have the form "parameter:message". Without a
 						// colon, parts[1] throws IndexOutOfRangeException, and text after a second
 						// colon is dropped.
 						string[] parts = ex.Errors[0].Message.Split(':');
 						throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(parts[0]), parts[1], ex);
-					case 2:
+					case SQLServer.ErrorCodes.ConcurrencyViolationError:
 						throw new ConcurrencyViolationException(ex.Message, ex);
 				}
 			}

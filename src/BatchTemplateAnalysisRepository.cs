@@ -198,14 +198,14 @@ namespace BraveNor.LIMS.DAL.DataAccess
             // 50000 is the SQL Server error number for messages raised by RAISERROR without a
             // message id, so only errors raised by the stored procedures themselves are translated
             // here.
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 // The stored procedures use the error state to choose the kind of failure: 1 for
                 // validation, 2 for concurrency. Any other state falls through to the general
                 // failure below.
                 switch (ex.State)
                 {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // A state 1 message must read "parameter:text". Without a colon,
                         // messageDetail[1] throws IndexOutOfRangeException; any further colons cut
                         // the text short at the second part. For example, "name:Required" maps to
@@ -215,7 +215,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                         // know, and that exception replaces the validation error.
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(messageDetail[0]), messageDetail[1], ex);
 
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         throw new ConcurrencyViolationException(ex.Message, ex);
                 }
             }

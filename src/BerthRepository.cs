@@ -135,7 +135,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             const int PropertyIndex = 0;
             const int DescriptionIndex = 1;
 
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (ex.State)
                 {

@@ -153,11 +153,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             // 50000 is the SQL Server error number for a RAISERROR with a message string, which is
             // how the procedures report business errors. Any other number is a general failure.
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (ex.State)
                 {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // A state 1 message is expected in the form "parameterName:message", for
                         // example "businessUnitName:Name is required". The part before the colon
                         // is mapped to a property name and the part after it becomes the text.
@@ -166,7 +166,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			mapper.MapDbParameterToBusinessEntityProperty(parts[0]), parts[1], ex);
                     // State 2 marks a concurrency conflict. Any other state falls through to
                     // RepositoryFailureException.
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
 						throw new ConcurrencyViolationException(ex.Message, ex);
                 }
             }

@@ -165,14 +165,14 @@ namespace BraveNor.LIMS.DAL.DataAccess
                 {
                         // Number 50000 is the error number SQL Server gives to user-raised errors
                         // that have no message number; only those are inspected further.
-                        if (ex.Number == 50000)// If validation error
+                        if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)// If validation error
                         {
                                 // State tells the user-raised errors apart: 1 is a field
                                 // validation error and 2 is a concurrency conflict. Any other
                                 // state falls through to the general failure.
                                 switch (ex.State)
                                 {
-                                case 1 :
+                                case SQLServer.ErrorCodes.ValidationError :
                                         // Provide details of the validation error.
                                         var errorDetails = ex.Errors[0].Message.Split(':');
                                         // The first error's message is expected to read
@@ -180,7 +180,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                                         // throws IndexOutOfRangeException, and an unmapped name
                                         // throws ArgumentException.
                                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(errorDetails[0]), errorDetails[1], ex);
-                                case 2 :
+                                case SQLServer.ErrorCodes.ConcurrencyViolationError :
                                         throw new ConcurrencyViolationException(ex.Message, ex);
                                 }
                         }

@@ -168,15 +168,15 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		/// </summary>
 		private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
 		{
-			if (ex.Number == 50000)// If validation error
+			if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)// If validation error
 			{
 				switch (ex.State)
 				{
-				case 1 :
+				case SQLServer.ErrorCodes.ValidationError :
 					// Provide details of the validation error.
 					var errorDetails = ex.Errors[0].Message.Split(':');
 					throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(errorDetails[0]), errorDetails[1], ex);
-				case 2 :
+				case SQLServer.ErrorCodes.ConcurrencyViolationError :
 					throw new ConcurrencyViolationException(ex.Message, ex);
 				}
 			}

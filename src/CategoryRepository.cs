@@ -204,13 +204,13 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             // Errors raised with message number 50000 come from the stored procedures themselves.
             // Any other error number becomes a RepositoryFailureException.
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (ex.State)
                 {
                     // State 1 is a validation error whose message has the form
                     // "parameterName:message".
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // The parameter name must come before the first colon. Only the part
                         // between the first and second colons is kept, and a message with no colon
                         // throws IndexOutOfRangeException.
@@ -218,7 +218,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                         // The mapper throws ArgumentException when it does not know the parameter
                         // name, and that exception replaces this one.
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(messageParts[0]), messageParts[1], ex);
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         // State 2 marks a concurrency conflict; the whole SQL message is passed
                         // on.
                         throw new ConcurrencyViolationException(ex.Message, ex);

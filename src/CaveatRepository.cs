@@ -196,11 +196,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		/// </summary>
 		private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
 		{
-			if (ex.Number == 50000)
+			if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
 			{
 				switch (ex.State)
 				{
-					case 1:
+					case SQLServer.ErrorCodes.ValidationError:
 						// Only the first error is read. A message with no colon makes bits[1]
 						// throw IndexOutOfRangeException, and any text after a second colon is
 						// dropped.
@@ -208,7 +208,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 						// Throws ArgumentException if the parameter name is not one the factory
 						// knows.
 						throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(bits[0]), bits[1], ex);
-					case 2:
+					case SQLServer.ErrorCodes.ConcurrencyViolationError:
 						throw new ConcurrencyViolationException(ex.Message, ex);
 				}
 			}

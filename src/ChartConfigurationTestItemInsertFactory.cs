@@ -673,13 +673,13 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			{
 				//For Validation and Concurrency related error, throw specific exception
 				//Else, throw RepositoryFailureException
-				if (ex.Number == 50000)
+				if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
 				{
 					// Only state 1 and state 2 get specific exceptions. Any other state, and any
 					// other error number, ends in RepositoryFailureException.
 					switch (ex.State)
 					{
-						case 1://Validation
+						case SQLServer.ErrorCodes.ValidationError://Validation
 
 							// A validation message is expected in the form "parameterName:text".
 							// Only the part before the first colon and the part between the first
@@ -691,7 +691,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 							// replaces the validation exception.
 							throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(message[0]), message[1], ex);
 
-						case 2://ConcurrencyViolation
+						case SQLServer.ErrorCodes.ConcurrencyViolationError://ConcurrencyViolation
 							// A concurrency violation keeps the whole server message and the
 							// original exception as the inner one.
 							throw new ConcurrencyViolationException(ex.Message, ex);

@@ -202,13 +202,13 @@ namespace BraveNor.LIMS.DAL.DataAccess
 
             // Number 50000 is the error number SQL Server gives to RAISERROR calls that use a
             // message string. Only those errors carry the field and reason codes handled below.
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 // The procedure signals the kind of failure through the error state: 1 for a field
                 // validation failure, 2 for a concurrency conflict.
                 switch (ex.State)
                 {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         //Field Name : Reason
                         string[] exceptions = ex.Errors[0].Message.Split(':');
                         // The message must read "field:reason". A message without a colon makes
@@ -217,7 +217,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                         // ArgumentException.
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(exceptions[0]), exceptions[1], ex);
 
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         // A row changed by someone else is reported as a concurrency violation,
                         // and the SQL message is kept.
                         throw new ConcurrencyViolationException(ex.Message, ex);

@@ -108,17 +108,17 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             // Number 50000 is what SQL Server gives to errors raised with a message string; State
             // then selects validation (1) or concurrency (2).
-            if (ex.Number == 50000) // Any custom defined exceptions
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError) // Any custom defined exceptions
             {
                 switch (ex.State)
                 {
-                    case 1: // Validation
+                    case SQLServer.ErrorCodes.ValidationError: // Validation
                         // the message must be in the form 'propertyName: error message'
                         string[] errorParts = ex.Errors[0].Message.Split(new char[] { ':' });
                         // The prefix is passed unchanged, so a space before the colon would fail
                         // the mapper's exact match.
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(errorParts[0]), errorParts[1], ex);
-                    case 2: // Concurrency
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError: // Concurrency
                         throw new ConcurrencyViolationException(ex.Message, ex);
                 }
             }

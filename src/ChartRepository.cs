@@ -218,7 +218,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		/// </summary>
 		private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
 		{
-			if (ex.Number == 50000)
+			if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
 			{
 	            switch (ex.State)
 				{
@@ -226,12 +226,12 @@ namespace BraveNor.LIMS.DAL.DataAccess
 					// the first colon is mapped to a property and the part after becomes the
 					// message. A message with no colon makes ExDetails[1] throw
 					// IndexOutOfRangeException, and text after a second colon is dropped.
-					case 1:
+					case SQLServer.ErrorCodes.ValidationError:
 						String[] ExDetails = ex.Errors[0].Message.Split(':');
 						throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(ExDetails[0]), ExDetails[1], ex);
 
 					// State 2 means the row changed since it was read.
-					case 2:
+					case SQLServer.ErrorCodes.ConcurrencyViolationError:
 						throw new ConcurrencyViolationException(ex.Message, ex);
 				}
 			}

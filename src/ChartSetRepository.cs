@@ -136,16 +136,16 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// </summary>
         private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
         {
-            if (ex.Number == 50000) {
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError) {
                 switch (ex.State) {
-                    case 1: {
+                    case SQLServer.ErrorCodes.ValidationError: {
                         // Splits on every colon, so text after a second colon is dropped. A
                         // message with no colon makes strArray[1] throw IndexOutOfRangeException
                         // instead of a validation exception.
                         string[] strArray = ex.Errors[0].Message.Split(new[] { ':' });
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(strArray[0]), strArray[1], ex);
                     }
-                    case 2: {
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError: {
                         throw new ConcurrencyViolationException(ex.Message, ex);
                     }
                 }

@@ -122,7 +122,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		/// </summary>
 		private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
         {
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
             	switch (ex.State)
             	{
@@ -130,12 +130,12 @@ namespace BraveNor.LIMS.DAL.DataAccess
             		// "parameterName:text", for example "answer:Required" becomes property Answer
             		// with message "Required". Any further colons split into more parts and are
             		// dropped, and a message with no colon throws IndexOutOfRangeException.
-            		case 1:
+            		case SQLServer.ErrorCodes.ValidationError:
 						String[] errorAndParameter = ex.Errors[0].Message.Split(':');
 						
             			throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(errorAndParameter[0]), errorAndParameter[1], ex);        				
             		// State 2 reports a concurrency conflict and passes the whole message through.
-            		case 2:
+            		case SQLServer.ErrorCodes.ConcurrencyViolationError:
             			throw new ConcurrencyViolationException(ex.Message, ex);					
             	}
             }

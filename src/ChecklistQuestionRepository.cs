@@ -147,11 +147,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             // 50000 is the error number SQL Server gives to RAISERROR messages that have no
             // message ID, so only errors raised by the procedures are sorted by State here.
-            if(ex.Number == 50000)
+            if(ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch(ex.State)
                 {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // State 1 expects the message as "parameterName:text"; without a colon
                         // errorMessage[1] throws IndexOutOfRangeException, and an unknown name
                         // makes the mapper throw ArgumentException.
@@ -159,7 +159,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(errorMessage[0]), errorMessage[1], ex);
                     // State 2 means a concurrency conflict; any other state, or any other error
                     // number, ends as RepositoryFailureException.
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         throw new ConcurrencyViolationException(ex.Message, ex);
                 }
             }

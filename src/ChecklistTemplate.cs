@@ -848,10 +848,10 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
 		{
 			//  Validation errors
-			if (ex.Number == 50000)
+			if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
 			{
 				//  Validation error
-				if (ex.State == 1)
+				if (ex.State == SQLServer.ErrorCodes.ValidationError)
 				{
 					// A validation message is expected as "parameterName:text". Only the first
 					// error is read. A message with no colon makes errorToken[1] throw
@@ -864,7 +864,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 				}
 
 				//  Concurrency error
-				if (ex.State == 2)
+				if (ex.State == SQLServer.ErrorCodes.ConcurrencyViolationError)
 					throw new ConcurrencyViolationException(ex.Message, ex);
 			}
 

@@ -233,14 +233,14 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		{
             // Error number 50000 is the number SQL Server assigns to messages raised as ad hoc
             // text. The State value then selects the kind of failure.
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (ex.State)
                 {
                     // State 1 is a validation error. Its message is expected in the form
                     // "parameterName:message", for example "flags:out of range", which maps to the
                     // property Flags with the text "out of range".
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // Only the first error in the collection is parsed, and it is split at
                         // every colon. A message containing no colon leaves valueList with a
                         // single element, so the index [1] access throws.
@@ -249,7 +249,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                         // thrown instead of a validation exception.
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(valueList[0]), valueList[1 ], ex);
                     // State 2 signals that the row was changed by someone else.
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         throw new ConcurrencyViolationException(ex.Message, ex);
                 }
             }	

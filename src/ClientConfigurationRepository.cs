@@ -85,18 +85,18 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		{
             // User errors raised by the procedure carry error number 50000; the state then picks
             // the exception type.
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
 			{
 				switch (ex.State)
 				{
-					case 1:
+					case SQLServer.ErrorCodes.ValidationError:
 					   // State 1 expects a message such as "key:must be unique". The part before
 					   // the first colon must be a name the mapper knows, or it throws
 					   // ArgumentException. A message with no colon throws
 					   // IndexOutOfRangeException at errorMessage[1].
 					   string[] errorMessage = ex.Errors[0].Message.Split(':');						
 						throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(errorMessage[0]), errorMessage[1], ex);
-					case 2:
+					case SQLServer.ErrorCodes.ConcurrencyViolationError:
 						// State 2 means the row changed or vanished since it was read.
 						throw new ConcurrencyViolationException(ex.Message, ex);
 					default:

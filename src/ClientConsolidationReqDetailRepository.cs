@@ -150,11 +150,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// </summary>
         private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
         {
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (ex.State)
                 {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // A validation message is expected as "parameterName:text", for example
                         // "workTypeID:must be set" becomes the property WorkTypeID with the text
                         // "must be set". A message without a colon makes errors[1] throw
@@ -163,7 +163,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                         // An unknown parameter name makes the mapper throw ArgumentException here
                         // instead of the validation exception.
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(errors[0]), errors[1], ex);
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         throw new ConcurrencyViolationException(ex.Message, ex);
                 }
             }

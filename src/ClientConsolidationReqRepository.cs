@@ -181,7 +181,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             // Error number 50000 is SQL Server's code for a RAISERROR with a custom message; state
             // 1 marks a validation error in "parameter:resource" form.
-            if ((ex.Number == 50000) &&  (ex.State == 1))
+            if ((ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError) &&  (ex.State == SQLServer.ErrorCodes.ValidationError))
             {
                 // A message without a colon leaves only one element, and reading index 1 then
                 // throws IndexOutOfRangeException; a colon inside the resource text is cut off
@@ -193,7 +193,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                 string resString = paramNameAndResString[1];
                 throw new RepositoryValidationException(paramName, resString, ex);
             }
-            else if ((ex.Number == 50000) &&  (ex.State == 2))
+            else if ((ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError) &&  (ex.State == SQLServer.ErrorCodes.ConcurrencyViolationError))
             {
                 // State 2 of error 50000 signals a concurrency conflict; the database message is
                 // passed through unchanged.

@@ -136,11 +136,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             // Error number 50000 is what SQL Server gives to RAISERROR calls that use a message
             // text instead of a message ID; State then tells the error kinds apart.
-            if (ex.Number == 50000) // This is user-defined error notification
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError) // This is user-defined error notification
             {
                 switch (ex.State)
                 {
-                    case 1: // User-defined validation error
+                    case SQLServer.ErrorCodes.ValidationError: // User-defined validation error
                         // A state-1 message must be "parameter:message"; without a colon, parts[1]
                         // throws IndexOutOfRangeException and hides the SqlException. A colon
                         // inside the message text cuts it short at that colon.
@@ -149,7 +149,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                         // mapper throws ArgumentException instead.
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(parts[0]), parts[1], ex);
 
-                    case 2: // Concurrency error
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError: // Concurrency error
                         // Any other state with number 50000 falls through to the generic failure
                         // below.
                         throw new ConcurrencyViolationException(ex.Message, ex);

@@ -198,17 +198,17 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// </summary>
         private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
         {
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (ex.State)
                 {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // Expects a colon in the message text; without one, messages[1] throws
                         // IndexOutOfRangeException.
                         string[] messages = ex.Errors[0].Message.Split(':');
                         throw new RepositoryValidationException(
                             mapper.MapDbParameterToBusinessEntityProperty(messages[0]), messages[1], ex);
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         throw new ConcurrencyViolationException(ex.Message, ex);
                 }
 

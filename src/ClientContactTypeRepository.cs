@@ -180,11 +180,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// </summary>
         private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
         {
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (ex.State)
                 {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // The message is expected in the form "parameterName:text". If it has no
                         // colon, message[1] throws IndexOutOfRangeException. An unknown name makes
                         // the mapper throw ArgumentException.
@@ -193,7 +193,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(message[0]), message[1], ex);
 
                     // State 2 is treated as a concurrency conflict.
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
 
                         throw new ConcurrencyViolationException(ex.Message, ex);
                 }

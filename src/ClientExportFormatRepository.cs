@@ -136,11 +136,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
             // Error number 50000 is SQL Server's number for a RAISERROR with a message text. State
             // then picks the kind: 1 is a validation error, 2 is a concurrency violation, and
             // anything else falls through to a general failure.
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (ex.State)
                 {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // Expects "parameter:message". A message with no colon makes
                         // splitMessage[1] throw IndexOutOfRangeException. An unknown parameter
                         // name makes the mapper throw ArgumentException. A colon inside the
@@ -149,7 +149,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                         throw new RepositoryValidationException(
                             mapper.MapDbParameterToBusinessEntityProperty(splitMessage[0]),
                             splitMessage[1], ex);
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         throw new ConcurrencyViolationException(ex.Message, ex);
                 }
             }

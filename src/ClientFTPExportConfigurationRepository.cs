@@ -116,9 +116,9 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// </summary>
         private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
         {
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
-                if (ex.State == 1)
+                if (ex.State == SQLServer.ErrorCodes.ValidationError)
                 {
                     // Expects the first error message as "parameter:message", for example
                     // "destination:Required" maps to property Destination with text "Required"; a
@@ -126,7 +126,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                     string[] propValue = ex.Errors[0].Message.Split(new Char[] { ':' });
                     throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(propValue[0]), propValue[1], ex);
                 }
-                else if (ex.State == 2)
+                else if (ex.State == SQLServer.ErrorCodes.ConcurrencyViolationError)
                 {
                     throw new ConcurrencyViolationException(ex.Message,ex);
                 }

@@ -177,11 +177,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
             // 50000 is the number SQL Server gives to user RAISERROR messages that have no message
             // ID. The procedures use the state value to choose between a validation error and a
             // concurrency error.
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (ex.State)
                 {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // The message is expected in the form "parameterName:text". If there is no
                         // colon, splitMessage[1] throws IndexOutOfRangeException. If the text
                         // itself contains more colons, only the part up to the second colon is
@@ -194,7 +194,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                         // exception replaces the validation exception.
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(splitMessage[0]), splitMessage[1], ex);
 
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         throw new ConcurrencyViolationException(ex.Message, ex);
 
                 }

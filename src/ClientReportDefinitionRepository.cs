@@ -109,16 +109,16 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		/// </summary>
 		private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
 		{
-			if (ex.Number == 50000)
+			if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
 			{
 				switch (ex.State)
 				{
-					case 1:
+					case SQLServer.ErrorCodes.ValidationError:
 						// A message with no colon leaves valueSplit[1] out of range, and an
 						// unknown parameter name makes the mapper throw ArgumentException.
 						string[] valueSplit = ex.Errors[0].Message.Split(':');
 						throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(valueSplit[0]), valueSplit[1], ex);
-					case 2:
+					case SQLServer.ErrorCodes.ConcurrencyViolationError:
 						throw new ConcurrencyViolationException(ex.Message, ex);
 				}
 			}

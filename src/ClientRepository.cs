@@ -410,13 +410,13 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             // Error number 50000 is the number SQL Server gives to RAISERROR calls made with a
             // message string rather than a message ID. Only those are mapped to typed exceptions.
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 // The error state selects the kind of exception: 1 is a field validation failure,
                 // 2 is a concurrency conflict, and anything else is a general failure.
                 switch (ex.State)
                 {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // The message is expected to look like "parameterName:message". Without a
                         // colon, data[1] throws IndexOutOfRangeException. Any extra colons cut off
                         // the rest of the text.
@@ -429,7 +429,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                                 data[0]),
                             data[1],
                             ex);
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         throw new ConcurrencyViolationException(
                             ex.Message,
                             ex);

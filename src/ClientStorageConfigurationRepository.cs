@@ -132,7 +132,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		{
 			// 50000 is the SQL Server error number for messages raised without a catalog number,
 			// as RAISERROR with a text message does.
-			if (ex.Number == 50000)
+			if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
 			{
 				switch (ex.State)
 				{

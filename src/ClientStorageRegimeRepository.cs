@@ -119,7 +119,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 
 		private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
 		{
-			if (ex.Number == 50000)
+			if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
 			{
 				switch (ex.State)
 				{

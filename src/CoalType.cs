@@ -171,7 +171,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             // Error number 50000 is what SQL Server assigns to RAISERROR calls with a message
             // text, so only errors raised deliberately by the stored procedures get the specific
             // handling below.
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 // The RAISERROR state selects the category: 1 is a field validation failure, 2 is
                 // a concurrency conflict, and any other state falls through to the general

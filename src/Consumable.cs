@@ -178,7 +178,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		{
 			// Number 50000 marks a RAISERROR with message text from the stored procedures;
 			// anything else is a general failure.
-			if (ex.Number == 50000)
+			if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
 			{
 				// State 1 means validation, state 2 means concurrency; other states fall through
 				// to RepositoryFailureException.

@@ -264,7 +264,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
         {
             //RepositoryValidation user defined error feedback is given to the layer above via an exception
-            if (ex.Number == 50000 && ex.State == 1)//Repository validation error
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError && ex.State == SQLServer.ErrorCodes.ValidationError)//Repository validation error
             {
                 //Data has come through in the message, negotiate it and create repository validation exception
                 string[] errorParts = ex.Errors[0].Message.Split(':');
@@ -278,7 +278,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                     mapper.MapDbParameterToBusinessEntityProperty(errorParts[0]),
                     errorParts[1], ex);
             }
-            else if (ex.Number == 50000 && ex.State == 2)	//Concurrency issue
+            else if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError && ex.State == SQLServer.ErrorCodes.ConcurrencyViolationError)	//Concurrency issue
             {
                 // Error 50000 with state 2 is reported as a concurrency conflict. The server
                 // message is passed through unchanged.

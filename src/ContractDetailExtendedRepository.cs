@@ -179,14 +179,14 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		/// </summary>
 		private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
 		{
-			if (ex.Number == 50000)
+			if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
 			{
                 // Any state other than 1 or 2 falls through to the generic
                 // RepositoryFailureException.
                 switch (ex.State)
 				{
 					//Throw data validation exception
-					case 1:
+					case SQLServer.ErrorCodes.ValidationError:
 						// The message must look like "parameter:text"; without a colon,
 						// errorAttributes[1] raises an IndexOutOfRangeException instead of the
 						// intended validation error. Any text after a second colon is dropped.
@@ -197,7 +197,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 						throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(errorAttributes[0]), errorAttributes[1], ex);
 
 					//Throw Concurrency Exception
-					case 2:
+					case SQLServer.ErrorCodes.ConcurrencyViolationError:
 						throw new ConcurrencyViolationException(ex.Message, ex);
 				}
 			}

@@ -119,16 +119,16 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// </summary>
         private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
         {
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (ex.State)
                 {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // Splits on every colon, so text after a second colon is lost. A message
                         // with no colon makes results[1] throw IndexOutOfRangeException.
                         string[] results = ex.Errors[0].Message.Split(':');
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(results[0]), results[1], ex);
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         throw new ConcurrencyViolationException(ex.Message, ex);
                 }
             }

@@ -125,10 +125,10 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		{
 				switch (ex.Number)   
 				{
-					case 50000:
+					case SQLServer.ErrorCodes.SqlUserRaisedError:
 						switch (ex.State)
 						{
-							case 1:
+							case SQLServer.ErrorCodes.ValidationError:
 								// With a message such as "contractID:must exist", errorText[0] is
 								// "contractID" and errorText[1] is "must exist". A message with no
 								// colon makes errorText[1] throw IndexOutOfRangeException, and any
@@ -138,7 +138,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 								// knows, so the procedure's parameter names must match the
 								// factory's switch cases.
 								throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(errorText[0]), errorText[1], ex);
-							case 2:
+							case SQLServer.ErrorCodes.ConcurrencyViolationError:
 								throw new ConcurrencyViolationException(ex.Message, ex);
 						}
 						// Any other state for 50000 falls through to the failure exception below.

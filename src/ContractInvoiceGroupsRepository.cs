@@ -148,7 +148,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             // 50000 is the error number SQL Server gives to user-defined messages raised without
             // an explicit number; only those carry the state codes below.
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (ex.State)
                 {
@@ -156,11 +156,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
                     // "contractID:must exist" becomes property ContractID with text "must exist".
                     // A message without a colon makes the index 1 lookup throw
                     // IndexOutOfRangeException.
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         string[] splittedErrorMessage = ex.Errors[0].Message.Split(':');
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(splittedErrorMessage[0]), splittedErrorMessage[1], ex);
                     // State 2 means the row changed or went missing between read and write.
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         throw new ConcurrencyViolationException(ex.Message, ex);
                     default:
                         break;

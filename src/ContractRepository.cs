@@ -253,7 +253,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             // Error 50000 is the number SQL Server gives to messages raised by a procedure without
             // a registered message number; the state then selects the kind of error.
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 string[] errorParameters;
                 switch (ex.State)
@@ -264,11 +264,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
                     // message with no colon makes errorParameters[1] throw
                     // IndexOutOfRangeException, and extra colons cut the text short at the second
                     // one.
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         errorParameters = ex.Errors[0].Message.Split(':');
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(errorParameters[0]), errorParameters[1], ex);
                     // State 2 reports that the data in the database is newer than the object sent.
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         throw new ConcurrencyViolationException(ex.Message, ex);
                     default:
                         // Any other state, and any other error number, is wrapped with the

@@ -139,12 +139,12 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		/// </summary>
 		private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
         {
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (ex.State)
                 {
                     // Validation
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // A validation message is expected in the form "parameterName:text", for
                         // example "clientSampleNo:required" gives ClientSampleNo with the text
                         // "required". A message with no colon makes tokens[1] throw
@@ -157,7 +157,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(tokens[0]), tokens[1], ex);
 
                     // Concurrency
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         throw new ConcurrencyViolationException(ex.Message, ex);
                 }
             }

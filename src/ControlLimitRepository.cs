@@ -141,11 +141,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// </summary>
         void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
         {
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (ex.State)
                 {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         {
                             // State 1: One of the parameters failed schema validation
                             // Error message is in the form DatabaseSchemaParameterName:Error in parameter only
@@ -157,7 +157,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                         }
                     // Deleted and modified rows both arrive as state 2, so a caller cannot tell
                     // them apart from the exception type.
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         {
                             // State 2: Record not found (suppose j.s. did not remove row from grid after it was removed by another user) or the row has been modified (ConcurrencyViolation)
                             throw new ConcurrencyViolationException(ex.Message, ex);

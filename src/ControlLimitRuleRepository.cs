@@ -163,18 +163,18 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             // User errors raised with RAISERROR without a message number arrive as 50000; the
             // state tells validation from concurrency.
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (ex.State)
                 {
-									case 1:   // Validation exception
+									case SQLServer.ErrorCodes.ValidationError:   // Validation exception
 										// The validation message must read "parameter:message",
 										// for example "value1:Required" gives property Value1 and
 										// text "Required". A message without a colon throws
 										// IndexOutOfRangeException.
 										string[] errorInformation = ex.Errors[0].Message.Split(':');
 										throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(errorInformation[0]), errorInformation[1], ex);
-									case 2:   // Concurrency exception
+									case SQLServer.ErrorCodes.ConcurrencyViolationError:   // Concurrency exception
 										throw new ConcurrencyViolationException(ex.Message, ex);
                 }
             }

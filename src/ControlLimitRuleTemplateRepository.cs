@@ -215,14 +215,14 @@ namespace BraveNor.LIMS.DAL.DataAccess
             // Only errors numbered 50000 are translated into typed exceptions; every other
             // SqlException, and a 50000 error with a state other than 1 or 2, falls through to
             // RepositoryFailureException.
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (ex.State)
                 {
                     // State 1 marks a validation error whose first message has the form
                     // parameter:message, for example "value1:required", which yields property
                     // Value1 with text "required".
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
 						// Only the first colon-separated part is the name and the second is the
 						// text; a message without a colon leaves no second element, and indexing
 						// it throws.
@@ -231,7 +231,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                         // instead of a validation exception.
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(errorMsg[0]), errorMsg[1], ex);
                     // State 2 marks a concurrency conflict reported by the stored procedure.
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         throw new ConcurrencyViolationException(ex.Message, ex);
                 }
             }

@@ -146,19 +146,19 @@ namespace BraveNor.LIMS.DAL.DataAccess
         private void HandleSqlException(System.Data.SqlClient.SqlException ex, IDbToBusinessEntityNameMapper mapper)
         {
             // Check for custom exceptions
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 // Check for validation exception
                 switch (ex.State)
                 {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // A validation error's message must read "parameter:message"; without a
                         // colon, args[1] throws IndexOutOfRange.
                         string[] args = ex.Errors[0].Message.Split(':');
                         // The parameter name is mapped to an entity property, so a name the mapper
                         // doesn't know throws ArgumentException instead.
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(args[0]), args[1], ex);
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         // State 2 signals that the row changed since it was read, for example
                         // "ControlLimitSetID:Already exists" would be state 1, not 2.
                         throw new ConcurrencyViolationException(ex.Message, ex);

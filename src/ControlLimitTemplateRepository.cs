@@ -159,17 +159,17 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			// Only error number 50000 with state 1 or 2 gets a specific exception; any other
 			// number or state, including 50000 with another state, becomes
 			// RepositoryFailureException.
-			if (ex.Number == 50000) // Inserted by RAISERROR as a user error message.
+			if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError) // Inserted by RAISERROR as a user error message.
 				switch (ex.State)
 				{
 						// A validation error in the form "parameter:message".
-					case 1: String[] tokens = ex.Errors[0].Message.Split(':');
+					case SQLServer.ErrorCodes.ValidationError: String[] tokens = ex.Errors[0].Message.Split(':');
 						// For "name:must not be empty", tokens[0] "name" maps to "Name" and
 						// tokens[1] is the message. Only the text between the first and second
 						// colon is kept, and a message with no colon leaves tokens with one
 						// element.
 						throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(tokens[0]), tokens[1], ex);
-					case 2: // An attempted concurrency update failed because the original updatedBy date value did not match the current updatedBy column.
+					case SQLServer.ErrorCodes.ConcurrencyViolationError: // An attempted concurrency update failed because the original updatedBy date value did not match the current updatedBy column.
 						throw new ConcurrencyViolationException(ex.Message, ex);
 				}
 			throw new RepositoryFailureException(ex);

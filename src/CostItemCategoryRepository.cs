@@ -162,11 +162,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// </summary>
         private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
         {
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (ex.State)
                 {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // A validation message has the form "parameter:message", for example
                         // "active:Required" gives the property from the mapper and the text
                         // "Required". With no colon, the index below throws
@@ -175,7 +175,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                         String[] dbAndBusientityProperty = ex.Errors[0].Message.Split(':');
 
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(dbAndBusientityProperty[0]), dbAndBusientityProperty[1], ex);
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         throw new ConcurrencyViolationException(ex.Message, ex);
                 }
             }

@@ -139,11 +139,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// </summary>
         private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
         {
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (ex.State)
                 {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // Split on ':' keeps only the text before the second colon in
                         // errorDetails[1]; a message with no colon throws IndexOutOfRangeException
                         // here instead.
@@ -151,7 +151,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                         // The parameter name must be one the mapper knows, or the mapper throws
                         // ArgumentException in place of the validation error.
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(errorDetails[0]), errorDetails[1], ex);
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         throw new ConcurrencyViolationException(ex.Message, ex);
                 }
             }

@@ -148,21 +148,21 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// </summary>
         private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
         {
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (ex.State)
                 {
                     // State 1 means a validation error whose first message is "parameter:text".
                     // The parameter name is mapped to its entity property. For example,
                     // "costCode:Required" becomes property CostCode with the message "Required".
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // With no colon in the message, message[1] is out of range and throws
                         // IndexOutOfRangeException in place of the validation exception.
                         var message = ex.Errors[0].Message.Split(':');
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(message[0]), message[1], ex);
                     // State 2 is reported as a concurrency violation, keeping the server's
                     // message.
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         throw new ConcurrencyViolationException(ex.Message, ex);
                     default:
                         throw new RepositoryFailureException(ex);

@@ -144,11 +144,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             // 50000 is the SQL Server error number for RAISERROR with a custom message text; the
             // State value chooses the kind of failure.
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (ex.State)
                 {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // This will be a delimited string with the DB input parameter name as the first value
                         // and the error message as the second value.
                         string[] errorMessageParts = ex.Errors[0].Message.Split(':');
@@ -157,7 +157,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                         // yields "Bad".
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(errorMessageParts[0]), errorMessageParts[1], ex);
 
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         // State 2 signals a concurrency conflict reported by the procedure.
                         throw new ConcurrencyViolationException(ex.Message, ex);
                 }

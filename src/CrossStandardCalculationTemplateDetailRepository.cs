@@ -182,13 +182,13 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             // 50000 is the error number SQL Server assigns to messages raised with ad hoc text, so
             // only errors raised by the procedures themselves are translated below.
-            if (ex.Number == 50000) // Generic Error Number raised by user code
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError) // Generic Error Number raised by user code
             {
                 // The state value chosen by the procedure picks the exception type; any other
                 // state falls through to the general failure.
                 switch (ex.State)
                 {
-                    case 1: // Domain errors
+                    case SQLServer.ErrorCodes.ValidationError: // Domain errors
                         {
                             // Expects a message of the form "parameterName:text", for example
                             // "equation:Value is required" naming the Equation property; a message
@@ -198,7 +198,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                             // dropped because only piece [1] is kept.
                             throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(strException[0]), strException[1], ex);
                         }
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         throw new ConcurrencyViolationException(ex.Message, ex);
                 }
             }

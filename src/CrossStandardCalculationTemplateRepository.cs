@@ -226,7 +226,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             // 50000 is the SQL Server error number for user-defined errors raised without a
             // message ID. Only those errors are translated by state below.
-            if ( ex.Number == 50000 )
+            if ( ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError )
             {
 
                 // Occurs when we raise application errors in Stored Procedures.
@@ -237,7 +237,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                     // The text must read "key:message", for example "templateName:Required" gives
                     // property TemplateName and text "Required". Only the text between the first
                     // and second colon is used.
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                             // BraveNor.Common RepositoryValidationException
                             // State = 1 indicates the error is ErrorType.Validation
                             // and the error key is in the first character field of the message
@@ -251,7 +251,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                                 ex );
                     // Any other state under 50000, and every other error number, falls through to
                     // RepositoryFailureException.
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                             // BraveNor.Common ConcurrencyViolationException
                             // State = 2 indicates the error is ErrorType.Concurrency
                             // and what the message is

@@ -134,10 +134,10 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             // 50000 is the error number SQL Server assigns to RAISERROR with a custom message
             // string, which is how the stored procedures signal these cases.
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 // State 1 is a custom State we defined in our stored procs to be a validation error.
-                if (ex.State == 1)
+                if (ex.State == SQLServer.ErrorCodes.ValidationError)
                 {
                     // The message must have the form "parameterName:text"; without a colon, index
                     // 1 is out of range and an IndexOutOfRangeException replaces the SQL error.
@@ -147,7 +147,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                     throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(dbParameterNameAndMessage[0]), dbParameterNameAndMessage[1], ex);
                 }
                 // State 2 is a custom State we defined in our stored procs to be a view constraint violation.
-                else if (ex.State == 2)
+                else if (ex.State == SQLServer.ErrorCodes.ConcurrencyViolationError)
                 {
                     throw new ConcurrencyViolationException(ex.Message, ex);
                 }

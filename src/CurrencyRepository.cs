@@ -168,11 +168,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             // 50000 is the error number SQL Server gives to RAISERROR calls that have a message
             // but no error number, so only errors raised by the procedure itself are examined.
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (ex.State)
                 {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // State 1 expects a message of the form "parameterName:message"; without a
                         // colon, index 1 is out of range and throws IndexOutOfRangeException
                         // instead.
@@ -180,7 +180,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                         // The mapper throws ArgumentException for a name it does not know, and
                         // that replaces the validation error.
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(sqlErrorMessage[0]), sqlErrorMessage[1], ex);
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         // State 2 is treated as a concurrency conflict.
                         throw new ConcurrencyViolationException(ex.Message, ex);
                     default:

@@ -358,14 +358,14 @@ using BraveNor.LIMS.DAL.DataAccess.Generic;
             // Translates database errors into repository exceptions. The method always throws and
             // never returns. Number 50000 is what SQL Server reports for RAISERROR with a message
             // string instead of a message id. Only those errors are read for State.
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 // The procedures use State as a code. State 1 means a validation failure on a
                 // parameter, and State 2 means a concurrency conflict. Any other state falls
                 // through to RepositoryFailureException.
                 switch (ex.State)
                 {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // A State 1 message must have the form "parameterName:message". For
                         // example, "customFunctionName:Name is required" maps to property
                         // "CustomFunctionName" with the message "Name is required". Only the first
@@ -375,7 +375,7 @@ using BraveNor.LIMS.DAL.DataAccess.Generic;
                         // mapper, which replaces the validation exception.
                         throw new RepositoryValidationException(
                             mapper.MapDbParameterToBusinessEntityProperty(dbParameterNameValuePair[0]), dbParameterNameValuePair[1], ex);
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         throw new ConcurrencyViolationException(ex.Message, ex);
                 }
             }

@@ -164,11 +164,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
          // Only user-raised errors with number 50000 are classified. State 1 means a validation
          // error and state 2 means a concurrency conflict. Every other error becomes a
          // RepositoryFailureException.
-         if (ex.Number == 50000)
+         if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
          {
             switch (ex.State)
             {
-               case 1:
+               case SQLServer.ErrorCodes.ValidationError:
                   //Validation error. Intercept the error, determine
                   //the column whereon the error occurred and throw a
                   //RepositoryValidationException
@@ -178,7 +178,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                   // message without a colon throws IndexOutOfRangeException. Any text after a
                   // second colon is dropped.
                   throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(messageWithParameter[0]), messageWithParameter[1], ex);
-               case 2:
+               case SQLServer.ErrorCodes.ConcurrencyViolationError:
                   //Concurrency violation
                   throw new ConcurrencyViolationException(ex.Message, ex);
             }

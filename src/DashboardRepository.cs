@@ -170,11 +170,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// </summary>
         private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
         {
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (ex.State)
                 {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // State 1 expects a message of the form "parameter:message", for example
                         // "dashboardName:Required" becomes property DashboardName with text
                         // "Required". A message without a colon makes errors[1] throw
@@ -183,7 +183,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                         string[] errors = ex.Errors[0].Message.Split(':');
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(errors[0]), errors[1], ex);
                     // State 2 reports a concurrency conflict.
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         throw new ConcurrencyViolationException(ex.Message, ex);
                 }
             }

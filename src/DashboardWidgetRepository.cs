@@ -135,20 +135,20 @@ namespace BraveNor.LIMS.DAL.DataAccess
     /// </summary>
     private void HandleSqlException(System.Data.SqlClient.SqlException ex, IDbToBusinessEntityNameMapper mapper)
     {
-      if (ex.Number == 50000)
+      if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
       {
         // Any other state, and any other error number, falls through to
         // RepositoryFailureException.
         switch (ex.State)
         {
-          case 1:
+          case SQLServer.ErrorCodes.ValidationError:
             // State 1 expects a message shaped like "parameterName:message"; for example
             // "width:Must be positive" becomes property Width with the text "Must be positive".
             string[] parameters = ex.Errors[0].Message.Split(':');
             // The parameter name must be one the given mapper knows, or the mapper's
             // ArgumentException is thrown in place of the validation exception.
             throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(parameters[0]), parameters[1], ex);
-          case 2:
+          case SQLServer.ErrorCodes.ConcurrencyViolationError:
             // State 2 signals that the row changed since it was read.
             throw new ConcurrencyViolationException(ex.Message, ex);
         }

@@ -169,11 +169,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		/// </summary>
 		private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
 		{
-			if (ex.Number == 50000)
+			if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
 			{
 				switch (ex.State)
 				{
-					case 1:
+					case SQLServer.ErrorCodes.ValidationError:
 						// The first error message must read "parameter:text". Without a colon,
 						// messageParts[1] throws IndexOutOfRangeException instead of the
 						// validation exception. Any colon in the text cuts it off at that point.
@@ -182,7 +182,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 						// into the entity property name. An unknown name throws ArgumentException
 						// from the mapper.
 						throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(messageParts[0]), messageParts[1], ex);
-					case 2:
+					case SQLServer.ErrorCodes.ConcurrencyViolationError:
 						throw new ConcurrencyViolationException(ex.Message, ex);
 				}
 			}

@@ -354,18 +354,18 @@ namespace BraveNor.LIMS.DAL.DataAccess
             // Always throws. Only SQL Server error 50000, which RAISERROR reports for a message
             // string, is checked for the State codes. Everything else becomes
             // RepositoryFailureException.
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (ex.State)
                 {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // State 1 messages must read "parameterName:message". For example,
                         // "departmentName:Name is required" maps to property "DepartmentName" with
                         // the message "Name is required". Text after a second ':' is dropped.
                         string[] dbParameterNameValuePair = ex.Errors[0].Message.Split(new char[]{':'});
                         throw new RepositoryValidationException(
                             mapper.MapDbParameterToBusinessEntityProperty(dbParameterNameValuePair[0]), dbParameterNameValuePair[1], ex);
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         // State 2 signals a concurrency conflict reported by the procedure. The
                         // full SqlException message is kept.
                         throw new ConcurrencyViolationException(ex.Message, ex);

@@ -114,7 +114,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
         {
             // the PROC state indicates what kind of business rule violation it might be
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 // State 1 means a validation failure. The first error message must look like
                 // "parameter:message". A message without a colon fails at parts[1] with an index
@@ -123,12 +123,12 @@ namespace BraveNor.LIMS.DAL.DataAccess
                 // DigestCode with the text "Already exists".
                 switch (ex.State)
                 {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         string[] parts = ex.Errors[0].Message.Split(':');
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(parts[0]), parts[1], ex);
                     // State 2 is reported as a concurrency conflict. Any other state, or any error
                     // number other than 50000, becomes a generic repository failure.
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         throw new ConcurrencyViolationException(ex.Message, ex);
                 }
             }

@@ -138,18 +138,18 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		{
 			// Error 50000 is the number SQL Server gives to user-raised errors. The state value
 			// picks the kind of error: 1 for validation, 2 for concurrency.
-			if (ex.Number == 50000)
+			if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
 			{
 				switch (ex.State)
 				{
-					case 1:
+					case SQLServer.ErrorCodes.ValidationError:
 						// The message must be in the form "parameter:message", for example
 						// "digestTypeName:Required" becomes a validation error on DigestTypeName
 						// with the text "Required". A message without a colon makes the index [1]
 						// throw an IndexOutOfRangeException.
 						string[] parameterAndMessage = ex.Errors[0].Message.Split(new char[] { ':' });
 						throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(parameterAndMessage[0]), parameterAndMessage[1], ex);
-					case 2:
+					case SQLServer.ErrorCodes.ConcurrencyViolationError:
 						throw new ConcurrencyViolationException(ex.Message, ex);
 				}
 			}

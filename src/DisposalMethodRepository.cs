@@ -147,18 +147,18 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// </summary>
         void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
         {
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (ex.State)
                 {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // Expects the message as "field:text", e.g. "disposalMethodCode:Required"
                         // gives property DisposalMethodCode and text "Required". A message with no
                         // colon makes index 1 throw IndexOutOfRangeException, and extra colons cut
                         // the text at the second one.
                         string[] messageArray = ex.Errors[0].Message.Split(new char[] { ':' });
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(messageArray[0]), messageArray[1], ex);
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         throw new ConcurrencyViolationException(ex.Message, ex);
                 }
             }

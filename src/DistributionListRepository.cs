@@ -225,11 +225,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             // 50000 is the error number SQL Server gives to RAISERROR calls that pass a message
             // string rather than a message id; State then picks the kind of failure.
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (ex.State)
                 {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // Validation exceptions
                         string[] parts = ex.Errors[0].Message.Split(':');
                         // The message must have the form "parameterName:text". parts[1] throws
@@ -238,7 +238,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(parts[0]), parts[1], ex);
                     // State 2 maps to a concurrency violation and keeps the server message
                     // unchanged.
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         // Concurrency violation exception
                         throw new ConcurrencyViolationException(ex.Message, ex);
                 }

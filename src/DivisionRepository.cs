@@ -231,7 +231,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             // Basic validation errors raise the error information to the client, to be propagated back to the user.
 
             // For validation errors, state 1 is used.
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 // Only user errors raised with number 50000 are split by state; every other number
                 // becomes a RepositoryFailureException.
@@ -240,7 +240,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                     // The message must hold at least one colon: with none, errors[1] throws
                     // IndexOutOfRangeException. Text after a second colon is dropped, so
                     // "divisionName: bad: value" reports only " bad".
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // For basic validation errors, we send a friendly error back to the client which can be shown to the user.
                         // We need to tweak the error given to us by the database, so that it makes sense to the user.
                         // The error returned by the database is of the form: Name: Error_Message.
@@ -254,7 +254,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 
                     // State 2 marks a concurrency conflict; any state other than 1 or 2 falls
                     // through to RepositoryFailureException.
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         // Timestamp error raising a concurrency violation error.
                         throw new ConcurrencyViolationException(
                             ex.Message, // The message here is not important

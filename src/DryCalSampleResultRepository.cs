@@ -159,11 +159,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// </summary>
         private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
         {
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (ex.State)
                 {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // State 1 expects the message shaped as "parameter:text", for example
                         // "samCAL:out of range". A message with no colon leaves
                         // validationStrings[1] out of bounds and throws IndexOutOfRangeException.
@@ -171,7 +171,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                         // The parameter name goes through the mapper, and a name it does not know
                         // raises ArgumentException instead of the validation exception.
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(validationStrings[0]), validationStrings[1], ex);
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         throw new ConcurrencyViolationException(ex.Message, ex);
                     default:
                         break;

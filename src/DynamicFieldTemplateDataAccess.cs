@@ -871,13 +871,13 @@ namespace BraveNor.LIMS.DAL.DataAccess
             // 50000 is the error number SQL Server gives to errors raised with a custom message
             // text. Here it marks errors that the stored procedures raise on purpose. Any other
             // number is treated as a plain failure.
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 // State 1 means a validation error and state 2 means a concurrency conflict. Any
                 // other state with number 50000 falls through to the generic failure below.
                 switch (ex.State)
                 {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // A validation message is expected to look like "parameterName:message
                         // text". Only the first two parts are used, so any text after a second
                         // colon is dropped. A message with no colon makes errorMessageParts[1]
@@ -887,7 +887,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                         // the entity property. A name the mapper does not know makes it throw
                         // ArgumentException here, and that replaces the validation exception.
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(errorMessageParts[0]), errorMessageParts[1], ex);
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         // The whole server message is passed on, unlike the validation case, which
                         // splits it.
                         throw new ConcurrencyViolationException(ex.Message, ex);

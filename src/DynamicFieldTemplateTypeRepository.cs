@@ -107,7 +107,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             // Error 50000 is what SQL Server reports for RAISERROR with a message string, so only
             // errors raised by the procedures themselves are translated here.
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (ex.State)
                 {
@@ -115,14 +115,14 @@ namespace BraveNor.LIMS.DAL.DataAccess
                     // ':' makes messages[1] throw IndexOutOfRangeException. For example,
                     // "locationID:Unknown location" maps to the LocationID property with the text
                     // "Unknown location".
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // Validation Error
                         string[] messages = ex.Errors[0].Message.Split(':');
 
                         throw new RepositoryValidationException(
                             mapper.MapDbParameterToBusinessEntityProperty(messages[0]), messages[1], ex);
                     // State 2 signals a concurrency conflict and keeps the original SQL message.
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
 
                         // Concurrency Violation
                         throw new ConcurrencyViolationException(ex.Message, ex);

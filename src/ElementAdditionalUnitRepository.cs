@@ -152,12 +152,12 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		/// </summary>
 		private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
 		 {
-		   if (ex.Number == 50000)
+		   if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
 		   {
 		     switch (ex.State)
 		     {
 		       // validation exception
-		       case 1:
+		       case SQLServer.ErrorCodes.ValidationError:
 		         // A validation message is expected as "parameterName:text"; with no colon,
 		         // parms[1] throws IndexOutOfRangeException instead of the repository exception.
 		         string[] parms = ex.Errors[0].Message.Split(new[] {':'});
@@ -166,7 +166,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(parms[0]), parms[1], ex);
 
 		       // concurrency exception
-		       case 2:
+		       case SQLServer.ErrorCodes.ConcurrencyViolationError:
 		         throw new ConcurrencyViolationException(ex.Message, ex);
 		     }
 		   }

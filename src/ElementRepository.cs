@@ -181,11 +181,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// </summary>
         private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
         {
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (ex.State)
                 {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         //Validation exception from the business-tier of the stored procedure
                         string[] parts = ex.Errors[0].Message.Split(':');
                         // The message must have the form "parameterName:text", for example
@@ -194,7 +194,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                         // parameter name makes the mapper throw ArgumentException instead of the
                         // validation exception.
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(parts[0]), parts[1], ex);
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         //Concurrency exception from stored procedure (Optimistic concurrency mechanism)
                         throw new ConcurrencyViolationException(ex.Message, ex);
                 }

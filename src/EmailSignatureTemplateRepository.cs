@@ -188,10 +188,10 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             // Error 50000 is the number SQL Server gives a RAISERROR or THROW with a custom
             // message; anything else becomes a general repository failure.
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 //Validation Exception
-                if (ex.State == 1)
+                if (ex.State == SQLServer.ErrorCodes.ValidationError)
                 {
                     // State 1 messages are expected as "parameterName:message"; text without a
                     // colon makes messageParts[1] throw IndexOutOfRangeException, and any extra
@@ -203,7 +203,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                                                             messageParts[1], ex);
                 }
                 //Concurrency Violation Exception
-                else if (ex.State == 2)
+                else if (ex.State == SQLServer.ErrorCodes.ConcurrencyViolationError)
                 {
                     // State 2 means the row changed since it was read; the server message is
                     // passed through unchanged.

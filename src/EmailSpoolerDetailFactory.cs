@@ -505,13 +505,13 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			// 50000 is the SQL Server error number for RAISERROR with a message text. Only those
 			// errors are interpreted further, and every other number becomes a
 			// RepositoryFailureException.
-			if (ex.Number == 50000)
+			if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
 			{
 				//our custom errors
 				switch(ex.State)
 				{
 					//DB Validations
-					case 1:
+					case SQLServer.ErrorCodes.ValidationError:
 						// State 1 messages must have the form "parameter:message". For example,
 						// "locationID:Location is required" becomes property "LocationID" with the
 						// message "Location is required". Only the text up to the next colon
@@ -523,7 +523,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(errorInfo[0]), errorInfo[1], ex);
 
 					//ConcurrencyViolation
-					case 2:
+					case SQLServer.ErrorCodes.ConcurrencyViolationError:
 
 						// State 2 signals that the row changed since it was read. The database
 						// message is passed through unchanged.

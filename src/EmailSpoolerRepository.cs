@@ -212,7 +212,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             // SQL Server reports custom RAISERROR messages as number 50000; State 1 means
             // validation and 2 means concurrency.
-            if (ex.Number == 50000 && ex.State == 1)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError && ex.State == SQLServer.ErrorCodes.ValidationError)
             {
                 // The message must have the form "parameterName:message", for example
                 // "toAddress:Required" maps to ToAddress with "Required"; without a colon,
@@ -220,7 +220,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                 string[] parts = ex.Errors[0].Message.Split(':');
                 throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(parts[0]), parts[1], ex);
             }
-            else if (ex.Number == 50000 && ex.State == 2)
+            else if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError && ex.State == SQLServer.ErrorCodes.ConcurrencyViolationError)
             {
                 throw new ConcurrencyViolationException(ex.Message, ex);
             }

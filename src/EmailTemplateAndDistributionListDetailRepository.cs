@@ -170,7 +170,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
         {
             // Raiserror may be 50000, User-defined error
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 if (ex.State == SQLServer.ErrorCodes.ValidationError)
                 {

@@ -276,18 +276,18 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             // 50000 is the error number SQL Server gives to user-defined RAISERROR messages raised
             // with text; the State value then selects the kind of failure.
-            if (50000 == ex.Number)
+            if (SQLServer.ErrorCodes.SqlUserRaisedError == ex.Number)
             {
                 switch (ex.State)
                 {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // The user attempted to set invalid or missing data.
                         string[] properties = ex.Errors[0].Message.Split(':');
                         // Assumes a message of the form "parameter:message"; a message without a
                         // colon makes properties[1] throw IndexOutOfRangeException, and a name the
                         // mapper does not know throws ArgumentException.
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(properties[0]), properties[1], ex);
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         // The user attempted to update a row that was already updated.
                         // Re-attach or reload the data and try again.
                         throw new ConcurrencyViolationException(ex.Message, ex);

@@ -230,18 +230,18 @@ namespace BraveNor.LIMS.DAL.DataAccess
     {
       // 50000 is the SQL Server number for errors raised with a message string; State then picks
       // the kind of failure.
-      if (ex.Number == 50000)
+      if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
       {
         switch (ex.State)
         {
-          case 1:
+          case SQLServer.ErrorCodes.ValidationError:
             // A state-1 message must read "parameter:message"; with no colon, errors[1] throws
             // IndexOutOfRangeException, and only the first error is read.
             string[] errors = ex.Errors[0].Message.Split(':');
             // The mapper turns the procedure parameter name into the entity property named in the
             // validation error.
             throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(errors[0]), errors[1], ex);
-          case 2:
+          case SQLServer.ErrorCodes.ConcurrencyViolationError:
             throw new ConcurrencyViolationException(ex.Message, ex);
         }
       }

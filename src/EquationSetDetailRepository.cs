@@ -114,17 +114,17 @@ public void Save(EquationSetDetail equationSetDetail)
 /// </summary>
 private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
 {
-	if (ex.Number == 50000)
+	if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
 	{
 		switch (ex.State)
 		{
-			case 1:
+			case SQLServer.ErrorCodes.ValidationError:
 				// The text is split on every colon, so only the part before the first colon and
 				// the part between the first and second colons are used. A message with no colon
 				// makes the index 1 lookup throw.
 				string[] parameterAndMessage = ex.Errors[0].Message.Split(':');
 				throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(parameterAndMessage[0]), parameterAndMessage[1], ex);
-			case 2:
+			case SQLServer.ErrorCodes.ConcurrencyViolationError:
 				throw new ConcurrencyViolationException(ex.Message, ex);
 		}
 	}

@@ -144,13 +144,13 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             // Error number 50000 is the number SQL Server gives to messages raised with a custom
             // text; State then picks how the message is read.
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (ex.State)
                 {
                     // State 1 expects a message of the form "parameter:message", for example
                     // "statusID:Unknown status" gives StatusID with the text "Unknown status".
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // A message with no colon leaves report with one element, so report[1]
                         // throws IndexOutOfRangeException.
                         string[] report = ex.Errors[0].Message.Split(new char[] { ':' });
@@ -158,7 +158,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                         // instead of a validation exception.
                         string propertyName = mapper.MapDbParameterToBusinessEntityProperty(report[0]);
                         throw new RepositoryValidationException(propertyName, report[1], ex);
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         // State 2 is reported as a concurrency violation, and the whole server
                         // message is kept.
                         throw new ConcurrencyViolationException(ex.Message, ex);

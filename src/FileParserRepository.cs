@@ -180,17 +180,17 @@ namespace BraveNor.LIMS.DAL.DataAccess
             // 50000 Custom Exception Status 2 Invalid Concurrency.
             #endregion Usp Specific Business Rules Database Exception Codes
 
-            if (sqlException.Number == 50000)
+            if (sqlException.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 // The message must have the form "parameterName:message"; without a colon,
                 // split[1] throws an IndexOutOfRangeException, and an unmapped name throws an
                 // ArgumentException.
-                if (sqlException.State == 1)
+                if (sqlException.State == SQLServer.ErrorCodes.ValidationError)
                 {
                     string[] split = sqlException.Errors[0].Message.Split(':');
                     throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(split[0]), split[1], sqlException);
                 }
-                else if (sqlException.State == 2)
+                else if (sqlException.State == SQLServer.ErrorCodes.ConcurrencyViolationError)
                 {
                     // Error 50000 with any state other than 1 or 2 falls through to a
                     // RepositoryFailureException.

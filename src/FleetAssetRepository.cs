@@ -187,11 +187,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// </summary>
         private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
         {
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (ex.State)
                 {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // A state-1 message must have the form "parameter:message"; a message with
                         // no colon makes messages[1] throw an IndexOutOfRangeException, and an
                         // unknown parameter name makes the mapper throw an ArgumentException.
@@ -202,7 +202,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 
                     // State 2 signals a concurrency conflict and is turned into a
                     // ConcurrencyViolationException.
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         throw new ConcurrencyViolationException(ex.Message, ex);
                 }
             }

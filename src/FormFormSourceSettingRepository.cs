@@ -161,13 +161,13 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             // 50000 is the error number SQL Server gives to RAISERROR with a message string; the
             // state number chooses the branch.
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 
                 // Any state other than 1 or 2 falls through to RepositoryFailureException.
                 switch (ex.State)
                 {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // Expects "Name:Text". A message with no colon makes parts[1] throw
                         // IndexOutOfRangeException. A colon inside the text cuts the message
                         // there, so only the part after the first colon and before the second is
@@ -177,7 +177,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                         // exception is built.
                         var field = mapper.MapDbParameterToBusinessEntityProperty(parts[0]);
                         throw new RepositoryValidationException(field, parts[1], ex);                                
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         throw new ConcurrencyViolationException(ex.Message, ex);
                 }
             }

@@ -133,11 +133,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             // ErrorNumber 50000 is explicitly mapped from and to the
             // values indicated in the stored procedures themselves.
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (ex.State)
                 {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // The first error message is expected to look like "paramName:message".
                         // For example, "formName:Required" yields the property "FormName" with the
                         // text "Required". Text after a second colon is dropped, and a message
@@ -149,7 +149,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                             parmNames[1], ex);
                     // State 2 keeps the full SqlException message as the text of the concurrency
                     // error.
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         // throw new concurrency exception
                         throw new ConcurrencyViolationException(ex.Message, ex);
                 }

@@ -134,11 +134,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// </summary>
         private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
         {
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (ex.State)
                 {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // Only the first error is read. A message with no colon makes index 1 out
                         // of range, and a colon inside the message text cuts the text short.
                         string[] parameterNameAndMessage = ex.Errors[0].Message.Split(':');
@@ -146,7 +146,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                             mapper.MapDbParameterToBusinessEntityProperty(parameterNameAndMessage[0]),
                             parameterNameAndMessage[1],
                             ex);
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         throw new ConcurrencyViolationException(ex.Message, ex);
                 }
             }

@@ -155,7 +155,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// </summary>
         private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
         {
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (ex.State)
                 {
@@ -163,11 +163,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
                     // "parameter:text". For example, "setting:Value required" becomes the property
                     // Setting with the message "Value required". A message without a colon makes
                     // the index access throw.
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         string[] errorDetails = ex.Errors[0].Message.Split(':');
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(errorDetails[0]), errorDetails[1], ex);
                     // State 2 signals that the row changed underneath the caller.
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         throw new ConcurrencyViolationException(ex.Message, ex);
                 }
             }

@@ -187,7 +187,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                 		50000,2 : ConcurrencyViolation  - for Lock.
           		*/
 
-			if (ex.Number == 50000) 
+			if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError) 
 			{
 				// Only error number 50000 is inspected. That is the number SQL Server gives
 				// RAISERROR calls that pass a message string. Any other number, or a state other
@@ -197,7 +197,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 					// Only the first error in the collection is read. Its text must have the form
 					// "parameter:message". Split gives the parameter name and the text, and
 					// anything after a second colon is dropped.
-					case 1:
+					case SQLServer.ErrorCodes.ValidationError:
 						// State 1 = User Defined Business Rule Violation 
 						string[] parts = ex.Errors[0].Message.Split(':');
 						// parts[0] must be one of the names the given mapper recognises, or this
@@ -205,7 +205,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 						throw new BraveNor.LIMS.DAL.DataAccess.RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(parts[0]), parts[1], ex);
 
 					// State 2 carries the server's whole message text, unparsed.
-					case 2:	
+					case SQLServer.ErrorCodes.ConcurrencyViolationError:	
 						// Concurrency Control
 						throw new BraveNor.LIMS.DAL.DataAccess.ConcurrencyViolationException(ex.Message, ex);
 				}

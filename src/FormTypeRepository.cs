@@ -176,7 +176,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                 		50000,2 : ConcurrencyViolation  - for Lock.
           		*/
 
-			if (ex.Number == 50000) 
+			if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError) 
 			{
 				// Only error number 50000 is inspected. Any other number, or a state other than 1
 				// or 2, becomes RepositoryFailureException.
@@ -184,7 +184,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 				{
 					// The first error's text must have the form "parameter:message". Only the
 					// first two pieces of the split are used.
-					case 1:
+					case SQLServer.ErrorCodes.ValidationError:
 						// State 1 = User Defined Business Rule Violation 
 						string[] parts = ex.Errors[0].Message.Split(':');
 						// parts[0] must be known to the given mapper, or this throws
@@ -192,7 +192,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 						throw new BraveNor.LIMS.DAL.DataAccess.RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(parts[0]), parts[1], ex);
 
 					// State 2 passes the server's whole message through, unparsed.
-					case 2:	
+					case SQLServer.ErrorCodes.ConcurrencyViolationError:	
 						// Concurrency Control
 						throw new BraveNor.LIMS.DAL.DataAccess.ConcurrencyViolationException(ex.Message, ex);
 				}

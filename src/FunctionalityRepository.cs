@@ -173,13 +173,13 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             // Number 50000 is the error number SQL Server gives to RAISERROR calls with a message
             // string, so only errors raised by the stored procedures are translated here.
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 // State 1 marks a validation failure and state 2 a concurrency conflict; any other
                 // state falls through to the generic failure below.
                 switch (ex.State)
                 {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // The first error message must have the form "parameterName:message". A
                         // message without a colon makes dbParameter[1] throw
                         // IndexOutOfRangeException instead of a repository exception.
@@ -188,7 +188,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                         // the message to a field; an unknown name makes the mapper throw
                         // ArgumentException.
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(dbParameter[0]), dbParameter[1], ex);
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         throw new ConcurrencyViolationException(ex.Message, ex);
                 }
             }

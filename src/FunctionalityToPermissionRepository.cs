@@ -121,11 +121,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             // 50000 is the SQL Server error number for a RAISERROR with a message string. State
             // then selects the kind of failure: 1 is validation, 2 is concurrency.
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (ex.State)
                 {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         {
                             // in order to determine which  input parameter caused the validation exception,
                             // we have to parse the error message
@@ -139,7 +139,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                                 validationExceptionMessage,
                                 ex);
                         }
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         throw new ConcurrencyViolationException(ex.Message, ex);
                 }
             }

@@ -980,13 +980,13 @@ namespace BraveNor.LIMS.DAL.DataAccess
             // RepositoryFailureException.
             switch (ex.Number)
             {
-                case 50000:
+                case SQLServer.ErrorCodes.SqlUserRaisedError:
                     // For error 50000 the State value picks the kind of error: 1 means a
                     // validation failure, 2 means a concurrency violation. Any other state breaks
                     // out of the switch and becomes a RepositoryFailureException.
                     switch (ex.State)
                     {
-                        case 1:
+                        case SQLServer.ErrorCodes.ValidationError:
                             // Only the first error in the collection is read. Its message must
                             // have the form "parameterName:message". For example, "serialNo:Serial
                             // number required" gives "serialNo" and "Serial number required". If
@@ -998,7 +998,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                             // does not know makes it throw ArgumentException, which replaces the
                             // validation exception.
                             throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(errorMessageParts[0]), errorMessageParts[1], ex);
-                        case 2:
+                        case SQLServer.ErrorCodes.ConcurrencyViolationError:
                             throw new ConcurrencyViolationException(ex.Message, ex);
                     }
 

@@ -648,7 +648,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
         {
             // Check for repository validation errors.
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 // Error number 50000 is the number SQL Server gives to a user-raised error, so the
                 // state code alone tells the repository's own error kinds apart.
@@ -657,7 +657,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                     // The first error's message must have the form "parameterName:message"; a
                     // message with no colon makes errors[1] throw IndexOutOfRangeException, and a
                     // name the mapper does not know throws ArgumentException.
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
 
                         // Expose the Business View validation error messages,
                         // mapping the database parameter name to the property name.
@@ -668,7 +668,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 
 
                     // State 2 means the database found the row changed since it was read.
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
 
                         // Indicate that there has been a concurrency violation
                         // on the business domain object.

@@ -154,17 +154,17 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		///<exception cref="RepositoryFailureException"><paramref name="ex"/> is a general repository exception.</exception>
 		private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
 		{
-			if (ex.Number == 50000)
+			if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
 			{
 				switch (ex.State)
 				{
-					case 1:
+					case SQLServer.ErrorCodes.ValidationError:
 						// Only the first error is read. A message without ':' leaves pair with one
 						// element, and pair[1] then throws IndexOutOfRangeException; extra colons
 						// cut the text at the second one.
 						string[] pair = ex.Errors[0].Message.Split(':');
 						throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(pair[0]), pair[1], ex);					
-					case 2:
+					case SQLServer.ErrorCodes.ConcurrencyViolationError:
 						throw new ConcurrencyViolationException(ex.Message, ex);
 				}
 			}

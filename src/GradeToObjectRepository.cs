@@ -198,11 +198,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             // 50000 is the SQL Server error number for a RAISERROR with a message string. The
             // procedures use State to choose the kind of failure.
-            if (ex.Number == 50000) // Custom raised Error
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError) // Custom raised Error
             {
                 switch (ex.State)
                 {
-                    case 1: //Invalid Parameter
+                    case SQLServer.ErrorCodes.ValidationError: //Invalid Parameter
                         // State 1 expects the message in the form "parameterName:message". A
                         // message without a colon makes values[1] throw IndexOutOfRangeException.
                         // A colon inside the text splits the message further, and only the second
@@ -211,7 +211,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                         // The parameter name must be known to the mapper, otherwise the mapper
                         // throws ArgumentException instead of this validation exception.
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(values[0]), values[1], ex);
-                    case 2: //Concurrency Violation
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError: //Concurrency Violation
                         // Any other state, and any non-50000 error, falls through to
                         // RepositoryFailureException.
                         throw new ConcurrencyViolationException(ex.Message, ex);

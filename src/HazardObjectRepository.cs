@@ -180,11 +180,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// </summary>
         private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
         {
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (ex.State)
                 {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // For example, "severity:Required" maps to property "Severity" with
                         // message "Required". A message with no colon makes message[1] throw
                         // IndexOutOfRangeException. A text after a second colon is dropped.
@@ -192,7 +192,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                         // If the prefix doesn't map, the mapper throws ArgumentException instead
                         // of a validation error.
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(message[0]), message[1], ex);
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         throw new ConcurrencyViolationException(ex.Message, ex);
                 }
             }

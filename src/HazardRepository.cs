@@ -150,11 +150,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// </summary>
         private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
         {
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (ex.State)
                 {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                     {
                         // A validation message must have the form "parameterName:message". A
                         // message with no colon leaves strings[1] out of range, and any extra
@@ -162,7 +162,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                         string[] strings = ex.Errors[0].Message.Split(new char[] { ':' });
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(strings[0]), strings[1], ex);
                     }
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                     {
                         throw new ConcurrencyViolationException(ex.Message, ex);
                     }

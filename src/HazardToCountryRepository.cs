@@ -111,15 +111,15 @@ namespace BraveNor.LIMS.DAL.DataAccess {
         /// RepositoryFailureException.
         /// </summary>
         private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper) {
-            if (ex.Number == 50000) {
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError) {
                 switch (ex.State) {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // Only the first error is read. A message without a colon leaves items
                         // with one element, so items[1] throws IndexOutOfRangeException. Any text
                         // after a second colon is dropped.
                         string[] items = ex.Errors[0].Message.Split(':');
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(items[0]), items[1], ex);
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         throw new ConcurrencyViolationException(ex.Message, ex);
                     default: 
                         break;

@@ -151,19 +151,19 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// </summary>
         private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
         {
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
 
                 switch (ex.State)
                 {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // The part before the first colon is a procedure parameter name. The
                         // mapper turns it into the entity property name, so the validation error
                         // points at a property.
                         string[] location = ex.Errors[0].Message.Split(':');
                         throw new RepositoryValidationException(
                             mapper.MapDbParameterToBusinessEntityProperty(location[0]), location[1], ex);
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         throw new ConcurrencyViolationException(ex.Message, ex);
                 }
             }

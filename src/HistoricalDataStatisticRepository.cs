@@ -159,12 +159,12 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// </summary>
         private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
         {
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (ex.State)
                 {
                     // Validation exception
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // Expects a message of the form "parameterName:text", for example
                         // "jobName:Required" for the JobName property. A message without a colon
                         // makes the index 1 lookup throw IndexOutOfRangeException, and the message
@@ -172,7 +172,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                         string[] errorDetails = ex.Errors[0].Message.Split(':');
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(errorDetails[0]), errorDetails[1], ex);
                     // Concurrency violation exception
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         // State 2 signals that the row changed underneath the caller. The database
                         // message is kept as the exception message.
                         throw new ConcurrencyViolationException(ex.Message, ex);

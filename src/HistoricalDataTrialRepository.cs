@@ -147,14 +147,14 @@ namespace BraveNor.LIMS.DAL.DataAccess
             // Only SQL error 50000, the number RAISERROR uses for user-defined messages without a
             // message ID, is translated here; every other number falls through to
             // RepositoryFailureException at the end.
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 // The stored procedures signal the kind of failure through the RAISERROR state:
                 // state 1 is a field validation failure and state 2 a concurrency conflict. Any
                 // other state with number 50000 is reported as a general failure.
                 switch (ex.State)
                 {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // A validation message must have the form "dbParameter:message", for
                         // example "noOfTrial:must be positive", which splits into "noOfTrial" and
                         // "must be positive". If there is no colon, tokens[1] throws
@@ -166,7 +166,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                         // map throws ArgumentException from the mapper, not a validation
                         // exception.
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(tokens[0]), tokens[1], ex);
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         throw new ConcurrencyViolationException(ex.Message, ex);
                 }
             }

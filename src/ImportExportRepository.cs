@@ -183,14 +183,14 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             // 50000 is the number SQL Server gives to errors raised with a message string rather
             // than a message id, the number used by custom procedure errors.
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 // State tells the kinds of procedure error apart: 1 is validation and 2 is
                 // concurrency. Any other state falls through to a failure exception.
                 switch (ex.State)
                 {
                     // Validation error
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // The message must take the form "parameterName:text", for example
                         // "name:Name is required", which splits into "name" and "Name is
                         // required". A message with no colon makes split[1] throw
@@ -199,7 +199,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                         // The mapper throws ArgumentException when the parameter name is not one
                         // it knows.
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(split[0]), split[1], ex);
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         throw new ConcurrencyViolationException(ex.Message, ex);
                 }
             }

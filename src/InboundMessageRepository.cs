@@ -99,9 +99,9 @@ namespace BraveNor.LIMS.DAL.DataAccess {
         /// value decides the kind of error. Every path ends in a throw.
         /// </summary>
         private void HandleSqlException(System.Data.SqlClient.SqlException ex, IDbToBusinessEntityNameMapper mapper) {
-            if ((ex.Number == 50000)) {
+            if ((ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)) {
                 switch (ex.State) {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // The message must have the form "parameter:text". For example,
                         // "sourceSystem:Required" maps to property SourceSystem with message
                         // "Required". If the message has no colon, parameterPair[1] throws
@@ -110,7 +110,7 @@ namespace BraveNor.LIMS.DAL.DataAccess {
                         // The mapper throws ArgumentException for a name it does not know, and
                         // that replaces the validation error.
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(parameterPair[0]), parameterPair[1], ex);
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         throw new ConcurrencyViolationException(ex.Message, ex);
                 }
             }

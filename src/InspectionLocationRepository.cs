@@ -206,7 +206,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         private void HandleSqlException(System.Data.SqlClient.SqlException ex, IDbToBusinessEntityNameMapper mapper)
         {
             // Check for a user defined Sql Exception, validations or concurrency violations..
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 // Only error number 50000 is checked; this is the number SQL Server gives to
                 // messages raised as plain text. The State then chooses the kind of error: 1 is

@@ -163,16 +163,16 @@ public List<InstrumentConfiguration> GetAllFromInstrumentConfiguration()
 		/// </summary>
 		private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
 		{
-			if (ex.Number == 50000)
+			if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
 			{
 				switch (ex.State)
 				{
-					case 1:
+					case SQLServer.ErrorCodes.ValidationError:
 						// Only the first error is read. A message with no colon leaves a single
 						// element, so reading index 1 throws IndexOutOfRangeException.
 						var validationMessages = ex.Errors[0].Message.Split(':');
 							throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(validationMessages[0]), validationMessages[1], ex);
-					case 2:
+					case SQLServer.ErrorCodes.ConcurrencyViolationError:
 						throw new ConcurrencyViolationException(ex.Message, ex);
 				}
 			}

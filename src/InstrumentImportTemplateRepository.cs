@@ -140,10 +140,10 @@ namespace BraveNor.LIMS.DAL.DataAccess
             // Error 50000 is the number SQL Server gives to errors raised with a custom message,
             // and the State carries the error kind: 1 means validation and 2 means concurrency.
             // Any other number or state becomes a general failure.
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
                 switch (ex.State)
                 {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // A validation message is expected in the form "parameterName:message".
                         // Without a colon, split[1] throws IndexOutOfRangeException, and an
                         // unknown name makes the mapper throw ArgumentException; in both cases the
@@ -152,7 +152,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                         // colon is lost.
                         string[] split = ex.Errors[0].Message.Split(new char[] { ':' });
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(split[0]), split[1], ex);
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         throw new ConcurrencyViolationException(ex.Message, ex);
                 }
             // Also reached for number 50000 when the state is neither 1 nor 2.

@@ -204,11 +204,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
             // Error number 50000 is SQL Server's number for a user message raised without a
             // message ID. The State value then selects how the error is converted; any other error
             // number becomes a plain failure.
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (ex.State)
                 {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         {
                             // For State 1, the first error's message is expected as
                             // "column:message". The part before the first colon is mapped to a
@@ -221,7 +221,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                                 mapper.MapDbParameterToBusinessEntityProperty(
                                     dbColumnAndMessage[0]), dbColumnAndMessage[1], ex);
                         }
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         {
                             // For State 2, the error is reported as a concurrency conflict and the
                             // database message is kept.

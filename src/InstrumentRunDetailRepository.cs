@@ -190,13 +190,13 @@ namespace BraveNor.LIMS.DAL.DataAccess
             var sqlEx = ex;
             // Only error number 50000 is examined further; any other number becomes a general
             // repository failure.
-            if (sqlEx.Number == 50000)
+            if (sqlEx.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 // State 1 marks a validation error and state 2 a concurrency error; any other
                 // state falls through to the general failure.
                 switch (sqlEx.State)
                 {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // The first error message is expected in the form "parameterName:message";
                         // without a colon, sqlExArray[1] throws IndexOutOfRangeException instead
                         // of a repository exception.
@@ -205,7 +205,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                         // the second colon becomes the validation message.
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(sqlExArray[0]), sqlExArray[1], sqlEx);
 
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         throw new ConcurrencyViolationException(sqlEx.Message, sqlEx);
                 }
             }

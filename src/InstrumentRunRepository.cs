@@ -198,20 +198,20 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             // 50000 is the SQL Server number for errors raised with a custom message; the state
             // then picks how the error is surfaced.
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
 				switch (ex.State)
 				{
 					// State 1 expects a message of the form "parameter:message"; text after a
 					// second colon is dropped, and a message with no colon makes the index below
 					// throw IndexOutOfRangeException.
-					case 1:
+					case SQLServer.ErrorCodes.ValidationError:
 					    string[] mappedParameterNames = ex.Errors[0].Message.Split(':');
 					    // The parameter part goes through the mapper, so a name the factory does
 					    // not list throws ArgumentException in place of the validation exception.
 					    throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(mappedParameterNames[0]), mappedParameterNames[1], ex);
 					// State 2 marks an update conflict and keeps the full SQL message.
-					case 2:
+					case SQLServer.ErrorCodes.ConcurrencyViolationError:
 					    throw new ConcurrencyViolationException(ex.Message, ex);
 				}
             }

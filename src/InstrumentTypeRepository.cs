@@ -99,11 +99,11 @@ namespace BraveNor.LIMS.DAL.DataAccess {
         /// becomes a RepositoryFailureException.
         /// </summary>
         private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper) {
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (ex.State)
                 {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // The message is split on every colon, so only strings[1] is kept; text
                         // after a second colon is dropped, and a message with no colon throws
                         // IndexOutOfRangeException.
@@ -111,7 +111,7 @@ namespace BraveNor.LIMS.DAL.DataAccess {
                         // The mapper must be the factory whose procedure raised the error, because
                         // parameter names differ between insert, update and select.
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(strings[0]), strings[1], ex);
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         throw new ConcurrencyViolationException(ex.Message, ex);
                 }
             }

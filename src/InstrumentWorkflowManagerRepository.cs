@@ -140,7 +140,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                 // Handle expected exceptions.
                 switch(ex.State)
                 {
-                   case 1:
+                   case SQLServer.ErrorCodes.ValidationError:
                       // State 1 expects the text "parameterName:message", for example "flags:Out
                       // of range" gives property Flags and message "Out of range". A message
                       // without a colon makes the [1] index throw IndexOutOfRangeException, and
@@ -150,7 +150,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                           mapper.MapDbParameterToBusinessEntityProperty(exceptionMessage[0]),
                           exceptionMessage[1],
                           ex);
-                   case 2:
+                   case SQLServer.ErrorCodes.ConcurrencyViolationError:
                       // State 2 signals a concurrency conflict, and the whole server message is
                       // passed on unchanged.
                       throw new ConcurrencyViolationException(ex.Message, ex);

@@ -173,11 +173,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// </summary>
         private void HandleSqlException(System.Data.SqlClient.SqlException ex, IDbToBusinessEntityNameMapper mapper)
         {
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (ex.State)
                 {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // The message is expected to look like "parameterName:text". If there is
                         // no colon, messageParts[1] throws IndexOutOfRangeException, and the
                         // original SqlException is lost. If there are extra colons, the text is
@@ -186,7 +186,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                         // An unknown parameter name makes the mapper throw ArgumentException
                         // instead of the validation exception.
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(messageParts[0]), messageParts[1], ex);
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         throw new ConcurrencyViolationException(ex.Message, ex);
                 }
             }

@@ -114,13 +114,13 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// </summary>
         private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
         {
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (ex.State)
                 {
                     // State 1 expects the message as "parameter:text"; the part before the first
                     // colon is mapped to a property name and the second part becomes the message.
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // A message without a colon leaves one element, so reading values[1]
                         // throws IndexOutOfRangeException.
                         var values = ex.Errors[0].Message.Split(new char[] { ':' });
@@ -128,7 +128,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                         // knows.
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(values[0]), values[1], ex);
                     // State 2 is reported as a concurrency violation.
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         throw new ConcurrencyViolationException(ex.Message, ex);
                 }
             }

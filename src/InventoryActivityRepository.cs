@@ -173,9 +173,9 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// </summary>
         private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
         {
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
-                if (ex.State == 1)
+                if (ex.State == SQLServer.ErrorCodes.ValidationError)
                 {
                     // For state 1, the first error message must read "param:text", for example
                     // "cost:must be positive". With no colon, parts[1] throws
@@ -186,7 +186,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                     // ArgumentException is thrown in place of the validation error.
                     throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(parts[0]), parts[1], ex);
                 }
-                else if (ex.State == 2)
+                else if (ex.State == SQLServer.ErrorCodes.ConcurrencyViolationError)
                 {
                     // A state-2 conflict keeps the full SqlException message and passes the
                     // original exception as the inner exception.

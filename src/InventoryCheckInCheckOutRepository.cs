@@ -129,17 +129,17 @@ namespace BraveNor.LIMS.DAL.DataAccess
       /// </summary>
       private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
       {
-         if (ex.Number == 50000)
+         if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
          {
             switch (ex.State)
             {
-               case 1:
+               case SQLServer.ErrorCodes.ValidationError:
                   // A state-1 message must look like "paramName:text", for example "quantity:must
                   // be positive", which gives property "Quantity" and the text. A message with no
                   // colon makes strArray[1] throw IndexOutOfRangeException.
                   string[] strArray = ex.Errors[0].Message.Split(':');
                   throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(strArray[0]), strArray[1], ex);
-               case 2:
+               case SQLServer.ErrorCodes.ConcurrencyViolationError:
                   throw new ConcurrencyViolationException(ex.Message, ex);
             }
          }

@@ -782,14 +782,14 @@ namespace BraveNor.LIMS.DAL.DataAccess
             // catalogued message number. Only these errors are read for the procedure's own
             // validation or concurrency signals. Every other number goes to the failure exception
             // below.
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 // The error state tells the procedures' own errors apart: state 1 means a field
                 // failed validation and state 2 means a concurrency conflict. Any other state
                 // falls through to the generic failure exception.
                 switch (ex.State)
                 {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // A validation message is expected in the form "parameterName:message
                         // text". The first token is the stored procedure parameter name and the
                         // second is the text shown to the caller. For example, "quantity:Must be
@@ -801,7 +801,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                         // parameters. A name the mapper does not list makes it throw
                         // ArgumentException instead of the validation exception.
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(messageTokens[0]), messageTokens[1], ex);
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         throw new ConcurrencyViolationException(ex.Message, ex);
                 }
             }

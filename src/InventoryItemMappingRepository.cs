@@ -119,11 +119,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		/// </summary>
 		private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
 		{
-			if (ex.Number == 50000)
+			if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
 			{
 				switch (ex.State)
 				{
-				case 1:
+				case SQLServer.ErrorCodes.ValidationError:
 				{
                     // State 1 messages are read as "parameter:message"; a message without a colon
                     // has no array[1] and throws IndexOutOfRangeException.
@@ -133,7 +133,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 					throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(array[0]), array[1], ex);
 				}
 				// State 2 is reported as a concurrency conflict.
-				case 2:
+				case SQLServer.ErrorCodes.ConcurrencyViolationError:
 					throw new ConcurrencyViolationException(ex.Message, ex);
 				}
 			}

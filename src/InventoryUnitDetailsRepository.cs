@@ -135,11 +135,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// </summary>
         private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
         {
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch(ex.State)
                 {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // A validation message is expected as "parameterName:text", for example
                         // "flags:Value out of range" gives property Flags and text "Value out of
                         // range".
@@ -147,7 +147,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                         // The mapper must know the parameter name, otherwise it throws
                         // ArgumentException instead of a validation exception.
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(errorParts[0]), errorParts[1], ex);
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         throw new ConcurrencyViolationException(ex.Message, ex);
                 }
             } 

@@ -200,12 +200,12 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             // 50000 is the error number SQL Server gives to RAISERROR calls that supply a message
             // text; here the State value picks the exception type.
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (ex.State)
                 {
                     // validation errors
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // A validation message must have the form "parameter:message", for example
                         // "tableName:Required" gives property TableName and text "Required". A
                         // message without a colon makes info[1] throw IndexOutOfRangeException.
@@ -213,7 +213,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                         // The mapper throws ArgumentException for a parameter name it does not
                         // know, and that exception takes the place of the validation error.
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(info[0]), info[1], ex);
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         // State 2 marks a concurrency conflict raised by the procedure.
                         throw new ConcurrencyViolationException(ex.Message, ex);
                 }

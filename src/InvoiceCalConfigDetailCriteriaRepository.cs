@@ -199,13 +199,13 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			// If client-side validation data tier checks fail, 
 			// a SqlException is thrown with the Number  
 			// set to 50000 and the State set to 1.
-			if (ex.Number == 50000)
+			if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
 			{
 				// Only error number 50000 carries a state meaning: 1 for validation, 2 for
 				// concurrency, anything else a general failure.
 				switch (ex.State)
 				{
-					case 1:
+					case SQLServer.ErrorCodes.ValidationError:
 						// A validation message is expected in the form "parameterName:message",
 						// for example "tableName:Value required" giving property TableName and
 						// text "Value required". A message without a colon makes messageParts[1]
@@ -215,7 +215,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 						// An unknown parameter name in the message makes the mapper throw
 						// ArgumentException, which replaces the validation exception.
 						throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(messageParts[0]), messageParts[1], ex);
-					case 2:
+					case SQLServer.ErrorCodes.ConcurrencyViolationError:
 						throw new ConcurrencyViolationException(ex.Message, ex);
 					default:
 						throw new RepositoryFailureException(ex);

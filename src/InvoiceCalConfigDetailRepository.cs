@@ -150,18 +150,18 @@ namespace BraveNor.LIMS.DAL.DataAccess
     /// </summary>
     private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
     {
-      if (ex.Number.Equals(50000))
+      if (ex.Number.Equals(SQLServer.ErrorCodes.SqlUserRaisedError))
       {
         switch (ex.State)
         {
-          case 1:
+          case SQLServer.ErrorCodes.ValidationError:
             // A validation message must look like "parameter:text", for example "flags:Invalid
             // value"; without a colon, nameArray[1] throws IndexOutOfRangeException.
             string[] nameArray = ex.Errors[0].Message.Split(':');
             // The parameter name must be one the given factory's mapper knows, or
             // ArgumentException replaces the validation error.
             throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(nameArray[0]), nameArray[1], ex);
-          case 2:
+          case SQLServer.ErrorCodes.ConcurrencyViolationError:
             throw new ConcurrencyViolationException(ex.Message, ex);
         }
       }

@@ -97,16 +97,16 @@ namespace BraveNor.LIMS.DAL.DataAccess {
         /// and state 2 means concurrency; anything else becomes a general failure.
         /// </summary>
         private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper) {
-            if ( 50000 == ex.Number ) {
+            if ( SQLServer.ErrorCodes.SqlUserRaisedError == ex.Number ) {
                 switch ( ex.State ) {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // State 1 messages are read as "parameter:message". A message with no
                         // colon makes splitString[1] throw IndexOutOfRangeException instead.
                         string[] splitString = ex.Errors[0].Message.Split(':');
                         // The mapper converts the procedure's parameter name to the entity
                         // property name. An unknown name throws ArgumentException from the mapper.
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(splitString[0]), splitString[1], ex);
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         throw new ConcurrencyViolationException(ex.Message, ex);
                 }
             }

@@ -269,16 +269,16 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		/// </exception>
 		private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
 		{
-			if(ex.Number == 50000)
+			if(ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
 			{
 				switch(ex.State)
 				{
-					case 1:
+					case SQLServer.ErrorCodes.ValidationError:
 						{
 							string[] messageParts = ex.Errors[0].Message.Split(new[] { ':' });
 							throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(messageParts[0]), messageParts[1], ex);
 						}
-					case 2:
+					case SQLServer.ErrorCodes.ConcurrencyViolationError:
 						throw new ConcurrencyViolationException(ex.Message, ex);
 				}
 			}

@@ -261,11 +261,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
             // Only user-defined errors raised with number 50000 are translated; any other SQL
             // error, or a 50000 error whose State is neither 1 nor 2, falls through to
             // RepositoryFailureException.
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (ex.State)
                 {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // State 1 expects the first error message shaped as
                         // "parameterName:message"; a message without a colon makes data[1] throw
                         // IndexOutOfRangeException instead of a repository exception.
@@ -274,7 +274,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                         // otherwise MapDbParameterToBusinessEntityProperty throws
                         // ArgumentException and hides the validation error.
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(data[0]), data[1], ex);
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         // State 2 is reported as a concurrency conflict so callers can reload and
                         // retry rather than treat it as a failure.
                         throw new ConcurrencyViolationException(ex.Message, ex);

@@ -146,7 +146,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             const int concurrencyViolation = 2;
             // Only user-raised errors, number 50000, are mapped to specific exceptions. Every
             // other error, or a state other than 1 or 2, becomes a RepositoryFailureException.
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (ex.State)
                 {

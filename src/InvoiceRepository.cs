@@ -183,7 +183,7 @@ public sealed class InvoiceRepository : Repository<Invoice>
 	{
 		// Error number 50000 is what SQL Server's RAISERROR assigns to a message given as text.
 		// The State byte of that error then selects which repository exception is thrown.
-		if (ex.Number == 50000) // custom error raised
+		if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError) // custom error raised
 		{
 			switch (ex.State)
 			{

@@ -174,14 +174,14 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		{
 			// 50000 is the SQL Server error number for a RAISERROR call that gives a message text;
 			// State then picks the kind of error.
-			if (ex.Number == 50000)
+			if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
 			{
 				switch (ex.State)
 				{
 					// The message has to contain a colon: with no colon, results[1] throws
 					// IndexOutOfRange, and any later colons cut the message short at the second
 					// part.
-					case 1 : // custom validation error
+					case SQLServer.ErrorCodes.ValidationError : // custom validation error
 
 						// Incoming message argument format: ConstraintName:ErrorMessage
 
@@ -196,7 +196,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 						throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(results[0]), results[1], ex);
 					// State 2 becomes a ConcurrencyViolationException, so callers can reload the
 					// item and retry.
-					case 2 : // custom concurrency check
+					case SQLServer.ErrorCodes.ConcurrencyViolationError : // custom concurrency check
 						throw new ConcurrencyViolationException(ex.Message, ex);
 				}
 			}

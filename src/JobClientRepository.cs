@@ -221,11 +221,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
     /// </summary>
     void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
     {
-        if (ex.Number == 50000)
+        if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
         {
             switch (ex.State)
             {
-                case 1:
+                case SQLServer.ErrorCodes.ValidationError:
                 {
                     // Validation failure - Extract the individual server message.
                     String[] propertyAndValue = ex.Errors[0].Message.Split(':');
@@ -234,7 +234,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                     // replaces the validation exception.
                     throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(propertyAndValue[0]), propertyAndValue[1], ex);
                 }
-                case 2:
+                case SQLServer.ErrorCodes.ConcurrencyViolationError:
                 {
                     throw new ConcurrencyViolationException(ex.Message, ex);
                 }

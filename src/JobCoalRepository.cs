@@ -345,18 +345,18 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// </summary>
         private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
         {
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (ex.State)
                 {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // With state 1 and a message lacking ':', property[1] is out of range and
                         // throws IndexOutOfRangeException in place of the validation error. Any
                         // text after a second ':' is dropped. For example, "jobName:Required"
                         // gives parameter jobName and message Required.
                         string[] property = ex.Errors[0].Message.Split(':');
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(property[0]), property[1], ex);
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         // A state outside 1 and 2 falls out of the switch to the general failure
                         // below.
                         throw new ConcurrencyViolationException(ex.Message, ex);

@@ -222,9 +222,9 @@ namespace BraveNor.LIMS.DAL.DataAccess
             // Error number 50000 is what SQL Server gives a RAISERROR call that uses a message
             // string. The state then selects the kind of error: 1 for validation and 2 for
             // concurrency.
-            if ((ex.Number == 50000))
+            if ((ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError))
             {
-                if ((ex.State == 1))
+                if ((ex.State == SQLServer.ErrorCodes.ValidationError))
                 {
                     // A validation message must have the form "parameterName:text". Without a
                     // colon, msgDetails_[1] throws IndexOutOfRangeException. For example,
@@ -237,7 +237,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                 }
                 else
                 {
-                    if ((ex.State == 2))
+                    if ((ex.State == SQLServer.ErrorCodes.ConcurrencyViolationError))
                     {
                         throw new ConcurrencyViolationException(ex.Message, ex);
                     }

@@ -57,16 +57,16 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             // Only user-raised errors, number 50000, are translated; all other SQL errors become
             // RepositoryFailureException.
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (ex.State)
                 {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // State 1 needs a message in the form "parameter:message"; without a
                         // colon, reading the second part throws IndexOutOfRangeException.
                         string[] messageParts = ex.Errors[0].Message.Split(new char[] { ':' });
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(messageParts[0]), messageParts[1], ex);
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         throw new ConcurrencyViolationException(ex.Message, ex);
                 }
             }

@@ -156,15 +156,15 @@ namespace BraveNor.LIMS.DAL.DataAccess {
             // Error number 50000 is what SQL Server uses for user-raised messages; the state
             // selects the kind: 1 for validation, 2 for concurrency. Any other number or state
             // becomes RepositoryFailureException.
-            if (ex.Number == 50000) {
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError) {
                 switch (ex.State) {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         //Validation Error
                         string[] tokens = ex.Errors[0].Message.Split(':');
                         throw new RepositoryValidationException(
                             mapper.MapDbParameterToBusinessEntityProperty(tokens[0]),
                             tokens[1], ex);
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         throw new ConcurrencyViolationException(ex.Message, ex);
                 }
             }

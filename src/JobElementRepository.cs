@@ -319,10 +319,10 @@ namespace BraveNor.LIMS.DAL.DataAccess
         private void HandleSqlException(SqlException ex,IDbToBusinessEntityNameMapper mapper)
         {
             //If app level exception
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 //Validation failure
-                if (ex.State == 1)
+                if (ex.State == SQLServer.ErrorCodes.ValidationError)
                 {
                     //Application error code: the message is a delimited string of
                     //the param and message text
@@ -340,7 +340,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                     throw new RepositoryValidationException(businessEntityField, error[1],ex);
                 }
                 //Concurrency failure
-                if (ex.State == 2)
+                if (ex.State == SQLServer.ErrorCodes.ConcurrencyViolationError)
                 {
                     //Application error code: the message is a delimited string of
                     //the clientLastUpdatedOn and physicalLastUpdatedOn dates

@@ -186,11 +186,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// </summary>
         private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
         {
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (ex.State)
                 {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         {
                             // State 1 expects the first error message in the form
                             // "parameter:text". For example, "jobFieldTemplateName:Name is
@@ -205,7 +205,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                                                                 ex);
                         }
 
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         {
                             // State 2 signals that the row changed since it was read.
                             throw new ConcurrencyViolationException(ex.Message, ex);

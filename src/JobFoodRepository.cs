@@ -208,9 +208,9 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			// 50000 is the number SQL Server gives errors raised with a message string rather than
 			// a message ID, so the procedures signal their own errors this way and use State to
 			// pick the kind.
-			if (ex.Number == 50000)
+			if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
 			{
-				if (ex.State == 1)
+				if (ex.State == SQLServer.ErrorCodes.ValidationError)
 				{
 					// State 1 expects the message in the form "parameterName:text". A message with
 					// no colon makes messageParts[1] throw IndexOutOfRangeException, and a colon
@@ -220,7 +220,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 					// and that replaces the validation exception.
 					throw new RepositoryValidationException( mapper.MapDbParameterToBusinessEntityProperty(messageParts[0]), messageParts[1], ex);
 				}
-				else if (ex.State == 2)
+				else if (ex.State == SQLServer.ErrorCodes.ConcurrencyViolationError)
 				{
 					throw new ConcurrencyViolationException( ex.Message, ex);
 				}

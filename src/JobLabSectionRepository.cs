@@ -380,10 +380,10 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             //50000 is the generic exception thrown by the RAISEERROR TSQL function.
             //http://msdn2.microsoft.com/en-us/library/ms178592(SQL.90).aspx
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 //State 1 marks a validation error.
-                if (ex.State == 1)
+                if (ex.State == SQLServer.ErrorCodes.ValidationError)
                     #region Validation
 
                 {
@@ -404,7 +404,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                 #region Concurrency
 
                 //State 2 marks a concurrency error.
-                else if (ex.State == 2)
+                else if (ex.State == SQLServer.ErrorCodes.ConcurrencyViolationError)
                 {
                     // Any other state with number 50000 falls through to the general failure
                     // below.

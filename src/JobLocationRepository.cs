@@ -219,11 +219,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             // 50000 is the number SQL Server gives errors raised with a message text rather than a
             // message ID; the State value then picks the kind of failure.
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (ex.State)
                 {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // State 1 messages must have the form "parameterName:message". A message
                         // with no colon leaves messageParts one element long, so messageParts[1]
                         // throws IndexOutOfRangeException rather than a repository exception.
@@ -241,7 +241,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                             ex);
                     // State 2 marks a concurrency violation and keeps the server message
                     // unchanged.
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         throw new ConcurrencyViolationException(ex.Message, ex);
                 }
             }

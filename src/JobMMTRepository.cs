@@ -270,11 +270,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
             // 50000 is the error number SQL Server gives to a RAISERROR raised with a message
             // string. State then chooses the meaning: 1 means a field validation failure, 2 means
             // a concurrency conflict.
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (ex.State)
                 {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // For state 1 the message must have the form "parameterName:text". A
                         // message without a colon makes errorBlocks[1] throw
                         // IndexOutOfRangeException. Any text after a second colon is dropped.
@@ -283,7 +283,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                         // ArgumentException is thrown instead of the validation exception.
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(errorBlocks[0]), errorBlocks[1], ex);
 
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         throw new 
                             ConcurrencyViolationException(ex.Message, ex);
                 }

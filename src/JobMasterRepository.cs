@@ -120,7 +120,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             // Error number 50000 is what SQL Server gives to a RAISERROR raised with a message
             // text, so only such procedure-raised errors are mapped here; every other error falls
             // through to RepositoryFailureException.
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 var state = ex.State;
                 switch (state)

@@ -305,17 +305,17 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// </summary>
         private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
         {
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (ex.State)
                 {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // business entity validation
                         string[] dbErrorParameters = ex.Errors[0].Message.Split(':');
                         // If the parameter name is not mapped, the mapper throws ArgumentException
                         // in place of this exception.
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(dbErrorParameters[0]), dbErrorParameters[1], ex);
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         throw new ConcurrencyViolationException(ex.Message, ex);
                 }
             }

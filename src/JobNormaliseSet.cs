@@ -605,11 +605,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// </summary>
         private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
         {
-            if (ex.Number == 50000) 
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError) 
             {
                 switch (ex.State)
                 {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // Only the first error is read. A message with no colon leaves arr with
                         // one element, so arr[1] throws IndexOutOfRangeException. A colon inside
                         // the text cuts the message short at that point.
@@ -617,7 +617,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                         // The parameter name is mapped to a property name, and a name the mapper
                         // does not know throws ArgumentException in place of this exception.
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(arr[0]), arr[1], ex);
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         throw new ConcurrencyViolationException(ex.Message, ex);
                 }
             }

@@ -197,11 +197,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// </summary>
         private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
         {
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (ex.State)
                 {
-                    case 1: // RepositoryValidationException
+                    case SQLServer.ErrorCodes.ValidationError: // RepositoryValidationException
                         // error message has format <PropertyName>:<ErrorDescription>
                         var errorMSG = ex.Errors[0].Message.Split(':');
                         // The mapper passed in decides the property name, so it must be the
@@ -210,7 +210,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                             mapper.MapDbParameterToBusinessEntityProperty(errorMSG[0]),
                             errorMSG[1],
                             ex);
-                    case 2:// Concurrency Exception
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:// Concurrency Exception
                         throw new ConcurrencyViolationException(
                             ex.Message,
                             ex);

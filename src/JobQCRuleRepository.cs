@@ -142,9 +142,9 @@ namespace BraveNor.LIMS.DAL.DataAccess
         private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
         {
             // Validation exception follow pattern: Database, 50000, 1
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
-                if (ex.State == 1)
+                if (ex.State == SQLServer.ErrorCodes.ValidationError)
                 {
                     // String is in the form: "ParameterName: Message"
                     string[] exDetail = ex.Errors[0].Message.Split(new char[] { ':' });
@@ -153,7 +153,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                     throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(exDetail[0]), exDetail[1], ex);
                 }
                 // Concurrency problem:  Database, 50000, 2
-                if (ex.State == 2)
+                if (ex.State == SQLServer.ErrorCodes.ConcurrencyViolationError)
                 {
                     throw new ConcurrencyViolationException(ex.Message, ex);
                 }

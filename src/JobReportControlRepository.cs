@@ -240,11 +240,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
             // string rather than a registered message number. The stored procedures use it, with
             // the error state, to report rule failures; any other number is treated as a plain
             // database failure.
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (ex.State)
                 {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // State 1 means a validation failure. The first error's message is read as
                         // "parameterName:message": the part before the first colon is the stored
                         // procedure parameter name, and the part after it is the text shown to the
@@ -257,7 +257,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(errors[0]), errors[1], ex);
                     // State 2 means the procedure found the row changed or missing, so the caller
                     // receives a concurrency error instead of a general failure.
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         throw new ConcurrencyViolationException(ex.Message, ex);
                 }
             }

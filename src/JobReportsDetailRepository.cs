@@ -220,11 +220,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		/// </summary>
 		private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
         {
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (ex.State)
                 {
-                    case 1: // ValidationException.
+                    case SQLServer.ErrorCodes.ValidationError: // ValidationException.
                         // Expects the first error message in the form "parameterName:message", for
                         // example "locationID:Required" → property LocationID, text "Required". A
                         // message with no colon makes composition[1] throw
@@ -232,7 +232,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                         // throw ArgumentException.
                         string[] composition = ex.Errors[0].Message.Split(':');
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(composition[0]), composition[1], ex);
-                    case 2: // Concurrency violation.
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError: // Concurrency violation.
                         throw new ConcurrencyViolationException(ex.Message, ex);
                     default:
                         throw new RepositoryFailureException(ex);

@@ -210,18 +210,18 @@ namespace BraveNor.LIMS.DAL.DataAccess
                 // 50000 is the number SQL Server gives errors raised with message text instead of
                 // a message id, the form these procedures use to report validation and concurrency
                 // failures.
-                case 50000: //Validation Exception (non-existing parent, primary key and etc)
+                case SQLServer.ErrorCodes.SqlUserRaisedError: //Validation Exception (non-existing parent, primary key and etc)
                     switch (ex.State)
                     {
                         // State 1 means a validation failure; the text before the first colon is
                         // the parameter name and the next segment is the message, for example
                         // "jobID:Job does not exist" gives JobID and "Job does not exist".
-                        case 1:
+                        case SQLServer.ErrorCodes.ValidationError:
                             //Errors[0].Message contains the error message prepended with parameter name and colon (for example: "dbParameterName:Error happened")
                             string[] errorMessageParts = ex.Errors[0].Message.Split(':');
                             throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(errorMessageParts[0]), errorMessageParts[1], ex);
                         // State 2 means a concurrency conflict; the full SQL message is kept.
-                        case 2:
+                        case SQLServer.ErrorCodes.ConcurrencyViolationError:
                             throw new ConcurrencyViolationException(ex.Message, ex);
                     }
                     // Any other state under 50000 falls through to the general failure below.

@@ -451,18 +451,18 @@ namespace BraveNor.LIMS.DAL.DataAccess
 
         private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
         {
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (ex.State)
                 {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // Only the first two parts of the split are used, so text after a second
                         // colon is dropped. A message with no colon has no temp[1] and throws
                         // IndexOutOfRangeException instead of the validation exception.
                         string[] temp = ex.Errors[0].Message.Split(':');
                         throw new RepositoryValidationException(
                             mapper.MapDbParameterToBusinessEntityProperty(temp[0]), temp[1], ex);
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         throw new ConcurrencyViolationException(ex.Message, ex);
                 }
             }

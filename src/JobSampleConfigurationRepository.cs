@@ -153,7 +153,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
         {
             // check if this exception was thrown by our code
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 // Check if this an insert/update/delete exception
                 // or a validation exception
@@ -162,7 +162,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                     // The first error's message must have the form "parameter:text", such as
                     // "prefix:Too long". That example gives property "Prefix" and message "Too
                     // long". Only the first two colon-separated parts are used.
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // cannot do inserts or updates because of data contraints
                         String[] errors = ex.Errors[0].Message.Split(':');
                         // The mapper must know the parameter name, or its ArgumentException
@@ -170,7 +170,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(errors[0]), errors[1], ex);
                     // State 2 signals a concurrency conflict. The original message is kept for the
                     // caller.
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         // concurrency state
                         throw new ConcurrencyViolationException(ex.Message, ex);
                 }

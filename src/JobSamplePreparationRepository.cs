@@ -258,11 +258,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
             // 50000 is the SQL Server error number for RAISERROR calls that give a message text
             // instead of a message ID. The stored procedures use the state value to mark what kind
             // of error it is.
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 // State 1 means a validation error. The message must have the form
                 // "parameterName:text", for example "jobID:Job does not exist".
-                if (ex.State == 1)
+                if (ex.State == SQLServer.ErrorCodes.ValidationError)
                 {
                     // Only the first error in the collection is read. If the message has no colon,
                     // bits has one element and bits[1] throws IndexOutOfRangeException. If the
@@ -274,7 +274,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                     // the validation exception.
                     throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(bits[0]), bits[1], ex);
                 }
-                else if (ex.State == 2)
+                else if (ex.State == SQLServer.ErrorCodes.ConcurrencyViolationError)
                 {
                     // State 2 means the procedure found the row changed by someone else.
                     throw new ConcurrencyViolationException(ex.Message, ex);

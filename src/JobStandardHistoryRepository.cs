@@ -202,9 +202,9 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// </summary>
         private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
         {
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
-                if (ex.State == 1)
+                if (ex.State == SQLServer.ErrorCodes.ValidationError)
                 {
                     // The message must read "parameterName:message". Only the first two pieces are
                     // used. For example, "jobName:Required:x" yields the message "Required". A
@@ -214,7 +214,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                     // ArgumentException for a name it does not list.
                     throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(propertyAndMessagePair[0]), propertyAndMessagePair[1], ex);
                 }
-                else if (ex.State == 2)
+                else if (ex.State == SQLServer.ErrorCodes.ConcurrencyViolationError)
                 {
                     throw new ConcurrencyViolationException(ex.Message, ex);
                 }

@@ -121,11 +121,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// </summary>
         private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
         {
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (ex.State)
                 {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // A state 1 message is expected as "parameterName:text". For
                         // "digestCode:required", the exception names DigestCode and carries
                         // "required". A message without a colon throws IndexOutOfRangeException.
@@ -133,7 +133,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                         // An unknown parameter name makes the mapper throw ArgumentException,
                         // which then takes the place of the validation exception.
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(errorElements[0]), errorElements[1], ex);
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         throw new ConcurrencyViolationException(ex.Message, ex);
                 }
             }

@@ -133,11 +133,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             // Only error number 50000, the number SQL Server uses for user raised errors, is
             // translated by state; any other number becomes a failure exception.
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (ex.State)
                 {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // State 1 expects a message of the form "Parameter:Reason", for example
                         // "UserName:Required". A message without a colon makes errorDetail[1]
                         // throw IndexOutOfRangeException, and a parameter name the mapper does not
@@ -146,7 +146,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(errorDetail[0]), errorDetail[1], ex);
                     // State 2 reports a concurrency conflict, passing the message through
                     // unchanged.
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         throw new ConcurrencyViolationException(ex.Message, ex);
                     default:
                         throw new RepositoryFailureException(ex);

@@ -138,11 +138,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             // 50000 is the error number SQL Server gives to messages raised from user code. Any
             // other number falls through to the general RepositoryFailureException.
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (ex.State)
                 {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // For state 1 the first error's message must have the form
                         // "parameter:text". If there is no colon, parts[1] throws
                         // IndexOutOfRangeException in place of the validation exception. A
@@ -151,7 +151,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                         string[] parts = ex.Errors[0].Message.Split(':');
                         throw new RepositoryValidationException(factory.MapDbParameterToBusinessEntityProperty(parts[0]), parts[1], ex);
                     // State 2 is turned into a concurrency violation, and the SQL message is kept.
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         throw new ConcurrencyViolationException(ex.Message, ex);
                     default:
                         // Any other state drops through to the general failure below.

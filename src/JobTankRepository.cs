@@ -219,11 +219,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			// message text. The State value chooses how the error is mapped: 1 means a field
 			// validation error, 2 means a concurrency conflict. Any other state, or any other
 			// number, becomes RepositoryFailureException.
-			if(ex.Number == 50000)
+			if(ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
 			{
 				switch(ex.State)
 				{
-					case 1:
+					case SQLServer.ErrorCodes.ValidationError:
 						// State 1 expects a message shaped "parameterName:reason", for example
 						// "quantity:must be positive", which becomes property Quantity with reason
 						// "must be positive". A message with no colon makes parts[1] throw
@@ -231,7 +231,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 						// off at the second one.
 						string[] parts = ex.Errors[0].Message.Split(':');
 						throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(parts[0]), parts[1], ex);
-					case 2:
+					case SQLServer.ErrorCodes.ConcurrencyViolationError:
 						throw new ConcurrencyViolationException(ex.Message, ex);
 					default:
 						break;

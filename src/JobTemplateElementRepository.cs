@@ -183,11 +183,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             // 50000 is the number SQL Server gives to RAISERROR calls that carry a message text
             // rather than a message id.
-            if ( ex.Number == 50000 )
+            if ( ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError )
             {
                 switch ( ex.State )
                 {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // The message is expected as "parameter:text"; with no colon tokens[1] is
                         // out of range and throws IndexOutOfRangeException instead.
                         string[] tokens = ex.Errors[0].Message.Split( ':' );
@@ -198,7 +198,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                             tokens[1],
                             ex );
 
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         throw new ConcurrencyViolationException( ex.Message, ex );
                 }
             }

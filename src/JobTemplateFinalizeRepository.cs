@@ -119,11 +119,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// </summary>
         private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
         {
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (ex.State)
                 {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // The first error message is expected as "parameterName:text", e.g.
                         // "sampleNumber:Required" gives the field "SampleNumber" and the text
                         // "Required". A message with no colon makes the index 1 read throw
@@ -133,7 +133,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                         // the stored procedure's parameter name back into an entity property name.
                         // A name it does not know throws ArgumentException.
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(fieldAndMessage[0]), fieldAndMessage[1], ex);
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         throw new ConcurrencyViolationException(ex.Message, ex);
                 }
             }

@@ -125,18 +125,18 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// </summary>
         private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
         {
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (ex.State)
                 {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // State 1 expects a message of the form "parameter:message", for example
                         // "jobTemplateName:Required"; part one is mapped to a property, part two
                         // becomes the message. A message with no colon makes parameter[1] throw
                         // IndexOutOfRangeException.
                         string[] parameter = ex.Errors[0].Message.Split(new char[] { ':' });
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(parameter[0]), parameter[1], ex);
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         // State 2 means a concurrency conflict, kept apart so callers can reload
                         // and retry.
                         throw new ConcurrencyViolationException(ex.Message, ex);

@@ -121,9 +121,9 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		/// </summary>
 		private static void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
 		{
-			if (ex.Number == 50000)
+			if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
 			{
-				if (ex.State == 1)
+				if (ex.State == SQLServer.ErrorCodes.ValidationError)
 				{
 					// A validation message must have the form "parameter:text", for example
 					// "digestCode:Required" gives property DigestCode and text "Required". Without
@@ -135,7 +135,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 					// parameter names it knows match the ones the procedure reports.
 					throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(text), text2, ex);
 				}
-				if (ex.State == 2)
+				if (ex.State == SQLServer.ErrorCodes.ConcurrencyViolationError)
 				{
 					throw new ConcurrencyViolationException(ex.Message, ex);
 				}

@@ -119,19 +119,19 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		{
 			// 50000 is the number SQL Server gives to user-raised errors; the state value then
 			// picks the exception type.
-			if (50000 == ex.Number)
+			if (SQLServer.ErrorCodes.SqlUserRaisedError == ex.Number)
 			{
 				switch (ex.State)
 				{
 					// State 1 expects a message in the form "parameterName:text"; a message
 					// without a colon makes errorInfo[1] throw IndexOutOfRangeException.
-					case 1:
+					case SQLServer.ErrorCodes.ValidationError:
 						// Handle Repository Validation
 						string[] errorInfo = ex.Errors[0].Message.Split(':');
 						// The parameter name is mapped through the factory that built the command,
 						// so an unknown name becomes an ArgumentException instead.
 						throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(errorInfo[0]), errorInfo[1], ex);
-					case 2: 
+					case SQLServer.ErrorCodes.ConcurrencyViolationError: 
 						// Handle Concurrency Violation
 						throw new ConcurrencyViolationException(ex.Message, ex);
 					// Any other state, and any non-user error below, becomes a general failure

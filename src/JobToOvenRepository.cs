@@ -116,12 +116,12 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             // RAISERROR with severity 16 or higher and state of 1..127 will break out of the try block
             // and be raised as a SqlException
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 // State values other than 1 and 2 fall through to the general failure below.
                 switch (ex.State)
                 {
-                    case 1: // Validation failure, map parameter name back to original property
+                    case SQLServer.ErrorCodes.ValidationError: // Validation failure, map parameter name back to original property
                         // The first error's message is expected in the form "parameter:message",
                         // for example "ovenID:Oven not found". A message without a colon makes
                         // errorDetails[1] throw IndexOutOfRangeException, and a colon inside the
@@ -129,7 +129,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                         string[] errorDetails = ex.Errors[0].Message.Split(new char[] { ':' });
                         throw new RepositoryValidationException(
                             mapper.MapDbParameterToBusinessEntityProperty(errorDetails[0]), errorDetails[1], ex);
-                    case 2: // Concurrency violation
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError: // Concurrency violation
                         throw new ConcurrencyViolationException(ex.Message, ex);
                 }
             }

@@ -55,17 +55,17 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// </summary>
         private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
         {
-            if(50000 == ex.Number)
+            if(SQLServer.ErrorCodes.SqlUserRaisedError == ex.Number)
             {
                 switch (ex.State)
                 {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         //validation failure
                         string[] str = ex.Errors[0].Message.Split(new char[] {':'} );
                         // A message without a colon makes str[1] throw. The selection mapper only
                         // accepts "locationID", so any other name throws ArgumentException.
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(str[0]), str[1], ex);
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         //concurrency violation
                         ConcurrencyViolationException concurrencyViolationException = new ConcurrencyViolationException(ex.Message, ex);
                         throw concurrencyViolationException;

@@ -183,11 +183,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		{
 			// 50000 is the error number SQL Server assigns to RAISERROR calls made with a message
 			// string.
-			if (ex.Number == 50000)
+			if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
 			{
 				switch (ex.State)
 				{
-					case 1:
+					case SQLServer.ErrorCodes.ValidationError:
 						// A State 1 message is expected in the form "parameterName:message", for
 						// example "jobID:Job does not exist". A message with no colon makes
 						// validation[1] throw IndexOutOfRangeException, and any text after a
@@ -195,7 +195,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 						string[] validation = ex.Errors[0].Message.Split(':');
 						throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(validation[0]), validation[1], ex);
 
-					case 2:
+					case SQLServer.ErrorCodes.ConcurrencyViolationError:
 						// State 2 marks a concurrency conflict; the SQL message is passed on as it
 						// stands.
 						throw new ConcurrencyViolationException(ex.Message, ex);

@@ -626,9 +626,9 @@ namespace BraveNor.LIMS.DAL.DataAccess
             SqlException ex,
             IDbToBusinessEntityNameMapper mapper)
         {
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
-                if (ex.State == 1)
+                if (ex.State == SQLServer.ErrorCodes.ValidationError)
                 {
                     // A state 1 message is expected in the form "parameterName:message". Text with
                     // no colon makes parts[1] throw IndexOutOfRangeException. Text with extra
@@ -645,7 +645,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                 }
                 
                 // State 2 is reported as a concurrency conflict and carries the full SQL message.
-                if (ex.State == 2)
+                if (ex.State == SQLServer.ErrorCodes.ConcurrencyViolationError)
                 {
                     throw new BraveNor.LIMS.DAL.DataAccess.ConcurrencyViolationException(
                         ex.Message,

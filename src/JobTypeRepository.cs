@@ -170,19 +170,19 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			// HandleSqlException will generate a RepositoryValidationException when the store procedure raises an error number 50000 
 	        // with state 1 (validation error), a ConcurrencyViolationException when the store procedure raises an error number
 	        // 50000 with state 2 (ConcurrencyViolationException) and a RepositoryFailureException for all others.
-	        if (ex.Number == 50000)
+	        if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
 			{
 				// State 1 means the message must have the form "parameter:text". Example:
 				// "prefix:Too long" gives property "prefix" and text "Too long". A message without
 				// a colon makes items[1] throw IndexOutOfRangeException.
-				if (ex.State == 1)
+				if (ex.State == SQLServer.ErrorCodes.ValidationError)
 				{
 			        string[] items = ex.Errors[0].Message.Split(':');
 					// The mapper throws ArgumentException for a name it does not know, and that
 					// exception replaces the validation error.
 					throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(items[0]), items[1], ex);
 				}
-				else if (ex.State == 2)
+				else if (ex.State == SQLServer.ErrorCodes.ConcurrencyViolationError)
 				{
 					throw new ConcurrencyViolationException(ex.Message, ex);
 				}

@@ -177,11 +177,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		{
 			// 50000 is the error number SQL Server gives RAISERROR messages that have no message
 			// id, so only these errors are checked for State.
-			if (ex.Number == 50000)
+			if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
 			{
 				switch (ex.State)
 				{
-					case 1:
+					case SQLServer.ErrorCodes.ValidationError:
 						// State 1 messages must read "parameterName:message"; text without a colon
 						// makes messages[1] throw IndexOutOfRangeException, and text after a
 						// second colon is dropped. For example, "companyName:Required" becomes
@@ -189,7 +189,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 						string[] messages = ex.Errors[0].Message.Split(':');
 						throw new RepositoryValidationException(
 							mapper.MapDbParameterToBusinessEntityProperty(messages[0]), messages[1], ex);
-					case 2:
+					case SQLServer.ErrorCodes.ConcurrencyViolationError:
 						throw new ConcurrencyViolationException(ex.Message, ex);
 				}
 			}

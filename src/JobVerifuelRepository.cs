@@ -156,11 +156,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		/// </summary>
 		private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
 		{
-			if (ex.Number == 50000)
+			if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
 			{
 				switch (ex.State)
 				{
-					case 1:
+					case SQLServer.ErrorCodes.ValidationError:
 						// Expects a message shaped like "fieldName:text", for example
 						// "density:Value out of range", which gives field Density and text "Value
 						// out of range". Without a colon, tokens[1] throws
@@ -169,7 +169,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 						// The mapper has to be the factory that built the failing command, so that
 						// the field name it translates belongs to that command's parameters.
 						throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(tokens[0]), tokens[1], ex);
-					case 2:
+					case SQLServer.ErrorCodes.ConcurrencyViolationError:
 						throw new ConcurrencyViolationException(ex.Message, ex);
 				}
 			}

@@ -187,11 +187,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             // Only user-raised errors (number 50000) are classified. System errors and unknown
             // states become RepositoryFailureException.
-            if(ex.Number == 50000)
+            if(ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch(ex.State)
                 {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // Expects "parameter:message". A message with no colon makes errors[1]
                         // throw IndexOutOfRangeException. A message containing extra colons keeps
                         // only the text up to the second colon.
@@ -199,7 +199,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                         // An unknown parameter name throws ArgumentException from the mapper in
                         // place of the validation exception.
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(errors[0]), errors[1], ex);
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         throw new ConcurrencyViolationException(ex.Message, ex);
                 }
             }

@@ -114,11 +114,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		/// </summary>
 		private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
 		{
-			if (ex.Number == 50000)
+			if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
 			{
 				switch (ex.State)
 				{
-				case 1:
+				case SQLServer.ErrorCodes.ValidationError:
 				{
 					// State 1 messages must look like "parameterName:message text". Only the first
 					// two pieces are used, so any text after a second colon is lost. A message
@@ -131,7 +131,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 					// parameter name in the message resolves to a property.
 					throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(array[0]), array[1], ex);
 				}
-				case 2:
+				case SQLServer.ErrorCodes.ConcurrencyViolationError:
 					throw new ConcurrencyViolationException(ex.Message, ex);
 				}
 			}

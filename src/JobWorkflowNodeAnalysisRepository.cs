@@ -163,11 +163,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
    {
      // Error number 50000 marks a user-raised error from the stored procedures; State then selects
      // which exception to throw.
-     if (ex.Number == 50000)
+     if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
      {
        switch (ex.State)
        {
-         case 1: // validation exception
+         case SQLServer.ErrorCodes.ValidationError: // validation exception
              // The first error message is expected as "parameterName:message"; text without a
              // colon makes tokens[1] throw IndexOutOfRangeException, and any extra colons cut the
              // message at the second one.
@@ -175,7 +175,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
              throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(tokens[0]), tokens[1], ex);
          // State 2 reports a concurrency conflict and is passed on with the database message
          // unchanged.
-         case 2: // concurrency issue
+         case SQLServer.ErrorCodes.ConcurrencyViolationError: // concurrency issue
              throw new ConcurrencyViolationException(ex.Message, ex);
        }
      }

@@ -139,17 +139,17 @@ namespace BraveNor.LIMS.DAL.DataAccess
     {
       // Error number 50000 is what SQL Server assigns to a RAISERROR or THROW with a message text
       // instead of a message ID, so the state value carries the error kind.
-      if(ex.Number == 50000)
+      if(ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
       {
         switch (ex.State)
         {
-          case 1:
+          case SQLServer.ErrorCodes.ValidationError:
             // The message must be in "parameterName:text" form, for example "costCode:Required";
             // without a colon, reading details[1] throws IndexOutOfRangeException, and an unknown
             // name makes the mapper throw ArgumentException.
             string[] details = ex.Errors[0].Message.Split(':');
             throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(details[0]), details[1], ex);
-          case 2:
+          case SQLServer.ErrorCodes.ConcurrencyViolationError:
             throw new ConcurrencyViolationException(ex.Message, ex);
           // Any other state falls through to the generic failure below.
           default:

@@ -185,7 +185,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             // 50000 is the error number of user-defined errors raised by the stored procedures.
             // The error state tells which kind of error was raised.
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 // Any other state with number 50000 falls through to the generic failure below.
                 switch (ex.State)
@@ -193,7 +193,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                     // 1 denotes an error where the errors are raised in the form of a client validation exception.
                     // Throw a RepositoryValidationException exception containing a description of the parameter and 
                     // its description
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
 
                         // Split the parameter error string so we know what 
                         // properties to marry up to the errors which have occurred
@@ -209,7 +209,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                     // 2 denotes an ConcurrencyViolationException where the item we are trying to update
                     // has been modified since we opened the item.
                     // Throw a ConcurrencyViolationException with the repository description and details.
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
 
                         // ex.Message is passed on as given, so the procedure's error text reaches
                         // the caller.

@@ -137,14 +137,14 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// </summary>
         private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
         {
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (ex.State)
                 {
                     // State 1 expects a message of the form "parameter:text". For example,
                     // "jobID:Job not found" becomes property JobID with the text "Job not found".
                     // Text after a second colon is not kept.
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         string[] messageSegments = ex.Errors[0].Message.Split(':');
                         // The given mapper must know the parameter name. If it does not,
                         // ArgumentException is thrown in place of the validation exception.
@@ -153,7 +153,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 
                     // State 2 means the row changed or went missing since it was read. It is
                     // reported as ConcurrencyViolationException.
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         throw new ConcurrencyViolationException(ex.Message, ex);
                 }
             }

@@ -165,18 +165,18 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// </summary>
         private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
         {
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (ex.State)
                 {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // Split on every colon, so only the text up to the second colon is kept; a
                         // message with no colon makes index 1 throw IndexOutOfRangeException.
                         string[] exceptionMessageParts = ex.Errors[0].Message.Split(':');
                         // The mapper must know the parameter name, or ArgumentException replaces
                         // the validation exception.
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(exceptionMessageParts[0]), exceptionMessageParts[1], ex);
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         throw new ConcurrencyViolationException(ex.Message, ex);
                     default:
                         break;

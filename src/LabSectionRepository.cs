@@ -190,7 +190,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             // Error number 50000 is what SQL Server assigns to a RAISERROR raised with a message
             // string rather than a message id, so only errors raised deliberately by the stored
             // procedures are translated here.
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (ex.State)
                 {

@@ -223,14 +223,14 @@ currentPage,
 			// Error number 50000 is what SQL Server gives a RAISERROR raised with a message
 			// string, so only procedure-raised errors get the State mapping below; all others
 			// become general failures.
-			if (ex.Number == 50000)
+			if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
 			{
 				switch (ex.State)
 				{
 					// Expects the first error message as "parameterName:text"; a message without a
 					// colon leaves arr with one element and arr[1] fails with
 					// IndexOutOfRangeException.
-					case 1: //Business rule violation
+					case SQLServer.ErrorCodes.ValidationError: //Business rule violation
 						// Only the text before the first colon is mapped, and only the piece
 						// between the first and second colons becomes the message, so text after a
 						// second colon is dropped.
@@ -243,7 +243,7 @@ currentPage,
 							ex);
 
 					// State 2 marks a concurrency conflict raised by the procedure.
-					case 2:
+					case SQLServer.ErrorCodes.ConcurrencyViolationError:
 		                throw new ConcurrencyViolationException(ex.Message, ex);
 
 		            default :

@@ -169,19 +169,19 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             // 50000 is the SQL Server error number for messages raised without a catalogued id, so
             // only those errors get the custom mapping.
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (ex.State)
                 {
                     // State 1 is a validation error. Its first message must read "parameter:text",
                     // for example "labelTypeName:Required". A message with no colon makes
                     // segments[1] throw IndexOutOfRangeException instead.
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         string[] segments = ex.Errors[0].Message.Split(':');
                         // An unknown parameter name makes the mapper throw ArgumentException,
                         // which replaces the validation exception.
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(segments[0]), segments[1], ex);
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         // State 2 signals that the row changed since it was read.
                         throw new ConcurrencyViolationException(ex.Message, ex);
                 }

@@ -147,16 +147,16 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             // Only user-raised errors (number 50000) are translated into validation or concurrency
             // exceptions.
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (ex.State)
                 {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // The first message must be "parameter:text"; without a colon segments[1]
                         // throws IndexOutOfRangeException.
                         string[] segments = ex.Errors[0].Message.Split(':');
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(segments[0]), segments[1], ex);
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         // State 2 means the row changed since it was read.
                         throw new ConcurrencyViolationException(ex.Message, ex);
                 }

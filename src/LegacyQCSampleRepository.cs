@@ -114,11 +114,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
       /// </summary>
       private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
       {         
-         if (ex.Number == 50000) // Custom SQL error
+         if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError) // Custom SQL error
          {
             switch (ex.State)
             {
-               case 1:
+               case SQLServer.ErrorCodes.ValidationError:
                {
                   var errorMessage = ex.Errors[0].Message;
 
@@ -130,7 +130,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                   // parameter name resolves to one of its properties.
                   throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(messageParts[0]), messageParts[1], ex);
                }
-               case 2:
+               case SQLServer.ErrorCodes.ConcurrencyViolationError:
                {
                   throw new ConcurrencyViolationException(ex.Message, ex);
                }

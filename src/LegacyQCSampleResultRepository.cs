@@ -144,18 +144,18 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             // 50000 is the error number SQL Server gives to RAISERROR calls that pass a message
             // text rather than a message id, so only those are decoded here.
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (ex.State)
                 {
                     // State 1 means a validation error whose message is "parameter:text", for
                     // example "elementSymbol:required" mapped to a property and its message.
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // A message with no colon leaves one element, and indexing the second one
                         // throws IndexOutOfRangeException instead of a repository exception.
                         var infoFromMessage = ex.Errors[0].Message.Split(new Char[] { ':' });
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(infoFromMessage[0]), infoFromMessage[1], ex);
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         // State 2 marks a concurrency conflict; the message is passed on
                         // unchanged.
                         throw new ConcurrencyViolationException(ex.Message, ex);

@@ -113,12 +113,12 @@ namespace BraveNor.LIMS.DAL.DataAccess
         private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
         {
             // Check if SQL Server has trapped a Biz Exception!
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 // Map user defined error number here to an app-specific exception
                 switch (ex.State)
                 {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // State 1 messages must read "parameter:message". For "code:Code already
                         // exists" the property is Code and the text is "Code already exists"; a
                         // message without a colon makes errorTokens[1] throw
@@ -127,7 +127,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                         throw new RepositoryValidationException(
                             mapper.MapDbParameterToBusinessEntityProperty(errorTokens[0]), errorTokens[1], ex);
                     // State 2 is treated as a concurrency conflict.
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         throw new ConcurrencyViolationException(ex.Message, ex);
                 }
 

@@ -160,8 +160,8 @@ namespace BraveNor.LIMS.DAL.DataAccess
         private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
         {
             // Domain rule violation
-            if (ex.Number == 50000 &&
-                ex.State == 1)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError &&
+                ex.State == SQLServer.ErrorCodes.ValidationError)
             {
                 // A validation message is expected in the form "parameter:text". For example,
                 // "limitTypeName:Name is required" becomes property LimitTypeName with the message
@@ -172,8 +172,8 @@ namespace BraveNor.LIMS.DAL.DataAccess
             }
 
             // Concurrency violation
-            if (ex.Number == 50000 &&
-                ex.State == 2)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError &&
+                ex.State == SQLServer.ErrorCodes.ConcurrencyViolationError)
             {
                 // Only the message and the inner exception are kept here. No property name is
                 // attached to a concurrency error.

@@ -155,8 +155,8 @@ namespace BraveNor.LIMS.DAL.DataAccess
         private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
         {
             // Domain rule violation
-            if (ex.Number == 50000 &&
-                ex.State == 1)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError &&
+                ex.State == SQLServer.ErrorCodes.ValidationError)
             {
                 // The message text must be "parameter:text". For example, "sourceID:Required"
                 // reports property SourceID with the text "Required". If the parameter name is one
@@ -166,8 +166,8 @@ namespace BraveNor.LIMS.DAL.DataAccess
             }
 
             // Concurrency violation
-            if (ex.Number == 50000 &&
-                ex.State == 2)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError &&
+                ex.State == SQLServer.ErrorCodes.ConcurrencyViolationError)
             {
                 throw new ConcurrencyViolationException(ex.Message, ex);
             }

@@ -174,11 +174,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		{
 			// Error 50000 is the number used for user-defined errors raised with a message; only
 			// those are turned into validation or concurrency errors.
-			if (ex.Number == 50000)
+			if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
 			{
 				switch (ex.State)
 				{
-					case 1:
+					case SQLServer.ErrorCodes.ValidationError:
 						// State 1 expects the message as "parameter:text"; a message without a
 						// colon leaves no second part, and indexing it throws
 						// IndexOutOfRangeException.
@@ -186,7 +186,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 						// The parameter name before the colon must be one the mapper knows, or it
 						// throws ArgumentException instead of the validation error.
 						throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(steSplit[0]), steSplit[1], ex);
-					case 2:
+					case SQLServer.ErrorCodes.ConcurrencyViolationError:
 						throw new ConcurrencyViolationException(ex.Message, ex);
 				}
 			}

@@ -164,11 +164,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             // 50000 is the error number SQL Server gives to a RAISERROR raised with a message
             // string and no message ID.
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (ex.State)
                 {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // Expects a message shaped like "parameterName:text", for example
                         // "loadPortName:Required" giving the property LoadPortName and the text
                         // "Required"; a message with no colon makes messageComponents[1] throw
@@ -177,7 +177,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                         // The mapper may throw ArgumentException for an unknown name, and that
                         // exception takes the place of the validation exception.
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(messageComponents[0]), messageComponents[1], ex);
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         throw new ConcurrencyViolationException(ex.Message, ex);
                 }
             }

@@ -137,17 +137,17 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             // Error number 50000 is what SQL Server reports for RAISERROR with a message string,
             // and only those errors are given business meaning here.
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (ex.State)
                 {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // Expects the message in the form "parameter:text", for example
                         // "divisionID:Required" maps to DivisionID with the text "Required". A
                         // message with no colon makes messages[1] throw IndexOutOfRangeException.
                         string[] messages = ex.Errors[0].Message.Split(':');
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(messages[0]), messages[1], ex);
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         // State 2 signals a concurrency conflict.
                         throw new ConcurrencyViolationException(ex.Message, ex);
                 }

@@ -179,11 +179,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// </summary>
         private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
         {
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (ex.State)
                 {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // A state 1 message must read "parameter:text"; for example
                         // "locationName:Name exists" gives the property LocationName with the text
                         // "Name exists". A message without a colon makes msg[1] throw
@@ -191,7 +191,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                         string[] msg = ex.Errors[0].Message.Split(':');
                         throw new RepositoryValidationException(
                             mapper.MapDbParameterToBusinessEntityProperty(msg[0]), msg[1], ex);
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         throw new ConcurrencyViolationException(ex.Message, ex);
                 }
             }

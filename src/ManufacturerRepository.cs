@@ -154,11 +154,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
 	    /// </summary>
 	    private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
 	    {
-	        if (ex.Number == 50000)
+	        if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
 	        {
 	            switch (ex.State)
 	            {
-	                case 1:
+	                case SQLServer.ErrorCodes.ValidationError:
 	                    {
 	                        // A validation message must read "parameterName:text", for example
 	                        // "manufacturerCode:already exists". With no colon, arr[1] throws
@@ -168,7 +168,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 	                        throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(arr[0]), arr[1], ex);
 	                    }
 
-	                case 2:
+	                case SQLServer.ErrorCodes.ConcurrencyViolationError:
 	                    {
 	                        throw new ConcurrencyViolationException(ex.Message, ex);
 	                    }

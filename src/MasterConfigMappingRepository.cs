@@ -185,11 +185,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             // Error number 50000 is what SQL Server uses for RAISERROR with a message string.
             // Other numbers fall through to a generic failure.
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (ex.State)
                 {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // The message is expected in the form parameter:text. With no colon,
                         // split[1] throws IndexOutOfRangeException. An unknown parameter name
                         // makes the mapper throw ArgumentException.
@@ -201,7 +201,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 
                     // State 2 means the row changed since it was read, so it is reported as a
                     // concurrency violation.
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         throw new ConcurrencyViolationException(
                             ex.Message,
                             ex);

@@ -154,18 +154,18 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		{
 			// Error number 50000 is what SQL Server assigns to RAISERROR with a custom message, so
 			// only procedure-raised errors are split by State here.
-			if (ex.Number == 50000)
+			if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
 			{
 				switch (ex.State)
 				{
-					case 1:
+					case SQLServer.ErrorCodes.ValidationError:
 						// The message is expected as "parameter:message"; the part before the
 						// first colon is mapped to a property name and the part after it becomes
 						// the text. A message without a colon makes errors[1] throw
 						// IndexOutOfRangeException instead.
 						string[] errors = ex.Errors[0].Message.Split(':');
 						throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(errors[0]), errors[1], ex);
-					case 2:
+					case SQLServer.ErrorCodes.ConcurrencyViolationError:
 						throw new ConcurrencyViolationException(ex.Message, ex);
 				}
 			}

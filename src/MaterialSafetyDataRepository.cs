@@ -110,12 +110,12 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// exception.
         /// </summary>
         private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper) {
-            if (ex.Number == 50000) {
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError) {
                 switch (ex.State) {
                     // State 1 means a validation error whose first message has the form
                     // "parameterName:message". For example, "recordID:Required" becomes a
                     // validation error on RecordID with the text "Required".
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // If the message has no colon, the split yields a single element and
                         // reading index 1 throws IndexOutOfRangeException. If the text has extra
                         // colons, everything after the second colon is dropped.
@@ -123,7 +123,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(exceptionMessage[0]), exceptionMessage[1], ex);
                     // State 2 is reported as a concurrency violation and keeps the database
                     // message.
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         throw new ConcurrencyViolationException(ex.Message, ex);
                     default:
                         throw new RepositoryFailureException(ex);

@@ -136,17 +136,17 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// </summary>
         private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
         {
-            if (50000 == ex.Number)
+            if (SQLServer.ErrorCodes.SqlUserRaisedError == ex.Number)
             {
                 switch (ex.State)
                 {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // Only the first error is parsed. A message without a colon makes err[1]
                         // throw IndexOutOfRangeException, and a parameter name the mapper does not
                         // know throws ArgumentException. Either replaces the validation error.
                         string[] err = ex.Errors[0].Message.Split(':');
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(err[0]), err[1], ex);
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         throw new ConcurrencyViolationException(ex.Message, ex);
                 }
             }

@@ -208,21 +208,21 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             // 50000 is the number SQL Server gives to errors raised with a message string, the
             // number used by custom procedure errors.
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 // State 1 is validation and state 2 is concurrency. Other states fall through to a
                 // failure exception.
                 switch (ex.State)
                 {
                     // Validation error
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // The message must read "parameter:text", for example
                         // "millsName:Required". With no colon, split[1] throws
                         // IndexOutOfRangeException.
                         string[] split = ex.Errors[0].Message.Split(new[] { ':' });
                         // The mapper throws ArgumentException for a name it does not know.
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(split[0]), split[1], ex);
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         throw new ConcurrencyViolationException(ex.Message, ex);
                 }
             }

@@ -178,14 +178,14 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// </summary>
         private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
         {
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (ex.State)
                 {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         string[] errorDescription = ex.Errors[0].Message.Split(':');
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(errorDescription[0]), errorDescription[1], ex);
-                    case 2: // optimistic locking
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError: // optimistic locking
                         throw new ConcurrencyViolationException(ex.Message, ex);
                 }
             }

@@ -189,11 +189,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
             // Error 50000 is the number SQL Server uses for a user-defined RAISERROR. The State
             // value then chooses the kind of failure: 1 means validation and 2 means concurrency.
             // Any other number or state becomes a RepositoryFailureException.
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (ex.State)
                 {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // The message is expected as "parameterName:text". Without a colon,
                         // messages[1] throws IndexOutOfRangeException, and any colon inside the
                         // text cuts the text short at that point.
@@ -201,7 +201,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                         // The parameter name must be one that the mapper knows, otherwise the
                         // mapper throws ArgumentException instead of this exception.
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(messages[0]), messages[1], ex);
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         throw new ConcurrencyViolationException(ex.Message, ex);
                 }
             }

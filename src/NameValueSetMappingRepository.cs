@@ -155,17 +155,17 @@ namespace BraveNor.LIMS.DAL.DataAccess
             // RAISERROR error 50000 with State 1 becomes a validation exception built from
             // "parameter:text", and State 2 becomes a concurrency exception. Everything else is
             // wrapped as a RepositoryFailureException.
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (ex.State)
                 {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // A message without a colon makes messages[1] throw
                         // IndexOutOfRangeException, and only the text before the second colon is
                         // kept.
                         string[] messages = ex.Errors[0].Message.Split(':');
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(messages[0]), messages[1], ex);
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         throw new ConcurrencyViolationException(ex.Message, ex);
                 }
             }

@@ -171,10 +171,10 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
 			{
 			// SQL error number: 50000. Defined as default DB error number for custom user messages
-			if (ex.Number == 50000)
+			if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
 			{
 			// Validation error
-			if (ex.State == 1)
+			if (ex.State == SQLServer.ErrorCodes.ValidationError)
 			{
 			// The first error message must take the form "parameterName:message", for example
 			// "nameValueSetName:Required" giving parameter nameValueSetName and message Required;
@@ -186,7 +186,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			errorArray[1], ex);
 			}
 			// Concurrency error
-			if (ex.State == 2)
+			if (ex.State == SQLServer.ErrorCodes.ConcurrencyViolationError)
 			{
 			throw new ConcurrencyViolationException(ex.Message, ex);
 			}

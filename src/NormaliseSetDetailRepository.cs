@@ -160,19 +160,19 @@ sortBy);
 		{
             // 50000 is the number SQL Server gives errors raised with a message string, so only
             // those are treated as custom errors.
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
                 switch (ex.State)
                 {
                     // State 1 means a validation error; the message must look like
                     // "parameterName:text", for example "flags:must be positive" gives property
                     // Flags and text "must be positive".
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // A message with no colon leaves one element, so errorMessage[1] throws
                         // IndexOutOfRangeException; only the first colon splits the text, and
                         // anything after a second colon is lost.
                         var errorMessage = ex.Errors[0].Message.Split(':');
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(errorMessage[0]),errorMessage[1],ex);
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         // State 2 means a concurrency conflict, raised by the procedure when the
                         // row changed or is gone.
                         throw new ConcurrencyViolationException(ex.Message,ex);

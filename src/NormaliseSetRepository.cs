@@ -157,9 +157,9 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		{
 			// Error number 50000 is what RAISERROR produces for an ad hoc message. Here the State
 			// value picks the exception type.
-			if (ex.Number == 50000)  // raiserror() used
+			if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)  // raiserror() used
 			{
-				if (ex.State == 1)
+				if (ex.State == SQLServer.ErrorCodes.ValidationError)
 				{
 					// A state 1 message must read "parameter:text", for example "hignLimit:must be
 					// positive". A message with no colon makes errorDetails[1] throw
@@ -169,7 +169,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 				}
 				else
 				{
-					if (ex.State == 2) // raiserror(50000, 2, 1)
+					if (ex.State == SQLServer.ErrorCodes.ConcurrencyViolationError) // raiserror(50000, 2, 1)
 					{
 						// State 2 is treated as an optimistic concurrency conflict.
 						throw new ConcurrencyViolationException(ex.Message, ex);

@@ -197,11 +197,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
             // Only number 50000 is treated as a deliberate error from the stored procedure. Any
             // other number, such as a timeout or a constraint error, goes to the general failure
             // wrapper below.
-            if (ex.Number == 50000) // SQL Server Error 50000 indicates that the exception was raised by the RAISEERROR command
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError) // SQL Server Error 50000 indicates that the exception was raised by the RAISEERROR command
             {
                 switch (ex.State) // each call to RAISEERROR has a state to facilitate identifying where in a set of SQL commands the exception was thrown
                 {
-                    case 1: // RAISEERROR(50000, 1, -1, 'InvalidPropertyName', ExceptionMessage) for example when the SP raised RIAISEERROR to indicate a validation rule was violated a ValidationException is thrown
+                    case SQLServer.ErrorCodes.ValidationError: // RAISEERROR(50000, 1, -1, 'InvalidPropertyName', ExceptionMessage) for example when the SP raised RIAISEERROR to indicate a validation rule was violated a ValidationException is thrown
                         // State 1 expects the first error's message in the form
                         // "parameterName:message". If it has no colon, parameters[1] throws
                         // IndexOutOfRangeException rather than a repository exception.
@@ -214,7 +214,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                     // State 2 is the stored procedure's signal that the row changed since it was
                     // read. Callers can catch ConcurrencyViolationException on its own and reload
                     // the row.
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         throw new ConcurrencyViolationException(ex.Message, ex);
                 }
             }

@@ -139,18 +139,18 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		/// </summary>
 		private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
 		{
-			if (ex.Number == 50000)
+			if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
 			{
 				switch (ex.State)
 				{
-					case 1:
+					case SQLServer.ErrorCodes.ValidationError:
 						// The message must have the form "parameterName:message", for example
 						// "noteTypeName:Required" gives property NoteTypeName and text "Required".
 						// A message without a colon makes invalidValues[1] throw
 						// IndexOutOfRangeException.
 						var invalidValues = ex.Errors[0].Message.Split(':');
 						throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(invalidValues[0]), invalidValues[1], ex);
-					case 2:
+					case SQLServer.ErrorCodes.ConcurrencyViolationError:
 						// State 2 marks an update that conflicted with another change to the same
 						// row.
 						throw new ConcurrencyViolationException(ex.Message, ex);

@@ -210,11 +210,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             // 50000 is the number SQL Server assigns to RAISERROR messages raised without an
             // explicit error number. The state value then tells the cases apart.
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (ex.State)
                 {
-                    case 1: // validations failed
+                    case SQLServer.ErrorCodes.ValidationError: // validations failed
                         // The first error's message must have the form "parameterName:message".
                         // For example, "status:Status is required" yields property Status and
                         // message "Status is required". A message without a colon throws
@@ -223,7 +223,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(parameterNameAndMessageParts[0]), parameterNameAndMessageParts[1], ex);
                     // State 2 is reported as a concurrency violation with the server's message
                     // kept.
-                    case 2: // concurrency violation
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError: // concurrency violation
                         throw new ConcurrencyViolationException(ex.Message, ex);
                 }
             }

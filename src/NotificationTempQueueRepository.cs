@@ -184,15 +184,15 @@ namespace BraveNor.LIMS.DAL.DataAccess {
         private void HandleSqlException(System.Data.SqlClient.SqlException ex, IDbToBusinessEntityNameMapper mapper) {
             // Only error number 50000 with state 1 or 2 gets special handling; any other error
             // becomes a RepositoryFailureException.
-            if (ex.Number == 50000) {
-                if (ex.State == 1) {
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError) {
+                if (ex.State == SQLServer.ErrorCodes.ValidationError) {
                     // The message must be "parameterName:text"; with no colon, messageParts[1]
                     // throws IndexOutOfRangeException. Only the first error is read.
                     string[] messageParts = ex.Errors[0].Message.Split(':');
                     // An unknown parameter name makes the mapper throw ArgumentException, which
                     // replaces the validation exception.
                     throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(messageParts[0]), messageParts[1], ex);
-                } else if (ex.State == 2) {
+                } else if (ex.State == SQLServer.ErrorCodes.ConcurrencyViolationError) {
                     throw new ConcurrencyViolationException(ex.Message, ex);
                 }
             }

@@ -211,12 +211,12 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             // Error number 50000 is what SQL Server RAISERROR gives for a message string, so only
             // errors raised by the procedures themselves get special handling here.
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 // State 1 marks a validation error whose message has the form
                 // "parameterName:message", for example "type:Required" maps to property Type with
                 // message "Required".
-                if (ex.State == 1)
+                if (ex.State == SQLServer.ErrorCodes.ValidationError)
                 {
                     // A message with no colon leaves param with one element, so param[1] throws
                     // IndexOutOfRangeException instead of a repository exception; a parameter name
@@ -224,7 +224,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                     string[] param = ex.Errors[0].Message.Split(':');
                     throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(param[0]), param[1], ex);
                 }
-                else if (ex.State == 2)
+                else if (ex.State == SQLServer.ErrorCodes.ConcurrencyViolationError)
                 {
                     // State 2 marks a concurrency conflict: the row was changed or removed by
                     // someone else since it was read.

@@ -188,11 +188,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
         {
             // 50000 is actually any sql exception from the DB
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (ex.State)
                 {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // Data validation error occurred - probably from check constraint
                         string[] split = ex.Errors[0].Message.Split(':');
                         // The message is expected as "parameterName:text". Without a colon,
@@ -201,7 +201,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                         // exception.
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(split[0]), split[1], ex);
 
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         // Concurrency violation
                         throw new ConcurrencyViolationException(ex.Message, ex);
                 }

@@ -138,18 +138,18 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             // 50000 is the number SQL Server gives to errors raised with a message text and no
             // message id, which is how the procedures report these rules.
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (ex.State)
                 {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // State 1 messages are expected as "parameter:text", for example
                         // "belongsTo:Required" becomes property BelongsTo with text "Required".
                         // Text after a second colon is dropped, and a message with no colon makes
                         // message[1] throw IndexOutOfRangeException.
                         string[] message = ex.Errors[0].Message.Split(':');
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(message[0]), message[1], ex);
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         // Any other state under 50000 drops through the switch to the failure
                         // exception below.
                         throw new ConcurrencyViolationException(ex.Message, ex);

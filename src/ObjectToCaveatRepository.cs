@@ -223,11 +223,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             // 50000 is the number SQL Server gives to RAISERROR with custom message text. The
             // State value then selects how the error is handled.
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (ex.State)
                 {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         {
                             // The message is expected to be "parameter:text", for example
                             // "caveatText:Required" becomes property CaveatText with message
@@ -237,7 +237,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 
                             throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(errorMessage[0]), errorMessage[1], ex);
                         }
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         {
                             // State 2 signals a concurrency conflict raised by the procedure.
                             throw new ConcurrencyViolationException(ex.Message, ex);

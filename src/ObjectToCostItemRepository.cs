@@ -189,11 +189,11 @@ public sealed class ObjectToCostItemRepository : Repository<ObjectToCostItem>
 	{
 		// A SQL Server RAISERROR with no message id reports number 50000; the state value then
 		// selects the kind of error.
-		if (ex.Number == 50000)
+		if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
 		{
 			switch (ex.State)
 			{
-				case 1:
+				case SQLServer.ErrorCodes.ValidationError:
 					// A validation message is expected as "parameter:text", for example
 					// "price:must be positive" giving Price and "must be positive". A message
 					// without a colon makes messageParts[1] throw IndexOutOfRangeException, and
@@ -202,7 +202,7 @@ public sealed class ObjectToCostItemRepository : Repository<ObjectToCostItem>
 					// An unknown parameter name makes the mapper throw ArgumentException instead
 					// of the validation exception.
 					throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(messageParts[0]), messageParts[1], ex);
-				case 2:
+				case SQLServer.ErrorCodes.ConcurrencyViolationError:
 					throw new ConcurrencyViolationException(ex.Message, ex);
 			}
 		}

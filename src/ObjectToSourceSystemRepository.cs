@@ -207,20 +207,20 @@ public sealed class ObjectToSourceSystemRepository : Repository<ObjectToSourceSy
 	{
 		// 50000 is the error number SQL Server gives to RAISERROR with a message text, so only
 		// errors raised by the procedures themselves get special handling here.
-		if (ex.Number == 50000)
+		if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
 		{
 			// The state value sorts the raised error: 1 is a validation error and 2 is a
 			// concurrency conflict. Any other state falls through to the general failure.
 			switch (ex.State)
 			{
-				case 1:
+				case SQLServer.ErrorCodes.ValidationError:
 					// Validation exceptions
 					string[] exMessages = ex.Errors[0].Message.Split(':');
 					// The first part must be a parameter name the mapper knows, or the mapper
 					// throws an ArgumentException in place of this exception.
 					throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(exMessages[0]), exMessages[1], ex);
 
-				case 2:
+				case SQLServer.ErrorCodes.ConcurrencyViolationError:
 					// Concurrency exceptions
 					throw new ConcurrencyViolationException(ex.Message, ex);
 			}

@@ -161,20 +161,20 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// </summary>
         private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
         {
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (ex.State)
                 {
                     // State 1 expects a message of the form "parameter:text". A message without a
                     // colon makes tokens[1] throw IndexOutOfRangeException, and a parameter the
                     // mapper does not know throws ArgumentException.
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         string[] tokens = ex.Errors[0].Message.Split(new char[] { ':' });
                         // For example, "languageID:Required" becomes a validation error on
                         // property LanguageID with the text "Required".
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(tokens[0]), tokens[1], ex);
                     // State 2 marks a concurrency conflict raised by the procedure.
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         throw new ConcurrencyViolationException(ex.Message, ex);
                 }
             }

@@ -210,11 +210,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		{
 			// 50000 is the number SQL Server assigns to user-raised errors without a message ID,
 			// so only procedure-raised errors are classified here.
-			if (ex.Number == 50000)
+			if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
 			{
 				switch (ex.State)
 				{
-					case 1:
+					case SQLServer.ErrorCodes.ValidationError:
 						// State 1 expects a message shaped "parameter:text"; a message without a
 						// colon makes temp[1] throw IndexOutOfRangeException instead of the
 						// validation exception.
@@ -223,7 +223,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 						// property so callers can bind the error to a field, and it throws
 						// ArgumentException for unknown names.
 						throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(temp[0]), temp[1], ex);
-					case 2:
+					case SQLServer.ErrorCodes.ConcurrencyViolationError:
 						// State 2 signals a concurrency conflict, such as a stale row version.
 						throw new ConcurrencyViolationException(ex.Message, ex);
 				}

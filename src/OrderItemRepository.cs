@@ -147,9 +147,9 @@ namespace BraveNor.LIMS.DAL.DataAccess {
         /// error.
         /// </summary>
         private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper) {
-            if (ex.Number == 50000) {
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError) {
                 switch(ex.State) {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // A state 1 message must be "parameterName:message". With no colon,
                         // tokenizationData[1] throws IndexOutOfRangeException, and a message
                         // containing more colons is cut off at the second one.
@@ -157,7 +157,7 @@ namespace BraveNor.LIMS.DAL.DataAccess {
                         // The parameter name must be known to this factory's mapper, or an
                         // ArgumentException is thrown instead.
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(tokenizationData[0]), tokenizationData[1], ex);
-                    case 2: 
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError: 
                         throw new ConcurrencyViolationException(ex.Message, ex);
                 }
             }

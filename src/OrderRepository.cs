@@ -197,11 +197,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
             // 50000 is the error number SQL Server gives to messages raised without a registered
             // message id, so only errors raised by the stored procedures themselves are mapped to
             // validation or concurrency exceptions.
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (ex.State)
                 {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // A state 1 message is expected as "parameterName:text". For "status:Too
                         // long" the parameter "status" maps to property "Status" and "Too long"
                         // becomes the message. With no colon, index 1 is out of range, and extra
@@ -210,7 +210,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                         // The mapper throws ArgumentException for an unknown parameter name, which
                         // then replaces the validation exception.
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(indexOfColon[0]), indexOfColon[1], ex);
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         // State 2 marks a concurrency conflict; any other state falls through to
                         // the general failure below.
                         throw new ConcurrencyViolationException(ex.Message, ex);

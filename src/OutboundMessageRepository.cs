@@ -237,14 +237,14 @@ namespace BraveNor.LIMS.DAL.DataAccess
             // 50000 is the error number SQL Server gives to RAISERROR calls that use a message
             // string instead of a message ID. Only those errors are treated specially; every other
             // number falls through to RepositoryFailureException.
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 // The RAISERROR state carries the meaning. State 1 means validation, and state 2
                 // means a concurrency conflict. Any other state falls through to the general
                 // failure exception below.
                 switch (ex.State)
                 {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // The first error's message must have the form "parameterName:message".
                         // Only the text up to the second colon becomes parms[1]. For example,
                         // "jobID:Required:x" maps to JobID with the message "Required". A message
@@ -254,7 +254,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                         // name makes the mapper throw ArgumentException here instead of
                         // RepositoryValidationException.
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(parms[0]), parms[1], ex); //Mapped to Business entity property name
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         throw new ConcurrencyViolationException(ex.Message, ex);
                 }
             }

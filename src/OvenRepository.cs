@@ -176,20 +176,20 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             // Error number 50000 is the number SQL Server gives to a RAISERROR call with a message
             // string, so only errors raised by the procedure itself are inspected.
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (ex.State)
                 {
                     // State 1 means a validation error. Its message must have the form
                     // "parameter:message", for example "ovenName:Name required". With no colon,
                     // param[1] throws IndexOutOfRangeException.
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // Only the first colon counts as a separator, so any text after a second
                         // colon is lost from param[1].
                         string[] param = ex.Errors[0].Message.Split(':');
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(param[0]), param[1], ex);
                     // State 2 means the row changed or disappeared since it was read.
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         throw new ConcurrencyViolationException(ex.Message, ex);
                     default:
                         break;

@@ -165,7 +165,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// </summary>
         private void HandleSqlException(System.Data.SqlClient.SqlException ex , IDbToBusinessEntityNameMapper mapper)
         {
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 // The error state raised by the procedure selects the exception type, so the
                 // procedures and ErrorCodes must agree on these state values.

@@ -149,13 +149,13 @@ namespace BraveNor.LIMS.DAL.DataAccess
             // message is "Required". State 2 means a concurrency violation.
             switch (ex.Number)
             {
-                case 50000:
+                case SQLServer.ErrorCodes.SqlUserRaisedError:
                     switch (ex.State)
                     {
-                        case 1:
+                        case SQLServer.ErrorCodes.ValidationError:
                             string[] split = ex.Errors[0].Message.Split(new char[] { ':' });
                             throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(split[0]), split[1], ex);
-                        case 2:
+                        case SQLServer.ErrorCodes.ConcurrencyViolationError:
                             throw new ConcurrencyViolationException(ex.Message, ex);
                     }
                     // Any other state with error 50000 breaks out here and ends as

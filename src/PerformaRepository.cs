@@ -122,7 +122,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             // 50000 is the error number SQL Server gives to a RAISERROR call that passes a message
             // string, so only errors raised by the stored procedures themselves are translated
             // here.
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (ex.State)
                 {
@@ -130,12 +130,12 @@ namespace BraveNor.LIMS.DAL.DataAccess
                     // "parameterName:text". For "performaName:Name already used", split[0] is
                     // "performaName" and split[1] is "Name already used". A message with no colon
                     // makes split[1] throw an IndexOutOfRangeException.
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         string[] split = ex.Errors[0].Message.Split(new char[] { ':' });
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(split[0]), split[1], ex);
                     // State 2 is a concurrency violation. Any other state, and any other error
                     // number, falls through to RepositoryFailureException.
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         throw new ConcurrencyViolationException(ex.Message, ex);
                 }
             }

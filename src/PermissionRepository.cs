@@ -139,16 +139,16 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             // Only RAISERROR messages with state 1 or 2 get special treatment; everything else is
             // a RepositoryFailureException.
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
-                if (ex.State == 1)
+                if (ex.State == SQLServer.ErrorCodes.ValidationError)
                 {
                     // The text before the first colon must be a parameter name the mapper knows,
                     // and there must be text after it, or this throws a different exception.
                     string[] param = ex.Errors[0].Message.Split(':');
                     throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(param[0]), param[1], ex);
                 }
-                else if (ex.State == 2)
+                else if (ex.State == SQLServer.ErrorCodes.ConcurrencyViolationError)
                 {
                     throw new ConcurrencyViolationException(ex.Message, ex);
                 }

@@ -219,11 +219,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// <param name="mapper">Business entity's mapper</param>
         private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
         {
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (ex.State)
                 {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // A message with no colon makes text[1] throw IndexOutOfRangeException.
                         // Only the text between the first and second colon is kept.
                         string[] text = ex.Errors[0].Message.Split(new[] { ':' });
@@ -231,7 +231,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                         // otherwise an ArgumentException or RepositoryFailureException escapes
                         // instead.
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(text[0]), text[1], ex);
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         throw new ConcurrencyViolationException(ex.Message, ex);
                 }
             }

@@ -145,11 +145,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// <param name="mapper">Business entity's mapper</param>
         private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
         {
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (ex.State)
                 {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // A state-1 message must have the form "parameterName:text". For example,
                         // "displayName:Required" becomes property "DisplayName" with message
                         // "Required". A message without a colon makes text[1] throw
@@ -158,7 +158,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                         // If the mapper does not know the parameter name, its ArgumentException is
                         // thrown instead of the validation exception.
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(text[0]), text[1], ex);
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         throw new ConcurrencyViolationException(ex.Message, ex);
                 }
             }

@@ -857,11 +857,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
         {
             // state/error conventions: 1/50000 - validation, 2/50000 - concurrency violation, 50000/catch-all
-            if(ex.Number == 50000)
+            if(ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch(ex.State)
                 {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // validation failure
                         // error messages are formatted as: Parameter:ErrorMessage
                         string[] parts = ex.Errors[0].Message.Split(':');
@@ -872,7 +872,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                         // unknown parameter name makes the mapper throw ArgumentException instead.
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(parts[0]), parts[1], ex);
                     // State 2 keeps the whole server message; the message is not split.
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         // concurrency violation
                         throw new ConcurrencyViolationException(ex.Message, ex);
                 }

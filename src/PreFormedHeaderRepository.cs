@@ -252,13 +252,13 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             // 50000 is the SQL Server error number for user-defined errors raised by the
             // procedure. All other numbers are treated as plain failures.
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 // The error state tells the two kinds apart: state 1 means validation and state 2
                 // means concurrency. Any other state falls through to the generic failure.
                 switch (ex.State)
                 {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // The message is expected in the form "parameterName:text". For example,
                         // "locationID:Required" maps to property LocationID with the text
                         // "Required".
@@ -266,7 +266,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                         // A parameter name the mapper does not know throws ArgumentException here
                         // instead of the validation exception.
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(parts[0]), parts[1], ex);
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         // Signals that the row changed since it was read, so the caller can reload
                         // and retry.
                         throw new ConcurrencyViolationException(ex.Message, ex);

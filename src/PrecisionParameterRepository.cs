@@ -144,7 +144,7 @@ currentPage, pageSize, sortBy );
 		/// the state byte then tells the kind of error apart.
 		/// </summary>
 		private void HandleSqlException( SqlException ex, IDbToBusinessEntityNameMapper mapper ) {
-			if( ex.Number == 50000 ) {
+			if( ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError ) {
 				switch( ex.State ) {
 					case SQLServer.ErrorCodes.ValidationError : 
 						// Validation messages are expected as "parameter:message"; a message with

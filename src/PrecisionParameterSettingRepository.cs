@@ -149,11 +149,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// </summary>
         private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
         {
-            if (ex.Number == 50000) // Custom stored proc error.
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError) // Custom stored proc error.
             {
                 switch (ex.State)
                 {
-                    case 1: // Custom validation error.
+                    case SQLServer.ErrorCodes.ValidationError: // Custom validation error.
                         // A validation message is expected as "parameterName:message". For
                         // example, "type:Required" becomes property Type with the text "Required".
                         // Text after a second colon is dropped, and a message without a colon
@@ -163,7 +163,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                         // or the mapper throws an ArgumentException in place of the validation
                         // error.
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(strParts[0]), strParts[1], ex);
-                    case 2: // Concurrency error.
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError: // Concurrency error.
                         throw new ConcurrencyViolationException(ex.Message, ex);
                 }
             }

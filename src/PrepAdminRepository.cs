@@ -124,9 +124,9 @@ namespace BraveNor.LIMS.DAL.DataAccess
             // Follows the same rules as JobSamplePreparationRepository: error 50000 with state 1
             // expects "parameter:text", state 2 means a concurrency conflict, and everything else
             // is a failure.
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
-                if (ex.State == 1)
+                if (ex.State == SQLServer.ErrorCodes.ValidationError)
                 {
                     // A message with no colon makes bits[1] throw IndexOutOfRangeException.
                     String[] bits = ex.Errors[0].Message.Split(new Char[] { ':' });
@@ -135,7 +135,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                     // ArgumentException in place of the validation exception.
                     throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(bits[0]), bits[1], ex);
                 }
-                else if (ex.State == 2)
+                else if (ex.State == SQLServer.ErrorCodes.ConcurrencyViolationError)
                 {
                     throw new ConcurrencyViolationException(ex.Message, ex);
                 }

@@ -142,15 +142,15 @@ namespace BraveNor.LIMS.DAL.DataAccess
 
         void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
         {
-            if (ex.Number == 50000) // Raised by RAISERROR
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError) // Raised by RAISERROR
             {
                 switch (ex.State) // Custom RAISERROR states for Validation Exception (1) and Concurrency Exception (2)
                 {
-                    case 1: // Validation failed at Database level
+                    case SQLServer.ErrorCodes.ValidationError: // Validation failed at Database level
                         // Expects "parameter:text". Without a colon, reading index 1 throws.
                         string[] dbParameter = ex.Errors[0].Message.Split(':');
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(dbParameter[0]), dbParameter[1], ex);
-                    case 2: // Concurrency exception
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError: // Concurrency exception
                         throw new ConcurrencyViolationException(ex.Message, ex);
                 }
             }

@@ -145,17 +145,17 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// </summary>
         void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
         {
-            if (ex.Number == 50000) // Raised by RAISERROR
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError) // Raised by RAISERROR
             {
                 switch (ex.State) // Custom RAISERROR states for Validation Exception (1) and Concurrency Exception (2)
                 {
-                    case 1: // Validation failed at Database level
+                    case SQLServer.ErrorCodes.ValidationError: // Validation failed at Database level
                         // A message with no colon leaves only one element, and reading index 1
                         // then throws IndexOutOfRangeException. Extra colons cut the text at the
                         // second one.
                         string[] dbParameter = ex.Errors[0].Message.Split(':');
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(dbParameter[0]), dbParameter[1], ex);
-                    case 2: // Concurrency exception
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError: // Concurrency exception
                         throw new ConcurrencyViolationException(ex.Message, ex);
                 }
             }

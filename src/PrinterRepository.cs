@@ -171,11 +171,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// </summary>
         private void HandleSqlException( SqlException ex, IDbToBusinessEntityNameMapper mapper )
         {
-            if( ex.Number == 50000 )
+            if( ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError )
             {
                 switch( ex.State )
                 {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // A state 1 message must look like "parameterName:text". The part before
                         // the first colon must be a name the mapper knows, or the mapper throws
                         // ArgumentException. Any text after a second colon is dropped.
@@ -183,7 +183,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                         throw new RepositoryValidationException( mapper.MapDbParameterToBusinessEntityProperty( messageParts[0] ), messageParts[1], ex );
                     // State 2 marks a concurrency conflict. Any other state, or any other error
                     // number, falls through to RepositoryFailureException.
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         throw new ConcurrencyViolationException( ex.Message, ex );
                 }
             }

@@ -132,11 +132,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             // SQL error number 50000 marks a user-raised error, and its state selects the meaning:
             // 1 is a validation error, 2 is a concurrency conflict.
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (ex.State)
                 {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
 
                         // Validation messages are expected as "parameterName:message"; for
                         // "printerTypeName:Name required" the mapper gets printerTypeName and the
@@ -146,7 +146,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(split[0]),
                                                                 split[1], ex);
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         
                         // State 2 becomes a concurrency violation carrying the original message.
                         throw new ConcurrencyViolationException(ex.Message, ex);

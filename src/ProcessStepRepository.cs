@@ -225,13 +225,13 @@ namespace BraveNor.LIMS.DAL.DataAccess
             // Number 50000 is the error number SQL Server gives to messages raised with RAISERROR
             // or THROW without a message ID, so only errors raised deliberately by the procedures
             // get domain handling.
-            if (50000 == ex.Number)
+            if (SQLServer.ErrorCodes.SqlUserRaisedError == ex.Number)
             {
                 // State tells the kind of deliberate error: 1 is validation, 2 is concurrency; any
                 // other state falls through to the general failure.
                 switch (ex.State)
                 {
-                    case 1: // validation error
+                    case SQLServer.ErrorCodes.ValidationError: // validation error
                         // A validation message must have the form "parameterName:description", for
                         // example "processName:Name is required" becomes property ProcessName with
                         // text "Name is required". A message with no colon makes messageParts[1]
@@ -241,7 +241,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                         // know, and that exception replaces the validation exception.
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(messageParts[0]), messageParts[1], ex);
                     // The raw SQL message is passed through unchanged for concurrency violations.
-                    case 2: // concurrency violation
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError: // concurrency violation
                         throw new ConcurrencyViolationException(ex.Message, ex);
                 }
             }

@@ -175,11 +175,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             // 50000 is the number SQL Server assigns to a RAISERROR call with a message string;
             // State then picks the kind of failure.
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (ex.State)
                 {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         {
                             // A state-1 message must have the form "parameter:message". Without a
                             // colon, exceptionParts[1] throws IndexOutOfRangeException, and any
@@ -194,7 +194,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                                                       exceptionParts[1],
                                                       ex);
                         }
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         {
                             // State 2 means the procedure reported a concurrency conflict; its
                             // message is passed on unchanged.

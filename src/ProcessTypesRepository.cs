@@ -117,11 +117,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// </summary>
         private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
 		{
-			if (ex.Number == 50000)
+			if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
 			{
 				switch (ex.State)
 				{
-				    case 1:
+				    case SQLServer.ErrorCodes.ValidationError:
 					    // A message with no colon leaves one token, and reading the second one
 					    // throws IndexOutOfRangeException.
 					    string[] errorTokens = ex.Errors[0].Message.Split(new []{':'});
@@ -129,7 +129,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 					    string propertyName = mapper.MapDbParameterToBusinessEntityProperty(errorTokens[0]);
 					    string propertyError = errorTokens[1];
 					    throw new RepositoryValidationException(propertyName,propertyError,ex);
-				    case 2:
+				    case SQLServer.ErrorCodes.ConcurrencyViolationError:
 					    throw new ConcurrencyViolationException(ex.Message,ex);
 					default:
 						break;

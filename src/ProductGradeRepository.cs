@@ -199,11 +199,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// </summary>
         private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
         {
-            if(50000 == ex.Number)
+            if(SQLServer.ErrorCodes.SqlUserRaisedError == ex.Number)
             {
                 switch (ex.State)
                 {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         //validation failure
                         string[] str = ex.Errors[0].Message.Split(new char[] {':'} );
                         // The first error message is expected in the form "parameter:text". For
@@ -212,7 +212,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                         // IndexOutOfRangeException. An unmapped parameter name makes the mapper
                         // throw ArgumentException.
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(str[0]), str[1], ex);
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         //concurrency violation
                         ConcurrencyViolationException concurrencyViolationException = new ConcurrencyViolationException(ex.Message, ex);
                         throw concurrencyViolationException;

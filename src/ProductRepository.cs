@@ -168,11 +168,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		{
 			// 50000 is the number SQL Server gives to RAISERROR calls that pass a message text
 			// instead of a message ID. State then selects the kind of error.
-			if (ex.Number == 50000)
+			if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
 			{
 				switch(ex.State)
 				{
-					case 1:
+					case SQLServer.ErrorCodes.ValidationError:
 					{
 						// State 1 expects a message of the form "parameterName:text". A message
 						// without a colon makes errorParts[1] throw IndexOutOfRangeException.
@@ -183,7 +183,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 					}
 					// State 2 means the row changed underneath the caller, reported as a
 					// concurrency violation.
-					case 2:
+					case SQLServer.ErrorCodes.ConcurrencyViolationError:
 						throw new ConcurrencyViolationException(ex.Message, ex);
 				}
 			}

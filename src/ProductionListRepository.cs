@@ -136,18 +136,18 @@ namespace BraveNor.LIMS.DAL.DataAccess
             // Number 50000 is raised for RAISERROR calls without a message ID, so only errors the
             // procedures raise themselves are mapped; every other SQL error becomes a
             // RepositoryFailureException.
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (ex.State)
                 {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // State 1 expects the first error message in the form "parameter:message".
                         // A message without a colon leaves only one part and indexing the second
                         // throws IndexOutOfRangeException; further colons truncate the message at
                         // the second part.
                         string[] messageParts = ex.Errors[0].Message.Split(new char[] { ':' });
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(messageParts[0]), messageParts[1], ex);
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         // State 2 signals a concurrency conflict; any other state with number
                         // 50000 falls through to the failure exception.
                         throw new ConcurrencyViolationException(ex.Message, ex);

@@ -166,16 +166,16 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// </summary>
         private void HandleSqlException( SqlException ex, IDbToBusinessEntityNameMapper mapper )
         {
-            if( ex.Number == 50000 )
+            if( ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError )
             {
                 switch( ex.State )
                 {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // The message must be "parameterName:text" with a name the mapper knows.
                         // With no colon, messageParts[1] throws IndexOutOfRangeException.
                         string[] messageParts = ex.Errors[0].Message.Split( new char[] { ':' } );
                         throw new RepositoryValidationException( mapper.MapDbParameterToBusinessEntityProperty( messageParts[0] ), messageParts[1], ex );
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         throw new ConcurrencyViolationException( ex.Message, ex );
                 }
             }

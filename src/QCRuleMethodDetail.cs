@@ -367,19 +367,19 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// </summary>
         private void HandleSqlException(System.Data.SqlClient.SqlException ex, IDbToBusinessEntityNameMapper mapper)
         {
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (ex.State)
                 {
                     // State 1 carries a message of the form "parameterName:text". Text that
                     // contains no colon leaves only one part, and reading the second part then
                     // throws an index error instead of the validation exception.
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         string[] errorParts = ex.Errors[0].Message.Split(':');
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(errorParts[0]), errorParts[1], ex);
                     // State 2 reports a concurrency conflict, where the row was changed or removed
                     // by another writer since it was read.
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         throw new ConcurrencyViolationException(ex.Message, ex);
                 }
             }

@@ -150,10 +150,10 @@ namespace BraveNor.LIMS.DAL.DataAccess
             // 50000 is the error number SQL Server gives to RAISERROR with a message string. State
             // 1 means a validation error, state 2 a concurrency error. Any other state or number
             // falls through to RepositoryFailureException.
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 // State 1 is business validation exceptions
-                if (ex.State == 1)
+                if (ex.State == SQLServer.ErrorCodes.ValidationError)
                 {
                     // Business validation error
 
@@ -166,7 +166,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                 }
                 else
                     // State 2 is record concurrency exceptions
-                    if (ex.State == 2)
+                    if (ex.State == SQLServer.ErrorCodes.ConcurrencyViolationError)
                     {
                         // Concurrency error
                         throw new ConcurrencyViolationException(ex.Message, ex);

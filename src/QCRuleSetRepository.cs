@@ -113,11 +113,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// </summary>
         private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
         {
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (ex.State)
                 {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // For state 1 the message must read "parameter:text", for example
                         // "qCRuleSetName:Name is required" gives parameter qCRuleSetName and text
                         // "Name is required". With no colon, errorData[1] throws
@@ -131,7 +131,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                             errorData[0]),
                             errorData[1],
                             ex);
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         throw new ConcurrencyViolationException(ex.Message, ex);
                     default:
                         break;

@@ -142,11 +142,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// </summary>
         private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
         {
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (ex.State)
                 {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // State 1 messages are expected as "parameterName:message"; the part
                         // before the first colon is mapped to a property name and the second part
                         // becomes the text.
@@ -159,7 +159,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                             (mapper.MapDbParameterToBusinessEntityProperty(messageParts[0]), 
                             messageParts[1], ex);
 
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         // State 2 reports a concurrency conflict detected by the procedure.
                         throw new ConcurrencyViolationException(ex.Message, ex);
                 }

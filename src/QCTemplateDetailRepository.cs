@@ -136,11 +136,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// </summary>
         private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
         {
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (ex.State)
                 {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // Splits on every colon; only the first two parts are used, so text after
                         // a second colon is dropped.
                         string[] messageParts = ex.Errors[0].Message.Split
@@ -152,7 +152,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                             (mapper.MapDbParameterToBusinessEntityProperty(messageParts[0]), 
                             messageParts[1], ex);
 
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         throw new ConcurrencyViolationException(ex.Message, ex);
                 }
             }

@@ -124,13 +124,13 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		/// </summary>
 		private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
 		{
-			if (ex.Number == 50000 &&
-				((ex.State == 1) || (ex.State == 2)))
+			if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError &&
+				((ex.State == SQLServer.ErrorCodes.ValidationError) || (ex.State == SQLServer.ErrorCodes.ConcurrencyViolationError)))
 			{
 				string[] exceptionMessageElements;
 				switch (ex.State)
 				{
-					case 1:
+					case SQLServer.ErrorCodes.ValidationError:
 						// A validation message must have the form "parameterName:text". With no
 						// colon, the index [1] access throws IndexOutOfRangeException. With more
 						// than one colon, only the text up to the second colon is kept.
@@ -138,7 +138,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 						// If the parameter name is not known to the mapper, an ArgumentException
 						// is raised instead of the validation exception.
 						throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(exceptionMessageElements[0]), exceptionMessageElements[1], ex);
-					case 2:
+					case SQLServer.ErrorCodes.ConcurrencyViolationError:
 						throw new ConcurrencyViolationException(ex.Message, ex);
 				}
 			}

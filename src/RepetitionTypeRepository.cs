@@ -173,19 +173,19 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		{
 			// Error number 50000 is the user-defined error number SQL Server gives a RAISERROR
 			// with a message text; the State value picks the kind of error.
-			if(ex.Number == 50000)
+			if(ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
 			{
 				switch (ex.State)
 				{
 					// State 1: the message is expected as "parameterName:reason", for example
 					// "flags:out of range" gives property Flags with reason "out of range".
-					case 1:
+					case SQLServer.ErrorCodes.ValidationError:
 						// the errors gives the parameter name with an a colon followed by the reason why the list failed
 						string[] messages = ex.Errors[0].Message.Split(new char[] { ':' });
 						throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(messages[0]), messages[1], ex);
 
 					// State 2 signals a concurrency conflict reported by the procedure.
-					case 2:
+					case SQLServer.ErrorCodes.ConcurrencyViolationError:
 						throw new ConcurrencyViolationException(ex.Message, ex);
 
 					default:

@@ -403,7 +403,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             // Only error number 50000 is sorted further by its State; every other SQL error
             // becomes a RepositoryFailureException. This method always throws and never returns.
-            if (ex.Number == 50000) // Notre erreur personnalisée
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError) // Notre erreur personnalisée
             {
                 switch (ex.State)
                 {
@@ -411,7 +411,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                     // with no ':' makes parts[1] throw IndexOutOfRangeException, and an unmapped
                     // name throws ArgumentException. For example "title:Required" becomes a
                     // validation error on Title with the message "Required".
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // Error de validation (paramètre invalide)
                         var parts = ex.Errors[0].Message.Split(':');
                         // Only the part after the first ':' is used as the message, so any text
@@ -419,7 +419,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(parts[0]), parts[1], ex);
 
                     // State 2 is the stored procedures' signal for a concurrency conflict.
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         // Concurrency violation
                         throw new ConcurrencyViolationException(ex.Message, ex);
 

@@ -196,13 +196,13 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             // Error number 50000 is the number SQL Server assigns to RAISERROR calls that use a
             // message string. Other numbers always become RepositoryFailureException.
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 // The raised error's state selects the outcome: 1 is a field validation failure, 2
                 // is a concurrency violation, and any other state is a general failure.
                 switch (ex.State)
                 {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // The message is expected to look like "parameterName:text". Without a
                         // ':', exception[1] throws IndexOutOfRangeException. Any extra ':' splits
                         // the text, and only the part before it is kept.
@@ -212,7 +212,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                         // exception.
                         string propertyName = dbMapper.MapDbParameterToBusinessEntityProperty(exception[0]);
                         throw new RepositoryValidationException(propertyName, exception[1], ex);
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         throw new ConcurrencyViolationException(ex.Message, ex);
                     default:
                         throw new RepositoryFailureException(ex);

@@ -152,18 +152,18 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// </summary>
         private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
         {
-            if (ex.Number == 50000) //user defined exception from spoc procedures/Triggers(meets user defined standard)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError) //user defined exception from spoc procedures/Triggers(meets user defined standard)
             {
                 switch (ex.State)
                 {
-                    case 1: //validation exception (custom exception)
+                    case SQLServer.ErrorCodes.ValidationError: //validation exception (custom exception)
                         // The message must read "parameterName:message"; without a colon the index
                         // 1 lookup throws IndexOutOfRangeException instead, and a name the mapper
                         // does not know throws ArgumentException.
                         string[] parameterInformation = ex.Errors[0].Message.Split(':');
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(parameterInformation[0]), parameterInformation[1], ex);
 
-                    case 2: //concurrency violation (custom exception)
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError: //concurrency violation (custom exception)
                         // State 2 means the procedure found the row changed by someone else.
                         throw new ConcurrencyViolationException(ex.Message, ex);
                 }

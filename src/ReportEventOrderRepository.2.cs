@@ -233,11 +233,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		{
 			// Error number 50000 is what SQL Server gives a RAISERROR call that passes a message
 			// string; the state value then chooses how the error is translated.
-			if (ex.Number == 50000)
+			if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
 			{
 				switch (ex.State)
 				{
-					case 1:
+					case SQLServer.ErrorCodes.ValidationError:
 					// State 1 expects a message of the form "parameter:text", for example
 					// "itemOrder:required" becomes a validation error on ItemOrder with the text
 					// "required". A message with no colon makes errorDetail[1] throw
@@ -246,7 +246,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 					// An unknown parameter name makes the mapper throw ArgumentException instead
 					// of the validation exception.
 					throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(errorDetail[0]), errorDetail[1], ex);
-					case 2:
+					case SQLServer.ErrorCodes.ConcurrencyViolationError:
 					// State 2 signals a concurrency conflict and carries the database message
 					// unchanged.
 					throw new ConcurrencyViolationException(ex.Message, ex);

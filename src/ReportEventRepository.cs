@@ -137,11 +137,11 @@ return new List<ReportEvent>();
         /// </summary>
         private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
         {
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
 				switch (ex.State)
 				{
-					case 1:
+					case SQLServer.ErrorCodes.ValidationError:
 						{
 							// A validation message must have the form "parameter:text". If there
 							// is no colon, arr[1] throws IndexOutOfRangeException. An unknown
@@ -149,7 +149,7 @@ return new List<ReportEvent>();
 							String[] arr = ex.Errors[0].Message.Split(':');
 							throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(arr[0]), arr[1], ex);
 						}
-					case 2:
+					case SQLServer.ErrorCodes.ConcurrencyViolationError:
 						throw new ConcurrencyViolationException(ex.Message, ex);
 				}
 			}

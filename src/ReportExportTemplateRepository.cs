@@ -289,11 +289,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             // SQL Server reports 50000 for errors raised with message text instead of a message
             // id. The stored procedures use the state value to say which kind of error it is.
-            if (ex.Number == 50000) //special code only created for these exceptions, so we can interrogate Message
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError) //special code only created for these exceptions, so we can interrogate Message
             {
                 switch (ex.State)
                 {
-                    case 1: //*** VALIDATION EXCEPTION ***
+                    case SQLServer.ErrorCodes.ValidationError: //*** VALIDATION EXCEPTION ***
                             //REMARKS: the message contains the database parameter name and the error message contained in the
                             //stored procedure e.g. dbParameter:Message
                             //you first have to convert dbParameter name to the appropriate business entity name
@@ -304,7 +304,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                         // "must not be empty". Text after a second colon is dropped. The mapper
                         // throws ArgumentException for any name it does not know.
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(split[0]), split[1], ex);
-                    case 2: //*** CONCURRENCY EXCEPTION ***
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError: //*** CONCURRENCY EXCEPTION ***
                         // The database message is kept as is, and the SqlException is kept as the
                         // inner exception.
                         throw new ConcurrencyViolationException(ex.Message, ex);

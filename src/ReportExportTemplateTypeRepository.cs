@@ -163,11 +163,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             // Number 50000 is what SQL Server reports for a RAISERROR with a custom message, so
             // only procedure-raised errors reach the State switch.
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (ex.State)
                 {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // The first error message must read "parameter:message"; without a colon
                         // errorDetails[1] throws IndexOutOfRangeException, and a colon inside the
                         // message text is cut off after the second part.
@@ -175,7 +175,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                         // The parameter part goes through the factory's mapper, which throws
                         // ArgumentException for a name it does not know.
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(errorDetails[0]), errorDetails[1], ex);
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         throw new ConcurrencyViolationException(ex.Message, ex);
                 }
             }

@@ -274,17 +274,17 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		{
 			// 50000 is the SQL Server error number for messages raised by RAISERROR without a
 			// number, so only errors raised by the procedures themselves are treated specially.
-			if (ex.Number == 50000)
+			if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
 			{
 				switch (ex.State)
 				{
-					case 1:
+					case SQLServer.ErrorCodes.ValidationError:
 						// Expects the message in the form parameter:text; a message without a
 						// colon causes an IndexOutOfRangeException instead of a validation error.
 						string[] errorMsgParts = ex.Errors[0].Message.Split(':');
 						throw new RepositoryValidationException(
 							mapper.MapDbParameterToBusinessEntityProperty(errorMsgParts[0]), errorMsgParts[1], ex);
-					case 2:
+					case SQLServer.ErrorCodes.ConcurrencyViolationError:
 						// State 2 is treated as a concurrency conflict.
 						throw new ConcurrencyViolationException(ex.Message, ex);
 				}

@@ -182,11 +182,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
             // Error number 50000 is the number SQL Server gives to a RAISERROR call with a message
             // text. The State value then picks the kind of error: state 1 is a validation failure
             // and state 2 is a concurrency conflict.
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (ex.State)
                 {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // For state 1 the message is expected in the form "parameterName:message",
                         // for example "comment:Required". Only the first colon-separated part is
                         // mapped, and only the second part is kept as the text. A message without
@@ -196,7 +196,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                             mapper.MapDbParameterToBusinessEntityProperty(items[0]),
                             items[1],
                             ex);
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         throw new ConcurrencyViolationException(ex.Message, ex);
                 }
             }

@@ -208,11 +208,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
             // concurrency conflict. Anything else becomes RepositoryFailureException. For example,
             // "sequence:Out of range" with state 1 gives a validation exception on "Sequence" with
             // the text "Out of range".
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (ex.State)
                 {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
 
                         // Splits on every colon, so message text after a second colon is dropped.
                         // A message with no colon makes errors[1] throw IndexOutOfRangeException.
@@ -221,7 +221,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                         string[] errors = ex.Errors[0].Message.Split(':');
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(errors[0]), errors[1], ex);
 
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
 
                         throw new ConcurrencyViolationException(ex.Message, ex);
                 }

@@ -207,17 +207,17 @@ namespace BraveNor.LIMS.DAL.DataAccess
             // Error number 50000 is what SQL Server assigns to a RAISERROR call with a message
             // string instead of a message id. The state value then picks which kind of business
             // error it is.
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (ex.State)
                 {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // The custom error contains the column name, a colon and then the custom error message
                         var messageComponents = ex.Errors[0].Message.Split(':');
                         // If the parameter name is unknown to the mapper, the mapper throws
                         // ArgumentException in place of the validation exception.
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(messageComponents[0]), messageComponents[1], ex);
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         // State 2 means the row changed underneath the caller.
                         throw new ConcurrencyViolationException(ex.Message, ex);
                 }

@@ -407,13 +407,13 @@ namespace BraveNor.LIMS.DAL.DataAccess
             //raiserror('Test.Deposit amount cannot be negative.',16,2) or raiserror('Test.ConcurrencyViolation',16,1)
             //the returned state identifies the type of violation
             
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 // State 1 marks a field-level validation error. The first error's text must have
                 // the form "parameterName:message", where the part before the colon is a stored
                 // procedure parameter name known to the mapper; the mapper turns it into the
                 // entity property name reported to the caller.
-                if (ex.State == 1)
+                if (ex.State == SQLServer.ErrorCodes.ValidationError)
                 {
                     // Only the first error in the collection is read; any further errors raised in
                     // the same batch are ignored here.
@@ -422,7 +422,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                 }
                 // State 2 marks a concurrency violation, which callers can handle apart from other
                 // failures by catching ConcurrencyViolationException.
-                if (ex.State == 2)
+                if (ex.State == SQLServer.ErrorCodes.ConcurrencyViolationError)
                 {
                     throw new ConcurrencyViolationException(ex.Message, ex);
                 }

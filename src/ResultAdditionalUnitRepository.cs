@@ -235,19 +235,19 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             // 50000 is the SQL Server error number for a RAISERROR or THROW with a custom message;
             // any other number is a general failure.
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (ex.State)
                 {
                     // State 1 expects a message of the form "parameterName:text". With no colon,
                     // tokens[1] throws IndexOutOfRangeException, and an unknown name throws
                     // ArgumentException from the mapper.
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         string message = ex.Errors[0].Message;
                         string[] tokens = message.Split(':');
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(tokens[0]), tokens[1], ex);
                     // State 2 means the procedure found the row changed by someone else.
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         throw new ConcurrencyViolationException(ex.Message, ex);
                 }
             }

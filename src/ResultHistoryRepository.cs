@@ -224,11 +224,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
             // SQL Server constraint violations begin with 50000.
             // State 1 returned from a failed SQL Server constraint check indicates a simple constraint violation.
             // State 2 returned from a failed SQL Server constraint check indicates a concurrency violation.
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 // Message format expected: "fieldName:message", for example "resultID:must be
                 // positive" gives the property "ResultID" and the text "must be positive".
-                if (ex.State == 1)
+                if (ex.State == SQLServer.ErrorCodes.ValidationError)
                 {
                     // The fields and messages they produced the exception by concatenating the name of the 
                     // field and the message with a colon. Those messages are parsed out here.
@@ -238,7 +238,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                     // ArgumentException instead.
                     throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(delimitedMessages[0]), delimitedMessages[1], ex);
                 }
-                else if (ex.State == 2)
+                else if (ex.State == SQLServer.ErrorCodes.ConcurrencyViolationError)
                 {
                     throw new ConcurrencyViolationException(ex.Message, ex);
                 }

@@ -683,11 +683,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
             // Number 50000 is the error number SQL Server gives a RAISERROR that passes a message
             // text instead of a message id, so only errors raised by the procedures themselves are
             // mapped here; the State value picks how they are mapped.
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (ex.State)
                 {
-                    case 1: //Business Validation Exception  
+                    case SQLServer.ErrorCodes.ValidationError: //Business Validation Exception  
                         // For state 1 the first error message is expected to read
                         // "parameter:text", for example "@ElementID:Element is required". The part
                         // before the first colon is mapped from the database parameter name to the
@@ -700,7 +700,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                         // only the first two pieces are used.
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(processedError[0]), processedError[1], ex);
 
-                    case 2: //Concurrency Exception
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError: //Concurrency Exception
                         throw new ConcurrencyViolationException(ex.Message, ex);
                 }
             }

@@ -326,11 +326,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
             
             // 50000 is the SQL Server error number for a RAISERROR that gives a message text
             // instead of a message id. State then selects the kind of exception.
-            if (ex.Number.Equals(50000))
+            if (ex.Number.Equals(SQLServer.ErrorCodes.SqlUserRaisedError))
             {
                 switch (ex.State)
                 {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
 
                         // A state 1 message must read "parameterName:text". Without a colon,
                         // indexing token 1 throws IndexOutOfRangeException. Text after a second
@@ -341,7 +341,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                         // which replaces the validation error.
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(errorMessageTokens[0]), errorMessageTokens[1], ex);
 
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
 
                         throw new ConcurrencyViolationException(ex.Message, ex);
                 }

@@ -189,12 +189,12 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		{
 			// 50000 is the error number SQL Server gives to messages raised without an explicit
 			// number. Other numbers skip the state checks and become RepositoryFailureException.
-			if( ex.Number == 50000 )
+			if( ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError )
 			{
 				//check state
 				switch( ex.State )
 				{
-					case 1:
+					case SQLServer.ErrorCodes.ValidationError:
 						// State 1 expects the message as "param:text". For example,
 						// "specName:required" maps to property SpecName with the message
 						// "required". Only the first two parts of the split are used.
@@ -203,7 +203,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 						// instead of the validation exception.
 						throw new RepositoryValidationException( mapper.MapDbParameterToBusinessEntityProperty( messageDetails[0] ), messageDetails[1], ex );
 					// State 2 signals that the row changed since it was read.
-					case 2:
+					case SQLServer.ErrorCodes.ConcurrencyViolationError:
 						throw new ConcurrencyViolationException( ex.Message, ex );
 				}
 			}

@@ -124,11 +124,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// </summary>
         private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
         {
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (ex.State)
                 {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // State 1 expects "parameterName:message", e.g. "roleID:must exist"
                         // becomes property "RoleID" with text "must exist". Without a colon,
                         // messageParts[1] throws IndexOutOfRangeException, and a second colon cuts
@@ -138,7 +138,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                         // into the entity property name; an unknown name throws ArgumentException
                         // instead.
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(messageParts[0]), messageParts[1], ex);
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         throw new ConcurrencyViolationException(ex.Message, ex);
                     default:
                         break;

@@ -246,11 +246,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
             // Error 50000 is the number SQL Server gives to a RAISERROR call with a message text.
             // The state tells the cases apart: 1 is a validation failure and 2 is a concurrency
             // conflict.
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (ex.State)
                 {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         {
                         // A state 1 message must have the form "parameterName:text". For example,
                         // "roleID:Role is required" maps to RoleID with the text "Role is
@@ -260,7 +260,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                         string[] errorMessage = ex.Errors[0].Message.Split(':');
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(errorMessage[0]), errorMessage[1], ex);
                         }
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         {
                             throw new ConcurrencyViolationException(ex.Message, ex);
                         }

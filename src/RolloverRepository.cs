@@ -150,18 +150,18 @@ namespace BraveNor.LIMS.DAL.DataAccess
             // Error number 50000 is what SQL Server gives a RAISERROR raised with a message
             // string. State 1 means a validation failure in the form "parameter:message", and
             // state 2 means a concurrency conflict.
-            if(ex.Number == 50000)
+            if(ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch(ex.State)
                 {
-                    case 1: 
+                    case SQLServer.ErrorCodes.ValidationError: 
                         // If the message has no colon, components[1] throws
                         // IndexOutOfRangeException instead of a repository exception.
                         var components = ex.Errors[0].Message.Split(':');
                         // An unmapped parameter name makes the mapper throw ArgumentException,
                         // which replaces this validation exception.
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(components[0]), components[1], ex);  
-                    case 2: 
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError: 
                         throw new ConcurrencyViolationException(ex.Message, ex);                
                 }
             }

@@ -111,11 +111,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		/// </summary>
 		void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
 		{
-			if (ex.Number == 50000)
+			if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
 			{
 				switch(ex.State)
 				{
-					case 1:
+					case SQLServer.ErrorCodes.ValidationError:
 						string[] stringSeparators = new string[] {":"};
 						// State 1 expects a message shaped "parameter:text". Only the first colon
 						// matters, and text after a second colon is dropped. A message with no
@@ -125,7 +125,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 						// is mapped back using that command's own parameter list. A name it does
 						// not know throws ArgumentException.
 						throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(message[0]), message[1], ex);
-					case 2:
+					case SQLServer.ErrorCodes.ConcurrencyViolationError:
 						throw new ConcurrencyViolationException(ex.Message, ex);
 				}
 			}

@@ -208,13 +208,13 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             // 50000 is the number SQL Server gives errors raised with a custom message; any other
             // number is treated as a general failure.
-            if (ex.Number == 50000 )
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError )
             {
                 // The state chooses the kind of error: 1 for a field validation failure and 2 for
                 // a concurrency violation; any other state falls through to a general failure.
                 switch (ex.State)
                 {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         {
                             // Expects a message of the form "parameter:text", for example
                             // "sequence:must be positive", which maps to property Sequence with
@@ -223,7 +223,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                             string[] strArray1 = ex.Errors[0].Message.Split(new char[] { ':' });
                             throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(strArray1[0]), strArray1[1], ex);
                         }
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         {
                             throw new ConcurrencyViolationException(ex.Message, ex);
                         }

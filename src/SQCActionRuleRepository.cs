@@ -199,13 +199,13 @@ namespace BraveNor.LIMS.DAL.DataAccess
         private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
         {
             // Client side or server side exception:
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 // With error number 50000, the procedure's state value chooses the exception type:
                 // 1 means validation, 2 means concurrency.
                 switch (ex.State)
                 {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // Validation Exception.  Try to find the field in error:
                         string[] errorFieldInfo = ex.Errors[0].Message.Split(':');
 
@@ -214,7 +214,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                         // like "name:Required" becomes a validation error on Name with the text
                         // Required.
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(errorFieldInfo[0]), errorFieldInfo[1], ex);
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         // Concurrency Exception.
                         throw new ConcurrencyViolationException(ex.Message, ex);
                     default:

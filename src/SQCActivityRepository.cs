@@ -220,19 +220,19 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		{
 			// 50000 is the SQL Server error number for a RAISERROR call that supplies a message
 			// string, so this branch only handles errors the procedures raise themselves.
-			if (ex.Number == 50000)
+			if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
 			{
 				switch (ex.State)
 				{
 					// State 1 expects a message of the form "parameterName:text". For "flags:must
 					// be positive", the field is Flags and the message is "must be positive". A
 					// message with no colon makes errorInfo[1] throw IndexOutOfRangeException.
-					case 1 :
+					case SQLServer.ErrorCodes.ValidationError :
 						string[] errorInfo = ex.Errors[0].Message.Split(':');
 						throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(errorInfo[0]), errorInfo[1], ex);
 					// State 2 is treated as a row-stamp mismatch between the object and the
 					// database.
-					case 2 :
+					case SQLServer.ErrorCodes.ConcurrencyViolationError :
 						throw new ConcurrencyViolationException(ex.Message, ex);
 					default :
 						break;

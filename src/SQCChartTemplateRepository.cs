@@ -133,7 +133,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		/// </summary>
 		private void HandleSqlException( SqlException exception , IDbToBusinessEntityNameMapper mapper )
 		{
-			if( exception.Number == 50000 )
+			if( exception.Number == SQLServer.ErrorCodes.SqlUserRaisedError )
 			{
 				switch( exception.State )
 				{

@@ -146,21 +146,21 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// </summary>
         private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
         {
-            if (ex.Number != 50000)
+            if (ex.Number != SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 throw new RepositoryFailureException(ex);
             }
 
             switch (ex.State)
             {
-                case 1:
+                case SQLServer.ErrorCodes.ValidationError:
                     // A validation message must have the form "parameter:message". Text without a
                     // colon makes messageParts[1] throw IndexOutOfRangeException. An unknown
                     // parameter name makes the mapper throw ArgumentException. Any extra colons
                     // cut the message short at the second part.
                     string[] messageParts = ex.Errors[0].Message.Split(':');
                     throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(messageParts[0]), messageParts[1], ex);
-                case 2:
+                case SQLServer.ErrorCodes.ConcurrencyViolationError:
                     // This surfaces the whole exception message, not a text split into parts as
                     // state 1 does.
                     throw new ConcurrencyViolationException(ex.Message, ex);

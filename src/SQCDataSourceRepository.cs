@@ -190,13 +190,13 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             // Error number 50000 is what SQL Server assigns to RAISERROR with a message text, so
             // only errors raised by the procedures reach the state-based mapping.
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (ex.State)
                 {
                     // State 1 expects a message of the form "parameter:text"; a message without a
                     // colon makes errStr[1] throw IndexOutOfRangeException instead.
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // Only the first error in the collection is parsed, and every colon
                         // splits, so text after a second colon is dropped.
                         string[] errStr = ex.Errors[0].Message.Split(new char[] { ':' });
@@ -204,7 +204,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                                         mapper.MapDbParameterToBusinessEntityProperty(errStr[0]),
                                         errStr[1], ex);
                     // State 2 is reported as a concurrency conflict with the full message kept.
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         throw new ConcurrencyViolationException(ex.Message, ex);
                 }
             }

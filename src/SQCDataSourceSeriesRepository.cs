@@ -181,20 +181,20 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		/// </summary>
 		private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
 		{
-			if (ex.Number == 50000)
+			if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
 			{
 				switch (ex.State)
 				{
 					// State 1 means a validation error whose message has the form
 					// "parameter:text". For example, "name:Required" becomes property "Name" with
 					// message "Required". Text after a second colon is dropped.
-					case 1:
+					case SQLServer.ErrorCodes.ValidationError:
 						{
 							string[] messageParts = ex.Errors[0].Message.Split(':');
 							throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(messageParts[0]), messageParts[1], ex);
 						}
 					// State 2 means the stored procedure detected a concurrency conflict.
-					case 2:
+					case SQLServer.ErrorCodes.ConcurrencyViolationError:
 						{
 							throw new ConcurrencyViolationException(ex.Message, ex);
 						}

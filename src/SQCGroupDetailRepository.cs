@@ -253,15 +253,15 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			// 50000 is the SQL Server error number for a RAISERROR with a custom message, so only
 			// errors raised by the procedures themselves are sorted by State. Every other error
 			// becomes RepositoryFailureException.
-			if (ex.Number == 50000)
+			if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
 			{
 				switch (ex.State)
 				{
 					// State 2 marks a concurrency violation, for example a row changed or removed
 					// since it was read.
-					case 2:
+					case SQLServer.ErrorCodes.ConcurrencyViolationError:
 						throw new ConcurrencyViolationException(ex.Message, ex);
-					case 1:
+					case SQLServer.ErrorCodes.ValidationError:
 						// A State 1 message is expected as "parameterName:text", for example
 						// "sequence:must be positive", which maps to property "Sequence" with the
 						// text after the colon. With no colon, exceptionDetails[1] throws

@@ -203,12 +203,12 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		/// </summary>
 		private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
 		{
-			if (ex.Number == 50000)
+			if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
 			{
 				switch (ex.State)
 				{
 					//Business Rule Violation
-					case 1:
+					case SQLServer.ErrorCodes.ValidationError:
 						char[] s = { ':' };
 						// A state 1 message must be "parameterName:text"; a message with no colon
 						// makes message[1] throw IndexOutOfRange, and any extra colons cut the
@@ -218,7 +218,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 						// mapper throw ArgumentException instead of the validation exception.
 						throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(message[0]), message[1], ex);
 					//Concurrency Violation
-					case 2:
+					case SQLServer.ErrorCodes.ConcurrencyViolationError:
 						throw new ConcurrencyViolationException(ex.Message, ex);
 					default:
 						// Any other state falls through to the general failure below.

@@ -208,11 +208,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
 
             // Number 50000 is what RAISERROR reports for a custom message without its own message
             // number; State then tells the kind of failure.
-            if (ex.Number == 50000) // user-defined exception, see exception number parameter value for RaisError in SQL server for details
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError) // user-defined exception, see exception number parameter value for RaisError in SQL server for details
             {
                 switch (ex.State) // this is where we can sub-categorize exceptions
                 {
-                    case 1: // Parameter validation failure
+                    case SQLServer.ErrorCodes.ValidationError: // Parameter validation failure
                         // Expects the first error message in the form "parameter:message", for
                         // example "status:Status is required" giving parameter "status" and
                         // message "Status is required"; a message without a colon makes
@@ -221,7 +221,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                         // The parameter name must be one the mapper knows, or ArgumentException
                         // replaces the validation exception.
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(parameters[0]), parameters[1], ex);
-                    case 2: // optimistic concurrency violation
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError: // optimistic concurrency violation
                         throw new ConcurrencyViolationException(ex.Message, ex);
                     // Other states with number 50000 fall through and become a general failure
                     // like any other SqlException.

@@ -189,7 +189,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             // 50000 is the SQL Server error number for a RAISERROR message given as text; other
             // numbers are treated as general failures.
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (ex.State)    //ex.State here is the # we enter in our RaisError code. This means - if there is a timeout - the state will MASK the ERROR
                 {

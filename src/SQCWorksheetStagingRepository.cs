@@ -196,7 +196,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
 	        // 50000 is the number SQL Server assigns to errors raised with a message string, so
 	        // only errors raised on purpose by the procedures reach the State switch.
-	        if( ex.Number == 50000 )
+	        if( ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError )
 	        {
 		        // The procedures use the error State to choose which exception to raise; any other
 		        // State falls through to the general failure below.

@@ -200,7 +200,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             #region validation error
             // A validation error has been raised from the database layer.
-            if (exception.Number == 50000 && exception.State == 1)
+            if (exception.Number == SQLServer.ErrorCodes.SqlUserRaisedError && exception.State == SQLServer.ErrorCodes.ValidationError)
             {
                 // Extract the parameter name
 
@@ -216,7 +216,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             #endregion
             #region concurrency violation
             // A concurrency error has been raised from the database layer.
-            if (exception.Number == 50000 && exception.State == 2)
+            if (exception.Number == SQLServer.ErrorCodes.SqlUserRaisedError && exception.State == SQLServer.ErrorCodes.ConcurrencyViolationError)
             {
                 // State 2 of the same error number marks a concurrency conflict. The database
                 // message is passed on unchanged.

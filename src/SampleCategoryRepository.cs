@@ -158,11 +158,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		/// </summary>
 		private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
 		{
-			if (ex.Number == 50000)
+			if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
 			{
 				switch (ex.State)
 				{
-					case 1:
+					case SQLServer.ErrorCodes.ValidationError:
 						// Example: the text "active:must be set" splits into "active" and "must be
 						// set". If there is no ':', array[1] throws IndexOutOfRangeException. If
 						// there are several ':', only the text up to the second ':' is kept.
@@ -170,7 +170,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 						// The mapper throws ArgumentException for an unknown parameter name, and
 						// that exception replaces the validation error.
 						throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(array[0]), array[1], ex);
-					case 2:
+					case SQLServer.ErrorCodes.ConcurrencyViolationError:
 						throw new ConcurrencyViolationException(ex.Message, ex);
 				}
 			}

@@ -134,7 +134,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		/// </summary>
 		private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
 		{
-			if (ex.Number == 50000)
+			if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
 			{
 				switch (ex.State)
 				{
@@ -143,13 +143,13 @@ namespace BraveNor.LIMS.DAL.DataAccess
 					// "must be positive". A message without a colon makes values[1] throw
 					// IndexOutOfRangeException, and an unmapped parameter throws
 					// ArgumentException; either one replaces the intended exception.
-					case 1:
+					case SQLServer.ErrorCodes.ValidationError:
 				        {
 					        // Translate the db parameter into the corresponding object property
 					        string[] values = ex.Errors[0].Message.Split(':');
 					        throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(values[0]), values[1], ex);
 				        }
-					case 2:
+					case SQLServer.ErrorCodes.ConcurrencyViolationError:
 						throw new ConcurrencyViolationException(ex.Message, ex);
 				}
 			}

@@ -181,11 +181,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			// Only error number 50000, the number SQL Server gives to RAISERROR calls with a
 			// message string, is mapped by state; every other number falls through to
 			// RepositoryFailureException.
-			if (ex.Number == 50000)
+			if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
 			{
 				switch(ex.State)
 				{
-					case 1:
+					case SQLServer.ErrorCodes.ValidationError:
 						// State 1 indicated validation failure
 						// In this scenario, the message will be in the form of "<dbParameter>:<error message>"
 						// e.g. RegionCode: Region Code must be unique.
@@ -197,7 +197,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 						throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(message[0]), message[1], ex);
 					// Any state other than 1 or 2 leaves the switch and ends up as
 					// RepositoryFailureException below.
-					case 2:
+					case SQLServer.ErrorCodes.ConcurrencyViolationError:
 						// State 2 indicated concurrency violation
 						throw new ConcurrencyViolationException(ex.Message, ex);
 				}

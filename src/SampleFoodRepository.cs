@@ -199,11 +199,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
             // text rather than a message id. The state value then tells a validation failure from
             // a concurrency failure. Any other number or state is wrapped as a
             // RepositoryFailureException below.
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (ex.State)
                 {
-                    case 1:   // Validation error
+                    case SQLServer.ErrorCodes.ValidationError:   // Validation error
                         // For validation errors the first error message must have the form
                         // "parameterName:text". The part before the colon is a stored procedure
                         // parameter name, and the part after it becomes the validation message. A
@@ -214,7 +214,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                         // so the procedure's parameter names and the mapper's cases must stay in
                         // step.
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(s[0]), s[1], ex);
-                    case 2: // Concurrency error
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError: // Concurrency error
                         throw new ConcurrencyViolationException(ex.Message, ex);
                 }
             }

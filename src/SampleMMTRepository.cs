@@ -148,16 +148,16 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		/// </summary>
 		private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
 		{
-			if (ex.Number == 50000) {
+			if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError) {
 				switch (ex.State) {
-					case 1://validation exception
+					case SQLServer.ErrorCodes.ValidationError://validation exception
 						// The first message must have the form "parameter:message", e.g.
 						// "weight:Too large" gives property Weight and text "Too large". A message
 						// without ':' makes the [1] index throw IndexOutOfRangeException, and an
 						// unknown name makes the mapper throw ArgumentException.
 						string[] dbParameters = ex.Errors[0].Message.Split(':');
 						throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(dbParameters[0]), dbParameters[1], ex);
-					case 2://concurrency violation
+					case SQLServer.ErrorCodes.ConcurrencyViolationError://concurrency violation
 						throw new ConcurrencyViolationException(ex.Message, ex);
 				}
 			}

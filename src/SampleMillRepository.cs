@@ -196,11 +196,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// </summary>
         private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
         {
-            if( ex.Number == 50000 )
+            if( ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError )
             {
                 switch( ex.State )
                 {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                     {
                         // The first error message is expected as "parameter:message". Without a
                         // colon, errorDetails[1] throws IndexOutOfRangeException. If the message
@@ -212,7 +212,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                     }
 
 
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         throw new ConcurrencyViolationException(ex.Message, ex);
 
                     default:

@@ -233,7 +233,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             // 50000 is the number SQL Server gives to errors raised with a message text instead of
             // a message ID, which is how the stored procedures signal these cases.
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (ex.State)
                 {

@@ -222,7 +222,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             // Error number 50000 is what SQL Server reports for a RAISERROR with a custom message;
             // State then tells the cases apart: 1 is a validation error and 2 a concurrency
             // conflict.
-            if (ex.Number == 50000 && ex.State == 1)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError && ex.State == SQLServer.ErrorCodes.ValidationError)
             {
                 // A validation message must have the form "parameterName:message", for example
                 // "lastUpdatedOn:Required" maps to property LastUpdatedOn with text "Required"; a
@@ -231,7 +231,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                 // Any text after a second colon is dropped, because only parts[1] is kept.
                 throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(parts[0]), parts[1], ex);
             }
-            else if (ex.Number == 50000 && ex.State == 2)
+            else if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError && ex.State == SQLServer.ErrorCodes.ConcurrencyViolationError)
             {
                 throw new ConcurrencyViolationException(ex.Message, ex);
             }

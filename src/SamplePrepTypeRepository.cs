@@ -318,7 +318,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// </summary>
         private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
         {
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (ex.State)
                 {
@@ -326,12 +326,12 @@ namespace BraveNor.LIMS.DAL.DataAccess
                     // "samplePrepName:Name is required" gives the property mapped from
                     // samplePrepName and the text "Name is required". Without a colon, message[1]
                     // throws IndexOutOfRangeException.
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         string[] message = ex.Errors[0].Message.Split(':');
                         // If the mapper does not know the name, its ArgumentException escapes
                         // instead of the validation exception.
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(message[0]), message[1], ex);
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         // State 2 is reported by the procedure when the row was changed by someone
                         // else.
                         throw new ConcurrencyViolationException(ex.Message, ex);

@@ -465,14 +465,14 @@ namespace BraveNor.LIMS.DAL.DataAccess
             // Error number 50000 is what SQL Server gives to a RAISERROR raised with a message
             // string instead of a message id, so only procedure-raised errors take the mapped
             // paths below.
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 // The RAISERROR state picks the kind of error: 1 means a field validation failure,
                 // 2 means a concurrency conflict, and any other state falls through to the generic
                 // failure.
                 switch (ex.State)
                 {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // A state 1 message is expected as "Parameter:Text", for example
                         // "@JobID:Job does not exist" splits into "@JobID" and "Job does not
                         // exist". A message without a colon makes items[1] throw
@@ -483,7 +483,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                         // callers can point at the right field. A mapper that cannot map the name
                         // throws ArgumentException here instead.
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(items[0]), items[1], ex);
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         // The original SqlException is kept as the inner exception so the
                         // procedure's message and state are not lost.
                         throw new ConcurrencyViolationException(ex.Message, ex);

@@ -551,7 +551,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		/// </summary>
 		private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
         {
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 // A message with no colon yields a single element, so exceptionMessage[1] would
                 // throw IndexOutOfRangeException in place of the validation error. A message with
@@ -560,12 +560,12 @@ namespace BraveNor.LIMS.DAL.DataAccess
 
                 switch (ex.State)
                 {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // The parameter name must be known to the given mapper, or
                         // ArgumentException replaces the validation error.
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(
                             exceptionMessage[0]), exceptionMessage[1], ex);
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         throw new ConcurrencyViolationException(ex.Message, ex);
                 }
             }

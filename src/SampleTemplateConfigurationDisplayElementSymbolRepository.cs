@@ -138,11 +138,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		{
 			// Every other error number, and 50000 with any other state, falls through to
 			// RepositoryFailureException. This method never returns normally.
-			if(ex.Number == 50000)
+			if(ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
 			{
 				switch(ex.State)
 				{
-					case 1:
+					case SQLServer.ErrorCodes.ValidationError:
 						// A validation message must look like "parameterName:text". Without a
 						// colon, args[1] throws IndexOutOfRangeException. A colon inside the text
 						// cuts it short at that colon. Example: "elementSymbol:Required" becomes
@@ -151,7 +151,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 						// The parameter name must be one the given mapper knows, or
 						// ArgumentException is thrown instead.
 						throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(args[0]), args[1], ex);
-					case 2:
+					case SQLServer.ErrorCodes.ConcurrencyViolationError:
 						throw new ConcurrencyViolationException(ex.Message, ex);
 				}
 			}

@@ -760,11 +760,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// </summary>
         private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
         {
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (ex.State)
                 {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // State 1 expects the first error's message as "parameterName:text". For
                         // example, "fieldName:Required" yields property "FieldName" with text
                         // "Required". The message must contain a colon, or parts[1] is out of
@@ -776,7 +776,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                         // throws ArgumentException instead of the validation error.
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(parts[0]), parts[1], ex);
 
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         // State 2 marks a concurrency conflict. The whole SQL message is passed on
                         // unchanged.
                         throw new ConcurrencyViolationException(ex.Message, ex);

@@ -168,14 +168,14 @@ namespace BraveNor.LIMS.DAL.DataAccess
             // 50000 is the error number SQL Server assigns to a RAISERROR or THROW that has no
             // message ID of its own, so only errors raised deliberately by the stored procedures
             // reach the State switch. Any other number falls through to the general failure below.
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 // The procedures use the error state as a code. State 1 is a field validation
                 // error and state 2 is a concurrency conflict. Any other state drops out of the
                 // switch and becomes a RepositoryFailureException.
                 switch (ex.State)
                 {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // A validation message is expected in the form "parameterName:message".
                         // For example, "category:Required" becomes property "Category" with the
                         // text "Required". If the message has no colon, sqlError has one element
@@ -187,7 +187,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                         // including letter case. An unknown name makes the mapper throw
                         // ArgumentException, which replaces the validation exception.
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(sqlError[0]), sqlError[1], ex);
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         throw new ConcurrencyViolationException(ex.Message, ex);
                 }
             }

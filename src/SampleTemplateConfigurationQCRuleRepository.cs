@@ -127,11 +127,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// </summary>
         private void HandleSqlException (SqlException ex, IDbToBusinessEntityNameMapper mapper)
          {
-             if (ex.Number == 50000)
+             if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
              {
                  switch (ex.State)
                  {
-                     case 1:
+                     case SQLServer.ErrorCodes.ValidationError:
                          // Only the first error in the collection is read. For example,
                          // "sequence:Must be positive" gives property Sequence and the text "Must
                          // be positive". Because the split is on every colon, only the text
@@ -140,7 +140,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                          // If the name before the colon is not known to the mapper, an
                          // ArgumentException is thrown instead of the validation exception.
                          throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(info[0]), info[1], ex);
-                     case 2:
+                     case SQLServer.ErrorCodes.ConcurrencyViolationError:
                          throw new ConcurrencyViolationException(ex.Message, ex);
                  }
              }

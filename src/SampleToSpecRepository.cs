@@ -136,11 +136,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// </summary>
         private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
         {
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (ex.State)
                 {
-					case 1:
+					case SQLServer.ErrorCodes.ValidationError:
 						// State 1 expects a message of the form "parameterName:text". The
 						// parameter name goes through the factory's mapper to get the entity
 						// property name. A message with no colon makes errorParams[1] throw
@@ -148,7 +148,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 						string[] errorParams = ex.Errors[0].Message.Split(':');
 						throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(errorParams[0]), errorParams[1], ex);
 					// State 2 marks a concurrency violation that the stored procedure raised.
-					case 2:
+					case SQLServer.ErrorCodes.ConcurrencyViolationError:
 						throw new ConcurrencyViolationException(ex.Message, ex);
                 }
             }

@@ -138,11 +138,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// </summary>
         private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
         { 
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch(ex.State)
                 {
-                    case 1 : //IntegrityViolation
+                    case SQLServer.ErrorCodes.ValidationError : //IntegrityViolation
             	        // The first error message is expected in the form "parameter:text". For
             	        // example, "sampleTypeName:Required" maps to the SampleTypeName property
             	        // with the text Required. A message with no colon makes messages[1] throw
@@ -152,7 +152,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             	        // does not list throws ArgumentException here.
             	        throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(messages[0]), messages[1], ex);
                     
-                    case 2 : //DataConcurrencyViolation
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError : //DataConcurrencyViolation
                         throw new ConcurrencyViolationException(ex.Message, ex);
                 }
             }

@@ -202,11 +202,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
             // Error 50000 is the number SQL Server gives to a RAISERROR with a custom message.
             // Only these errors carry the state codes below; any other number becomes a
             // RepositoryFailureException.
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (ex.State)
                 {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // State 1 expects a message shaped like "parameterName:text", for example
                         // "jobID:Job not found". This gives the parameter "jobID", which the
                         // mapper turns into the property name "JobID". A message with no colon
@@ -221,7 +221,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                         );
 
                         throw repositoryValidationException;
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         // State 2 signals a concurrency conflict detected by the stored procedure.
                         throw new ConcurrencyViolationException(ex.Message, ex);
                 }

@@ -143,17 +143,17 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		/// </summary>
 		private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
 		{
-			if ( ex.Number == 50000 )
+			if ( ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError )
 			{
 				switch ( ex.State )
 				{
-					case 1:
+					case SQLServer.ErrorCodes.ValidationError:
 						// Splitting on every ':' means a message containing more colons keeps only
 						// the part up to the second colon in strings[1]. A message with no colon
 						// throws IndexOutOfRangeException here.
 						string [] strings = ex.Errors[0].Message.Split(new char [] {':'});
 						throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(strings[0]), strings[1], ex);
-					case 2:
+					case SQLServer.ErrorCodes.ConcurrencyViolationError:
 						throw new ConcurrencyViolationException(ex.Message, ex);
 				}
 			}

@@ -389,13 +389,13 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             // SQL Server uses error number 50000 for user-defined RAISERROR messages with no
             // message ID; any other number is a system error and is treated as a general failure.
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 // The procedure's RAISERROR state tells the kinds of error apart: 1 for
                 // validation, 2 for concurrency, anything else for failure.
                 switch (ex.State)
                 {
-                    case 1:  // Validation Error State
+                    case SQLServer.ErrorCodes.ValidationError:  // Validation Error State
                         // The message must take the form "parameterName:text". If there is no
                         // colon, errorText[1] throws IndexOutOfRangeException in place of a
                         // validation exception, and an extra colon cuts the text at the second
@@ -409,7 +409,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 
                     // Concurrency is reported with the full server message, with no property
                     // mapping.
-                    case 2:  // Concurrency Error State
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:  // Concurrency Error State
                         throw new ConcurrencyViolationException(ex.Message, ex);
 
                     default:

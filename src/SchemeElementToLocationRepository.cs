@@ -167,7 +167,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             // Error number 50000 is what SQL Server uses for a RAISERROR with a message text. Only
             // such errors are read for a state. Any other number, or a state not handled below,
             // ends as RepositoryFailureException.
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (ex.State)
                 {

@@ -213,9 +213,9 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		/// </summary>
 		private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
 		{
-			if (ex.Number == 50000)
+			if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
 			{
-				if (ex.State == 1)
+				if (ex.State == SQLServer.ErrorCodes.ValidationError)
 				{
 					// State 1 messages have the form "parameter:text". The first piece is mapped
 					// to a property name and the second becomes the validation text. A message
@@ -227,7 +227,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 					throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(errorText[0]), errorText[1], ex);
 				}
 				// State 2 reports a concurrency conflict.
-				if (ex.State == 2)
+				if (ex.State == SQLServer.ErrorCodes.ConcurrencyViolationError)
 				{
 					throw new ConcurrencyViolationException(ex.Message, ex);
 				}

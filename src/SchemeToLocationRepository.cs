@@ -159,20 +159,20 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             // Error number 50000 is what SQL Server gives to a RAISERROR with a message text, so
             // only errors raised on purpose by the procedures get past this test.
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (ex.State)
                 {
                     // State 1 carries a message of the form "parameter:text", for example
                     // "schemeID:must exist", which splits into the parameter name and the message
                     // shown to the user.
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // we present the message and value directly for validation errors
                         string[] parameters = ex.Errors[0].Message.Split(':');
                         // A message with no colon leaves parameters one element long, and reading
                         // parameters[1] then throws IndexOutOfRangeException.
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(parameters[0]), parameters[1], ex);
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         // we present the SqlException message
                         throw new ConcurrencyViolationException(ex.Message, ex);
                     // Any other state of error 50000 falls through to the general failure below.

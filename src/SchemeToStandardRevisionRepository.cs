@@ -173,7 +173,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// </summary>
         private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
         {
-            if (ex.Number == 50000) // RaiseError
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError) // RaiseError
             {
                 switch (ex.State)
                 {

@@ -197,13 +197,13 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		{
 			// 50000 is the number SQL Server gives errors raised with a custom message; all other
 			// errors become RepositoryFailureException.
-			if (ex.Number == 50000)
+			if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
 			{
 				switch (ex.State)
 				{
 					// State 1 is treated as a validation error whose message has the form
 					// "parameterName:text".
-					case 1:
+					case SQLServer.ErrorCodes.ValidationError:
 						// Only the first two parts are used, so text after a second colon is
 						// dropped; a message with no colon makes errorMessage[1] throw
 						// IndexOutOfRangeException.
@@ -212,7 +212,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 							(errorMessage[0]), errorMessage[1], ex);
 					// State 2 is treated as a concurrency violation and keeps the whole SQL
 					// message.
-					case 2:
+					case SQLServer.ErrorCodes.ConcurrencyViolationError:
 						throw new ConcurrencyViolationException(ex.Message, ex);
 					default:
 						break;

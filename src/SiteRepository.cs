@@ -196,7 +196,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
         {
             // SQL Server native exceptions
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 // Error number 50000 marks a custom RAISERROR message, and State tells which kind
                 // of error it is.

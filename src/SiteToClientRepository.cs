@@ -186,7 +186,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
         {
             // SQL Server native exceptions
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 // Error number 50000 is what SQL Server gives to RAISERROR calls that use a
                 // message string; State then tells validation errors from concurrency errors.

@@ -209,13 +209,13 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             // 50000 is the error number SQL Server assigns to RAISERROR calls that use a message
             // string. Only those errors are examined for a state code.
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 // The state passed to RAISERROR selects the exception type: 1 means validation, 2
                 // means concurrency, and anything else is a general failure.
                 switch (ex.State)
                 {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // Only the first error's message is used, and it is split on every colon.
                         // For "locationID:Required" the sections are "locationID" and "Required";
                         // any text after a second colon is dropped.
@@ -223,7 +223,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                         // The parameter name is translated to the property name by the command's
                         // own factory. For the insert factory, "locationID" maps to LocationID.
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(errorSections[0]), errorSections[1], ex);
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         throw new ConcurrencyViolationException(ex.Message, ex);
                     default:
                         throw new RepositoryFailureException(ex);

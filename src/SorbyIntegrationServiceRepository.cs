@@ -149,11 +149,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		/// </summary>
 		private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
 		{
-			if (ex.Number == 50000) // RAISERROR occurred
+			if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError) // RAISERROR occurred
 			{
 				switch (ex.State)
 				{
-					case 1: // validation error
+					case SQLServer.ErrorCodes.ValidationError: // validation error
 
 						// A validation message must look like "parameterName:message". For
 						// example, "jobID:must be positive" maps to property JobID with text "must
@@ -166,7 +166,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 						string errorMessage = pair[1];
 						throw new RepositoryValidationException(parameterName, errorMessage, ex);
 
-					case 2: // concurrency violation
+					case SQLServer.ErrorCodes.ConcurrencyViolationError: // concurrency violation
 
 						// Other states with number 50000 fall through to the generic failure
 						// below.

@@ -143,14 +143,14 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// </summary>
         private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
         {
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 // For error 50000 the state says what kind of error it is: 1 is a validation
                 // failure on one field, 2 is a concurrency conflict. Any other state falls through
                 // to the general failure.
                 switch (ex.State)
                 {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // A validation message must look like "parameterName:message". With no
                         // colon, tokens[1] is out of range; extra colons cut the message off at
                         // the second one.
@@ -159,7 +159,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                         // ArgumentException instead of this exception.
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(tokens[0]), tokens[1], ex);
 
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         throw new ConcurrencyViolationException(ex.Message, ex);
                 }
             }

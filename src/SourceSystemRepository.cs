@@ -193,19 +193,19 @@ namespace BraveNor.LIMS.DAL.DataAccess
             // Error number 50000 is the number SQL Server gives to user-defined RAISERROR
             // messages, so only errors raised deliberately by the procedures get special handling
             // here.
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (ex.State)
                 {
                     // State 1 means a validation error whose message has the form
                     // "parameterName:text"; a message without a colon would make index 1 fail, and
                     // a colon inside the text truncates it at the next colon.
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         string[] parameterNameAndMessage = ex.Errors[0].Message.Split(':');
                         // The parameter name is mapped to a property name; an unknown name makes
                         // the mapper throw ArgumentException instead of this exception.
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(parameterNameAndMessage[0]), parameterNameAndMessage[1], ex);
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         // State 2 signals a concurrency conflict, such as a row changed by someone
                         // else since it was read.
                         throw new ConcurrencyViolationException(ex.Message, ex);

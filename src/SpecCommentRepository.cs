@@ -168,13 +168,13 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             // Error number 50000 is what SQL Server gives a RAISERROR that has a message text and
             // no message id. Any other number is treated as a plain failure.
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 // The RAISERROR state selects the kind of error: 1 is a validation error, 2 is a
                 // concurrency violation, and any other state falls through to a failure.
                 switch (ex.State)
                 {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // Validation messages are expected in the form "parameter:message", for
                         // example "specCommentCode:Required". Only the first error is read. A
                         // message with no colon makes tokens[1] throw IndexOutOfRangeException,
@@ -183,7 +183,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                         // The mapper throws ArgumentException when it does not know the parameter
                         // name, and that replaces the validation exception.
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(tokens[0]), tokens[1], ex);
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         throw new ConcurrencyViolationException(ex.Message, ex);
                 }
             }

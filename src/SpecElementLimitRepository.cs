@@ -165,11 +165,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// </summary>
         private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
         {
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (ex.State)
                 {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // A validation message must read "parameterName:text". For example,
                         // "operand1:Required" names Operand1 with the text "Required". With no
                         // colon, parsedmessage[1] throws IndexOutOfRangeException. Any colons
@@ -180,7 +180,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                         // The mapper is the factory that built the failing command, so only that
                         // factory's parameter names can be resolved.
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(parsedmessage[0]), parsedmessage[1], ex);
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         throw new ConcurrencyViolationException(ex.Message, ex);
                 }
             }

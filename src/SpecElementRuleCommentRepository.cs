@@ -220,9 +220,9 @@ namespace BraveNor.LIMS.DAL.DataAccess {
         /// the general failure wrapper.
         /// </summary>
         private void HandleSqlException( SqlException ex, IDbToBusinessEntityNameMapper mapper ) {
-            if( ex.Number == 50000 ) {
+            if( ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError ) {
                 switch( ex.State ) {
-                case 1:
+                case SQLServer.ErrorCodes.ValidationError:
                     // State 1 expects a message of the form "parameter:text", for example
                     // "comment:Value too long", giving property "Comment" and text "Value too
                     // long". A message with no colon leaves temp holding one element, and reading
@@ -237,7 +237,7 @@ namespace BraveNor.LIMS.DAL.DataAccess {
 
                 // State 2 is reported as a concurrency violation and keeps the full server
                 // message.
-                case 2:
+                case SQLServer.ErrorCodes.ConcurrencyViolationError:
                     throw new ConcurrencyViolationException( ex.Message, ex );
                 }
             }

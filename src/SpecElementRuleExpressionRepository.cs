@@ -214,18 +214,18 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             // Only user-raised errors with number 50000 are translated; every other SQL error
             // becomes RepositoryFailureException.
-            if (exception.Number == 50000)
+            if (exception.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (exception.State)
                 {
                     // State 1 means a validation message of the form "parameter:text". A message
                     // without a colon makes message[1] throw IndexOutOfRangeException.
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // Only the first error is used, and it is split on every colon, so any
                         // text after a second colon is lost.
                         string[] message = exception.Errors[0].Message.Split(':');
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(message[0]), message[1], exception);
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         // State 2 is reported as a concurrency violation carrying the server
                         // message.
                         throw new ConcurrencyViolationException(exception.Message, exception);

@@ -198,18 +198,18 @@ using BraveNor.LIMS.DAL.DataAccess;
 		/// </summary>
 		private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
 		{
-			if ((ex.Number == 50000))
+			if ((ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError))
 			{
 				switch (ex.State)
 				{
-					case 1:
+					case SQLServer.ErrorCodes.ValidationError:
 						// A validation message must have the form "parameter:text", e.g.
 						// "specID:must exist" gives property "SpecID" and text "must exist". With
 						// no colon the index 1 access throws IndexOutOfRangeException, and an
 						// unknown parameter name throws ArgumentException from the mapper.
 						string[] messageElements = ex.Errors[0].Message.Split(new[] { ':' });
 						throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(messageElements[0]), messageElements[1], ex);
-					case 2:
+					case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         throw new ConcurrencyViolationException(ex.Message, ex);
 				}
 			}

@@ -219,7 +219,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
         {
             //50000 is the user defined RaiseError Exception Number. This is converted to a ValidationException.
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 //Check the State code to ensure we're not deailing with a primary key violation
                 const int primaryKeyViolation = 1;

@@ -184,11 +184,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
             // Its state value chooses the type of exception: state 1 means a validation error,
             // state 2 means a concurrency violation, and any other state, or any other error
             // number, becomes a RepositoryFailureException.
-            if (50000 == ex.Number)
+            if (SQLServer.ErrorCodes.SqlUserRaisedError == ex.Number)
             {
                 switch (ex.State)
                 {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         {
                             // A validation message is expected in the form "parameter:message",
                             // for example "specID:must exist". That example becomes the property
@@ -200,7 +200,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                             // ArgumentException is thrown in place of the validation exception.
                             throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(error[0]), error[1], ex);
                         }
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         {
                             throw new ConcurrencyViolationException(ex.Message, ex);
                         }

@@ -1101,7 +1101,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// </summary>
         private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
         {
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (ex.State)
                 {
@@ -1113,7 +1113,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                     // IndexOutOfRangeException. For "specName:Name already exists", the result
                     // names the SpecName field with the message "Name already exists". A message
                     // with more colons keeps only the text up to the second colon.
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         string[] split = ex.Errors[0].Message.Split(':');
                         throw new RepositoryValidationException(
                             mapper.MapDbParameterToBusinessEntityProperty(split[0]),
@@ -1121,7 +1121,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                             ex);
                     // State 2 means the row was changed by someone else. The message of the SQL
                     // error is passed through unchanged.
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         throw new ConcurrencyViolationException(ex.Message, ex);
                 }
             }

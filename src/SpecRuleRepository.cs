@@ -196,21 +196,21 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// </summary>
         private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
         {
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (ex.State)
                 {
                     // State 1 expects a message of the form "parameterName:text". The part before
                     // the colon is mapped to a property name and the part after becomes the
                     // validation message.
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // If the message has no colon, error has one element and error[1] throws
                         // IndexOutOfRangeException. Any colon after the first one cuts the text
                         // short.
                         string[] error = ex.Errors[0].Message.Split(':');
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(error[0]), error[1], ex);
                     // State 2 signals that the row changed underneath the caller.
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         throw new ConcurrencyViolationException(ex.Message, ex);
                     default:
                         break;

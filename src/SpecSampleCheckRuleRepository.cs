@@ -221,17 +221,17 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			// 50000 is the error number SQL Server uses for RAISERROR calls that give a message
 			// string. Its state value picks the exception: 1 is validation, 2 is concurrency, and
 			// anything else falls through to a general failure.
-			if (ex.Number == 50000)
+			if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
 			{
 				switch (ex.State)
 				{
-					case 1 :
+					case SQLServer.ErrorCodes.ValidationError :
 						// A state 1 message must look like "parameterName:text". Without a colon,
 						// Errors[1] throws IndexOutOfRangeException. A parameter name the mapper
 						// does not know throws ArgumentException.
 						string[] Errors = ex.Errors[0].Message.Split(':');
 						throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(Errors[0]), Errors[1], ex);
-					case 2:
+					case SQLServer.ErrorCodes.ConcurrencyViolationError:
 						throw new ConcurrencyViolationException(ex.Message, ex);
 				}
 			}

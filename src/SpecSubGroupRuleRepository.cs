@@ -237,11 +237,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		/// </summary>
 		private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
 		{
-			if (ex.Number == 50000)
+			if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
 			{
 				switch (ex.State)
 				{
-					case 1://problem with input property - like beginTimeFieldmax is entered without effective begin time AND effective end time
+					case SQLServer.ErrorCodes.ValidationError://problem with input property - like beginTimeFieldmax is entered without effective begin time AND effective end time
 						// A state 1 message is expected in the form "parameter:message". For
 						// example, "name:Required" gives property Name with message "Required". A
 						// message without a colon makes strParts[1] throw
@@ -251,7 +251,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 						// If the parameter part is not known to the mapper, ArgumentException is
 						// raised instead of the validation exception.
 						throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(strParts[0]), strParts[1], ex);
-					case 2://problem with concurrency - like SpecSubGroupRuleID has already been modified by someone else
+					case SQLServer.ErrorCodes.ConcurrencyViolationError://problem with concurrency - like SpecSubGroupRuleID has already been modified by someone else
 						throw new ConcurrencyViolationException(ex.Message, ex);
 				}
 			}

@@ -191,14 +191,14 @@ namespace BraveNor.LIMS.DAL.DataAccess
             // Only user-raised errors (number 50000) carry a code the stored procedures chose on
             // purpose; any other SQL error number skips the switch and becomes a
             // RepositoryFailureException.
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 // The state carries the kind of error: 1 is a field validation failure and 2 is a
                 // concurrency conflict. Any other state falls through to the generic failure
                 // below.
                 switch (ex.State)
                 {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         //Splitting out validation code
                         string[] errorSplit = ex.Errors[0].Message.Split(':');
                         // The first error message is read as "parameter:message". The part before
@@ -208,7 +208,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                         // with message "Required". Only the first two parts are used, so any later
                         // colons cut off the message text.
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(errorSplit[0]), errorSplit[1], ex);
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         // State 2 means the row was changed by someone else since it was read, so
                         // the caller gets a distinct exception type it can catch and use to
                         // reload.

@@ -146,11 +146,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
                 /// </summary>
                 private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
                      {
-                         if (ex.Number == 50000)
+                         if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
                          {
                              switch (ex.State)
                              {
-                                 case 1:
+                                 case SQLServer.ErrorCodes.ValidationError:
                                      // The message is split on every colon, so only the first two
                                      // parts are used. For "action:Required" the property is
                                      // Action and the message is "Required".
@@ -159,7 +159,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                                      // data[1] then throws IndexOutOfRangeException.
                                      throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(data[0]), data[1], ex);
                      
-                                 case 2:
+                                 case SQLServer.ErrorCodes.ConcurrencyViolationError:
                                      throw new ConcurrencyViolationException(ex.Message, ex);
                              }
                          }

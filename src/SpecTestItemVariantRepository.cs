@@ -166,11 +166,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		/// </summary>
 		private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
 		{
-			if (ex.Number == 50000)
+			if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
 			{
 				switch (ex.State)
 				{
-					case 1:
+					case SQLServer.ErrorCodes.ValidationError:
 						// If the message has no colon, index 1 is out of range and throws
 						// IndexOutOfRangeException instead of the validation exception.
 						string[] dbParameterAndError = ex.Errors[0].Message.Split(':');
@@ -182,7 +182,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 								dbParameterAndError[1],
 								ex);
 
-					case 2:
+					case SQLServer.ErrorCodes.ConcurrencyViolationError:
 						throw new ConcurrencyViolationException(ex.Message, ex);
 				}
 			}

@@ -110,20 +110,20 @@ namespace BraveNor.LIMS.DAL.DataAccess
         private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
         {
             // Check for the 50000 exception used for validation errors
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 // Check which validation type
                 switch (ex.State)
                 {
                     // SQL Server level has a validation error
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // Message property value has following format : "ParameterName:Message"
                         String[] message = ex.Errors[0].Message.Split(':');
                         // A message with no ':' raises IndexOutOfRangeException instead of a
                         // repository exception, so the procedures must always use the "name:text"
                         // format.
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(message[0]), message[1], ex);
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         throw new ConcurrencyViolationException(ex.Message, ex);
                 }
             }

@@ -70,16 +70,16 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             // A user raised error uses number 50000. State 1 marks a validation error whose
             // message has the form "parameter:message", and state 2 marks a concurrency conflict.
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (ex.State)
                 {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // A message with no colon leaves a single token, so tokens[1] throws
                         // IndexOutOfRangeException.
                         var tokens = ex.Errors[0].Message.Split(':');
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(tokens[0]), tokens[1], ex);
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         throw new ConcurrencyViolationException(ex.Message, ex);
                 }
             }

@@ -179,11 +179,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// </summary>
         private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
         {
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (ex.State)
                 {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // State 1 expects a message of the form "parameter:text", for example
                         // "digestCode:Required" maps to DigestCode with text "Required"; a message
                         // without a colon makes messageInfo[1] throw IndexOutOfRangeException.
@@ -191,7 +191,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                         // The parameter name must be one the mapper knows, or the mapper throws
                         // ArgumentException instead of the validation exception.
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(messageInfo[0]), messageInfo[1], ex);
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         // State 2 signals that the row changed underneath the caller.
                         throw new ConcurrencyViolationException(ex.Message, ex);
                 }

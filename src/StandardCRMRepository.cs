@@ -194,16 +194,16 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             // This handler matches the one in StandardCRMCustomRepository: number 50000 with state
             // 1 is a validation error and state 2 is a concurrency conflict.
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (ex.State)
                 {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // Only the first error is parsed, and its message needs a colon or
                         // tokens[1] throws.
                         var tokens = ex.Errors[0].Message.Split(':');
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(tokens[0]), tokens[1], ex);
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         throw new ConcurrencyViolationException(ex.Message, ex);
                 }
             }

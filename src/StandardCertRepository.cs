@@ -258,13 +258,13 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             // Error number 50000 is what SQL Server gives a RAISERROR with a message string, so
             // only errors raised by the procedures with a message are treated as business errors.
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 // The error state picks the kind: 1 is field validation, 2 is a concurrency
                 // conflict; any other state falls through to a general failure.
                 switch (ex.State)
                 {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // The message must be in the form "parameter:text", for example
                         // "standardCertNo:Already exists"; without a colon, index 1 goes out of
                         // range.
@@ -272,7 +272,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                         // The parameter name is turned into the business property name, so a name
                         // the mapper lacks throws an ArgumentException here.
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(businessException[0]), businessException[1], ex);
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         throw new ConcurrencyViolationException(ex.Message, ex);
                 }
             }

@@ -170,17 +170,17 @@ namespace BraveNor.LIMS.DAL.DataAccess
             // 50000 is the SQL Server error number for user-defined RAISERROR messages. State 1
             // means a validation failure, state 2 a concurrency conflict, and anything else is a
             // general failure.
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (ex.State)
                 {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // The message must look like "parameter:text", for example
                         // "jobId:required". That yields property "JobId" with the text "required".
                         // A parameter name unknown to the mapper throws ArgumentException instead.
                         string[] errorList = ex.Errors[0].Message.Split(new char[] { ':' });
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(errorList[0]), errorList[1], ex);
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         throw new ConcurrencyViolationException(ex.Message, ex);
                 }
             }

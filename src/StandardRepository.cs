@@ -241,19 +241,19 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		{
 			// 50000 is the error number SQL Server gives a RAISERROR raised with message text, so
 			// only such errors get the validation or concurrency mapping.
-			if (ex.Number == 50000)
+			if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
 			{
 				switch (ex.State)
 				{
 					// State 1 expects text shaped "parameter:message". For example,
 					// "standardName:Name is required" becomes property StandardName with message
 					// "Name is required". Any text after a second colon is dropped.
-					case 1:
+					case SQLServer.ErrorCodes.ValidationError:
 						var errorParts = ex.Errors[0].Message.Split(':');
 						// An unknown parameter name makes the mapper throw ArgumentException,
 						// which then replaces this validation error.
 						throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(errorParts[0]), errorParts[1], ex);
-					case 2:
+					case SQLServer.ErrorCodes.ConcurrencyViolationError:
 						// State 2 signals that the row changed since it was read.
 						throw new ConcurrencyViolationException(ex.Message, ex);
 				}

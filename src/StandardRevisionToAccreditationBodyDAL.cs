@@ -518,7 +518,7 @@
                         // becomes property "DivisionID" with the message "Division is required".
                         // Only the part before the first colon is mapped, and only the part up to
                         // the second colon is kept as the message.
-                        if (ex.Number == 50000 && ex.State == 1) // Business rule
+                        if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError && ex.State == SQLServer.ErrorCodes.ValidationError) // Business rule
                         {
                             string[] messageItems = ex.Errors[0].Message.Split(':');
                             // The mapper throws ArgumentException for a parameter name it does not
@@ -528,7 +528,7 @@
                         }
                         // State 2 from the procedure signals that the row changed since it was
                         // read. The SQL message is passed on unchanged.
-                        if (ex.Number == 50000 && ex.State == 2) // Concurrency violation 
+                        if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError && ex.State == SQLServer.ErrorCodes.ConcurrencyViolationError) // Concurrency violation 
                         {
                             throw new ConcurrencyViolationException(ex.Message, ex);
                         }

@@ -188,11 +188,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// </summary>
         private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
         {
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (ex.State)
                 {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // The message must have the form "parameter:text", for example
                         // "setType:Value required" gives tokens ["setType", "Value required"].
                         // With no colon, messageTokens[1] throws IndexOutOfRangeException. A colon
@@ -206,7 +206,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                                     messageTokens[1],
                                     ex);
 
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         throw new ConcurrencyViolationException(ex.Message, ex);
                 }
             }

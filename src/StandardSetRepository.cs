@@ -120,11 +120,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// </summary>
         private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
         {
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (ex.State)
                 {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // A message without a colon makes messageTokens[1] throw
                         // IndexOutOfRangeException.
                         string[] messageTokens = ex.Errors[0].Message.Split(':');
@@ -134,7 +134,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                                     messageTokens[1],
                                     ex);
 
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         throw new ConcurrencyViolationException(ex.Message, ex);
                 }
             }

@@ -130,16 +130,16 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             // Error 50000 is a user RAISERROR. State 1 is a validation failure of the form
             // "parameter:text", and state 2 is a concurrency conflict.
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (ex.State)
                 {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // For example, "flags:invalid" becomes property "Flags" with message
                         // "invalid" when mapped by an insert or update factory.
                         string[] errorList = ex.Errors[0].Message.Split(new char[] { ':' });
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(errorList[0]), errorList[1], ex);
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         throw new ConcurrencyViolationException(ex.Message, ex);
                 }
             }

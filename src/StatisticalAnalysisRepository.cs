@@ -232,11 +232,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		{
 			// 50000 is the error number SQL Server gives to RAISERROR or THROW calls that supply a
 			// message without an error number.
-			if (ex.Number == 50000)
+			if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
 			{
 				switch (ex.State)
 				{
-					case 1:
+					case SQLServer.ErrorCodes.ValidationError:
 						// Only the first error is read. If the message has no colon,
 						// messageParts[1] throws IndexOutOfRangeException. A name the mapper does
 						// not recognise throws ArgumentException, and either one replaces the
@@ -246,7 +246,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 							mapper.MapDbParameterToBusinessEntityProperty(messageParts[0]),
 							messageParts[1],
 							ex);
-					case 2:
+					case SQLServer.ErrorCodes.ConcurrencyViolationError:
 						throw new ConcurrencyViolationException(ex.Message, ex);
 					default:
 						break;

@@ -208,13 +208,13 @@ namespace BraveNor.LIMS.DAL.DataAccess
         private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
         {
             // if it's a "magic number" error number for errors thrown by our integrity constraints
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 // examine the "state" to determine what type of exception it is.
                 switch (ex.State)
                 {
                     // State 1 is property validation errors.
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // The first error message is split on every colon, so "tableName:must be
                         // set" gives tokens "tableName" and "must be set"; text after a second
                         // colon is dropped, and a message with no colon leaves only one token.
@@ -224,7 +224,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(tokens[0]), tokens[1], ex);
 
                     // State 2 is optimistic concurrency violation validation errors.
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         // Any other state under error 50000 falls through to the generic failure
                         // below.
                         throw new ConcurrencyViolationException(ex.Message, ex);

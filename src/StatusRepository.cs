@@ -194,9 +194,9 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             // SQL Server uses error number 50000 for RAISERROR with a message string. State 1
             // means validation and state 2 means concurrency.
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
-                if (ex.State == 1)
+                if (ex.State == SQLServer.ErrorCodes.ValidationError)
                 {
                     // The message must be "parameterName:text". The name is mapped to a property,
                     // and the text ends at the next colon.
@@ -206,7 +206,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                     throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(errors[0]),
                                                             errors[1], ex);
                 }
-                if (ex.State == 2)
+                if (ex.State == SQLServer.ErrorCodes.ConcurrencyViolationError)
                 {
                     // The server message is kept as the concurrency exception text.
                     throw new ConcurrencyViolationException(ex.Message, ex);

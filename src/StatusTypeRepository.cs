@@ -241,9 +241,9 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             // Error number 50000 is what SQL Server gives to a RAISERROR issued with a message
             // string. The State value decides which exception is thrown.
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
-                if (ex.State == 1)
+                if (ex.State == SQLServer.ErrorCodes.ValidationError)
                 {
                     // State 1 expects the message as "parameterName:text". The part before the
                     // first colon is the database parameter name, and the part up to the next
@@ -256,7 +256,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                                                             errors[1], ex);
                 }
                 // State 2 is reported as a concurrency violation, keeping the server message.
-                if (ex.State == 2)
+                if (ex.State == SQLServer.ErrorCodes.ConcurrencyViolationError)
                 {
                     throw new ConcurrencyViolationException(ex.Message, ex);
                 }

@@ -189,7 +189,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             // 50000 is the SQL Server error number for a RAISERROR or THROW with a custom message.
             // Only these errors are translated; all other SqlExceptions become a
             // RepositoryFailureException.
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (ex.State)
                 {
@@ -197,12 +197,12 @@ namespace BraveNor.LIMS.DAL.DataAccess
                     // "storageActionName:Required" gives property StorageActionName and message
                     // "Required". A message without a colon makes messageParts[1] throw an
                     // IndexOutOfRangeException.
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         string[] messageParts = ex.Errors[0].Message.Split(':');
                         // The mapper throws an ArgumentException for parameter names it does not
                         // know, which replaces this exception.
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(messageParts[0]), messageParts[1], ex);
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         // State 2 signals a concurrency conflict, and the whole message is passed
                         // on.
                         throw new ConcurrencyViolationException(ex.Message, ex);

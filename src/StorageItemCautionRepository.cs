@@ -230,14 +230,14 @@ namespace BraveNor.LIMS.DAL.DataAccess
         private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
         {
             // deal with user-defined exceptions from SQL Server rules
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 // Number 50000 is the error number SQL Server gives to RAISERROR calls that pass a
                 // message string. State picks the kind of error; any other state falls through to
                 // RepositoryFailureException.
                 switch (ex.State)
                 {
-                    case 1: // data validation
+                    case SQLServer.ErrorCodes.ValidationError: // data validation
                         // The first error message is expected to read "parameter:text". For
                         // example, "caution:Required" maps "caution" to "Caution" and carries
                         // "Required" as the message. A message with no colon makes message[1]
@@ -245,7 +245,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                         // mapper throw ArgumentException before the validation exception is built.
                         string[] message = ex.Errors[0].Message.Split(':');
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(message[0]), message[1], ex);
-                    case 2: // concurrency violation
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError: // concurrency violation
                         throw new ConcurrencyViolationException(ex.Message, ex);
                 }
             }

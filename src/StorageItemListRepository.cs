@@ -289,17 +289,17 @@ namespace BraveNor.LIMS.DAL.DataAccess
         private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
         {
             // deal with user-defined exceptions from SQL Server rules
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (ex.State)
                 {
-                    case 1: // data validation
+                    case SQLServer.ErrorCodes.ValidationError: // data validation
                         // With these selection factories, a validation message survives only if it
                         // starts with "locationID:". Any other field name makes the mapper throw
                         // ArgumentException instead.
                         string[] message = ex.Errors[0].Message.Split(':');
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(message[0]), message[1], ex);
-                    case 2: // concurrency violation
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError: // concurrency violation
                         throw new ConcurrencyViolationException(ex.Message, ex);
                 }
             }

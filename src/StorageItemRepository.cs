@@ -222,11 +222,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
 			// Error number 50000 indicates a user-defined error message, which the stored
 			// procedures may return through the use of RAISError.
-			if (ex.Number == 50000)
+			if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (ex.State)
                 {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
 
                         // This message is a business rule broken warning. The error message will come
                         // back in the format: ParameterName:ErrorMessage, so split the error into the
@@ -238,7 +238,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                         // concerning the invalid values are used.
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(brokenSplit[0]), brokenSplit[1], ex);
 	    
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
 
                         // This type of exception is thrown when a stored procedure returns an error that is to
                         // be treated as a concurrency violation.

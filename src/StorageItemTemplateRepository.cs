@@ -137,14 +137,14 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             // 50000 is the error number SQL Server uses for a RAISERROR with a message text, so
             // this branch only handles errors the procedures raise themselves.
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 // There has been a base repository of validation error (state == 1) or concurrency problem (state == 2)
                 switch (ex.State)
                 {
                     // The message must look like "parameterName:text"; with no colon, details[1]
                     // throws IndexOutOfRangeException.
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // Validation error, so parse the inner exception to determine
                         // what the property name was of the failed database validation.
                         string[] details = ex.Errors[0].Message.Split(':');
@@ -154,7 +154,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(details[0]), details[1], ex);
                     // A number of 50000 with any state other than 1 or 2 falls through to the
                     // generic failure.
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         // Concurrency violation, so just throw the new exception.
                         throw new ConcurrencyViolationException(ex.Message, ex);
                 }

@@ -201,11 +201,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// </summary>
         void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
         {
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (ex.State)
                 {
-                    case 1: // ValidationException
+                    case SQLServer.ErrorCodes.ValidationError: // ValidationException
                         // The first error message is expected as "parameter:message", for example
                         // "flags:must be positive" gives the parameter "flags" and the text "must
                         // be positive".
@@ -214,7 +214,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                         // property name, so the validation error points at a property the caller
                         // knows.
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(validationTokens[0]), validationTokens[1], ex);
-                    case 2: // ConcurrencyViolationException
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError: // ConcurrencyViolationException
                         throw new ConcurrencyViolationException(ex.Message, ex);
                 }
             }

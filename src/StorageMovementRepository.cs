@@ -196,17 +196,17 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             // Only errors raised with number 50000 are translated; State 1 means a validation
             // error and State 2 a concurrency conflict.
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (ex.State)
                 {
-                    case 1: // ValidationException
+                    case SQLServer.ErrorCodes.ValidationError: // ValidationException
                         // The first error message is expected as "parameter:message", for example
                         // "recordID:required" gives the parameter "recordID" and the text
                         // "required".
                         String[] validationTokens = ex.Errors[0].Message.Split(':');
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(validationTokens[0]), validationTokens[1], ex);
-                    case 2: // ConcurrencyViolationException
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError: // ConcurrencyViolationException
                         throw new ConcurrencyViolationException(ex.Message, ex);
                 }
             }

@@ -171,11 +171,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		/// </summary>
 		private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
 		{
-			if (ex.Number == 50000)
+			if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
 			{
 				switch (ex.State)
 				{
-					case 1:
+					case SQLServer.ErrorCodes.ValidationError:
 					{
 						// Only the first error is read. If the message has no colon,
 						// paramValuePair[1] throws IndexOutOfRangeException instead of a
@@ -185,7 +185,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 						// the factory's mapper must know every parameter the procedure can report.
 						throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(paramValuePair[0]), paramValuePair[1], ex);
 					}
-					case 2:
+					case SQLServer.ErrorCodes.ConcurrencyViolationError:
 						throw new ConcurrencyViolationException(ex.Message, ex);
 				}
 			}

@@ -182,10 +182,10 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			// Error number 50000 is the number SQL Server gives to user-raised errors; state 1 is
 			// treated as a validation error and state 2 as a concurrency violation, and everything
 			// else becomes a general failure.
-			if (ex.Number == 50000)
+			if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
 			{
 				// Validation error
-				if (ex.State == 1)
+				if (ex.State == SQLServer.ErrorCodes.ValidationError)
 				{
 					// A validation message is expected in the form "parameterName:message"; a
 					// message without a colon makes index 1 throw IndexOutOfRangeException, and an
@@ -195,7 +195,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 				}
 
 				// Concurrency violation.
-				if (ex.State == 2)
+				if (ex.State == SQLServer.ErrorCodes.ConcurrencyViolationError)
 				{
 					throw new ConcurrencyViolationException(ex.Message, ex);
 				}

@@ -208,13 +208,13 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             // Error number 50000 is what SQL Server assigns to RAISERROR calls that give a message
             // string, so only errors raised by the procedures themselves are classified here.
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 // The procedures use the RAISERROR state to say what kind of failure occurred:
                 // state 1 is a validation error and state 2 is a concurrency conflict.
                 switch (ex.State)
                 {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // A validation message must have the form "parameter:text". The part
                         // before the first colon is the database parameter name and the second
                         // part is the message text. Any text after a second colon is dropped.
@@ -224,7 +224,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                         // name the mapper does not know makes it throw an ArgumentException
                         // instead.
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(strMessageArray[0]), strMessageArray[1], ex);
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         // For a concurrency conflict the whole server message is kept, and the
                         // original SqlException is attached as the inner exception.
                         throw new ConcurrencyViolationException(ex.Message, ex);

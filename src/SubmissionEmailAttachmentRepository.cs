@@ -125,7 +125,7 @@ namespace BraveNor.LIMS.DAL.DataAccess {
     private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper) {
       // All business rule breaches are created from RAISERROR statements. The exceptions of such statements are user defined and
       // equal 50000.
-      if(ex.Number == 50000) {
+      if(ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError) {
         // A business rule that refers to one of the fields has been breached, create an instance of RepositoryValidationException
         // that contains that field name as well as the message.
         switch(ex.State) {
@@ -133,7 +133,7 @@ namespace BraveNor.LIMS.DAL.DataAccess {
           // the first and second are used, so text after a second colon is dropped. A message
           // without a colon makes temp[1] throw IndexOutOfRangeException, and an unknown parameter
           // name makes the mapper throw ArgumentException.
-          case 1:
+          case SQLServer.ErrorCodes.ValidationError:
             // All RepositoryValidationExceptions raised from the database follow a strict format: the errors are set to
             // contain a string separated by a colon; parameter name:message.
             // First, the parameter name needs converting back to its corresponding property name, which could be the same, or
@@ -143,7 +143,7 @@ namespace BraveNor.LIMS.DAL.DataAccess {
             // message "Required".
             throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(temp[0]), temp[1], ex);
 
-          case 2:
+          case SQLServer.ErrorCodes.ConcurrencyViolationError:
             // The procedures in this repository are designed to compare the LastUpdatedOn parameter provided to the one persisted.
             // IF they do not match, a concurrency violation has occurred (as the row has been updated by another user since it was retrieved) and
             // a ConcurrencyViolationException is raised.

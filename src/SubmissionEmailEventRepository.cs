@@ -158,11 +158,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// </summary>
         private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
         {
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (ex.State)
                 {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // A message with no colon leaves msg[1] out of range and throws an
                         // IndexOutOfRangeException. Any extra colon splits the text, and only the
                         // part before the second colon is kept.
@@ -171,7 +171,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                         // error to a field. An unmapped name throws an ArgumentException instead.
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(msg[0]), msg[1], ex);
 
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         throw new ConcurrencyViolationException(ex.Message, ex);
                     default: break;
                 }

@@ -169,11 +169,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// </summary>
         private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
         {
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (ex.State)
                 {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // The first message is expected to read "parameterName:message"; with no
                         // colon, index 1 fails with IndexOutOfRangeException. A message holding
                         // more colons keeps only the text before the second colon, so
@@ -182,7 +182,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                         // The parameter name is turned into the entity property name, so an
                         // unmapped name throws ArgumentException here instead.
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(errorMessageParts[0]), errorMessageParts[1], ex);
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         // Only the message is kept; the inner exception carries the full SQL
                         // error.
                         throw new ConcurrencyViolationException(ex.Message, ex);

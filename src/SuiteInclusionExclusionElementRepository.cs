@@ -176,14 +176,14 @@ namespace BraveNor.LIMS.DAL.DataAccess
             // When database triggers a validation exception, use this general form:
             // RAISERROR(<Db Parameter>:<Descriptive Message>, 16, 1);
             // 50000 is the error number of user raised errors
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 // State 1 marks a validation error and state 2 a duplicate key. Any other state
                 // falls through to the general failure.
                 switch (ex.State)
                 {
                     // Validation error
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // The message is expected as "parameter:message"; with no colon, s[1]
                         // throws IndexOutOfRangeException. A colon inside the message text is cut
                         // off at that point.
@@ -192,7 +192,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                                                                 s[1],
                                                                 ex);
                     // Duplicate key error
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         throw new ConcurrencyViolationException(ex.Message, ex);
                 }
             }

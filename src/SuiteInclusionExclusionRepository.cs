@@ -211,18 +211,18 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		/// </summary>
 		private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
 		{
-			if (ex.Number == 50000)
+			if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
 			{
 				switch (ex.State)
 				{
-					case 1:
+					case SQLServer.ErrorCodes.ValidationError:
 						// The first error's message is read as "parameter:text". For example,
 						// "suiteID:Suite not found" gives property "SuiteID" and text "Suite not
 						// found". A message with no colon makes the [1] index throw
 						// IndexOutOfRangeException, and anything after a second colon is dropped.
 						var parameterDetails = ex.Errors[0].Message.Split(':');
 						throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(parameterDetails[0]), parameterDetails[1], ex);
-					case 2:
+					case SQLServer.ErrorCodes.ConcurrencyViolationError:
 						// State 2 keeps the server message as it is and wraps the SqlException.
 						throw new ConcurrencyViolationException(ex.Message, ex);
 				}

@@ -71,11 +71,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
         {
             // ENTLIB-based stored procedures return a number of 50000 to indicate that the user has errored
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (ex.State)
                 {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // the error came from a validation error raised via RAISEERROR
                         var items = ex.Errors[0].Message.Split(new char[] { ':' });
                         // An unknown parameter name makes the mapper throw ArgumentException,
@@ -83,7 +83,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(items[0]),
                                                                 items[1],
                                                                 ex);
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         // the row has been updated already, and the updated data passed to the SP
                         // does not match the one in the DB
                         throw new ConcurrencyViolationException(ex.Message, ex);

@@ -216,9 +216,9 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		/// </summary>
 		private void HandleSqlException(System.Data.SqlClient.SqlException ex, IDbToBusinessEntityNameMapper mapper)
 		{
-			if (ex.Number == 50000) // custom error from sql
+			if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError) // custom error from sql
 			{
-				if (ex.State == 1) // validation error
+				if (ex.State == SQLServer.ErrorCodes.ValidationError) // validation error
 				{
 					// State = 1 identifies validation error
 					string[] arrayError = ex.Errors[0].Message.Split(':');
@@ -228,7 +228,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 					// would make arrayError[1] throw IndexOutOfRangeException.
 					throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(arrayError[0]), arrayError[1], ex);
 				}
-				else if (ex.State == 2) // optimistic concurrency error
+				else if (ex.State == SQLServer.ErrorCodes.ConcurrencyViolationError) // optimistic concurrency error
 				{
 					// State = 2 identifies optimistic concurrency error
 					throw new ConcurrencyViolationException(ex.Message, ex);

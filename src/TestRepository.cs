@@ -278,11 +278,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             // 50000 is the error number SQL Server gives to RAISERROR calls made with a message
             // string, so only errors raised by the procedure itself are interpreted here.
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (ex.State)
                 {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // A state-1 message must have the form "parameterName:message". With no
                         // colon, details[1] throws IndexOutOfRangeException; extra colons cut the
                         // message short at the second one.
@@ -292,7 +292,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                         var businessEntityPropertyName = mapper.MapDbParameterToBusinessEntityProperty(details[0]);
                         throw new RepositoryValidationException(businessEntityPropertyName, details[1], ex);
 
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         throw new ConcurrencyViolationException(ex.Message, ex);
 
                     default:

@@ -201,11 +201,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             // 50000 is the error number SQL Server gives to user-raised errors; State then chooses
             // the exception type.
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (ex.State)
                 {
-                    case 1: // Validation exception number.
+                    case SQLServer.ErrorCodes.ValidationError: // Validation exception number.
                         // The message must look like "paramName:text"; without a colon, strings[1]
                         // throws IndexOutOfRangeException. For example "processTypeID:Required"
                         // becomes the ProcessTypeID property with the text "Required".
@@ -214,7 +214,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                             mapper.MapDbParameterToBusinessEntityProperty(strings[0]),
                             strings[1],
                             ex);
-                    case 2: // Concurrency exception number.
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError: // Concurrency exception number.
                         throw new ConcurrencyViolationException(ex.Message, ex);
                 }
             }

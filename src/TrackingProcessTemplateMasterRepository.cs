@@ -222,12 +222,12 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		{
 			// 50000 is the error number SQL Server gives to user-raised errors with a message
 			// string, so only those errors are sorted by state.
-			if (ex.Number == 50000)
+			if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
 			{
 				//This is an exception raised by RAISERROR or THROW
 				switch (ex.State)
 				{
-					case 1: //Validation exception
+					case SQLServer.ErrorCodes.ValidationError: //Validation exception
 						// State 1 expects the message as "parameter:text". A message with no colon
 						// makes tokens[1] throw IndexOutOfRangeException. Any text after a second
 						// colon is lost. For example, "description:Too long" maps to Description
@@ -236,7 +236,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 						// An unmapped parameter name makes the mapper throw ArgumentException,
 						// which replaces the validation error.
 						throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(tokens[0]), tokens[1], ex);
-					case 2:
+					case SQLServer.ErrorCodes.ConcurrencyViolationError:
 						// Any other state of 50000 falls through to the general failure below.
 						throw new ConcurrencyViolationException(ex.Message, ex);
 				}

@@ -141,9 +141,9 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		/// </summary>
 		private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
 		{
-			if (ex.Number == 50000)
+			if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
 			{
-				if (ex.State == 1)
+				if (ex.State == SQLServer.ErrorCodes.ValidationError)
 				{
 					// A validation message must have the form "parameter:message"; with no colon,
 					// parameters[1] throws IndexOutOfRangeException. Only the first colon splits
@@ -154,7 +154,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 					// of the validation exception.
 					throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(parameters[0]), parameters[1], ex);
 				}
-				else if (ex.State == 2)
+				else if (ex.State == SQLServer.ErrorCodes.ConcurrencyViolationError)
 				{
 					throw new ConcurrencyViolationException(ex.Message, ex);
 				}

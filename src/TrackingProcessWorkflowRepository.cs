@@ -158,11 +158,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// </summary>
         private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
         {
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (ex.State)
                 {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // The first error message must have the form "parameterName:message", for
                         // example "sequence:must be positive" becomes Sequence with the text "must
                         // be positive". Without a colon, the index [1] throws
@@ -172,7 +172,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                         // which replaces the validation exception.
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(inputParameterElements[0])
                             , inputParameterElements[1], ex);
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         throw new ConcurrencyViolationException(ex.Message, ex);
                 }
             }

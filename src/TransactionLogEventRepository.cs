@@ -205,11 +205,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		{
 			// 50000 is the error number SQL Server gives to messages raised with custom text. The
 			// State value is what tells a validation error apart from a concurrency error.
-			if (ex.Number == 50000)
+			if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
 			{
 				switch (ex.State)
 				{
-					case 1:
+					case SQLServer.ErrorCodes.ValidationError:
 						// For state 1 the message must take the form "parameterName:text", for
 						// example "logLevel:Required", which maps to property LogLevel with the
 						// message "Required". A message with no colon makes messageParts[1] throw
@@ -219,7 +219,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 						throw new RepositoryValidationException(
 							mapper.MapDbParameterToBusinessEntityProperty(messageParts[0]),
 							messageParts[1], ex);
-					case 2:
+					case SQLServer.ErrorCodes.ConcurrencyViolationError:
 						throw new ConcurrencyViolationException(ex.Message, ex);
 				}
 			}

@@ -196,18 +196,18 @@ namespace BraveNor.LIMS.DAL.DataAccess
         private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
         {
             // Check for errors raised by the repository stored procedures.
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (ex.State)
                 {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // State 1 expects a message of the form "parameter:text". Without a colon
                         // the second index throws IndexOutOfRangeException; extra colons cut the
                         // text at the second one.
                         string[] dbParameterErrorPair = ex.Errors[0].Message.Split(':');
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(dbParameterErrorPair[0]), dbParameterErrorPair[1], ex);
 
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         // State 2 marks a concurrency conflict, such as a row changed or removed
                         // since it was read.
                         throw new ConcurrencyViolationException(ex.Message, ex);

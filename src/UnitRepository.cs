@@ -205,7 +205,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             // 50000 is the number SQL Server gives to RAISERROR calls made with a message string,
             // so only errors raised by the procedures themselves get special treatment here.
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 // The error state selects the kind of failure; any other state falls through to
                 // the general failure below.

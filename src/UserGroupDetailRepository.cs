@@ -201,14 +201,14 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             // 50000 is the SQL Server error number for messages raised with a custom text. Only
             // those are treated as business or concurrency errors.
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 // The error state tells the two kinds apart: state 1 is a validation error and
                 // state 2 is a concurrency conflict. Any other state falls through to the failure
                 // exception.
                 switch (ex.State)
                 {
-                    case 1: //Database error will be returned as a ':' delimited string.
+                    case SQLServer.ErrorCodes.ValidationError: //Database error will be returned as a ':' delimited string.
 
                         // Only the first error is read, and it must have the form
                         // "parameter:message". For example, "userName:Required" becomes property
@@ -220,7 +220,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                         // which replaces this validation exception.
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(parts[0]), parts[1], ex);
 
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         throw new ConcurrencyViolationException(ex.Message, ex);
                 }
             }

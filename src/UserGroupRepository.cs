@@ -129,7 +129,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		/// </summary>
 		private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
 		{
-			if ((ex.Number == 50000) && (ex.State == 1))
+			if ((ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError) && (ex.State == SQLServer.ErrorCodes.ValidationError))
 			{
 				// A validation message is expected as "parameter:message", for example
 				// "groupName:Required". Without a colon, structure[1] throws
@@ -139,7 +139,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 				// ArgumentException in place of the validation exception.
 				throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(structure[0]), structure[1], ex);
 			}
-			else if ((ex.Number == 50000) && (ex.State == 2))
+			else if ((ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError) && (ex.State == SQLServer.ErrorCodes.ConcurrencyViolationError))
 			{
 				throw new ConcurrencyViolationException(ex.Message, ex);
 			}

@@ -164,12 +164,12 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// </summary>
         private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
         {
-              if (ex.Number == 50000)
+              if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
               {   
 
                   switch (ex.State)
                   {
-                      case 1:
+                      case SQLServer.ErrorCodes.ValidationError:
                           // A state-1 message must be "parameter:text", for example
                           // "userName:required" giving ("userName", "required"); with no colon,
                           // error[1] throws IndexOutOfRangeException, and any further colons cut
@@ -178,7 +178,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                           // The parameter name must be known to the mapper, or ArgumentException
                           // replaces the validation exception.
                           throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(error[0]), error[1], ex);
-                      case 2:
+                      case SQLServer.ErrorCodes.ConcurrencyViolationError:
                           throw new ConcurrencyViolationException(ex.Message, ex);
                   }
               }

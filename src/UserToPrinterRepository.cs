@@ -181,7 +181,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             // Only errors raised by the procedures with RAISERROR and a message string get number
             // 50000; everything else becomes a general failure.
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (ex.State)
                 {

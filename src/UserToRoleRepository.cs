@@ -161,14 +161,14 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			/* NOTE: this sample process provides minimal handling of the SqlException.  The real code
 			 * may desire more complex logic based on the error numbers, severity, and states occurring
 			 * in the environment the application operates. */
-			if (ex.Number == 50000)
+			if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
 			{
 				// Error 50000 is the number SQL Server gives to RAISERROR calls made with a
 				// message string. The procedures use state 1 for validation and state 2 for
 				// concurrency.
 				switch (ex.State)
 				{
-					case 1:
+					case SQLServer.ErrorCodes.ValidationError:
 						// A validation message must be "parameter:text". Without a colon, index 1
 						// is out of range and throws IndexOutOfRangeException. Any colons after
 						// the first drop the rest of the text.
@@ -176,7 +176,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 						// The parameter name is mapped to a property name; an unknown name throws
 						// ArgumentException and no validation exception is raised.
 						throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(messageDetail[0]), messageDetail[1], ex);
-					case 2:
+					case SQLServer.ErrorCodes.ConcurrencyViolationError:
 						throw new ConcurrencyViolationException(ex.Message, ex);
 				}
 			}

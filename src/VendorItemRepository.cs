@@ -146,11 +146,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		{
 			// 50000 is the number SQL Server gives to errors raised with a message string rather
 			// than a message ID.
-			if (ex.Number == 50000)
+			if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
 			{
 				switch (ex.State)
 				{
-					case 1:
+					case SQLServer.ErrorCodes.ValidationError:
 						// State 1 messages must read "parameter:text", for example "vendorID:must
 						// exist". Only the first colon-separated piece is the parameter and only
 						// the second is the text, so text holding another colon is cut there. A
@@ -160,7 +160,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 						// An unknown parameter name makes the mapper throw ArgumentException
 						// instead of the validation exception.
 						throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(errorDetail[0]), errorDetail[1], ex);
-					case 2:
+					case SQLServer.ErrorCodes.ConcurrencyViolationError:
 						throw new ConcurrencyViolationException(ex.Message, ex);
 				}
 			}

@@ -155,17 +155,17 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		private void HandleSqlException(System.Data.SqlClient.SqlException ex, IDbToBusinessEntityNameMapper mapper)
 		{
 			// Do not rethrow as new exception type which will destroy the stack trace (http://msdn.microsoft.com/en-us/library/ms182363.aspx)
-			if (ex.Number == 50000) // SQL Server Error 50000 is a user-defined error raised by the stored procedure
+			if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError) // SQL Server Error 50000 is a user-defined error raised by the stored procedure
 			{
 				switch (ex.State)
 				{
-					case 1: // Validation exception was bubbled up from the FK constraint
+					case SQLServer.ErrorCodes.ValidationError: // Validation exception was bubbled up from the FK constraint
 						// The message must have the form "parameterName:message". The first part
 						// must be a name the mapper knows, or it throws ArgumentException. With no
 						// colon, value[1] is out of range and throws.
 						string[] value = ex.Errors[0].Message.Split(':');
 						throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(value[0]), value[1], ex);
-					case 2: // Concurrency exception was raised
+					case SQLServer.ErrorCodes.ConcurrencyViolationError: // Concurrency exception was raised
 						// Any other state under 50000 falls through to the general wrapper below.
 						throw new ConcurrencyViolationException(ex.Message, ex);
 					default:

@@ -166,11 +166,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		/// </summary>
 		void HandleSqlException(System.Data.SqlClient.SqlException ex, IDbToBusinessEntityNameMapper mapper)
         {
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (ex.State)
                 {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         {
                             // For "createdBy:must not be empty", parameters[0] is "createdBy" and
                             // parameters[1] is "must not be empty". A message without a colon
@@ -183,7 +183,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                             throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(parameters[0]), parameters[1], ex);
                         }
 
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         {
                             throw new ConcurrencyViolationException(ex.Message, ex);
                         }

@@ -43,11 +43,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// </summary>
         void HandleSqlException(System.Data.SqlClient.SqlException ex, IDbToBusinessEntityNameMapper mapper)
         {
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (ex.State)
                 {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         {
                             // A message without ':' leaves only one element, so parameters[1]
                             // would throw.
@@ -56,7 +56,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                             throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(parameters[0]), parameters[1], ex);
                         }
 
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         {
                             throw new ConcurrencyViolationException(ex.Message, ex);
                         }

@@ -119,11 +119,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		/// </summary>
 		private void HandleSqlException(SqlException exception, IDbToBusinessEntityNameMapper mapper)
 		{
-			if (exception.Number == 50000)
+			if (exception.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
 			{
 				switch (exception.State)
 				{
-					case 1:
+					case SQLServer.ErrorCodes.ValidationError:
 						// Splitting on every colon means a message that itself contains a colon
 						// keeps only the text before its second colon in param[1]. A message with
 						// no colon makes param[1] throw an IndexOutOfRangeException.
@@ -132,7 +132,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 						// each factory's mapper must list every parameter its procedure can
 						// report.
 						throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(param[0]), param[1], exception);
-					case 2:
+					case SQLServer.ErrorCodes.ConcurrencyViolationError:
 						// Falling through the switch for any other state reaches the generic
 						// failure below.
 						throw new ConcurrencyViolationException(exception.Message, exception);

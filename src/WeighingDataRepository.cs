@@ -188,7 +188,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             // Error 50000 is what SQL Server uses for RAISERROR with a message string. The State
             // then selects the kind of error.
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 var exceptionType = ex.State;
                 switch (exceptionType)

@@ -157,13 +157,13 @@ namespace BraveNor.LIMS.DAL.DataAccess
     /// state 2 becomes a concurrency exception, and every other error becomes a failure exception.
     /// </summary>
     private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper) {
-      if(ex.Number == 50000) {
+      if(ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError) {
         //the 50000 error_number is a user defined exception either from a RAISERROR() or explicitly calling sp_addmessage and RAISERROR()
         switch(ex.State) {
           // The first error's message is expected in the form "parameter:text". For example,
           // "priority:must be positive" maps to the property Priority with the message "must be
           // positive".
-          case 1: {
+          case SQLServer.ErrorCodes.ValidationError: {
               // State = 1 this is a validation error from a check constraint
               string[] errorMsgParameterMessage = ex.Errors[0].Message.Split(':');
               throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(errorMsgParameterMessage[0]),
@@ -172,7 +172,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             }
           // A 50000 error with any state other than 1 or 2 falls through to the generic failure
           // below.
-          case 2: {
+          case SQLServer.ErrorCodes.ConcurrencyViolationError: {
               // State = 2 this is a concurrency error
               throw new ConcurrencyViolationException(ex.Message, ex);
             }

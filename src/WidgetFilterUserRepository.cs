@@ -209,13 +209,13 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             // 50000 is the error number SQL Server gives to a RAISERROR or THROW with a message
             // text, so only errors raised by the procedures themselves get special handling.
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (ex.State)
                 {
                     // State 1 carries a validation message shaped "parameterName:message"; with no
                     // colon, param[1] throws IndexOutOfRangeException instead.
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // Only the first error in the collection is read, and only its first two
                         // colon-separated parts; for "filterValues:Too long:x" the text becomes
                         // "Too long".
@@ -224,7 +224,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                         // ArgumentException in place of the validation exception.
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(param[0]), param[1], ex);
                     // State 2 reports that the row changed since it was read.
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         throw new ConcurrencyViolationException(ex.Message, ex);
                 }
             }

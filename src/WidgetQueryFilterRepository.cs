@@ -204,12 +204,12 @@ public sealed class WidgetQueryFilterRepository: Repository<WidgetQueryFilter>
 		IDbToBusinessEntityNameMapper mapper)
 	{
 		// Custom errors -- raised from sql server -- always use number 50000
-		if (ex.Number == 50000)
+		if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
 		{
 			// Custom error RepositoryValidationException: the _state_ always contain 1
 			switch (ex.State)
 			{
-				case 1:
+				case SQLServer.ErrorCodes.ValidationError:
 					// Expects a message like "parameterName:text"; with no colon, indexing the
 					// second element throws IndexOutOfRangeException instead of a validation
 					// error.
@@ -218,7 +218,7 @@ public sealed class WidgetQueryFilterRepository: Repository<WidgetQueryFilter>
 					// ArgumentException for an unknown name.
 					throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(arrayDbParameter[0]), arrayDbParameter[1], ex);
 				// Custom error ConcurrencyViolationException: the _state_ always contain 2
-				case 2:
+				case SQLServer.ErrorCodes.ConcurrencyViolationError:
 					// Any other state with number 50000 falls through to the generic failure
 					// below.
 					throw new ConcurrencyViolationException(ex.Message, ex);

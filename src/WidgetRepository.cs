@@ -132,13 +132,13 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		{
 			// 50000 is the number SQL Server gives errors raised with a custom message, so only
 			// those are examined by State.
-			if (ex.Number == 50000)
+			if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
 			{
 				// Check the State property of the SqlException to see 
 				// if this is a validation exception or a concurrency exception.
 				switch (ex.State)
 				{
-					case 1:
+					case SQLServer.ErrorCodes.ValidationError:
 						// This is a validation exception.
 						// Parse the error message, which has the 
 						// format BusinessEntityProperty:ErrorReason.
@@ -152,7 +152,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 								errorMessage[1], ex);
 					// State 2 means the row changed since it was read; the server message is kept
 					// as it is.
-					case 2:
+					case SQLServer.ErrorCodes.ConcurrencyViolationError:
 						// This is a concurrency exception.
 						throw new ConcurrencyViolationException(ex.Message, ex);
 				}

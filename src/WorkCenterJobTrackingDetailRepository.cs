@@ -174,14 +174,14 @@ namespace BraveNor.LIMS.DAL.DataAccess
         private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
             {
             // Custom business exceptions raised by the stored procedures
-            if (ex.Number == 50000) 
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError) 
                 {
                 // Error number 50000 is what SQL Server uses for messages raised without a number.
                 // State 1 means validation and state 2 means concurrency. Any other state falls
                 // through to RepositoryFailureException.
                 switch (ex.State) 
                     {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // Validation exception
                         // Message must be in format Property:Description (split char is ":")
                         string[] errors = ex.Errors[0].Message.Split(':');
@@ -192,7 +192,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                         throw new RepositoryValidationException(
                             mapper.MapDbParameterToBusinessEntityProperty(errors[0]), 
                             errors[1], ex);
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         // Concurrency exception
                         throw new ConcurrencyViolationException(ex.Message, ex);
                     }

@@ -932,7 +932,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             // number 50000, so only errors raised inside the stored procedures are sorted into
             // validation or concurrency here. Every other SqlException, including constraint,
             // timeout and connection errors, falls through to RepositoryFailureException.
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 // The stored procedure picks the error category through the RAISERROR state
                 // argument, which must match an ErrorCodes value cast to byte. A 50000

@@ -161,11 +161,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		/// </summary>
 		private void HandleSqlException(System.Data.SqlClient.SqlException ex, IDbToBusinessEntityNameMapper mapper)
 		{
-			if (ex.Number == 50000)
+			if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
 			{
 				switch (ex.State)
 				{
-					case 1:
+					case SQLServer.ErrorCodes.ValidationError:
 						// The message must have the form "parameterName:text". With no colon,
 						// values[1] is out of range; with more than one, the text after the second
 						// colon is lost.
@@ -173,7 +173,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 						// For example, "routingName:Required" is reported against the RoutingName
 						// property with the message "Required".
 						throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(values[0]), values[1], ex);
-					case 2:
+					case SQLServer.ErrorCodes.ConcurrencyViolationError:
 						throw new ConcurrencyViolationException(ex.Message, ex);
 				}
 			}

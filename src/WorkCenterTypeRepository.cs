@@ -167,7 +167,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             // Number 50000 is the error number SQL Server gives to a RAISERROR with a message
             // text. The State byte then selects which repository error is thrown.
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (ex.State)
                 {

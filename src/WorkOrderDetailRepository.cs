@@ -155,14 +155,14 @@ public List<WorkOrderDetail> GetWorkOrderDetailSearch( int? workOrderID, decimal
         /// </summary>
         private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
         {
-            if(ex.Number == 50000)
+            if(ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (ex.State)
                 {
                     // State 1 expects a message of the form "parameterName:message". Without a
                     // colon, sqlError[1] throws IndexOutOfRangeException. A colon inside the
                     // message text cuts the message short at that colon.
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         string[] sqlError = ex.Errors[0].Message.Split(':');
                         throw new RepositoryValidationException(
                             mapper.MapDbParameterToBusinessEntityProperty(sqlError[0]), //property name
@@ -170,7 +170,7 @@ public List<WorkOrderDetail> GetWorkOrderDetailSearch( int? workOrderID, decimal
                             ex //wrap exception 
                             );
                     // State 2 is reported as a concurrency violation.
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         throw new ConcurrencyViolationException(ex.Message, ex);
                     // Any other state falls through to the general failure below.
                     default:

@@ -166,9 +166,9 @@ public sealed class WorkOrderScheduleActionRepository : Repository<WorkOrderSche
     {
         // 50000 is the SQL Server error number for user-defined messages raised without a message
         // id.
-        if (ex.Number == 50000)
+        if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
         {
-            if (ex.State == 1) // validation
+            if (ex.State == SQLServer.ErrorCodes.ValidationError) // validation
             {
                 // The validation message is expected in the form "parameterName:text". For
                 // example, "taskID:Task is required" maps to the TaskID property with the text
@@ -179,7 +179,7 @@ public sealed class WorkOrderScheduleActionRepository : Repository<WorkOrderSche
                 // throws ArgumentException.
                 throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(validationTokens[0]), validationTokens[1], ex);
             }
-            else if (ex.State == 2) // concurrency
+            else if (ex.State == SQLServer.ErrorCodes.ConcurrencyViolationError) // concurrency
             {
                 throw new ConcurrencyViolationException(ex.Message, ex);
             }

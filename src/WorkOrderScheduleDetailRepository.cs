@@ -143,11 +143,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		/// </summary>
 		private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
 		{
-			if (ex.Number == 50000)
+			if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
 			{
 				switch (ex.State)
 				{
-					case 1:
+					case SQLServer.ErrorCodes.ValidationError:
 						{
 							// For state 1 the message must have the form "parameterName:message";
 							// a message without a colon leaves one token and indexing the second
@@ -155,7 +155,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 							string[] tokens = ex.Errors[0].Message.Split(':');
 							throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(tokens[0]), tokens[1], ex);
 						}
-					case 2:
+					case SQLServer.ErrorCodes.ConcurrencyViolationError:
 						{
 							// State 2 marks a concurrency conflict, for example a record changed
 							// by someone else since it was read.

@@ -137,11 +137,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		/// </summary>
 		private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
 		{
-			if (ex.Number == 50000)
+			if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
 			{
 				switch (ex.State)
 				{
-					case 1:
+					case SQLServer.ErrorCodes.ValidationError:
 					// For example, "statusID:Status is required" splits into "statusID" and
 					// "Status is required". A message without ':' leaves message[1] out of range
 					// and throws IndexOutOfRangeException.
@@ -149,7 +149,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 					// The mapper turns the procedure parameter name into the entity property name,
 					// and throws ArgumentException for a name it does not know.
 					throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(message[0]), message[1], ex);
-					case 2:
+					case SQLServer.ErrorCodes.ConcurrencyViolationError:
 					throw new ConcurrencyViolationException(ex.Message, ex);
 				}
 			}

@@ -178,12 +178,12 @@ namespace BraveNor.LIMS.DAL.DataAccess
             // For example, if the Number is 50000 then we are dealing with errors explicity raised by the sprocs with RAISERROR.
             // We can use the State value to distinguish between data validation and concurrency violation errors. All other
             // error numbers indicate that we are dealing with a non-specific failure of the sproc.
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 // Any other state under number 50000 falls through to RepositoryFailureException.
                 switch (ex.State)
                 {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // The message is expected as "parameter:text". A message without a colon
                         // makes messageTokens[1] throw an IndexOutOfRangeException. Extra colons
                         // cut the text short, so "name:bad:value" gives the text "bad".
@@ -191,7 +191,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                         // A parameter name the mapper does not know makes it throw an
                         // ArgumentException, and that exception replaces the validation error.
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(messageTokens[0]), messageTokens[1], ex);
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         throw new ConcurrencyViolationException(ex.Message, ex);
                 }
             }

@@ -192,7 +192,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             // Error 50000 with state 1 is read as a validation error whose first message is
             // "parameterName:text", for example "configurationName:Required" becomes property
             // ConfigurationName with text Required.
-            if (ex.Number == 50000 && ex.State == 1)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError && ex.State == SQLServer.ErrorCodes.ValidationError)
             {
                 // A message without a colon leaves message[1] out of range; a parameter name the
                 // mapper does not know makes it throw ArgumentException instead.
@@ -201,7 +201,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             }
             // Error 50000 with state 2 is treated as a concurrency conflict and keeps the full
             // server message.
-            if (ex.Number == 50000 && ex.State == 2)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError && ex.State == SQLServer.ErrorCodes.ConcurrencyViolationError)
             {
                 throw new ConcurrencyViolationException(ex.Message, ex);
             }

@@ -157,7 +157,7 @@ public sealed class WorkflowNodeAnalysisRepository : Repository<WorkflowNodeAnal
             // Only user-raised errors, number 50000, are classified further. Their State byte
             // picks validation or concurrency. Any other number or state becomes a
             // RepositoryFailureException.
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch(ex.State)
                 {

@@ -168,11 +168,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             // 50000 is the error number SQL Server gives to RAISERROR called with a message text,
             // so the State value carries this contract's meaning.
-            if (ex.Number == 50000) // RAISERROR
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError) // RAISERROR
             {
                 switch(ex.State)
                 {
-                    case 1: // Validation Exceptions
+                    case SQLServer.ErrorCodes.ValidationError: // Validation Exceptions
                         // State 1 messages are expected as "parameterName:text". For example
                         // "costCode:Required" gives the property CostCode and the message
                         // "Required". A message without a colon makes message[1] throw
@@ -181,7 +181,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                         // An unknown parameter name makes the mapper throw ArgumentException
                         // instead of the validation exception.
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(message[0]), message[1], ex);
-                    case 2: // Concurrency Exceptions
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError: // Concurrency Exceptions
                         // State 2 means a concurrency conflict reported by the procedure.
                         throw new ConcurrencyViolationException(ex.Message, ex);
                 }

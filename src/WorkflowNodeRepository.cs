@@ -207,11 +207,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
             // 50000 is the SQL Server error number for a RAISERROR with custom text. Any other
             // number, or state 50000 with a state other than 1 or 2, becomes a
             // RepositoryFailureException.
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (ex.State)
                 {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         {
                             // State 1 expects the message in the form "parameter:text", for
                             // example "flowName:Required" maps to FlowName with the text
@@ -222,7 +222,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                                                                     pair[1],
                                                                     ex);
                         }
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         {
                             // State 2 signals a concurrency conflict. The database message is
                             // passed through unchanged.

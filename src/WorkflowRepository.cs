@@ -210,11 +210,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
             // Error number 50000 is the number SQL Server gives to RAISERROR calls that pass a
             // message string. The procedures use the state value to say what kind of failure it
             // is.
-            if (ex.Number == 50000)
+            if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError)
             {
                 switch (ex.State)        
                 {
-                    case 1:
+                    case SQLServer.ErrorCodes.ValidationError:
                         // A state 1 message is expected in the form "parameterName:message". Only
                         // the first two parts are used, so text after a second colon is dropped. A
                         // message with no colon gives a one-element array, and parts[1] then
@@ -225,7 +225,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                         // be one of that factory's parameter names, or ArgumentException escapes
                         // instead.
                         throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(parts[0]), parts[1], ex);
-                    case 2:
+                    case SQLServer.ErrorCodes.ConcurrencyViolationError:
                         throw new ConcurrencyViolationException(ex.Message, ex);
                 }
             }

@@ -159,11 +159,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		/// </summary>
 		private void HandleSqlException(SqlException ex, IDbToBusinessEntityNameMapper mapper)
 		{
-			if (ex.Number == 50000) 
+			if (ex.Number == SQLServer.ErrorCodes.SqlUserRaisedError) 
 			{
 				switch (ex.State)
 				{
-					case 1 :
+					case SQLServer.ErrorCodes.ValidationError :
 
 						// The first error's message has the form "parameterName:message", for
 						// example "stage:Stage must be positive" split into ["stage", "Stage must
@@ -172,7 +172,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 						string [] messageArray = ex.Errors[0].Message.Split(':');
 						throw new RepositoryValidationException(mapper.MapDbParameterToBusinessEntityProperty(messageArray[0]), messageArray[1], ex);
 
-					case 2 :                            
+					case SQLServer.ErrorCodes.ConcurrencyViolationError :                            
 					throw new ConcurrencyViolationException(ex.Message, ex);
 				}
 			}
