@@ -993,8 +993,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// </summary>
         public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
         {
-            DbCommand dbCommand = db.GetStoredProcCommand("GetAllFromAssetPart");
-            return dbCommand;
+            return db.GetStoredProcCommand("GetAllFromAssetPart");
         }
         
         /// <summary>

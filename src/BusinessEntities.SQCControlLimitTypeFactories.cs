@@ -80,9 +80,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 
         public System.Data.Common.DbCommand ConstructSelectCommand(Microsoft.Practices.EnterpriseLibrary.Data.Database db, NullableIdentity nullableIdentity)
         {
-            DbCommand selectCommand = db.GetStoredProcCommand("GetAllFromSQCControlLimitType");
-
-            return selectCommand;
+            return db.GetStoredProcCommand("GetAllFromSQCControlLimitType");
         }
 
         /// <summary>

@@ -183,8 +183,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		/// </summary>
 		public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
 		{
-			DbCommand dbCommand = db.GetStoredProcCommand("GetAllFromChecklistTemplateToQuestion");
-			return dbCommand;
+			return db.GetStoredProcCommand("GetAllFromChecklistTemplateToQuestion");
 		}
 
 		#endregion

@@ -27,8 +27,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             try
             {
                 var identity = new NullableIdentity();
-                var returnValueOne = this.Find(factory, new GetAllFromClientContactFactory(), identity, null);
-                return returnValueOne;
+                return this.Find(factory, new GetAllFromClientContactFactory(), identity, null);
             }
             catch (SqlException ex)
             {
@@ -46,9 +45,8 @@ namespace BraveNor.LIMS.DAL.DataAccess
 
             try
             {
-                var returnValue = this.FindOne(factory,
+                return this.FindOne(factory,
                     new GetClientContactByClientContactIDFactory(), clientContactIDField, null);
-                return returnValue;
             }
             catch (SqlException ex)
             {
@@ -117,8 +115,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 
             try
             {
-                var returnValue = this.Find(factory, new ProcessManyClientContactXMLFactory(), itemXML, null);
-                return returnValue;
+                return this.Find(factory, new ProcessManyClientContactXMLFactory(), itemXML, null);
             }
             catch (SqlException ex)
             {
@@ -181,8 +178,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                                                                        currentPage, pageSize, sortBy, copies, multipleClientIDs, multipleLocationIds);
                 // Rows are built with the by-ID row factory, so the search procedure's result set
                 // must contain every column that factory reads.
-                var returnValueOne = this.Find(factory, new GetClientContactByClientContactIDFactory(), identity, null);
-                return returnValueOne;
+                return this.Find(factory, new GetClientContactByClientContactIDFactory(), identity, null);
             }
             catch (SqlException ex)
             {

@@ -74,10 +74,7 @@ internal sealed class GetAllFromConsumableSelectionFactory : ISelectionFactory<N
     {
         const string storedProcName = "GetAllFromConsumable";
 
-        DbCommand cmd = db.GetStoredProcCommand(storedProcName);
-
-
-        return cmd;
+        return db.GetStoredProcCommand(storedProcName);
     }
 
     /// <summary>

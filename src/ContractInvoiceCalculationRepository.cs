@@ -26,8 +26,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			try
 			{
 				NullableIdentity nullId = new NullableIdentity();
-				List<BraveNor.LIMS.DAL.BusinessEntities.ContractInvoiceCalculation> result = Find(selectionFactory, new GetAllFromContractInvoiceCalculationFactory(), nullId);
-				return result;
+				return Find(selectionFactory, new GetAllFromContractInvoiceCalculationFactory(), nullId);
 			}
 			catch(SqlException ex)
 			{
@@ -43,8 +42,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			ISelectionFactory<int> selectionFactory = new GetContractInvoiceCalculationByContractInvoiceCalculationIDSelectionFactory();
 			try
 			{
-				BraveNor.LIMS.DAL.BusinessEntities.ContractInvoiceCalculation result = FindOne(selectionFactory, new GetContractInvoiceCalculationByContractInvoiceCalculationIDFactory(), ContractInvoiceCalculationIDField);
-				return result;
+				return FindOne(selectionFactory, new GetContractInvoiceCalculationByContractInvoiceCalculationIDFactory(), ContractInvoiceCalculationIDField);
 			}
 			catch(SqlException ex)
 			{
@@ -63,8 +61,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			try
 			{
 				GetContractInvoiceCalculationSearchIdentity getContractInvoiceCalculationSearchIdentity = new GetContractInvoiceCalculationSearchIdentity(contractInvoiceCalculationID, contractID, workTypeID, costItemCategoryID, invoiceCalcConfigDetailID, currentPage, pageSize, sortBy);
-				List<BraveNor.LIMS.DAL.BusinessEntities.ContractInvoiceCalculation> result = Find(selectionFactory, new GetContractInvoiceCalculationSearchFactory(), getContractInvoiceCalculationSearchIdentity);
-				return result;
+				return Find(selectionFactory, new GetContractInvoiceCalculationSearchFactory(), getContractInvoiceCalculationSearchIdentity);
 			}
 			catch(SqlException ex)
 			{
@@ -154,8 +151,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			ISelectionFactory<string> selectionFactory = new InsertManyContractInvoiceCalculationXMLSelectionFactory();
 			try
 			{
-			List<BraveNor.LIMS.DAL.BusinessEntities.ContractInvoiceCalculation> result = Find(selectionFactory, new InsertManyContractInvoiceCalculationFactory(), objectsXML);
-				return result;
+			return Find(selectionFactory, new InsertManyContractInvoiceCalculationFactory(), objectsXML);
 			}
 			catch(SqlException ex)
 			{

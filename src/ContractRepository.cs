@@ -35,8 +35,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             try
             {				
                 NullableIdentity identity = new NullableIdentity();
-                List<Contract> domainObjectList = Find(selectionFactory, new GetAllFromContractFactory(), identity);
-                return domainObjectList;
+                return Find(selectionFactory, new GetAllFromContractFactory(), identity);
             }
             catch (System.Data.SqlClient.SqlException ex)
             {
@@ -64,8 +63,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             ISelectionFactory<int> selectionFactory = new GetContractByContractIDSelectionFactory();
             try
             {
-                Contract domainObject = FindOne(selectionFactory, new GetContractByContractIDFactory(), contractIDField);
-                return domainObject;
+                return FindOne(selectionFactory, new GetContractByContractIDFactory(), contractIDField);
             }
             catch (System.Data.SqlClient.SqlException ex)
             {
@@ -132,8 +130,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                     createdOnStart, 
                     createdOnEnd);
 
-                List<Contract> domainObjectList = Find(selectionFactory, new GetContractSearchFactory(), identity);
-                return domainObjectList;
+                return Find(selectionFactory, new GetContractSearchFactory(), identity);
             }
             catch (System.Data.SqlClient.SqlException ex)
             {

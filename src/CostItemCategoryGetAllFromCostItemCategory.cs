@@ -112,9 +112,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
         {
 
-            DbCommand dbCommand = db.GetStoredProcCommand("GetAllFromCostItemCategory");
-
-            return dbCommand;
+            return db.GetStoredProcCommand("GetAllFromCostItemCategory");
         }
 
         #endregion

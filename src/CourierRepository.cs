@@ -27,8 +27,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             try
             {
                 NullableIdentity nullableIdentity = new NullableIdentity();
-                List<Courier> courier = Find<NullableIdentity>(selectionFactory, new GetAllFromCourierFactory(), nullableIdentity);
-                return courier;
+                return Find<NullableIdentity>(selectionFactory, new GetAllFromCourierFactory(), nullableIdentity);
             }
             catch (SqlException sqlEx)
             {
@@ -45,8 +44,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             ISelectionFactory<int> selectionFactory = new GetCourierByCourierIDSelectionFactory();
             try
             {
-                Courier courier = FindOne<int>(selectionFactory, new GetCourierByCourierIDFactory(), courierIDField);
-                return courier;
+                return FindOne<int>(selectionFactory, new GetCourierByCourierIDFactory(), courierIDField);
             }
             catch (SqlException sqlEx)
             {
@@ -63,8 +61,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             ISelectionFactory<int> selectionFactory = new GetCourierByLocationIDSelectionFactory();
             try
             {
-                Courier courier = FindOne<int>(selectionFactory, new GetCourierByLocationIDFactory(), locationIDField);
-                return courier;
+                return FindOne<int>(selectionFactory, new GetCourierByLocationIDFactory(), locationIDField);
             }
             catch (SqlException sqlEx)
             {
@@ -126,8 +123,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             try
             {
                 GetCourierSearchIdentity courierIdentity = new GetCourierSearchIdentity(active, locationID, CourierName, currentPage, pageSize, sortBy, MultiLocationIDs);
-                List<Courier> courier = Find<GetCourierSearchIdentity>(selectionFactory, new GetCourierSearchFactory(), courierIdentity);
-                return courier;
+                return Find<GetCourierSearchIdentity>(selectionFactory, new GetCourierSearchFactory(), courierIdentity);
             }
             catch (SqlException sqlEx)
             {

@@ -40,8 +40,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             try
             {
                 NullableIdentity result = new NullableIdentity();
-                List<Dashboard> objectResult = Find(selectionFactory, new GetAllFromDashboardFactory(), result);
-                return objectResult;
+                return Find(selectionFactory, new GetAllFromDashboardFactory(), result);
             }
             catch (SqlException ex)
             {
@@ -60,8 +59,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             ISelectionFactory<int> selectionFactory = new GetDashboardByDashboardIDSelectionFactory();
             try
             {
-                Dashboard objectResult = FindOne(selectionFactory, new GetDashboardByDashboardIDFactory(), DashboardIDField);
-                return objectResult;
+                return FindOne(selectionFactory, new GetDashboardByDashboardIDFactory(), DashboardIDField);
             }
             catch (SqlException ex)
             {
@@ -79,8 +77,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             ISelectionFactory<List<int>> selectionFactory = new GetDashboardByDashboardIDsSelectionFactory();
             try
             {
-                List<Dashboard> objectResult = Find(selectionFactory, new GetDashboardByDashboardIDsFactory(), DashboardIDsField);
-                return objectResult;
+                return Find(selectionFactory, new GetDashboardByDashboardIDsFactory(), DashboardIDsField);
             }
             catch (SqlException ex)
             {
@@ -102,8 +99,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                 // The argument order here must match the GetDashboardSearchIdentity constructor
                 // parameter by parameter.
                 GetDashboardSearchIdentity result = new GetDashboardSearchIdentity(dashboardID, dashboardName, flags, active, createdBy, createdOn, lastUpdatedBy, lastUpdatedOn, currentPage, pageSize, sortBy);
-                List<Dashboard> objectResult = Find(selectionFactory, new GetDashboardSearchFactory(), result);
-                return objectResult;
+                return Find(selectionFactory, new GetDashboardSearchFactory(), result);
             }
             catch (SqlException ex)
             {

@@ -204,8 +204,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// </summary>
         public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
         {
-            DbCommand dbCommand = db.GetStoredProcCommand("GetAllFromDynamicFieldTemplateType");
-            return dbCommand;
+            return db.GetStoredProcCommand("GetAllFromDynamicFieldTemplateType");
         }
 
         public string MapDbParameterToBusinessEntityProperty(string dbParameter)

@@ -38,9 +38,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             {
                 NullableIdentity nullableIdentity = new NullableIdentity();
 
-                var result = this.Find( selectionFactory, new GetAllFromElementFactory(), nullableIdentity);
-
-                return result;
+                return this.Find( selectionFactory, new GetAllFromElementFactory(), nullableIdentity);
             }
             catch (SqlException ex)
             {
@@ -60,9 +58,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             ISelectionFactory<int> selectionFactory = new GetElementByElementIDSelectionFactory();
             try
             {
-                var result = this.FindOne(selectionFactory, new GetElementByElementIDFactory(), elementIDField);
-
-                return result;
+                return this.FindOne(selectionFactory, new GetElementByElementIDFactory(), elementIDField);
             }
             catch (SqlException ex)
             {
@@ -82,9 +78,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             ISelectionFactory<string> selectionFactory = new GetElementByDigestCodeSelectionFactory();
             try
             {
-                var result = this.Find(selectionFactory, new GetElementByDigestCodeFactory(), digestCodeField);
-
-                return result;
+                return this.Find(selectionFactory, new GetElementByDigestCodeFactory(), digestCodeField);
             }
             catch (SqlException ex)
             {
@@ -157,9 +151,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             {
                 GetElementSearchIdentity getElementSearchIdentity = new GetElementSearchIdentity(active , locationID , elementID , flags , flagsOperator , elementName , elementSymbol , analysisCode , digestCode , detectionLimit , divisionID , currentPage , pageSize , sortBy);
 
-                var result = this.Find(selectionFactory, new GetElementSearchFactory(), getElementSearchIdentity);
-
-                return result;
+                return this.Find(selectionFactory, new GetElementSearchFactory(), getElementSearchIdentity);
             }
             catch (SqlException ex)
             {

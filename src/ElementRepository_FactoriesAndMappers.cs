@@ -360,8 +360,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// </summary>
         public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
         {
-            DbCommand getAllFromElementCommand = db.GetStoredProcCommand("GetAllFromElement");
-            return getAllFromElementCommand;
+            return db.GetStoredProcCommand("GetAllFromElement");
         }
 
         /// <summary>

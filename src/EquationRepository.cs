@@ -42,9 +42,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
       try
       {
         var nullableIdentity = new NullableIdentity();
-        List<Equation> result = Find<NullableIdentity>(selectionFactory, new GetAllFromEquationFactory(), nullableIdentity);
-  		
-        return result;
+        return Find<NullableIdentity>(selectionFactory, new GetAllFromEquationFactory(), nullableIdentity);
       }
       catch (SqlException sqlException)
       {
@@ -69,9 +67,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
       {
         // FindOne decides what comes back when no row matches; the new Equation returned below
         // follows only a handled SQL error.
-        Equation resultOneEQ = FindOne<int>(selectionFactory, new GetEquationByEquationIDFactory(), equationIDField);
-  		
-        return resultOneEQ;
+        return FindOne<int>(selectionFactory, new GetEquationByEquationIDFactory(), equationIDField);
       }
       catch (SqlException sqlException)
       {
@@ -96,9 +92,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         // The ID list goes in as XML text, with the procedure name given beside it; the last
         // argument is left empty.
         var manyIDs = new GetManyByIDSSearchIdentity(strXMLEquationID, fieldName, "GetManyEquationByIDs", "");
-        List<Equation> result = Find<GetManyByIDSSearchIdentity>(selectionFactory, new GetManyEquationByIDsFactory(), manyIDs);
-  		
-        return result;
+        return Find<GetManyByIDSSearchIdentity>(selectionFactory, new GetManyEquationByIDsFactory(), manyIDs);
       }
       catch (SqlException sqlException)
       {
@@ -206,9 +200,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
           sortBy
        );
         
-        List<Equation> result = Find<GetEquationSearchIdentity>(selectionFactory, new GetEquationSearchFactory(), getEquationSearchIdentity);
-  		
-        return result;
+        return Find<GetEquationSearchIdentity>(selectionFactory, new GetEquationSearchFactory(), getEquationSearchIdentity);
       }
       catch (SqlException sqlException)
       {

@@ -106,8 +106,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		/// <returns></returns>
 		public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
 		{
-			DbCommand dbCommand = db.GetStoredProcCommand("GetAllFromSpecSubGroupRule");
-			return dbCommand;
+			return db.GetStoredProcCommand("GetAllFromSpecSubGroupRule");
 		}
 
 		/// <summary>

@@ -27,8 +27,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
         {
 			// No parameters are added, so the identity argument is unused and may be empty.
-			DbCommand command = db.GetStoredProcCommand("GetAllFromAccreditationBody");
-			return command;
+			return db.GetStoredProcCommand("GetAllFromAccreditationBody");
 		}
 
 		/// <summary>

@@ -29,8 +29,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             // No parameters are added, so the procedure returns all rows and the caller must cope
             // with any count, including none.
-            DbCommand dbCommand = db.GetStoredProcCommand("dbo.GetAllFromAddress");
-            return dbCommand;
+            return db.GetStoredProcCommand("dbo.GetAllFromAddress");
         }
 
         #endregion

@@ -15,9 +15,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// </summary>
         public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
         {
-            DbCommand command = db.GetStoredProcCommand("GetAllFromAnalysis");
-
-            return command;
+            return db.GetStoredProcCommand("GetAllFromAnalysis");
         }
 
         /// <summary>

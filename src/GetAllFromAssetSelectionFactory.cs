@@ -26,8 +26,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
         {
             // Takes no parameters; the NullableIdentity argument is ignored.
-            DbCommand dbCommand = db.GetStoredProcCommand("GetAllFromAsset");
-            return dbCommand;
+            return db.GetStoredProcCommand("GetAllFromAsset");
         }
 
         #region Map database parameter name to business entity property name

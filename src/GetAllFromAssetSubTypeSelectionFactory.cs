@@ -23,8 +23,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		{
 			// The procedure takes no parameters. The NullableIdentity exists only to satisfy the
 			// selection factory interface and is never read.
-			DbCommand dbCommand = db.GetStoredProcCommand("GetAllFromAssetSubType");
-			return dbCommand;
+			return db.GetStoredProcCommand("GetAllFromAssetSubType");
 		}
 
 		/// <summary>

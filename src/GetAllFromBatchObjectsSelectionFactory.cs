@@ -24,8 +24,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             // The procedure takes no parameters; the nullableIdentity argument is ignored, so any
             // value, including null, returns the same list.
-            DbCommand cmd = db.GetStoredProcCommand("GetAllFromBatchObjects");
-            return cmd;
+            return db.GetStoredProcCommand("GetAllFromBatchObjects");
         }
 
 

@@ -15,9 +15,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 
         public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
         {
-            DbCommand cmd = db.GetStoredProcCommand("GetAllFromBatch");
-
-            return cmd;
+            return db.GetStoredProcCommand("GetAllFromBatch");
         }
 
         /// <summary>

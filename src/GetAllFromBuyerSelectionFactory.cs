@@ -19,9 +19,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 
         public DbCommand ConstructSelectCommand(Database db, NullableIdentity domainObject)
         {
-            DbCommand selectCommand = db.GetStoredProcCommand("GetAllFromBuyer");
-
-            return selectCommand;
+            return db.GetStoredProcCommand("GetAllFromBuyer");
         }
 
         public string MapDbParameterToBusinessEntityProperty(string dbParameter)

@@ -18,9 +18,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 
         public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
         {
-            DbCommand selectCommand = db.GetStoredProcCommand("GetAllFromCalibration");
-
-            return selectCommand;
+            return db.GetStoredProcCommand("GetAllFromCalibration");
         }
 
         public string MapDbParameterToBusinessEntityProperty(string dbParameter)

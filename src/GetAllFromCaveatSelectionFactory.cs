@@ -14,9 +14,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 	{
 		public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
 		{
-			DbCommand dbCommand = db.GetStoredProcCommand("GetAllFromCaveat");
-
-			return dbCommand;
+			return db.GetStoredProcCommand("GetAllFromCaveat");
 		}
 
 		/// <summary>

@@ -29,8 +29,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity) { 
 			{
 				// The command carries no parameters; the identity argument is ignored.
-				DbCommand dbCommand = db.GetStoredProcCommand("GetAllFromChartConfiguration");
-				return dbCommand; 
+				return db.GetStoredProcCommand("GetAllFromChartConfiguration");
 			}
 		}
 

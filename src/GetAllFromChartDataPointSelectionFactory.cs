@@ -24,9 +24,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 
             // The procedure takes no parameters, so the nullableIdentity argument is ignored and
             // the whole table is selected.
-            DbCommand dbCommand = 
-                db.GetStoredProcCommand("GetAllFromChartDataPoint");
-            return dbCommand;
+            return db.GetStoredProcCommand("GetAllFromChartDataPoint");
         }
 
         #endregion

@@ -16,8 +16,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 
         public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
         {
-			DbCommand command = db.GetStoredProcCommand("GetAllFromChartData");
-            return command;
+			return db.GetStoredProcCommand("GetAllFromChartData");
         }
 
         // helper method to map the db parameter to the entity property

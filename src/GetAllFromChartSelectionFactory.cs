@@ -24,8 +24,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 
         public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
         {
-			DbCommand command = db.GetStoredProcCommand("GetAllFromChart");
-            return command;
+			return db.GetStoredProcCommand("GetAllFromChart");
         }
         
         /// <summary>

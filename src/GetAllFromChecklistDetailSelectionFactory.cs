@@ -19,9 +19,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 
         public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
         {
-            DbCommand command = db.GetStoredProcCommand("GetAllFromChecklistDetail");
-
-            return command;
+            return db.GetStoredProcCommand("GetAllFromChecklistDetail");
         }
 
         #endregion

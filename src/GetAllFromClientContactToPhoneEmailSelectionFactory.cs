@@ -33,8 +33,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             // The NullableIdentity argument is ignored. The command takes no parameters and
             // returns every link row.
-            DbCommand dbCommand = db.GetStoredProcCommand("GetAllFromClientContactToPhoneEmail");
-            return dbCommand;
+            return db.GetStoredProcCommand("GetAllFromClientContactToPhoneEmail");
         }
 
         #region IDbNameMapper Members

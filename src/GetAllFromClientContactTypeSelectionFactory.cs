@@ -32,8 +32,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             NullableIdentity nullableIdentity)
         {
             // The NullableIdentity argument is not used. The command takes no parameters.
-            DbCommand dbCommand = db.GetStoredProcCommand("GetAllFromClientContactType");
-            return dbCommand;
+            return db.GetStoredProcCommand("GetAllFromClientContactType");
         }
 
         #region IDbNameMapper Members

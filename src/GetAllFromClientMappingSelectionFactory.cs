@@ -17,9 +17,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
 
             // This procedure takes no parameters, so the NullableIdentity argument is never read.
-            DbCommand dbCommand = db.GetStoredProcCommand("GetAllFromClientMapping");
-
-            return dbCommand;
+            return db.GetStoredProcCommand("GetAllFromClientMapping");
         }
 
 

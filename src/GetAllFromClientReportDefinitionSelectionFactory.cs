@@ -16,8 +16,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 
 		public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
 		{
-			DbCommand cmd = db.GetStoredProcCommand("GetAllFromClientReportDefinition");
-			return cmd;
+			return db.GetStoredProcCommand("GetAllFromClientReportDefinition");
 		}
 
 		#endregion

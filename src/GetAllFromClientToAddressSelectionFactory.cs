@@ -24,9 +24,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
         {
             // There are no parameters to add; the NullableIdentity argument is ignored.
-            DbCommand cmd = db.GetStoredProcCommand("GetAllFromClientToAddress");
-
-            return cmd;
+            return db.GetStoredProcCommand("GetAllFromClientToAddress");
         }
 
         #endregion

@@ -20,8 +20,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		public DbCommand ConstructSelectCommand (Database db,NullableIdentity nullableIdentity) 
 		{
 			// There are no parameters, so every row the procedure returns is mapped.
-			DbCommand command = db.GetStoredProcCommand("GetAllFromContractDetailExtended");
-			return command;
+			return db.GetStoredProcCommand("GetAllFromContractDetailExtended");
 		}
 		
 		/// <summary>

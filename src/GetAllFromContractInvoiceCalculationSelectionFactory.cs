@@ -25,8 +25,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
 		{
 			// No parameters are added, so nullableIdentity is not used.
-			DbCommand command = db.GetStoredProcCommand("GetAllFromContractInvoiceCalculation");
-			return command;
+			return db.GetStoredProcCommand("GetAllFromContractInvoiceCalculation");
 		}
 		
 		/// <summary>

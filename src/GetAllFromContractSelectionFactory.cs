@@ -12,8 +12,7 @@ namespace BraveNor.LIMS.DAL.DataAccess {
     internal sealed class GetAllFromContractSelectionFactory : ISelectionFactory<NullableIdentity>, IDbToBusinessEntityNameMapper {
         // NOTE: there's no point in implementing or extending a Map method, since GetAllFromContract accepts no parameters.
         public System.Data.Common.DbCommand ConstructSelectCommand(Microsoft.Practices.EnterpriseLibrary.Data.Database db, NullableIdentity nullableIdentity) {
-            DbCommand command = db.GetStoredProcCommand("GetAllFromContract");
-            return command;
+            return db.GetStoredProcCommand("GetAllFromContract");
         }
 
         #region IDbToBusinessEntityNameMapper Members

@@ -18,9 +18,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             // No parameters are added; the NullableIdentity argument is ignored, and every call
             // returns the full set from GetAllFromControlLimitSet.
-            DbCommand cmd = db.GetStoredProcCommand("GetAllFromControlLimitSet");
-
-            return cmd;
+            return db.GetStoredProcCommand("GetAllFromControlLimitSet");
         }
 
         #endregion

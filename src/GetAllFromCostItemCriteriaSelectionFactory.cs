@@ -21,8 +21,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 
         public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
         {
-            DbCommand dbCommand = db.GetStoredProcCommand("GetAllFromCostItemCriteria");
-            return dbCommand;
+            return db.GetStoredProcCommand("GetAllFromCostItemCriteria");
         }
         
         /// <summary>

@@ -23,9 +23,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// <returns>A windows.Database command that will get all the CostItemExtendeds.</returns>
         public DbCommand ConstructSelectCommand(Microsoft.Practices.EnterpriseLibrary.Data.Database db, NullableIdentity nullableIdentity)
         {
-            DbCommand selectCommand = db.GetStoredProcCommand("GetAllFromCostItemExtended");
-
-            return selectCommand;
+            return db.GetStoredProcCommand("GetAllFromCostItemExtended");
         }
 
         /// <summary>

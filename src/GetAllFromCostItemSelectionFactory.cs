@@ -13,8 +13,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
     {
         public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
         {
-			var cmd = db.GetStoredProcCommand("GetAllFromCostItem");
-			return cmd;
+			return db.GetStoredProcCommand("GetAllFromCostItem");
         }
 
         /// <summary>

@@ -30,8 +30,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// </summary>
         public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
         {
-            DbCommand command = db.GetStoredProcCommand("GetAllFromCostItemUnit");
-            return command;
+            return db.GetStoredProcCommand("GetAllFromCostItemUnit");
         }
 
         #endregion

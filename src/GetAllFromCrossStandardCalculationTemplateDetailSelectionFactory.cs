@@ -19,9 +19,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
         {
             // No parameters are added, so the procedure must require none.
-            DbCommand command = db.GetStoredProcCommand("GetAllFromCrossStandardCalculationTemplateDetail");
-
-            return command;
+            return db.GetStoredProcCommand("GetAllFromCrossStandardCalculationTemplateDetail");
         }
 
         /// <summary>

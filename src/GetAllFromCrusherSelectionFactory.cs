@@ -29,8 +29,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		{
 			// No parameters are added; the NullableIdentity argument only satisfies the
 			// ISelectionFactory signature.
-			DbCommand dbCmd = db.GetStoredProcCommand("GetAllFromCrusher");
-			return dbCmd;
+			return db.GetStoredProcCommand("GetAllFromCrusher");
 		} // ConstructSelectCommand().
 
 		///<summary>

@@ -21,9 +21,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 
       public DbCommand ConstructSelectCommand(Database database, NullableIdentity nullableIdentity)
       {
-         DbCommand command = database.GetStoredProcCommand("GetAllFromDashboardAccess");
-
-         return command;
+         return database.GetStoredProcCommand("GetAllFromDashboardAccess");
       }
 
       #endregion //ISelectionFactory<NullableIdentity> Members

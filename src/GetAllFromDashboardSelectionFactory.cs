@@ -28,8 +28,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		{
 			// The procedure takes no parameters; the NullableIdentity argument is ignored and may
 			// be null.
-			DbCommand selectCommand = db.GetStoredProcCommand("GetAllFromDashboard");
-			return selectCommand;
+			return db.GetStoredProcCommand("GetAllFromDashboard");
 		}
 		#endregion
 

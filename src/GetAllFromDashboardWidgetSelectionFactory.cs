@@ -18,8 +18,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 
         public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
         {
-            DbCommand selectCommand = db.GetStoredProcCommand("GetAllFromDashboardWidget");
-            return selectCommand;
+            return db.GetStoredProcCommand("GetAllFromDashboardWidget");
 
         }
 

@@ -15,8 +15,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
     {
         public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity )
         {
-            var dbCommand = db.GetStoredProcCommand("GetAllFromDashboardWidgetUser");
-            return dbCommand;
+            return db.GetStoredProcCommand("GetAllFromDashboardWidgetUser");
         }
 			
 

@@ -24,10 +24,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// </summary>
         public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
         {
-            DbCommand dbCommand = db.GetStoredProcCommand("GetAllFromDataPointAssessment");
-
-
-            return dbCommand;  
+            return db.GetStoredProcCommand("GetAllFromDataPointAssessment");
 
         }
 

@@ -29,9 +29,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// </summary>
         public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
         {
-            DbCommand dbCommand = db.GetStoredProcCommand("GetAllFromDocument");
-
-            return dbCommand;
+            return db.GetStoredProcCommand("GetAllFromDocument");
         }
 
         /// <summary>

@@ -25,8 +25,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             // The procedure takes no parameters, so nullableIdentity is never read and any value,
             // null included, is accepted.
-            DbCommand dbCommand = db.GetStoredProcCommand("GetAllFromDynamicFieldTemplate");
-            return dbCommand;
+            return db.GetStoredProcCommand("GetAllFromDynamicFieldTemplate");
         }
 
         #endregion

@@ -14,10 +14,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 	{
 		public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
 		{
-			DbCommand dbCommand = db.GetStoredProcCommand("GetAllFromElementAdditionalUnit");
-
-
-			return dbCommand;
+			return db.GetStoredProcCommand("GetAllFromElementAdditionalUnit");
 		}
 
 		public string MapDbParameterToBusinessEntityProperty(string dbParameter)

@@ -15,9 +15,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// </summary>
         public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
         {
-            var dbCommand = db.GetStoredProcCommand("GetAllFromEmailSpoolerDetail");
-            
-            return dbCommand;
+            return db.GetStoredProcCommand("GetAllFromEmailSpoolerDetail");
         }
 
         /// <summary>

@@ -26,8 +26,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// </summary>
         public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
         {
-            DbCommand dbCommand = db.GetStoredProcCommand("GetAllFromEmailTemplateAndDistributionListDetail");
-            return dbCommand;
+            return db.GetStoredProcCommand("GetAllFromEmailTemplateAndDistributionListDetail");
         }
 
         /// <summary>

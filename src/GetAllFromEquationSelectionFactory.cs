@@ -33,9 +33,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
     /// <returns></returns>
     public DbCommand ConstructSelectCommand(Database db, NullableIdentity  nullableIdentity)
     {
-      DbCommand command = db.GetStoredProcCommand("GetAllFromEquation");
-      
-      return command;
+      return db.GetStoredProcCommand("GetAllFromEquation");
     }
 
     /// <summary>

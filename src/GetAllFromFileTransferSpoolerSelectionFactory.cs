@@ -18,9 +18,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
         {
             // No parameters are added, so the nullableIdentity value is never read.
-            DbCommand dbCommand = db.GetStoredProcCommand("GetAllFromFileTransferSpooler");
-
-            return dbCommand;
+            return db.GetStoredProcCommand("GetAllFromFileTransferSpooler");
 
         }
 

@@ -77,8 +77,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// </summary>
         public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
         {
-    		DbCommand dbCommand = db.GetStoredProcCommand("GetAllFromFormFormSourceSetting");
-    		return dbCommand;
+    		return db.GetStoredProcCommand("GetAllFromFormFormSourceSetting");
         }
 
         /// <summary>

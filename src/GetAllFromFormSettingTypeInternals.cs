@@ -69,8 +69,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
     {
         public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
         {
-    		DbCommand dbCommand = db.GetStoredProcCommand("GetAllFromFormSettingType");
-    		return dbCommand;
+    		return db.GetStoredProcCommand("GetAllFromFormSettingType");
         }
 
         /// <summary>

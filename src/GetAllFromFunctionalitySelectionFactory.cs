@@ -18,8 +18,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 
         public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
         {
-            var command = db.GetStoredProcCommand("GetAllFromFunctionality");
-            return command;
+            return db.GetStoredProcCommand("GetAllFromFunctionality");
         }
 
         #region IDbToBusinessEntityNameMapper Members

@@ -18,8 +18,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
     {
         public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
         {
-            DbCommand updateCommand = db.GetStoredProcCommand("GetAllFromFunctionalityToPermission");
-            return updateCommand;
+            return db.GetStoredProcCommand("GetAllFromFunctionalityToPermission");
         }
 
         public string MapDbParameterToBusinessEntityProperty(string dbParameter)

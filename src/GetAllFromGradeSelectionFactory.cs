@@ -24,8 +24,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             // GetAllFromGrade takes no parameters, so the identity argument is ignored.
             var storedProcedure = "GetAllFromGrade";
-            var dbCommand = db.GetStoredProcCommand(storedProcedure);
-            return dbCommand;
+            return db.GetStoredProcCommand(storedProcedure);
         }
 
         /// <summary>

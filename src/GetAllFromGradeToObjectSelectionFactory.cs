@@ -13,8 +13,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 
         public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
         {
-            DbCommand dbCommand = db.GetStoredProcCommand("GetAllFromGradeToObject");
-            return dbCommand;
+            return db.GetStoredProcCommand("GetAllFromGradeToObject");
         }
 
         /// <summary>

@@ -12,8 +12,7 @@ namespace BraveNor.LIMS.DAL.DataAccess {
     internal sealed class GetAllFromInboundMessageSelectionFactory : ISelectionFactory<NullableIdentity>, IDbToBusinessEntityNameMapper {
         
         public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity) {
-            DbCommand command = db.GetStoredProcCommand("GetAllFromInboundMessage");
-            return command;
+            return db.GetStoredProcCommand("GetAllFromInboundMessage");
         }
         
         /// <summary>

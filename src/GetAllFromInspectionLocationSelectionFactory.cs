@@ -36,8 +36,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
         {
             // The procedure takes no parameters, so the NullableIdentity argument is ignored.
-            DbCommand dbCommand = db.GetStoredProcCommand("GetAllFromInspectionLocation");
-            return dbCommand;
+            return db.GetStoredProcCommand("GetAllFromInspectionLocation");
         }
         #endregion
 

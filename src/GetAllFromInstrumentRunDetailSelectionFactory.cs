@@ -32,8 +32,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             // The procedure takes no parameters, so the nullableIdentity argument is ignored and
             // any value, including null, can be passed.
-            DbCommand selectCommand = db.GetStoredProcCommand("GetAllFromInstrumentRunDetail");
-            return selectCommand;
+            return db.GetStoredProcCommand("GetAllFromInstrumentRunDetail");
         }
         #endregion
 

@@ -38,8 +38,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
         {
             // The identity argument is not used; the procedure takes no parameters.
-            DbCommand selectCommand = db.GetStoredProcCommand("GetAllFromInstrumentRun");
-            return selectCommand;
+            return db.GetStoredProcCommand("GetAllFromInstrumentRun");
         }
 
         /// <summary>

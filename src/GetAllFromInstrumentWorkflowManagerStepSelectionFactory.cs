@@ -10,8 +10,7 @@ namespace BraveNor.LIMS.DAL.DataAccess {
         public GetAllFromInstrumentWorkflowManagerStepSelectionFactory() {
         }
         public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity) {
-            DbCommand command = db.GetStoredProcCommand("GetAllFromInstrumentWorkflowManagerStep");
-            return command;
+            return db.GetStoredProcCommand("GetAllFromInstrumentWorkflowManagerStep");
         }
         public string MapDbParameterToBusinessEntityProperty(string dbParameter) {
             // Always throws, because this command has no parameters a validation error could name.

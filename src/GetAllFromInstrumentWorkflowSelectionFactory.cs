@@ -23,9 +23,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
         {
             // The identity argument is ignored, because the procedure takes no input.
-            DbCommand cmd = db.GetStoredProcCommand("GetAllFromInstrumentWorkflow");
-                        
-            return cmd;
+            return db.GetStoredProcCommand("GetAllFromInstrumentWorkflow");
         }
         #endregion
        #region IDbToBusinessEntityNameMapper Implementation

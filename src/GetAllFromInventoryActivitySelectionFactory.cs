@@ -16,12 +16,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 
         public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
         {
-            DbCommand dbCommand = db.GetStoredProcCommand("GetAllFromInventoryActivity");
-        
-
-
-
-            return dbCommand;
+            return db.GetStoredProcCommand("GetAllFromInventoryActivity");
         }
 
         #endregion

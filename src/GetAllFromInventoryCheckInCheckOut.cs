@@ -105,8 +105,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// </summary>
         public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
         {
-            DbCommand dbC = db.GetStoredProcCommand("GetAllFromInventoryCheckInCheckOut");
-            return dbC;
+            return db.GetStoredProcCommand("GetAllFromInventoryCheckInCheckOut");
         }
 
         /// <summary>

@@ -323,9 +323,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
         {
             // No parameters are added, so the procedure alone decides which rows come back.
-            DbCommand dbCommand = db.GetStoredProcCommand("GetAllFromInvoice");
-
-            return dbCommand;
+            return db.GetStoredProcCommand("GetAllFromInvoice");
         }
 
 

@@ -20,9 +20,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// </summary>
         public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
         {
-            DbCommand command = db.GetStoredProcCommand("GetAllFromInvoiceCalConfigCostItemIdentify");
-
-            return command;
+            return db.GetStoredProcCommand("GetAllFromInvoiceCalConfigCostItemIdentify");
         }
 
         public string MapDbParameterToBusinessEntityProperty(string dbParameter)

@@ -13,8 +13,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
     {
         public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
         {
-            DbCommand dbCommand = db.GetStoredProcCommand("GetAllFromInvoiceCalConfigDetailCriteria");
-            return dbCommand;
+            return db.GetStoredProcCommand("GetAllFromInvoiceCalConfigDetailCriteria");
         }
 
         public string MapDbParameterToBusinessEntityProperty(string dbParameter)

@@ -16,9 +16,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 
         public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
         {
-            DbCommand dbCommand = db.GetStoredProcCommand("GetAllFromInvoiceCalConfigDetail");
-
-            return dbCommand;
+            return db.GetStoredProcCommand("GetAllFromInvoiceCalConfigDetail");
         }
         #endregion 
         #region IDbToBusinessEntityNameMapper Members

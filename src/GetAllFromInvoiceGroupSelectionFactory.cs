@@ -12,9 +12,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         #region ISelectStatementFactory Members
         public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
         {
-            DbCommand command = db.GetStoredProcCommand("GetAllFromInvoiceGroup");
-            
-            return command;
+            return db.GetStoredProcCommand("GetAllFromInvoiceGroup");
 
         }
         #endregion

@@ -20,8 +20,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             // The procedure takes no parameters, and the NullableIdentity argument is ignored. Any
             // value, including null, gives the same command.
-            DbCommand dbCommand = db.GetStoredProcCommand("GetAllFromItem");
-            return dbCommand;
+            return db.GetStoredProcCommand("GetAllFromItem");
         }
         /// <summary>
         /// Nothing to map.

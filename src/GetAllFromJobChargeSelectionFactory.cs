@@ -24,8 +24,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
         {
             // The procedure takes no parameters, so no filter is ever applied.
-            DbCommand dbCommand = db.GetStoredProcCommand("GetAllFromJobCharge");
-            return dbCommand;
+            return db.GetStoredProcCommand("GetAllFromJobCharge");
         }
 
         /// <Summary>

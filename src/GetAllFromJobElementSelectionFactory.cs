@@ -25,8 +25,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
         {
             // Has no schema prefix, so it resolves against the connection's default schema.
-            DbCommand dbCommand = db.GetStoredProcCommand("GetAllFromJobElement");
-            return dbCommand;
+            return db.GetStoredProcCommand("GetAllFromJobElement");
         }
 
         #endregion

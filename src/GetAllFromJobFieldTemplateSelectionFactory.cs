@@ -22,8 +22,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		{
 			// The procedure takes no parameters and the NullableIdentity argument is not used, so
 			// every row the procedure returns is listed.
-			DbCommand command = db.GetStoredProcCommand("GetAllFromJobFieldTemplate");
-			return command;
+			return db.GetStoredProcCommand("GetAllFromJobFieldTemplate");
 		}
 		
 		#endregion

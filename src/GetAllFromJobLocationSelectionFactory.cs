@@ -38,9 +38,7 @@ internal  sealed class GetAllFromJobLocationSelectionFactory : ISelectionFactory
 	{
 		// The procedure takes no parameters, so the NullableIdentity argument is ignored and every
 		// call builds the same command.
-		DbCommand dbCommand = db.GetStoredProcCommand("GetAllFromJobLocation");
-		
-		return dbCommand;
+		return db.GetStoredProcCommand("GetAllFromJobLocation");
 	}
 
 	/// <summary>

@@ -23,8 +23,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		[SuppressMessage("Microsoft.Design", "CA1062:Validate arguments of public methods", MessageId = "0", Justification = "Database class validates this already")]
 		public System.Data.Common.DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
 		{
-			var command = db.GetStoredProcCommand("GetAllFromJobMMT");
-			return command;
+			return db.GetStoredProcCommand("GetAllFromJobMMT");
 		}
 
 		/// <summary>

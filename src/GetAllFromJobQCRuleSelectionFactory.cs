@@ -19,8 +19,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// <returns></returns>
         public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
         {
-            DbCommand cmd = db.GetStoredProcCommand("GetAllFromJobQCRule");
-            return cmd;
+            return db.GetStoredProcCommand("GetAllFromJobQCRule");
         }
         
         /// <summary>

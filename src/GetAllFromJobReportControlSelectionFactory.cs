@@ -21,8 +21,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
 		{
             //Create Command
-			DbCommand command = db.GetStoredProcCommand("GetAllFromJobReportControl");
-			return command;
+			return db.GetStoredProcCommand("GetAllFromJobReportControl");
 		}
 
 		/// <summary>

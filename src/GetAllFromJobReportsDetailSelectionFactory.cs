@@ -20,8 +20,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
 		{
             //Create Command
-			DbCommand command = db.GetStoredProcCommand("GetAllFromJobReportsDetail");
-			return command;
+			return db.GetStoredProcCommand("GetAllFromJobReportsDetail");
 		}
 
 		/// <summary>

@@ -27,10 +27,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		public DbCommand ConstructSelectCommand(
 			Database db, NullableIdentity nullableIdentity)
 		{
-			DbCommand dbCommand =
-				db.GetStoredProcCommand("GetAllFromJobStandardHistory");
-
-			return dbCommand;
+			return db.GetStoredProcCommand("GetAllFromJobStandardHistory");
 		}
 
 		public string MapDbParameterToBusinessEntityProperty(string dbParameter)

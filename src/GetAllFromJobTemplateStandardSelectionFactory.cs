@@ -23,9 +23,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 
 		public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
 		{
-			var command = db.GetStoredProcCommand("GetAllFromJobTemplateStandard");
-
-			return command;
+			return db.GetStoredProcCommand("GetAllFromJobTemplateStandard");
 		}
 
 		/// <summary>

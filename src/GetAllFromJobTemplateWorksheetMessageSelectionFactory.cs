@@ -17,8 +17,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 
 		public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
 		{
-			DbCommand storedProcCommand = db.GetStoredProcCommand("GetAllFromJobTemplateWorksheetMessage");
-			return storedProcCommand;
+			return db.GetStoredProcCommand("GetAllFromJobTemplateWorksheetMessage");
 		}
 
 		/// <summary>

@@ -15,9 +15,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		/// </summary>
 		public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
 		{
-			DbCommand selectCommand = db.GetStoredProcCommand("GetAllFromJobTrackingWorkflowDependency");
-			
-			return selectCommand;
+			return db.GetStoredProcCommand("GetAllFromJobTrackingWorkflowDependency");
 		}
 
 		#region IDbToBusinessEntityNameMapper Members

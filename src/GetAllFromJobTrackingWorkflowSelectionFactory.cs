@@ -18,8 +18,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 
         public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
         {
-            DbCommand command = db.GetStoredProcCommand("GetAllFromJobTrackingWorkflow");
-            return command;
+            return db.GetStoredProcCommand("GetAllFromJobTrackingWorkflow");
         }
         #endregion
 

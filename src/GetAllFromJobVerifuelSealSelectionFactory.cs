@@ -16,9 +16,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 
         public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
         { 
-            DbCommand _Command = db.GetStoredProcCommand("GetAllFromJobVerifuelSeal");
-
-            return _Command;
+            return db.GetStoredProcCommand("GetAllFromJobVerifuelSeal");
         }
 
         #endregion

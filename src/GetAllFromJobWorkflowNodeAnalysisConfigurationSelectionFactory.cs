@@ -15,9 +15,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 
         public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
         {
-            var dbCommand = db.GetStoredProcCommand("GetAllFromJobWorkflowNodeAnalysisConfiguration");
-
-            return dbCommand;
+            return db.GetStoredProcCommand("GetAllFromJobWorkflowNodeAnalysisConfiguration");
         }
 
         #endregion

@@ -39,8 +39,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
       // The procedure takes no parameters, so the identity argument is ignored.
       string spName = "GetAllFromJobWorkflowNodeCostItem";
     
-      DbCommand cmd = db.GetStoredProcCommand(spName);
-      return cmd;
+      return db.GetStoredProcCommand(spName);
     }
 
     #endregion

@@ -21,8 +21,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
     /// </summary>
     public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
     {
-      DbCommand dbCommand = db.GetStoredProcCommand("GetAllFromJobWorkflowNodeLabel");
-      return dbCommand;
+      return db.GetStoredProcCommand("GetAllFromJobWorkflowNodeLabel");
     }
     
     public string MapDbParameterToBusinessEntityProperty(string dbParameter)

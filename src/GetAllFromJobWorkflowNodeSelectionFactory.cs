@@ -18,9 +18,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// </summary>
         public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
         {
-            DbCommand dbCommand = db.GetStoredProcCommand("GetAllFromJobWorkflowNode");
-
-            return dbCommand;
+            return db.GetStoredProcCommand("GetAllFromJobWorkflowNode");
         }
 
         /// <summary>

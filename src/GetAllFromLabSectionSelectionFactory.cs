@@ -15,8 +15,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 
         public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
         {
-            DbCommand dbCommandWrapper = db.GetStoredProcCommand("GetAllFromLabSection");
-            return dbCommandWrapper;
+            return db.GetStoredProcCommand("GetAllFromLabSection");
         }
 
     #endregion

@@ -18,8 +18,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// </summary>
         public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
         {
-            DbCommand dbCommand = db.GetStoredProcCommand("GetAllFromLabelType");
-			return dbCommand;
+            return db.GetStoredProcCommand("GetAllFromLabelType");
         }
 
 		#endregion Methods

@@ -18,8 +18,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
         {
             // The command has no parameters, so the identity argument is ignored.
-            DbCommand getAllFromLanguageCommand = db.GetStoredProcCommand("GetAllFromLanguage");
-            return getAllFromLanguageCommand;
+            return db.GetStoredProcCommand("GetAllFromLanguage");
         }
 
         public string MapDbParameterToBusinessEntityProperty(string dbParameter)

@@ -20,8 +20,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
         {
             // The command has no parameters, so the identity argument is ignored.
-            DbCommand getAllFromLegacyQCSampleResultCommand = db.GetStoredProcCommand("GetAllFromLegacyQCSampleResult");
-            return getAllFromLegacyQCSampleResultCommand;
+            return db.GetStoredProcCommand("GetAllFromLegacyQCSampleResult");
         }
         /// <summary>
         /// Maps the name of the dataase column to the BusinessEntityproperty

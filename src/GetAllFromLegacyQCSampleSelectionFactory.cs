@@ -13,8 +13,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 
         public System.Data.Common.DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
         {
-            var command = db.GetStoredProcCommand("GetAllFromLegacyQCSample");
-            return command;
+            return db.GetStoredProcCommand("GetAllFromLegacyQCSample");
         }
 
         public string MapDbParameterToBusinessEntityProperty(string dbParameter)

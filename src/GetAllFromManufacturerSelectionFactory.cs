@@ -17,8 +17,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
         public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
         {
-            DbCommand command = db.GetStoredProcCommand("GetAllFromManufacturer");
-            return command;
+            return db.GetStoredProcCommand("GetAllFromManufacturer");
         }
  
         /// <summary>

@@ -26,9 +26,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             // The procedure takes no parameters, so the identity argument is never read and may be
             // null.
-            DbCommand dbCommand = db.GetStoredProcCommand("GetAllFromMasterConfigMapping");
-
-            return dbCommand;
+            return db.GetStoredProcCommand("GetAllFromMasterConfigMapping");
         }
 
         #endregion Command Construction

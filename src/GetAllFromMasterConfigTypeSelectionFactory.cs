@@ -14,8 +14,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// </summary>
         public DbCommand ConstructSelectCommand(Microsoft.Practices.EnterpriseLibrary.Data.Database db, NullableIdentity nullableIdentity)
         {
-            DbCommand dbCommand = db.GetStoredProcCommand("GetAllFromMasterConfigType");
-            return dbCommand;
+            return db.GetStoredProcCommand("GetAllFromMasterConfigType");
         }
 
         #region IDbToBusinessEntityNameMapper

@@ -16,8 +16,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 
         public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
         {
-            DbCommand command = db.GetStoredProcCommand("GetAllFromMill");
-            return command;
+            return db.GetStoredProcCommand("GetAllFromMill");
         }
 
         #endregion

@@ -19,8 +19,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         public DbCommand ConstructSelectCommand(Database database, NullableIdentity nullIdentity)
         {
             // GetAllFromMills takes no parameters, and nullIdentity is not used.
-            DbCommand cmd = database.GetStoredProcCommand("GetAllFromMills");
-            return cmd;
+            return database.GetStoredProcCommand("GetAllFromMills");
         }
 
         /// <summary>

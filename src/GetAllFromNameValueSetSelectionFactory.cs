@@ -17,8 +17,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		/// </summary>
 		public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
 		{
-			DbCommand cmd = db.GetStoredProcCommand("GetAllFromNameValueSet");
-			return cmd;
+			return db.GetStoredProcCommand("GetAllFromNameValueSet");
 		}
 		/// <summary>
 		/// No parameters are sent, so any name reported by the database is unknown here and always

@@ -17,8 +17,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		 public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
          {
 			// This takes no parameters, so the identity argument is ignored.
-			var selectCommand = db.GetStoredProcCommand("GetAllFromNormaliseSet");
-			return selectCommand;
+			return db.GetStoredProcCommand("GetAllFromNormaliseSet");
 		 }
          /// <summary>
          /// MapDbParameterToBusinessEntityProperty method to map DB parameters to BusinessEntities .

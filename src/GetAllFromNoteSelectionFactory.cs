@@ -33,8 +33,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		{
 			// No parameters are added; MapDbParameterToBusinessEntityProperty relies on this and
 			// throws for every name.
-			DbCommand cmd = db.GetStoredProcCommand("GetAllFromNote");
-			return cmd;
+			return db.GetStoredProcCommand("GetAllFromNote");
 		}
 		#endregion
 

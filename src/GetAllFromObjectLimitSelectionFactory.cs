@@ -18,8 +18,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 
         public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
         {
-            DbCommand command = db.GetStoredProcCommand("GetAllFromObjectLimit");
-            return command;
+            return db.GetStoredProcCommand("GetAllFromObjectLimit");
         }
 
         public string MapDbParameterToBusinessEntityProperty(string dbParameter)

@@ -21,9 +21,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		/// </summary>
 		public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
 		{
-			var dbCommandWrapper = db.GetStoredProcCommand("GetAllFromObjectLocking");
-
-			return dbCommandWrapper;
+			return db.GetStoredProcCommand("GetAllFromObjectLocking");
 		}
 
 		#endregion

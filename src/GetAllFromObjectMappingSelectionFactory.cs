@@ -20,9 +20,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		/// </summary>
 		public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
 		{
-			var dbCommandWrapper = db.GetStoredProcCommand("GetAllFromObjectMapping");
-
-			return dbCommandWrapper;
+			return db.GetStoredProcCommand("GetAllFromObjectMapping");
 		}
 
 		#endregion

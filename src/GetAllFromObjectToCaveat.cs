@@ -138,8 +138,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
         {
             // The procedure takes no parameters, so the criteria object is ignored.
-            var dbCommand = db.GetStoredProcCommand("GetAllFromObjectToCaveat");
-            return dbCommand;
+            return db.GetStoredProcCommand("GetAllFromObjectToCaveat");
         }
 
         /// <summary>

@@ -148,9 +148,7 @@ internal sealed class GetAllFromObjectTranslationSelectionFactory : ISelectionFa
     {
         // Returns every translation with no parameters, so the result is not filtered by language
         // or location.
-        DbCommand dbCommand = db.GetStoredProcCommand("GetAllFromObjectTranslation");
-
-        return dbCommand;
+        return db.GetStoredProcCommand("GetAllFromObjectTranslation");
     }
 
     /// <summary>Maps the name of a db parameter to the name of the corresponding property in the businiess entity.</summary>

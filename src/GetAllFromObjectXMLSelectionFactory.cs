@@ -16,9 +16,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 
         public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
         {
-            DbCommand dbCommand = db.GetStoredProcCommand("GetAllFromObjectXML");
-
-            return dbCommand;
+            return db.GetStoredProcCommand("GetAllFromObjectXML");
         }
 
         public string MapDbParameterToBusinessEntityProperty(string dbParameter)

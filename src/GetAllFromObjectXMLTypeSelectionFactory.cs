@@ -14,8 +14,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
     {
         public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
         {
-            DbCommand dbCommand = db.GetStoredProcCommand("GetAllFromObjectXMLType");
-            return dbCommand;
+            return db.GetStoredProcCommand("GetAllFromObjectXMLType");
         }
 
         /// <summary>

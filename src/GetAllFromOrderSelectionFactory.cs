@@ -24,9 +24,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		{
 			// No parameters are added and the identity argument is never read, so every call
 			// returns the same full list.
-			DbCommand dbCommand = db.GetStoredProcCommand("GetAllFromOrder");
-
-			return dbCommand;
+			return db.GetStoredProcCommand("GetAllFromOrder");
 		}
 		#endregion
 

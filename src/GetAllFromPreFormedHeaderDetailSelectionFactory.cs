@@ -26,8 +26,7 @@ internal sealed class GetAllFromPreFormedHeaderDetailSelectionFactory : ISelecti
 	{
 		// The command has no parameters, so nullableIdentity never affects which rows are
 		// returned.
-		DbCommand cmd = db.GetStoredProcCommand ("GetAllFromPreFormedHeaderDetail");
-		return cmd;
+		return db.GetStoredProcCommand ("GetAllFromPreFormedHeaderDetail");
 	}
 
 

@@ -26,9 +26,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             // The procedure takes no parameters, so the identity argument is ignored and all rows
             // are returned.
-            DbCommand selectCommand = db.GetStoredProcCommand(GetAllFromPrecisionParameterStoredProcedures.GetAllFromPrecisionParameter);
-
-            return selectCommand;
+            return db.GetStoredProcCommand(GetAllFromPrecisionParameterStoredProcedures.GetAllFromPrecisionParameter);
         }
 
         /// <summary>

@@ -17,9 +17,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
     {
         public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
         {
-            DbCommand dbCommand = db.GetStoredProcCommand("GetAllFromPrecisionParameterSetting");
-
-            return dbCommand;
+            return db.GetStoredProcCommand("GetAllFromPrecisionParameterSetting");
         }
 
         /// <summary>

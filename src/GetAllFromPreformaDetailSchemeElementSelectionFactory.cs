@@ -15,9 +15,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 
 		public DbCommand ConstructSelectCommand(Microsoft.Practices.EnterpriseLibrary.Data.Database db, NullableIdentity nullableIdentity)
 		{
-			DbCommand command = db.GetStoredProcCommand("GetAllFromPreformaDetailSchemeElement");
-
-			return command;
+			return db.GetStoredProcCommand("GetAllFromPreformaDetailSchemeElement");
 		}
 #endregion
 

@@ -13,8 +13,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// </summary>
         public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
         {
-            DbCommand dbCommand = db.GetStoredProcCommand("GetAllFromPrepLog");
-            return dbCommand;
+            return db.GetStoredProcCommand("GetAllFromPrepLog");
         }
 
         #endregion

@@ -22,10 +22,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         public System.Data.Common.DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
         {
             // No parameters are added, so the identity argument is unused.
-            var command = 
-                        db.GetStoredProcCommand("GetAllFromProcessStep");
-
-            return command;
+            return db.GetStoredProcCommand("GetAllFromProcessStep");
         }
         #endregion
 

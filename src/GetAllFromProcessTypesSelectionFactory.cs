@@ -12,8 +12,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
     {        
         public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
         {            
-            DbCommand selectCommand = db.GetStoredProcCommand("GetAllFromProcessTypes");
-            return selectCommand;
+            return db.GetStoredProcCommand("GetAllFromProcessTypes");
         }
 
 	    /// <summary>

@@ -14,8 +14,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
     {        
         public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
         {            
-            DbCommand selectCommand = db.GetStoredProcCommand("GetAllFromProductGrade");
-            return selectCommand;
+            return db.GetStoredProcCommand("GetAllFromProductGrade");
         }
 
 	    /// <summary>

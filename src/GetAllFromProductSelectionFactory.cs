@@ -19,8 +19,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
         {
             // The procedure takes no parameters, and the identity argument is ignored.
-            DbCommand dbCommand = db.GetStoredProcCommand("GetAllFromProduct");
-            return dbCommand;
+            return db.GetStoredProcCommand("GetAllFromProduct");
         }
 		
 		/// <summary>

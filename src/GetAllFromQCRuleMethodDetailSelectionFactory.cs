@@ -14,9 +14,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 
 		public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
 		{
-			DbCommand command = db.GetStoredProcCommand("GetAllFromQCRuleMethodDetail");
-
-			return command;
+			return db.GetStoredProcCommand("GetAllFromQCRuleMethodDetail");
 		}
 
 		public string MapDbParameterToBusinessEntityProperty(string dbParameter)

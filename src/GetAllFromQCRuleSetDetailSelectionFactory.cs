@@ -20,8 +20,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
 
             // The procedure takes no parameters, so the identity argument is never read.
-            DbCommand cmd = db.GetStoredProcCommand("GetAllFromQCRuleSetDetail");
-            return cmd;
+            return db.GetStoredProcCommand("GetAllFromQCRuleSetDetail");
         }
 
         /// <summary>

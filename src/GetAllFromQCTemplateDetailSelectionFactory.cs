@@ -18,9 +18,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		public DbCommand ConstructSelectCommand (Database db, NullableIdentity 
 			nullableIdentity)
 		{
-			var command = db.GetStoredProcCommand("GetAllFromQCTemplateDetail");
-
-			return command;
+			return db.GetStoredProcCommand("GetAllFromQCTemplateDetail");
 		}
 
 		/// <summary>

@@ -18,9 +18,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
         {
             // No parameters are added, so this call returns every row the procedure yields.
-            DbCommand selectCommand = db.GetStoredProcCommand("GetAllFromQCTemplate");
-            
-            return selectCommand;
+            return db.GetStoredProcCommand("GetAllFromQCTemplate");
         }
 
         public string MapDbParameterToBusinessEntityProperty(string dbParameter)

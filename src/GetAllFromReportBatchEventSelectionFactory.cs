@@ -18,8 +18,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
 		{
             // The procedure takes no parameters, so the identity argument is ignored.
-            var cmd = db.GetStoredProcCommand("GetAllFromReportBatchEvent");
-            return cmd;
+            return db.GetStoredProcCommand("GetAllFromReportBatchEvent");
         }
 
 		/// <summary>

@@ -21,8 +21,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
         {
             // The procedure takes no parameters, so the identity argument is never read.
-            DbCommand command = db.GetStoredProcCommand("GetAllFromReportEmailGenerator");
-            return command;
+            return db.GetStoredProcCommand("GetAllFromReportEmailGenerator");
         }
         
         /// <summary>

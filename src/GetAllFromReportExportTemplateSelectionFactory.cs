@@ -16,8 +16,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 	{
 		public System.Data.Common.DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
 		{
-			DbCommand reportExportTemplateCommand = db.GetStoredProcCommand("GetAllFromReportExportTemplate");
-			return reportExportTemplateCommand;
+			return db.GetStoredProcCommand("GetAllFromReportExportTemplate");
 		}
 
 		public string MapDbParameterToBusinessEntityProperty(string dbParameter)

@@ -16,10 +16,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
     {
         public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
         {
-            DbCommand cmd = db.GetStoredProcCommand("GetAllFromReportingComment");
-
-
-            return cmd;
+            return db.GetStoredProcCommand("GetAllFromReportingComment");
         }
 
 

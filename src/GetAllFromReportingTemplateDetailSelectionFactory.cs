@@ -17,8 +17,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 
         public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
         {
-            DbCommand dbCommand = db.GetStoredProcCommand("GetAllFromReportingTemplateDetail");
-            return dbCommand;
+            return db.GetStoredProcCommand("GetAllFromReportingTemplateDetail");
         }//Method - ConstructSelectCommand
 
         /// <summary>

@@ -20,8 +20,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
         {
             // The procedure takes no parameters, and the NullableIdentity argument is ignored.
-            DbCommand command = db.GetStoredProcCommand("GetAllFromReportingTemplate");
-            return command;
+            return db.GetStoredProcCommand("GetAllFromReportingTemplate");
         }
 
         /// <summary>

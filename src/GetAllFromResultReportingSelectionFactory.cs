@@ -13,8 +13,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
     {
         public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
         {
-            DbCommand selectCommand = db.GetStoredProcCommand("GetAllFromResultReporting");
-			return selectCommand;
+            return db.GetStoredProcCommand("GetAllFromResultReporting");
         }
 
 		/// <summary>

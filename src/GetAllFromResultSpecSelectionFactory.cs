@@ -28,9 +28,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             // GetAllFromResultSpec takes no parameters, so the identity argument is ignored.
             string sqlCmd = @"GetAllFromResultSpec";
 
-            DbCommand cmd = db.GetStoredProcCommand(sqlCmd);
-
-            return cmd;
+            return db.GetStoredProcCommand(sqlCmd);
         }
         #endregion //ISelectionFactory<NullableIdentity> Members
 

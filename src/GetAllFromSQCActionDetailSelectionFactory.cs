@@ -19,8 +19,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// </summary>
         public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
         {
-            DbCommand cmd = db.GetStoredProcCommand("GetAllFromSQCActionDetail");
-            return cmd;
+            return db.GetStoredProcCommand("GetAllFromSQCActionDetail");
         }
 
         #endregion

@@ -27,9 +27,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
         {
             // The procedure takes no parameters, so the identity argument is ignored.
-            DbCommand command = db.GetStoredProcCommand("GetAllFromSQCAction");
-            
-            return command;
+            return db.GetStoredProcCommand("GetAllFromSQCAction");
         }
         #endregion
         #region IDbToBusinessEntityNameMapper Members

@@ -30,9 +30,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
         {
 			// The procedure takes no parameters, so the NullableIdentity argument is ignored.
-			DbCommand command = db.GetStoredProcCommand("GetAllFromSQCActivity");
-
-           return command;
+			return db.GetStoredProcCommand("GetAllFromSQCActivity");
         }
 
         #region IDbToBusinessEntityNameMapper Members

@@ -16,8 +16,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		/// </summary>
 		public DbCommand ConstructSelectCommand(Database db , NullableIdentity nullableIdentity)
 		{
-			DbCommand dbCommand = db.GetStoredProcCommand( "GetAllFromSQCChartType" );
-			return dbCommand;
+			return db.GetStoredProcCommand( "GetAllFromSQCChartType" );
 		}
 		
 		/// <summary>

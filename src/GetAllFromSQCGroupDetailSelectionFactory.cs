@@ -23,8 +23,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
         {
             // The procedure takes no parameters, so the identity argument is ignored.
-            DbCommand cmd = db.GetStoredProcCommand("GetAllFromSQCGroupDetail");
-            return cmd;
+            return db.GetStoredProcCommand("GetAllFromSQCGroupDetail");
         }
         /// <summary>
         /// Maps the db parameter to business entity property.

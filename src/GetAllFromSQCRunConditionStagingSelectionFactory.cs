@@ -22,8 +22,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		/// </summary>
 		public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
 		{
-            DbCommand cmd = db.GetStoredProcCommand("GetAllFromSQCRunConditionStaging");
-			return cmd;
+            return db.GetStoredProcCommand("GetAllFromSQCRunConditionStaging");
 		}
 		
 		public string MapDbParameterToBusinessEntityProperty(string dbParameter)

@@ -19,9 +19,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity) 
 		{
 			// The procedure takes no parameters, so the identity argument is ignored.
-			DbCommand dbCommand = db.GetStoredProcCommand("GetAllFromSQCWorksheetStaging");
-
-			return dbCommand;
+			return db.GetStoredProcCommand("GetAllFromSQCWorksheetStaging");
 		}
 		/// <summary>
 		/// Map database parameter to business entity property for GetAllFromSQCWorksheetStaging

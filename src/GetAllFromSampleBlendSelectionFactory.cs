@@ -18,8 +18,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
 		{
 			// No parameters are added, so every row the procedure returns is listed.
-			DbCommand returnGetAllFromSampleBlendSelect = db.GetStoredProcCommand("GetAllFromSampleBlend");
-			return returnGetAllFromSampleBlendSelect;
+			return db.GetStoredProcCommand("GetAllFromSampleBlend");
 		}
 
 		#region IParameterMapper Members

@@ -15,8 +15,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 
         public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
         {
-            DbCommand dbCammand = db.GetStoredProcCommand("GetAllFromSampleMMT");
-            return dbCammand;
+            return db.GetStoredProcCommand("GetAllFromSampleMMT");
         }
 
         #endregion

@@ -20,9 +20,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// </summary>
         public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
         {
-            DbCommand cmd =
-                db.GetStoredProcCommand("GetAllFromSampleOP");
-            return cmd;
+            return db.GetStoredProcCommand("GetAllFromSampleOP");
 
         }
 

@@ -16,8 +16,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		/// </summary>
 		public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
 		{
-			DbCommand selectCommand = db.GetStoredProcCommand(@"GetAllFromSampleTemplateConfigurationDisplay");
-			return selectCommand;
+			return db.GetStoredProcCommand(@"GetAllFromSampleTemplateConfigurationDisplay");
 		}
 		/// <summary>
 		/// With no parameters there is nothing to map, so any name throws ArgumentException. A

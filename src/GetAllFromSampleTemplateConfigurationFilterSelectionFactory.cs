@@ -16,9 +16,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
     {
         public DbCommand ConstructSelectCommand(Database db, NullableIdentity domainObject)
         {
-            DbCommand getAllFromSampleTemplateConfigurationFilterSelectCommand = db.GetStoredProcCommand("GetAllFromSampleTemplateConfigurationFilter");
-
-            return getAllFromSampleTemplateConfigurationFilterSelectCommand;
+            return db.GetStoredProcCommand("GetAllFromSampleTemplateConfigurationFilter");
         }
         /// <summary>
         /// The command has no parameters, so every name is rejected with ArgumentException.

@@ -31,10 +31,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             // The command takes no parameters, so nullableIdentity is not used and every link row
             // is returned.
-            DbCommand dbCommand =  db.GetStoredProcCommand("GetAllFromSamplesJobCrossStandardCalculation");
-            
-			
-            return dbCommand;
+            return db.GetStoredProcCommand("GetAllFromSamplesJobCrossStandardCalculation");
         }
 
         /// <summary>

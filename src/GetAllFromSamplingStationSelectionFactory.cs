@@ -21,9 +21,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		{
 			const string getAllFromSamplingStationSprocName = "GetAllFromSamplingStation";
 
-        DbCommand dbCommand = db.GetStoredProcCommand(getAllFromSamplingStationSprocName);
-
-        return dbCommand;
+        return db.GetStoredProcCommand(getAllFromSamplingStationSprocName);
     }
 
 		#endregion

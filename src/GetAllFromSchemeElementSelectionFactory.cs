@@ -18,8 +18,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 
         public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
         {
-            var dbCommand = db.GetStoredProcCommand("GetAllFromSchemeElement");
-            return dbCommand;
+            return db.GetStoredProcCommand("GetAllFromSchemeElement");
         }
 
         /// <summary>

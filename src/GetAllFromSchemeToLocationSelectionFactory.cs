@@ -16,9 +16,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
     {
         public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
         {
-            var dbCommand = db.GetStoredProcCommand("GetAllFromSchemeToLocation");
-            
-            return dbCommand;
+            return db.GetStoredProcCommand("GetAllFromSchemeToLocation");
         }
 
         /// <summary>

@@ -14,8 +14,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 
 		public DbCommand ConstructSelectCommand(Database database, NullableIdentity nullableIdentity)
 		{
-			DbCommand dbCommand = database.GetStoredProcCommand("GetAllFromSchemeToStandardRevision");
-			return dbCommand;
+			return database.GetStoredProcCommand("GetAllFromSchemeToStandardRevision");
 		}
 
 		public String MapDbParameterToBusinessEntityProperty(String dbParameter)

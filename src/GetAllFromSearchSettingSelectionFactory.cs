@@ -18,9 +18,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// </summary>
         public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
         {
-            DbCommand command = db.GetStoredProcCommand("GetAllFromSearchSetting");
-
-            return command;
+            return db.GetStoredProcCommand("GetAllFromSearchSetting");
         }
         #endregion
 

@@ -20,8 +20,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
         {
             // The identity argument is not used; GetAllFromSite takes no parameters.
-            DbCommand cmd = db.GetStoredProcCommand("GetAllFromSite");
-            return cmd;
+            return db.GetStoredProcCommand("GetAllFromSite");
         }
 
         public string MapDbParameterToBusinessEntityProperty(string dbParameter)

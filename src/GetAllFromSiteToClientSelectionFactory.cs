@@ -23,8 +23,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
 		{
             // The command takes no parameters, matching the empty NullableIdentity.
-            DbCommand dbCommand = db.GetStoredProcCommand("GetAllFromSiteToClient");
-			return dbCommand;
+            return db.GetStoredProcCommand("GetAllFromSiteToClient");
         }
         /// <summary>
         /// The command has no parameters, so any name passed in is unknown and throws.

@@ -26,9 +26,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// </summary>
         public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
         {
-            DbCommand command = db.GetStoredProcCommand("GetAllFromSorbyFlexIntegration");
-
-            return command;
+            return db.GetStoredProcCommand("GetAllFromSorbyFlexIntegration");
         }
 
         /// <summary>

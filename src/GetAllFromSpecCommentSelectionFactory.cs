@@ -20,8 +20,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
         {
             // The procedure takes no parameters, so the identity argument is ignored.
-            DbCommand selectCommand = db.GetStoredProcCommand("GetAllFromSpecComment");
-            return selectCommand;
+            return db.GetStoredProcCommand("GetAllFromSpecComment");
         }
 
         /// <summary>

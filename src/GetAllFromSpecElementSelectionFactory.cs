@@ -21,8 +21,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 
         public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
         {
-            DbCommand cmd = db.GetStoredProcCommand("GetAllFromSpecElement");
-            return cmd;
+            return db.GetStoredProcCommand("GetAllFromSpecElement");
         }
 
         #endregion

@@ -15,8 +15,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
     {
         public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
         {
-            var command = db.GetStoredProcCommand("GetAllFromSpec");
-            return command;
+            return db.GetStoredProcCommand("GetAllFromSpec");
         }
 
         public string MapDbParameterToBusinessEntityProperty(string dbParameter)

@@ -25,8 +25,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
 		{
 			// Takes no parameters, so the NullableIdentity argument is never read.
-			DbCommand dbCommand = db.GetStoredProcCommand("GetAllFromSpecTestItemCheckRuleDetail");
-			return dbCommand;
+			return db.GetStoredProcCommand("GetAllFromSpecTestItemCheckRuleDetail");
 		}
 		#endregion
 

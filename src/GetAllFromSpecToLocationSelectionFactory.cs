@@ -17,9 +17,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 
 		public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
         {
-            DbCommand dcmd = db.GetStoredProcCommand("GetAllFromSpecToLocation");
-
-            return dcmd;
+            return db.GetStoredProcCommand("GetAllFromSpecToLocation");
         }
 
         #endregion

@@ -14,8 +14,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
     {
         public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
         {
-            var command = db.GetStoredProcCommand("GetAllFromSpecType");
-            return command;
+            return db.GetStoredProcCommand("GetAllFromSpecType");
         }
 
         public string MapDbParameterToBusinessEntityProperty(string dbParameter)

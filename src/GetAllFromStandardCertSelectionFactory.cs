@@ -20,8 +20,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
         {
             // The procedure takes no parameters; the NullableIdentity argument is ignored.
-            DbCommand GetAllFromStandardCertCommand = db.GetStoredProcCommand("GetAllFromStandardCert");
-            return GetAllFromStandardCertCommand;
+            return db.GetStoredProcCommand("GetAllFromStandardCert");
         }
         
     /// <summary>

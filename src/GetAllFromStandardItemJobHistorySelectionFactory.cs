@@ -12,8 +12,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
     {
         public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
         {
-            var command = db.GetStoredProcCommand("GetAllFromStandardItemJobHistory");
-            return command;
+            return db.GetStoredProcCommand("GetAllFromStandardItemJobHistory");
         }
 
         /// <summary>

@@ -23,8 +23,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// </summary>
         public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
         {
-            DbCommand selectCommand = db.GetStoredProcCommand("GetAllFromStandardSetDetail");
-            return selectCommand;
+            return db.GetStoredProcCommand("GetAllFromStandardSetDetail");
         }
         /// <summary>
         /// This procedure takes no parameters, so every name is rejected and any validation error

@@ -20,8 +20,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 
        public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
         {
-            DbCommand dbCommand = db.GetStoredProcCommand("GetAllFromStandardSet");
-            return dbCommand;
+            return db.GetStoredProcCommand("GetAllFromStandardSet");
         }
 
 

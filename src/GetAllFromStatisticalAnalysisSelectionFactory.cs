@@ -26,8 +26,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		{
 			// The procedure takes no parameters, so the identity argument is ignored and may be
 			// null.
-			DbCommand dbCommand = db.GetStoredProcCommand("GetAllFromStatisticalAnalysis");
-			return dbCommand;
+			return db.GetStoredProcCommand("GetAllFromStatisticalAnalysis");
 		}
 
 		/// <summary>

@@ -22,9 +22,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             // The full list takes no parameters, so the identity argument is ignored and may be
             // null.
-            DbCommand selectUserCommand = db.GetStoredProcCommand("GetAllFromStorageItem");
-
-            return selectUserCommand;
+            return db.GetStoredProcCommand("GetAllFromStorageItem");
         }
 
         /// <summary>

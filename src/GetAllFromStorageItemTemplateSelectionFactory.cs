@@ -19,9 +19,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
         {
 
-            DbCommand cmd = db.GetStoredProcCommand("GetAllFromStorageItemTemplate");
-
-            return cmd;
+            return db.GetStoredProcCommand("GetAllFromStorageItemTemplate");
         }
 
         /// <summary>

@@ -15,9 +15,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
 		{
 			// No parameters are added because the procedure takes none.
-			DbCommand command = db.GetStoredProcCommand("GetAllFromStorageMaterialType");			
-					
-            return command;
+			return db.GetStoredProcCommand("GetAllFromStorageMaterialType");			
 		}
 
 		public string MapDbParameterToBusinessEntityProperty(string dbParameter)

@@ -19,9 +19,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 
         public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
         {
-            DbCommand dbCommand = db.GetStoredProcCommand("GetAllFromSubContractSampleDetail");
-
-            return dbCommand;
+            return db.GetStoredProcCommand("GetAllFromSubContractSampleDetail");
         }
 
         /// <summary>

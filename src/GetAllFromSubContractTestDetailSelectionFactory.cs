@@ -24,9 +24,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             // The procedure takes no parameters; the NullableIdentity argument is accepted only to
             // fit the selection interface and is not read.
-            DbCommand dbCommand = db.GetStoredProcCommand("GetAllFromSubContractTestDetail");
-            
-            return dbCommand;
+            return db.GetStoredProcCommand("GetAllFromSubContractTestDetail");
         }
         
         /// <summary>

@@ -26,9 +26,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
              * is not provided.  There is no other reason for this parameter
              * if the stored procedure has no parameters. */
 
-            DbCommand dbCommand = db.GetStoredProcCommand("GetAllFromSubItems");
-
-            return dbCommand;
+            return db.GetStoredProcCommand("GetAllFromSubItems");
         }
 
         /// <summary>

@@ -157,8 +157,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// </summary>
         public System.Data.Common.DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
         {
-            DbCommand cmd  = db.GetStoredProcCommand("GetAllFromSuiteInclusionExclusionElement");
-            return cmd;
+            return db.GetStoredProcCommand("GetAllFromSuiteInclusionExclusionElement");
         }
 
         /// <summary>

@@ -14,8 +14,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 	{		
 		public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
 		{
-									DbCommand cmd = db.GetStoredProcCommand("GetAllFromTrackingProcessTemplate");
-									return cmd;
+									return db.GetStoredProcCommand("GetAllFromTrackingProcessTemplate");
 		}
 
 		/// <summary>

@@ -15,9 +15,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 
         public DbCommand ConstructSelectCommand(Database db,   NullableIdentity nullableIdentity)
         {
-            DbCommand command = db.GetStoredProcCommand("GetAllFromTrackingProcessWorkflow");
-   
-            return command;
+            return db.GetStoredProcCommand("GetAllFromTrackingProcessWorkflow");
         }
 
         /// <summary>

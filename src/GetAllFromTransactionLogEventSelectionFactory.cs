@@ -33,9 +33,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
              NullableIdentity nullableIdentity)
         {
             // This procedure takes no parameters; the identity argument is ignored.
-            DbCommand dbCommand = db.GetStoredProcCommand("GetAllFromTransactionLogEvent");
-            
-            return dbCommand;
+            return db.GetStoredProcCommand("GetAllFromTransactionLogEvent");
         }
 
         /// <summary>

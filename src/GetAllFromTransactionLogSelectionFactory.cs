@@ -26,9 +26,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		)
 		{
 			// The procedure takes no parameters, so the identity argument is ignored.
-			DbCommand command = db.GetStoredProcCommand("GetAllFromTransactionLog");
-			
-			return command;
+			return db.GetStoredProcCommand("GetAllFromTransactionLog");
 		}
 
 		/// <summary>

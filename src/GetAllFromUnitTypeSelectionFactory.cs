@@ -17,8 +17,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// </summary>
         public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
         {
-            DbCommand dbCommand = db.GetStoredProcCommand("GetAllFromUnitType");
-            return dbCommand;
+            return db.GetStoredProcCommand("GetAllFromUnitType");
         }
 
         /// <summary>

@@ -15,8 +15,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
     {
         public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
         {
-            DbCommand command = db.GetStoredProcCommand("GetAllFromUserGroupDetail");
-            return command;
+            return db.GetStoredProcCommand("GetAllFromUserGroupDetail");
         }
         
         /// <summary>

@@ -22,8 +22,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 
 		public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
 		{
-			DbCommand dbCommand = db.GetStoredProcCommand("GetAllFromUserGroup");
-			return dbCommand;
+			return db.GetStoredProcCommand("GetAllFromUserGroup");
 		}
 		#endregion
 

@@ -22,9 +22,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             // The procedure takes no parameters, so the identity argument is unused.
             const string DB_NAME = "GetAllFromUserToPrinter";
-            DbCommand dbCommand = db.GetStoredProcCommand(DB_NAME);
-
-            return dbCommand;
+            return db.GetStoredProcCommand(DB_NAME);
         }
 
         /// <summary>

@@ -21,9 +21,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
         {
             // GetAllFromVendorItem takes no parameters, so the identity argument is ignored.
-            DbCommand cmdSelect = db.GetStoredProcCommand("GetAllFromVendorItem");
-            
-            return cmdSelect;
+            return db.GetStoredProcCommand("GetAllFromVendorItem");
         }
 
         /// <summary>

@@ -34,8 +34,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 
         public DbCommand ConstructSelectCommand( Database db, NullableIdentity nullableIdentity)
         {
-            DbCommand cmd = db.GetStoredProcCommand("GetAllFromWeightCategory");
-            return cmd;
+            return db.GetStoredProcCommand("GetAllFromWeightCategory");
         }
         #endregion
 

@@ -17,8 +17,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
     /// The identity argument is ignored, because the procedure takes no filter.
     /// </summary>
     public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity) {
-      DbCommand dbCommand = db.GetStoredProcCommand("GetAllFromWidgetFilterUser");
-      return dbCommand;
+      return db.GetStoredProcCommand("GetAllFromWidgetFilterUser");
     }
 
     /// <summary>

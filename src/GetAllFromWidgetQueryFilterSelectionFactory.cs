@@ -30,8 +30,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
         {
             // The procedure takes no parameters, so the identity argument is never read.
-            DbCommand selectCommand = db.GetStoredProcCommand("GetAllFromWidgetQueryFilter");
-            return selectCommand;
+            return db.GetStoredProcCommand("GetAllFromWidgetQueryFilter");
         }
 
         /// <summary>

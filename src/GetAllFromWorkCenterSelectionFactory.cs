@@ -16,8 +16,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 	{
 		public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
 		{
-			DbCommand storedProcedureWrapperCmd = db.GetStoredProcCommand("GetAllFromWorkCenter");
-			return storedProcedureWrapperCmd;
+			return db.GetStoredProcCommand("GetAllFromWorkCenter");
 		}
 		
 		/// <summary>

@@ -24,8 +24,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
         {
             // The procedure takes no arguments, so the NullableIdentity passed in is ignored.
-            DbCommand command = db.GetStoredProcCommand("GetAllFromWorkCenterType");
-            return command;
+            return db.GetStoredProcCommand("GetAllFromWorkCenterType");
         }
 
         /// <summary>

@@ -16,9 +16,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 
 		public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity )
 		{
-            DbCommand cmd = db.GetStoredProcCommand("GetAllFromWorkOrderScheduleAction");
-            
-            return cmd;
+            return db.GetStoredProcCommand("GetAllFromWorkOrderScheduleAction");
 		}
 
 		#endregion

@@ -28,8 +28,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		{
 			// The procedure takes no parameters; the NullableIdentity argument is ignored and may
 			// be null.
-			DbCommand selectCommand = db.GetStoredProcCommand("GetAllFromWorkOrder");
-			return selectCommand;
+			return db.GetStoredProcCommand("GetAllFromWorkOrder");
 		}
 		#endregion
 		#region IDbToBusinessEntityNameMapper Members

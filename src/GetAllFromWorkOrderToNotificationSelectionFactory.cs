@@ -13,9 +13,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 	{		
 		public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
 		{
-			var command = db.GetStoredProcCommand("GetAllFromWorkOrderToNotification");
-            
-			return command;
+			return db.GetStoredProcCommand("GetAllFromWorkOrderToNotification");
 		}
 
         /// <summary>

@@ -17,9 +17,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		
 		public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
 		{
-			DbCommand selectCommand = db.GetStoredProcCommand("GetAllFromWorkType");
-
-			return selectCommand;
+			return db.GetStoredProcCommand("GetAllFromWorkType");
 		}
 		
 		/// <summary>

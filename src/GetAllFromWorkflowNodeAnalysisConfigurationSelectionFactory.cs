@@ -21,9 +21,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             // The list-all procedure takes no parameters, so the nullableIdentity argument is
             // ignored and may be null.
-            DbCommand dbCommand = db.GetStoredProcCommand("GetAllFromWorkflowNodeAnalysisConfiguration");
-            
-            return dbCommand;
+            return db.GetStoredProcCommand("GetAllFromWorkflowNodeAnalysisConfiguration");
         }
 		
         /// <summary>

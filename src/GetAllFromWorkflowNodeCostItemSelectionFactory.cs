@@ -16,8 +16,7 @@ internal sealed class GetAllFromWorkflowNodeCostItemSelectionFactory : ISelectio
     {
         public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
         {
-            DbCommand dbCommand = db.GetStoredProcCommand("GetAllFromWorkflowNodeCostItem");
-            return dbCommand;
+            return db.GetStoredProcCommand("GetAllFromWorkflowNodeCostItem");
         }
 
         /// <summary>

@@ -20,9 +20,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		/// </summary>
 		public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
 		{
-			DbCommand dbCommand = db.GetStoredProcCommand("GetAllFromWorkflow");
-
-			return dbCommand;
+			return db.GetStoredProcCommand("GetAllFromWorkflow");
 		}
 
 		#region IDbToBusinessEntityNameMapper Members

@@ -33,8 +33,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// <returns>A DbCommand.</returns>
          public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
         {
-            DbCommand cmd = db.GetStoredProcCommand("GetAllFromYardLocation");
-            return cmd;
+            return db.GetStoredProcCommand("GetAllFromYardLocation");
         }
 
         public string MapDbParameterToBusinessEntityProperty(string dbParameter)

@@ -848,9 +848,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
     {
         public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
         {
-            DbCommand command = db.GetStoredProcCommand("GetAllFromHistoricalData");
-
-            return command;
+            return db.GetStoredProcCommand("GetAllFromHistoricalData");
         }
         public string MapDbParameterToBusinessEntityProperty(string dbParameter)
         {

@@ -18,8 +18,7 @@ namespace BraveNor.LIMS.DAL.DataAccess {
                 var nullableIdentity = new NullableIdentity();
                 // The NullableIdentity carries no criteria; the all-rows procedure takes no
                 // parameters.
-                var instrumentTypeCollection = Find(selectionFactory, new GetAllFromInstrumentTypeFactory(), nullableIdentity, null);
-                return instrumentTypeCollection;
+                return Find(selectionFactory, new GetAllFromInstrumentTypeFactory(), nullableIdentity, null);
             }
             catch (SqlException exception)
             {
@@ -35,8 +34,7 @@ namespace BraveNor.LIMS.DAL.DataAccess {
             {
                 // Reuses the all-rows row factory, so the by-ID procedure must return the same
                 // columns.
-                var instrumentType = FindOne(selectionFactory, new GetAllFromInstrumentTypeFactory(), instrumentTypeID, null);
-                return instrumentType;
+                return FindOne(selectionFactory, new GetAllFromInstrumentTypeFactory(), instrumentTypeID, null);
             }
             catch (SqlException exception)
             {
@@ -50,8 +48,7 @@ namespace BraveNor.LIMS.DAL.DataAccess {
             var selectionFactory = new GetInstrumentTypeByLocationIDSelectionFactory();
             try
             {
-                var instrumentTypeCollection = Find(selectionFactory, new GetAllFromInstrumentTypeFactory(), locationID, null);
-                return instrumentTypeCollection;
+                return Find(selectionFactory, new GetAllFromInstrumentTypeFactory(), locationID, null);
             }
             catch (SqlException exception)
             {
@@ -125,8 +122,7 @@ namespace BraveNor.LIMS.DAL.DataAccess {
             try
             {
                 var identity = new GetInstrumentTypeSearchIdentity(locationID, instrumentTypeID, instrumentTypeName, currentPage, pageSize, sortBy);
-                var instrumentTypeCollection = Find(selectionFactory, new GetAllFromInstrumentTypeFactory(), identity, null);
-                return instrumentTypeCollection;
+                return Find(selectionFactory, new GetAllFromInstrumentTypeFactory(), identity, null);
             }
             catch (SqlException exception)
             {

@@ -108,10 +108,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// </summary>
         public DbCommand ConstructSelectCommand(Database db,NullableIdentity nullableIdentity)
         {
-            DbCommand dbCommand =
-                db.GetStoredProcCommand("GetAllFromJobLabSection");
-            
-            return dbCommand;
+            return db.GetStoredProcCommand("GetAllFromJobLabSection");
         }
 
         /// <summary>

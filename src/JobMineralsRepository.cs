@@ -118,9 +118,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                 // multipleStatusIDs is stored on the identity, but the selection factory does not
                 // send it to the procedure.
                 GetJobSearchIdentity identity = new GetJobSearchIdentity(numberInRanges, fibrous, jobID, parentJobID, courierID, departmentsID, estimatedDaysToFinish, flags, flagsOperator, jobTypeID, locationID, samplePrepTypeID, sampleTypeID, statusID, multipleStatusIDs, targetDaysToFinish, yardLocationID, extraBlankAt, cycleSize, fixedStandardAt, randomStandardPerCycle, fixedDuplicateAt, randomDuplicatePerCycle, randomSplitPerCycle, incrementBetween, addressID, addressFlags, addressFlagsOperator, clientID, clientZigNo, currentPage, pageSize, clientOrderNO, clientName, jobDescription, jobPrefix, jobSuffix, project, addressLine1, addressLine2, addressLine3, city, state, postalCode, consignmentNote, createdOnStart, createdOnEnd, dateReceivedStart, dateReceivedEnd, dateFinishedStart, dateFinishedEnd, sortBy, jobName, lockedBy, jobTypeIDOperator, worktypeID, coaltypeID, taskCode, divisionID);
-                var jobs = Find(factory, new GetJobSearchFactory(), identity);
-
-                return jobs;
+                return Find(factory, new GetJobSearchFactory(), identity);
             }
             catch (SqlException ex)
             {

@@ -23,9 +23,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// </summary>
         public DbCommand ConstructSelectCommand(Database db, NullableIdentity dummy)
         {
-            DbCommand selectCommand = db.GetStoredProcCommand("GetAllFromJobSampleConfiguration");
-         
-            return selectCommand;
+            return db.GetStoredProcCommand("GetAllFromJobSampleConfiguration");
         }
 
         /// <summary>

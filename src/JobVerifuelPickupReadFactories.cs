@@ -127,12 +127,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             Database db,
             NullableIdentity nullableIdentity)
         {
-            var selectCommand =
-                db.GetStoredProcCommand("GetAllFromJobVerifuelPickup");
-
-            
-
-            return selectCommand;
+            return db.GetStoredProcCommand("GetAllFromJobVerifuelPickup");
         }
 
         #endregion

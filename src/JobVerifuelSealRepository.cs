@@ -29,9 +29,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                 // GetAllFromJobVerifuelSealSelectionFactory and GetAllFromJobVerifuelSealFactory
                 // do the work here. NullableIdentity stands in for a procedure that takes no
                 // arguments.
-                List<JobVerifuelSeal> jobVerifuelSealList = Find<NullableIdentity>(selectionFactory, new GetAllFromJobVerifuelSealFactory(), identity, null);
-
-                return jobVerifuelSealList;
+                return Find<NullableIdentity>(selectionFactory, new GetAllFromJobVerifuelSealFactory(), identity, null);
             }
             catch (SqlException ex)
             {

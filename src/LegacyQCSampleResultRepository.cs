@@ -28,8 +28,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             try
             {
                 var nullableIdentity = new NullableIdentity();
-                var standarddetailRecords = this.Find<NullableIdentity>(factory, new GetAllFromLegacyQCSampleResultFactory(), nullableIdentity, null);
-                return standarddetailRecords;
+                return this.Find<NullableIdentity>(factory, new GetAllFromLegacyQCSampleResultFactory(), nullableIdentity, null);
             }
             catch (SqlException ex)
             {

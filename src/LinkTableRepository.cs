@@ -249,9 +249,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 
         public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
         {
-            DbCommand dbCommand = db.GetStoredProcCommand("GetAllFromLinkTable");
-
-            return dbCommand;
+            return db.GetStoredProcCommand("GetAllFromLinkTable");
         }
 
         public string MapDbParameterToBusinessEntityProperty(string dbParameter)

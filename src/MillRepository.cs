@@ -180,8 +180,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 , pageSize
 , sortBy
 );
-                List<Mill> Millbusinessentities = Find(selectionFactory, new GetAllFromMillFactory(), identity);
-                return Millbusinessentities;
+                return Find(selectionFactory, new GetAllFromMillFactory(), identity);
             }
             catch (SqlException ex)
             {

@@ -63,9 +63,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             {
                 // FindOne returns whatever the base class gives when no row matches; this method
                 // does not swap that result for an empty Note.
-                Note ret = FindOne(getNoteByLocationIDSelectionFactory, new GetNoteByLocationIDFactory(), locationIDField);
-
-                return ret;
+                return FindOne(getNoteByLocationIDSelectionFactory, new GetNoteByLocationIDFactory(), locationIDField);
             }
             catch (SqlException ex)
             {
@@ -86,9 +84,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 
             try
             {
-                Note ret = FindOne(getNoteByNoteIDSelectionFactory, new GetNoteByNoteIDFactory(), noteIDField);
-
-                return ret;
+                return FindOne(getNoteByNoteIDSelectionFactory, new GetNoteByNoteIDFactory(), noteIDField);
             }
             catch (SqlException ex)
             {

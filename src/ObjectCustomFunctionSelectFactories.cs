@@ -83,8 +83,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// </summary>
         public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
         {
-            DbCommand ret = db.GetStoredProcCommand("GetAllFromObjectCustomFunction");
-            return ret;
+            return db.GetStoredProcCommand("GetAllFromObjectCustomFunction");
         }
 
         /// <summary>

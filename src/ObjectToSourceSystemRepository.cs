@@ -37,9 +37,7 @@ public sealed class ObjectToSourceSystemRepository : Repository<ObjectToSourceSy
 			NullableIdentity nullableIdentity = new NullableIdentity();
 			// The NullableIdentity is passed only because Find needs an identity value; the
 			// selection factory adds no parameter from it.
-			List<ObjectToSourceSystem> getAllFromObjectToSourceSystemList = Find(selectionFactory, new GetAllFromObjectToSourceSystemFactory(), nullableIdentity, null);
-
-			return getAllFromObjectToSourceSystemList;
+			return Find(selectionFactory, new GetAllFromObjectToSourceSystemFactory(), nullableIdentity, null);
 		}
 		catch (SqlException sqlEx)
 		{
@@ -98,9 +96,7 @@ public sealed class ObjectToSourceSystemRepository : Repository<ObjectToSourceSy
 			GetObjectToSourceSystemSearchIdentity getObjectToSourceSystemSearchIdentity = new GetObjectToSourceSystemSearchIdentity(objectToSourceSystemID, belongTo, recordID, sourceSystemID, sourceSystemRecordID, currentPage, pageSize, sortBy, recordIds);
 
 			// Each returned entity carries RCount, read from every row of the search result.
-			List<ObjectToSourceSystem> getObjectToSourceSystemSearchList = Find(selectionFactory, new GetObjectToSourceSystemSearchFactory(), getObjectToSourceSystemSearchIdentity, null);
-
-			return getObjectToSourceSystemSearchList;
+			return Find(selectionFactory, new GetObjectToSourceSystemSearchFactory(), getObjectToSourceSystemSearchIdentity, null);
 		}
 		catch (SqlException sqlEx)
 		{
@@ -185,9 +181,7 @@ public sealed class ObjectToSourceSystemRepository : Repository<ObjectToSourceSy
 		{
 			// The XML string is passed through without any check here; a malformed document fails
 			// inside the procedure and comes back as a SqlException.
-			List<ObjectToSourceSystem> processManyObjectToSourceSystemXMLList = Find(selectionFactory, new ProcessManyObjectToSourceSystemXMLFactory(), itemXML, null);
-
-			return processManyObjectToSourceSystemXMLList;
+			return Find(selectionFactory, new ProcessManyObjectToSourceSystemXMLFactory(), itemXML, null);
 		}
 		catch (SqlException sqlEx)
 		{
@@ -310,8 +304,7 @@ internal sealed class GetAllFromObjectToSourceSystemSelectionFactory : ISelectio
 	public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
 	{
 		// This procedure takes no parameters.
-		DbCommand dbCommand = db.GetStoredProcCommand("GetAllFromObjectToSourceSystem");
-		return dbCommand;
+		return db.GetStoredProcCommand("GetAllFromObjectToSourceSystem");
 	}
 
 	/// <summary>Maps the name of a db parameter to the name of the corresponding property in the businiess entity.</summary>

@@ -39,8 +39,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                 // The empty identity only fills the generic slot of Find; the stored procedure for
                 // the full list takes no parameters.
                 var nullableIdentity = new NullableIdentity();
-                var objectBucket = Find(mapper, new GetAllFromOrderFactory(), nullableIdentity);
-                return objectBucket;
+                return Find(mapper, new GetAllFromOrderFactory(), nullableIdentity);
             }
             catch (SqlException sqlException)
             {
@@ -61,8 +60,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 
             try
             {
-                var objectFromDb = FindOne(mapper, new GetOrderByOrderIDFactory(), OrderIDField);
-                return objectFromDb;
+                return FindOne(mapper, new GetOrderByOrderIDFactory(), OrderIDField);
             }
             catch (SqlException sqlException)
             {
@@ -90,8 +88,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                  // compile.
                  var getOrderSearchIdentity = new GetOrderSearchIdentity(
                  description,vendorID,approvedBy,approvedOn,divisionID,status,invoiceNumber,pONumber,orderedBy,active,flags,locationID,currentPage,pageSize,sortBy                 );
-                 var objectBucket = Find(mapper, new GetOrderSearchFactory(), getOrderSearchIdentity);
-                return objectBucket;
+                 return Find(mapper, new GetOrderSearchFactory(), getOrderSearchIdentity);
             }
             catch (SqlException sqlException)
             {
@@ -173,8 +170,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 
             try
             {
-                var objectBucket = Find(mapper, new ProcessManyOrderXMLFactory(), itemXML);
-                return objectBucket;
+                return Find(mapper, new ProcessManyOrderXMLFactory(), itemXML);
             }
             catch (SqlException sqlException)
             {

@@ -91,9 +91,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 
         public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
         {
-            DbCommand dbCommand = db.GetStoredProcCommand("GetAllFromOutboundMessage");
-
-            return dbCommand;
+            return db.GetStoredProcCommand("GetAllFromOutboundMessage");
         }
 
         /// <summary>

@@ -118,8 +118,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// </summary>
         public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
         {
-            DbCommand dbCommand = db.GetStoredProcCommand("GetAllFromQCTemplateCalculationDetail");
-            return dbCommand;
+            return db.GetStoredProcCommand("GetAllFromQCTemplateCalculationDetail");
         }
 
         /// <summary>

@@ -98,8 +98,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
     {
         public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
         {
-            DbCommand dbCommand = db.GetStoredProcCommand("GetAllFromQCTemplateCalculation");
-            return dbCommand;
+            return db.GetStoredProcCommand("GetAllFromQCTemplateCalculation");
         }
 
         public string MapDbParameterToBusinessEntityProperty(string dbParameter)

@@ -101,8 +101,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 
                 // Find runs the command built by the selection factory, and
                 // GetReportExportTemplateSearchFactory turns each row into an entity.
-                List<ReportExportTemplate> reportExportTemplates = Find(mapper, new GetReportExportTemplateSearchFactory(), searchIdentity);
-                return reportExportTemplates;
+                return Find(mapper, new GetReportExportTemplateSearchFactory(), searchIdentity);
             }
             catch (SqlException ex)
             {
@@ -130,8 +129,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                 // NullableIdentity carries no criteria, because the stored procedure takes no
                 // parameters.
                 NullableIdentity identity = new NullableIdentity();
-                List<ReportExportTemplate> allReportExportTemplates = Find(mapper, new GetAllFromReportExportTemplateFactory(), identity );
-                return allReportExportTemplates;
+                return Find(mapper, new GetAllFromReportExportTemplateFactory(), identity );
             }
             catch (SqlException ex)
             {
@@ -169,8 +167,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             {
                 // When no row matches, the remarks above promise an empty, non-null instance
                 // rather than null.
-                ReportExportTemplate reportExportTemplate = FindOne(mapper, new GetReportExportTemplateByIDFactory(), idField);
-                return reportExportTemplate;
+                return FindOne(mapper, new GetReportExportTemplateByIDFactory(), idField);
             }
             catch (SqlException ex)
             {
@@ -266,9 +263,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 
                 // This reuses the GetAll row factory, so GetManyReportExportTemplateByIDs must
                 // return the same columns as GetAllFromReportExportTemplate.
-                List<ReportExportTemplate> reportExportTemplateList = Find(mapper, new GetAllFromReportExportTemplateFactory(), searchIdentity);
-
-                return reportExportTemplateList;
+                return Find(mapper, new GetAllFromReportExportTemplateFactory(), searchIdentity);
             }
             catch (SqlException ex)
             {

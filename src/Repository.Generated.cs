@@ -718,8 +718,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 	    public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
 		{
 			// The procedure takes no parameters; the identity argument is ignored.
-			DbCommand command = db.GetStoredProcCommand("GetAllFromSourceSystem");
-			return command;
+			return db.GetStoredProcCommand("GetAllFromSourceSystem");
 		}
 		#endregion
     

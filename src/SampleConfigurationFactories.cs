@@ -171,9 +171,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 
 		public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
 		{
-			DbCommand dbCommand = db.GetStoredProcCommand("GetAllFromSampleConfiguration");
-
-			return dbCommand;
+			return db.GetStoredProcCommand("GetAllFromSampleConfiguration");
 		}
 
 		#endregion

@@ -100,9 +100,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
     internal sealed class GetAllFromSampleTemplateConfigurationDisplayElementSymbolSelectionFactory : ISelectionFactory<NullableIdentity>, IDbToBusinessEntityNameMapper	{
         public DbCommand ConstructSelectCommand(Database db, NullableIdentity nullableIdentity)
         {
-            DbCommand command = db.GetStoredProcCommand("GetAllFromSampleTemplateConfigurationDisplayElementSymbol");
-
-            return command;
+            return db.GetStoredProcCommand("GetAllFromSampleTemplateConfigurationDisplayElementSymbol");
         }
 
         /// <summary>

@@ -37,9 +37,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             try
             {
                 NullableIdentity nullableIdentity = new NullableIdentity();
-                List<SchemeElementToLocation> schemeElementToLocationBusinessEntityCollection = 
-                    Find(schemeElementToLocationSelectionFactory, new GetAllFromSchemeElementToLocationFactory(), nullableIdentity);
-                return schemeElementToLocationBusinessEntityCollection;
+                return Find(schemeElementToLocationSelectionFactory, new GetAllFromSchemeElementToLocationFactory(), nullableIdentity);
             }
             catch (SqlException ex)
             {
@@ -86,9 +84,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             try
             {
                 GetSchemeElementToLocationSearchIdentity getSchemeElementToLocationSearchIdentity = new GetSchemeElementToLocationSearchIdentity(schemeElementID, schemeID, locationID, elementID, digestCode, analysisCode, elementSymbol, unitID, equationID, elementName, reported, detectionLimit, resultIncrement, significantFigure, printWorkSheet, weightColumn, allowNegatives, reportOrder, flags, active, minDL, maxDL, reportedName, catchWeight, rEquation, triggerType, targetElement, triggerEquation, minCatchWeight, maxCatchWeight, currentPage, pageSize, sortBy);
-                List<SchemeElementToLocation> schemeElementToLocationBusinessEntityCollection = 
-                    Find(schemeElementToLocationSelectionFactory, new GetSchemeElementToLocationSearchFactory(), getSchemeElementToLocationSearchIdentity);
-                return schemeElementToLocationBusinessEntityCollection;
+                return Find(schemeElementToLocationSelectionFactory, new GetSchemeElementToLocationSearchFactory(), getSchemeElementToLocationSearchIdentity);
             }
             catch (SqlException ex)
             {

@@ -24,8 +24,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             {
                 var searchIdentity = new NullableIdentity();
 
-                List<SpecElement> specElementList = Find<NullableIdentity>(getAllFromSpecElementSelectionFactory, new GetAllFromSpecElementFactory(), searchIdentity);
-                return specElementList;
+                return Find<NullableIdentity>(getAllFromSpecElementSelectionFactory, new GetAllFromSpecElementFactory(), searchIdentity);
             }
             catch (SqlException ex)
             {
@@ -42,8 +41,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             ISelectionFactory<Int32> getSpecElementBySpecElementIDSelectionFactory = new GetSpecElementBySpecElementIDSelectionFactory();
             try
             {
-                SpecElement specElement = FindOne(getSpecElementBySpecElementIDSelectionFactory, new GetSpecElementBySpecElementIDFactory(), SpecElementIDField	);
-                return specElement;
+                return FindOne(getSpecElementBySpecElementIDSelectionFactory, new GetSpecElementBySpecElementIDFactory(), SpecElementIDField	);
             }
             catch (SqlException ex)
             {
@@ -67,8 +65,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             {
                 var searchIdentity = new GetManyByIDSSearchIdentity(strXMLID, strFieldName, GetManySpecElementByIDsStoredProcedureName);
 
-                List<SpecElement> specElementList = Find(getManySpecElementByIDsSelectionFactory, new GetManySpecElementByIDsFactory(), searchIdentity);
-                return specElementList;
+                return Find(getManySpecElementByIDsSelectionFactory, new GetManySpecElementByIDsFactory(), searchIdentity);
             }
             catch (SqlException ex)
             {
@@ -89,8 +86,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             {
                 var searchIdentity = new GetSpecElementSearchIdentity(specElementID,specID,specElementName,digestCode,elementSymbol,schemeID,elementID,displayOrder, currentPage, pageSize, sortBy);
 
-                List<SpecElement> specElementList = Find(getSpecElementSearchSelectionFactory, new GetSpecElementSearchFactory(), searchIdentity);
-                return specElementList;
+                return Find(getSpecElementSearchSelectionFactory, new GetSpecElementSearchFactory(), searchIdentity);
             }
             catch (SqlException ex)
             {

@@ -43,9 +43,8 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			try
 			{
 				NullableIdentity nullableIdentity=new NullableIdentity();
-				List<SpecSubGroupRule> specSubGroupRuleCollection =  Find<NullableIdentity>(selectionFactory
+				return Find<NullableIdentity>(selectionFactory
 					,new GetAllFromSpecSubGroupRuleFactory(), nullableIdentity,null);
-				return specSubGroupRuleCollection;
 			}
 			catch (SqlException sqlex)
 			{
@@ -138,9 +137,8 @@ namespace BraveNor.LIMS.DAL.DataAccess
 				// Passes the procedure name "GetManySpecSubGroupRuleByIDs" to the shared by-ids
 				// selection factory, with an empty string as the last argument.
 				GetManyByIDSSearchIdentity getManyByIDSSearchIdentity =new GetManyByIDSSearchIdentity(strXMLID, strFieldName, "GetManySpecSubGroupRuleByIDs", "");
-				List<SpecSubGroupRule> specSubGroupRuleCollection =  Find<GetManyByIDSSearchIdentity>(selectionFactory
+				return Find<GetManyByIDSSearchIdentity>(selectionFactory
 					,new GetManySpecSubGroupRuleByIDsFactory(), getManyByIDSSearchIdentity,null);
-				return specSubGroupRuleCollection;
 			}
 			catch (SqlException sqlex)
 			{
@@ -216,10 +214,8 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			ISelectionFactory<string> selectionFactory= new ProcessManySpecSubGroupRuleXMLSelectionFactory();
 			try
 			{
-				List<SpecSubGroupRule> specSubGroupRuleCollection =  Find<string>(selectionFactory
+				return Find<string>(selectionFactory
 					,new ProcessManySpecSubGroupRuleXMLFactory(), itemXML, null);
-
-				return specSubGroupRuleCollection;
 			}
 			catch (SqlException sqlex)
 			{

@@ -37,8 +37,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			{
 				// NullableIdentity carries no filter value.
 				NullableIdentity addressIDFieldIdentity = new NullableIdentity();
-				var queryResult = Find(selectionFactory, new GetAllFromSuiteInclusionExclusionFactory(), addressIDFieldIdentity);
-				return queryResult;
+				return Find(selectionFactory, new GetAllFromSuiteInclusionExclusionFactory(), addressIDFieldIdentity);
 			}
 			catch (SqlException ex)
 			{
@@ -58,10 +57,9 @@ namespace BraveNor.LIMS.DAL.DataAccess
             ISelectionFactory<System.Int32> selectionFactory = new GetSuiteInclusionExclusionBySuiteInclusionExclusionIDSelectionFactory();
             try  
             {
-                SuiteInclusionExclusion item = FindOne(selectionFactory,
+                return FindOne(selectionFactory,
                     new GetSuiteInclusionExclusionBySuiteInclusionExclusionIDFactory(),
                     SuiteInclusionExclusionIDField);
-                return item;
             }
             catch (SqlException ex)
             {

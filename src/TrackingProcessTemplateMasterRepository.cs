@@ -36,10 +36,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			{
 				NullableIdentity domainObject = new NullableIdentity();
 
-				List<TrackingProcessTemplateMaster> domainObjects =
-						Find<NullableIdentity>(selectionFactory, new GetAllFromTrackingProcessTemplateMasterFactory(), domainObject);
-
-				return domainObjects;
+				return Find<NullableIdentity>(selectionFactory, new GetAllFromTrackingProcessTemplateMasterFactory(), domainObject);
 			}
 			catch (SqlException sqlEx)
 			{
@@ -67,9 +64,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 				// FindOne takes its result from what the factory builds from the reader. The
 				// handler below always throws, so the empty entity after the catch is never
 				// returned.
-				TrackingProcessTemplateMaster trackingProcessTemplateMaster = FindOne<Int32>(selectionFactory, new GetTrackingProcessTemplateMasterByTrackingProcessTemplateIDFactory(), TrackingProcessTemplateIDField);
-
-				return trackingProcessTemplateMaster;
+				return FindOne<Int32>(selectionFactory, new GetTrackingProcessTemplateMasterByTrackingProcessTemplateIDFactory(), TrackingProcessTemplateIDField);
 			}
 			catch (SqlException sqlEx)
 			{
@@ -105,10 +100,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 				GetTrackingProcessTemplateMasterSearchIdentity domainObject =
 					new GetTrackingProcessTemplateMasterSearchIdentity(trackingProcessTemplateID, trackingProcessTemplateName, description, locationID, active, currentPage, pageSize, sortBy);
 
-				List<TrackingProcessTemplateMaster> domainObjects =
-						Find<GetTrackingProcessTemplateMasterSearchIdentity>(selectionFactory, new GetTrackingProcessTemplateMasterSearchFactory(), domainObject);
-
-				return domainObjects;
+				return Find<GetTrackingProcessTemplateMasterSearchIdentity>(selectionFactory, new GetTrackingProcessTemplateMasterSearchFactory(), domainObject);
 			}
 			catch (SqlException sqlEx)
 			{
@@ -202,9 +194,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			{
 				// The XML procedure returns rows, so it is run through Find rather than through an
 				// insert or update path.
-				List<TrackingProcessTemplateMaster> domainObjects = Find<String>(selectionFactory, new ProcessManyTrackingProcessTemplateMasterXMLFactory(), itemXML);
-
-				return domainObjects;
+				return Find<String>(selectionFactory, new ProcessManyTrackingProcessTemplateMasterXMLFactory(), itemXML);
 			}
 			catch (SqlException sqlEx)
 			{

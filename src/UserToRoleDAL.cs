@@ -316,8 +316,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             // This procedure takes no parameters. The NullableIdentity argument exists only to
             // satisfy ISelectionFactory and is ignored.
-            DbCommand _dbCommand = db.GetStoredProcCommand("GetAllFromWidgetAccess");
-            return _dbCommand;
+            return db.GetStoredProcCommand("GetAllFromWidgetAccess");
         }
         #endregion
 

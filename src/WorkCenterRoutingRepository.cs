@@ -25,9 +25,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 
 				// The list comes from the base Find, which turns each row into an entity with the
 				// given domain factory.
-				var WorkCenterRoutings = Find(factory, new GetAllFromWorkCenterRoutingFactory(), nullableIdentity, null);
-
-				return WorkCenterRoutings;
+				return Find(factory, new GetAllFromWorkCenterRoutingFactory(), nullableIdentity, null);
 
 			}
 			catch (System.Data.SqlClient.SqlException ex)
@@ -49,9 +47,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 
 				// The value FindOne returns for a key with no matching row comes from the base
 				// class, not from this method.
-				var WorkCenterRouting = FindOne(factory, new GetWorkCenterRoutingByWorkCenterRoutingIDFactory(), WorkCenterRoutingIDField, null);
-
-				return WorkCenterRouting;
+				return FindOne(factory, new GetWorkCenterRoutingByWorkCenterRoutingIDFactory(), WorkCenterRoutingIDField, null);
 
 			}
 			catch (System.Data.SqlClient.SqlException ex)
@@ -71,9 +67,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			{
 
 				GetWorkCenterRoutingSearchIdentity getWorkCenterRoutingSearchIdentity = new GetWorkCenterRoutingSearchIdentity(workCenterRoutingID, workCenterID, workCenterTypeID, flags, flagsOperator, routingName, routingStep, locationID, digestCode, analysisCode, trackingProcessID, currentPage, pageSize, sortBy);
-				var WorkCenterRoutings = Find(factory, new GetWorkCenterRoutingSearchFactory(), getWorkCenterRoutingSearchIdentity, null);
-
-				return WorkCenterRoutings;
+				return Find(factory, new GetWorkCenterRoutingSearchFactory(), getWorkCenterRoutingSearchIdentity, null);
 
 			}
 			catch (System.Data.SqlClient.SqlException ex)
@@ -140,9 +134,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 
 				// One call processes the whole batch, and the rows that come back say what action
 				// each item needs.
-				var workCenterRoutings = Find(factory, new ProcessManyWorkCenterRoutingXMLFactory(), itemXML, null);
-
-				return workCenterRoutings;
+				return Find(factory, new ProcessManyWorkCenterRoutingXMLFactory(), itemXML, null);
 
 			}
 			catch (System.Data.SqlClient.SqlException ex)

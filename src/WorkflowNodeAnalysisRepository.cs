@@ -40,8 +40,7 @@ public sealed class WorkflowNodeAnalysisRepository : Repository<WorkflowNodeAnal
             ISelectionFactory<Int32> factory = new GetWorkflowNodeAnalysisByWorkflowNodeAnalysisIDSelectionFactory();
             try
             {
-                WorkflowNodeAnalysis businessEntity = this.FindOne<Int32>(factory, new GetWorkflowNodeAnalysisByWorkflowNodeAnalysisIDFactory(), WorkflowNodeAnalysisIDField);
-                return businessEntity;
+                return this.FindOne<Int32>(factory, new GetWorkflowNodeAnalysisByWorkflowNodeAnalysisIDFactory(), WorkflowNodeAnalysisIDField);
             }
             catch (SqlException ex)
             {
