@@ -19,49 +19,49 @@ namespace BraveNor.LIMS.DAL.DataAccess
             AnalysisType analysisType = new AnalysisType();
             // Columns are found by name, so the column order returned by the procedure does not
             // matter.
-            int ordinal0 = reader.GetOrdinal("Active");
-            if (!reader.IsDBNull(ordinal0))
+            int activeOrdinal = reader.GetOrdinal("Active");
+            if (!reader.IsDBNull(activeOrdinal))
             {
-                if (!reader.IsDBNull(ordinal0))
-                    analysisType.Active = reader.GetBoolean(ordinal0);
+                if (!reader.IsDBNull(activeOrdinal))
+                    analysisType.Active = reader.GetBoolean(activeOrdinal);
             }
-            int ordinal1 = reader.GetOrdinal("AnalysisTypeID");
-            if (!reader.IsDBNull(ordinal1))
+            int analysisTypeIDOrdinal = reader.GetOrdinal("AnalysisTypeID");
+            if (!reader.IsDBNull(analysisTypeIDOrdinal))
             {
-                analysisType.AnalysisTypeID = reader.GetInt32(ordinal1);
+                analysisType.AnalysisTypeID = reader.GetInt32(analysisTypeIDOrdinal);
             }
-            int ordinal2 = reader.GetOrdinal("AnalysisTypeName");
-            if (!reader.IsDBNull(ordinal2))
+            int analysisTypeNameOrdinal = reader.GetOrdinal("AnalysisTypeName");
+            if (!reader.IsDBNull(analysisTypeNameOrdinal))
             {
-                analysisType.AnalysisTypeName = reader.GetString(ordinal2);
+                analysisType.AnalysisTypeName = reader.GetString(analysisTypeNameOrdinal);
             }
-            int ordinal3 = reader.GetOrdinal("CreatedBy");
-            if (!reader.IsDBNull(ordinal3))
+            int createdByOrdinal = reader.GetOrdinal("CreatedBy");
+            if (!reader.IsDBNull(createdByOrdinal))
             {
-                analysisType.CreatedBy = reader.GetString(ordinal3);
+                analysisType.CreatedBy = reader.GetString(createdByOrdinal);
             }
-            int ordinal4 = reader.GetOrdinal("CreatedOn");
-            if (!reader.IsDBNull(ordinal4))
+            int createdOnOrdinal = reader.GetOrdinal("CreatedOn");
+            if (!reader.IsDBNull(createdOnOrdinal))
             {
-                if (!reader.IsDBNull(ordinal4))
-                    analysisType.CreatedOn = reader.GetDateTime(ordinal4);
+                if (!reader.IsDBNull(createdOnOrdinal))
+                    analysisType.CreatedOn = reader.GetDateTime(createdOnOrdinal);
             }
-            int ordinal5 = reader.GetOrdinal("LastUpdatedBy");
-            if (!reader.IsDBNull(ordinal5))
+            int lastUpdatedByOrdinal = reader.GetOrdinal("LastUpdatedBy");
+            if (!reader.IsDBNull(lastUpdatedByOrdinal))
             {
-                analysisType.LastUpdatedBy = reader.GetString(ordinal5);
+                analysisType.LastUpdatedBy = reader.GetString(lastUpdatedByOrdinal);
             }
-            int ordinal6 = reader.GetOrdinal("LastUpdatedOn");
-            if (!reader.IsDBNull(ordinal6))
+            int lastUpdatedOnOrdinal = reader.GetOrdinal("LastUpdatedOn");
+            if (!reader.IsDBNull(lastUpdatedOnOrdinal))
             {
-                if (!reader.IsDBNull(ordinal6))
-                    analysisType.LastUpdatedOn = reader.GetDateTime(ordinal6);
+                if (!reader.IsDBNull(lastUpdatedOnOrdinal))
+                    analysisType.LastUpdatedOn = reader.GetDateTime(lastUpdatedOnOrdinal);
             }
-            int ordinal7 = reader.GetOrdinal("LocationID");
-            if (!reader.IsDBNull(ordinal7))
+            int locationIDOrdinal = reader.GetOrdinal("LocationID");
+            if (!reader.IsDBNull(locationIDOrdinal))
             {
-                if (!reader.IsDBNull(ordinal7))
-                    analysisType.LocationID = reader.GetInt32(ordinal7);
+                if (!reader.IsDBNull(locationIDOrdinal))
+                    analysisType.LocationID = reader.GetInt32(locationIDOrdinal);
             }
 
             return analysisType;

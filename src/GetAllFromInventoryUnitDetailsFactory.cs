@@ -15,62 +15,62 @@ namespace BraveNor.LIMS.DAL.DataAccess
             InventoryUnitDetails inventoryUnitDetails = new InventoryUnitDetails();
 			// GetOrdinal throws if the result set lacks the column, so the procedure must return
 			// every column read here.
-			int ordinal = reader.GetOrdinal("InventoryUnitDetailsID");
+			int inventoryUnitDetailsIDOrdinal = reader.GetOrdinal("InventoryUnitDetailsID");
 			// On DBNull the property keeps its default from the constructor.
-			if (!reader.IsDBNull(ordinal))
+			if (!reader.IsDBNull(inventoryUnitDetailsIDOrdinal))
 			{
-				inventoryUnitDetails.InventoryUnitDetailsID = reader.GetInt32(ordinal);
+				inventoryUnitDetails.InventoryUnitDetailsID = reader.GetInt32(inventoryUnitDetailsIDOrdinal);
 			}
-			int ordinal2 = reader.GetOrdinal("InventoryID");
-			if (!reader.IsDBNull(ordinal2))
+			int inventoryIDOrdinal = reader.GetOrdinal("InventoryID");
+			if (!reader.IsDBNull(inventoryIDOrdinal))
 			{
-				inventoryUnitDetails.InventoryID = reader.GetInt32(ordinal2);
+				inventoryUnitDetails.InventoryID = reader.GetInt32(inventoryIDOrdinal);
 			}
-			int ordinal3 = reader.GetOrdinal("CreatedOn");
-			if (!reader.IsDBNull(ordinal3))
+			int createdOnOrdinal = reader.GetOrdinal("CreatedOn");
+			if (!reader.IsDBNull(createdOnOrdinal))
 			{
-				inventoryUnitDetails.CreatedOn = new DateTime?(reader.GetDateTime(ordinal3));
+				inventoryUnitDetails.CreatedOn = new DateTime?(reader.GetDateTime(createdOnOrdinal));
 			}
-			int ordinal4 = reader.GetOrdinal("CreatedBy");
-			if (!reader.IsDBNull(ordinal4))
+			int createdByOrdinal = reader.GetOrdinal("CreatedBy");
+			if (!reader.IsDBNull(createdByOrdinal))
 			{
-				inventoryUnitDetails.CreatedBy = reader.GetString(ordinal4);
+				inventoryUnitDetails.CreatedBy = reader.GetString(createdByOrdinal);
 			}
-			int ordinal5 = reader.GetOrdinal("LastUpdatedBy");
-			if (!reader.IsDBNull(ordinal5))
+			int lastUpdatedByOrdinal = reader.GetOrdinal("LastUpdatedBy");
+			if (!reader.IsDBNull(lastUpdatedByOrdinal))
 			{
-				inventoryUnitDetails.LastUpdatedBy = reader.GetString(ordinal5);
+				inventoryUnitDetails.LastUpdatedBy = reader.GetString(lastUpdatedByOrdinal);
 			}
-			int ordinal6 = reader.GetOrdinal("LastUpdatedOn");
-			if (!reader.IsDBNull(ordinal6))
+			int lastUpdatedOnOrdinal = reader.GetOrdinal("LastUpdatedOn");
+			if (!reader.IsDBNull(lastUpdatedOnOrdinal))
 			{
-				inventoryUnitDetails.LastUpdatedOn = new DateTime?(reader.GetDateTime(ordinal6));
+				inventoryUnitDetails.LastUpdatedOn = new DateTime?(reader.GetDateTime(lastUpdatedOnOrdinal));
 			}
-			int ordinal7 = reader.GetOrdinal("DateDisposed");
-			if (!reader.IsDBNull(ordinal7))
+			int dateDisposedOrdinal = reader.GetOrdinal("DateDisposed");
+			if (!reader.IsDBNull(dateDisposedOrdinal))
 			{
-				inventoryUnitDetails.DateDisposed = new DateTime?(reader.GetDateTime(ordinal7));
+				inventoryUnitDetails.DateDisposed = new DateTime?(reader.GetDateTime(dateDisposedOrdinal));
 			}
-			int ordinal8 = reader.GetOrdinal("DateOpened");
-			if (!reader.IsDBNull(ordinal8))
+			int dateOpenedOrdinal = reader.GetOrdinal("DateOpened");
+			if (!reader.IsDBNull(dateOpenedOrdinal))
 			{
-				inventoryUnitDetails.DateOpened = new DateTime?(reader.GetDateTime(ordinal8));
+				inventoryUnitDetails.DateOpened = new DateTime?(reader.GetDateTime(dateOpenedOrdinal));
 			}
-			int ordinal9 = reader.GetOrdinal("DisposalMethod");
-			if (!reader.IsDBNull(ordinal9))
+			int disposalMethodOrdinal = reader.GetOrdinal("DisposalMethod");
+			if (!reader.IsDBNull(disposalMethodOrdinal))
 			{
-				inventoryUnitDetails.DisposalMethod = reader.GetString(ordinal9);
+				inventoryUnitDetails.DisposalMethod = reader.GetString(disposalMethodOrdinal);
 			}
-			int ordinal10 = reader.GetOrdinal("Active");
-			if (!reader.IsDBNull(ordinal10))
+			int activeOrdinal = reader.GetOrdinal("Active");
+			if (!reader.IsDBNull(activeOrdinal))
 			{
 				// Active is read only when not null; a null column leaves the default.
-				inventoryUnitDetails.Active = reader.GetBoolean(ordinal10);
+				inventoryUnitDetails.Active = reader.GetBoolean(activeOrdinal);
 			}
-			int ordinal11 = reader.GetOrdinal("Flags");
-			if (!reader.IsDBNull(ordinal11))
+			int flagsOrdinal = reader.GetOrdinal("Flags");
+			if (!reader.IsDBNull(flagsOrdinal))
 			{
-				inventoryUnitDetails.Flags = new int?(reader.GetInt32(ordinal11));
+				inventoryUnitDetails.Flags = new int?(reader.GetInt32(flagsOrdinal));
 			}
 			return inventoryUnitDetails;
 		}

@@ -15,57 +15,57 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			JobTemplateWorksheetMessage jobTemplateWorksheetMessage = new JobTemplateWorksheetMessage();
 			// Each column is read only when it is not DBNull, so a null leaves the property at its
 			// default.
-			int ordinal = reader.GetOrdinal("CreatedBy");
-			if (!reader.IsDBNull(ordinal))
+			int createdByOrdinal = reader.GetOrdinal("CreatedBy");
+			if (!reader.IsDBNull(createdByOrdinal))
 			{
-				jobTemplateWorksheetMessage.CreatedBy = reader.GetString(ordinal);
+				jobTemplateWorksheetMessage.CreatedBy = reader.GetString(createdByOrdinal);
 			}
-			int ordinal2 = reader.GetOrdinal("CreatedOn");
-			if (!reader.IsDBNull(ordinal2))
+			int createdOnOrdinal = reader.GetOrdinal("CreatedOn");
+			if (!reader.IsDBNull(createdOnOrdinal))
 			{
-				jobTemplateWorksheetMessage.CreatedOn = new DateTime?(reader.GetDateTime(ordinal2));
+				jobTemplateWorksheetMessage.CreatedOn = new DateTime?(reader.GetDateTime(createdOnOrdinal));
 			}
-			int ordinal3 = reader.GetOrdinal("DigestCode");
-			if (!reader.IsDBNull(ordinal3))
+			int digestCodeOrdinal = reader.GetOrdinal("DigestCode");
+			if (!reader.IsDBNull(digestCodeOrdinal))
 			{
-				jobTemplateWorksheetMessage.DigestCode = reader.GetString(ordinal3);
+				jobTemplateWorksheetMessage.DigestCode = reader.GetString(digestCodeOrdinal);
 			}
-			int ordinal4 = reader.GetOrdinal("Flags");
-			if (!reader.IsDBNull(ordinal4))
+			int flagsOrdinal = reader.GetOrdinal("Flags");
+			if (!reader.IsDBNull(flagsOrdinal))
 			{
-				jobTemplateWorksheetMessage.Flags = new int?(reader.GetInt32(ordinal4));
+				jobTemplateWorksheetMessage.Flags = new int?(reader.GetInt32(flagsOrdinal));
 			}
-			int ordinal5 = reader.GetOrdinal("JobTemplateID");
-			if (!reader.IsDBNull(ordinal5))
+			int jobTemplateIDOrdinal = reader.GetOrdinal("JobTemplateID");
+			if (!reader.IsDBNull(jobTemplateIDOrdinal))
 			{
-				jobTemplateWorksheetMessage.JobTemplateID = reader.GetInt32(ordinal5);
+				jobTemplateWorksheetMessage.JobTemplateID = reader.GetInt32(jobTemplateIDOrdinal);
 			}
-			int ordinal6 = reader.GetOrdinal("JobTemplateWorksheetMessageID");
-			if (!reader.IsDBNull(ordinal6))
+			int jobTemplateWorksheetMessageIDOrdinal = reader.GetOrdinal("JobTemplateWorksheetMessageID");
+			if (!reader.IsDBNull(jobTemplateWorksheetMessageIDOrdinal))
 			{
-				jobTemplateWorksheetMessage.JobTemplateWorksheetMessageID = reader.GetInt32(ordinal6);
+				jobTemplateWorksheetMessage.JobTemplateWorksheetMessageID = reader.GetInt32(jobTemplateWorksheetMessageIDOrdinal);
 			}
-			int ordinal7 = reader.GetOrdinal("LastUpdatedBy");
-			if (!reader.IsDBNull(ordinal7))
+			int lastUpdatedByOrdinal = reader.GetOrdinal("LastUpdatedBy");
+			if (!reader.IsDBNull(lastUpdatedByOrdinal))
 			{
-				jobTemplateWorksheetMessage.LastUpdatedBy = reader.GetString(ordinal7);
+				jobTemplateWorksheetMessage.LastUpdatedBy = reader.GetString(lastUpdatedByOrdinal);
 			}
-			int ordinal8 = reader.GetOrdinal("LastUpdatedOn");
-			if (!reader.IsDBNull(ordinal8))
+			int lastUpdatedOnOrdinal = reader.GetOrdinal("LastUpdatedOn");
+			if (!reader.IsDBNull(lastUpdatedOnOrdinal))
 			{
-				jobTemplateWorksheetMessage.LastUpdatedOn = new DateTime?(reader.GetDateTime(ordinal8));
+				jobTemplateWorksheetMessage.LastUpdatedOn = new DateTime?(reader.GetDateTime(lastUpdatedOnOrdinal));
 			}
-			int ordinal9 = reader.GetOrdinal("LocationID");
-			if (!reader.IsDBNull(ordinal9))
+			int locationIDOrdinal = reader.GetOrdinal("LocationID");
+			if (!reader.IsDBNull(locationIDOrdinal))
 			{
-				jobTemplateWorksheetMessage.LocationID = reader.GetInt32(ordinal9);
+				jobTemplateWorksheetMessage.LocationID = reader.GetInt32(locationIDOrdinal);
 			}
 			// NoteID is read as a 64-bit value; the column must be bigint, or GetInt64 throws an
 			// invalid cast.
-			int ordinal10 = reader.GetOrdinal("NoteID");
-			if (!reader.IsDBNull(ordinal10))
+			int noteIDOrdinal = reader.GetOrdinal("NoteID");
+			if (!reader.IsDBNull(noteIDOrdinal))
 			{
-				jobTemplateWorksheetMessage.NoteID = new long?(reader.GetInt64(ordinal10));
+				jobTemplateWorksheetMessage.NoteID = new long?(reader.GetInt64(noteIDOrdinal));
 			}
 			return jobTemplateWorksheetMessage;
 		}

@@ -15,67 +15,67 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             PrecisionParameterSetting precisionParameterSetting = new PrecisionParameterSetting();
             // The ID is read as Int64, so the column must be bigint; GetInt32 would throw on it.
-            int Ordinal = reader.GetOrdinal("PrecisionParameterSettingID");
-            if (!reader.IsDBNull(Ordinal))
-                precisionParameterSetting.PrecisionParameterSettingID = reader.GetInt64(Ordinal);
-            int Ordinal1 = reader.GetOrdinal("Type");
-            if (!reader.IsDBNull(Ordinal1))
-                precisionParameterSetting.Type = reader.GetString(Ordinal1);
-            int Ordinal2 = reader.GetOrdinal("StoreIn");
-            if (!reader.IsDBNull(Ordinal2))
-                precisionParameterSetting.StoreIn = reader.GetString(Ordinal2);
-            int Ordinal3 = reader.GetOrdinal("Condition");
-            if (!reader.IsDBNull(Ordinal3))
-                precisionParameterSetting.Condition = reader.GetString(Ordinal3);
-            int Ordinal4 = reader.GetOrdinal("Expression");
-            if (!reader.IsDBNull(Ordinal4))
-                precisionParameterSetting.Expression = reader.GetString(Ordinal4);
-            int Ordinal5 = reader.GetOrdinal("UnitID");
-            if (!reader.IsDBNull(Ordinal5))
-                precisionParameterSetting.UnitID = reader.GetInt32(Ordinal5);
-            int Ordinal6 = reader.GetOrdinal("DisplayFormat");
-            if (!reader.IsDBNull(Ordinal6))
-                precisionParameterSetting.DisplayFormat = reader.GetString(Ordinal6);
-            int Ordinal7 = reader.GetOrdinal("Sequence");
+            int precisionParameterSettingIDOrdinal = reader.GetOrdinal("PrecisionParameterSettingID");
+            if (!reader.IsDBNull(precisionParameterSettingIDOrdinal))
+                precisionParameterSetting.PrecisionParameterSettingID = reader.GetInt64(precisionParameterSettingIDOrdinal);
+            int typeOrdinal = reader.GetOrdinal("Type");
+            if (!reader.IsDBNull(typeOrdinal))
+                precisionParameterSetting.Type = reader.GetString(typeOrdinal);
+            int storeInOrdinal = reader.GetOrdinal("StoreIn");
+            if (!reader.IsDBNull(storeInOrdinal))
+                precisionParameterSetting.StoreIn = reader.GetString(storeInOrdinal);
+            int conditionOrdinal = reader.GetOrdinal("Condition");
+            if (!reader.IsDBNull(conditionOrdinal))
+                precisionParameterSetting.Condition = reader.GetString(conditionOrdinal);
+            int expressionOrdinal = reader.GetOrdinal("Expression");
+            if (!reader.IsDBNull(expressionOrdinal))
+                precisionParameterSetting.Expression = reader.GetString(expressionOrdinal);
+            int unitIDOrdinal = reader.GetOrdinal("UnitID");
+            if (!reader.IsDBNull(unitIDOrdinal))
+                precisionParameterSetting.UnitID = reader.GetInt32(unitIDOrdinal);
+            int displayFormatOrdinal = reader.GetOrdinal("DisplayFormat");
+            if (!reader.IsDBNull(displayFormatOrdinal))
+                precisionParameterSetting.DisplayFormat = reader.GetString(displayFormatOrdinal);
+            int sequenceOrdinal = reader.GetOrdinal("Sequence");
             // Sequence and DivisionID are read with GetInt16, so their columns must be smallint.
-            if (!reader.IsDBNull(Ordinal7))
-                precisionParameterSetting.Sequence = reader.GetInt16(Ordinal7);
-            int Ordinal8 = reader.GetOrdinal("BelongsTo");
-            if (!reader.IsDBNull(Ordinal8))
-                precisionParameterSetting.BelongsTo = reader.GetString(Ordinal8);
-            int Ordinal9 = reader.GetOrdinal("RecordID");
+            if (!reader.IsDBNull(sequenceOrdinal))
+                precisionParameterSetting.Sequence = reader.GetInt16(sequenceOrdinal);
+            int belongsToOrdinal = reader.GetOrdinal("BelongsTo");
+            if (!reader.IsDBNull(belongsToOrdinal))
+                precisionParameterSetting.BelongsTo = reader.GetString(belongsToOrdinal);
+            int recordIDOrdinal = reader.GetOrdinal("RecordID");
             // RecordID is read as a string even though it ends in ID.
-            if (!reader.IsDBNull(Ordinal9))
-                precisionParameterSetting.RecordID = reader.GetString(Ordinal9);
-            int Ordinal10 = reader.GetOrdinal("Flags");
-            if (!reader.IsDBNull(Ordinal10))
-                precisionParameterSetting.Flags = reader.GetInt32(Ordinal10);
-            int Ordinal11 = reader.GetOrdinal("Active");
-            if (!reader.IsDBNull(Ordinal11))
-                precisionParameterSetting.Active = reader.GetBoolean(Ordinal11);
-            int Ordinal12 = reader.GetOrdinal("DivisionID");
-            if (!reader.IsDBNull(Ordinal12))
-                precisionParameterSetting.DivisionID = reader.GetInt16(Ordinal12);
-            int Ordinal13 = reader.GetOrdinal("LocationID");
-            if (!reader.IsDBNull(Ordinal13))
-                precisionParameterSetting.LocationID = reader.GetInt32(Ordinal13);
-            int Ordinal14 = reader.GetOrdinal("LastUpdatedBy");
-            if (!reader.IsDBNull(Ordinal14))
-                precisionParameterSetting.LastUpdatedBy = reader.GetString(Ordinal14);
-            int Ordinal15 = reader.GetOrdinal("LastUpdatedOn");
-            if (!reader.IsDBNull(Ordinal15))
-                precisionParameterSetting.LastUpdatedOn = reader.GetDateTime(Ordinal15);
-            int Ordinal16 = reader.GetOrdinal("CreatedBy");
-            if (!reader.IsDBNull(Ordinal16))
-                precisionParameterSetting.CreatedBy = reader.GetString(Ordinal16);
-            int Ordinal17 = reader.GetOrdinal("CreatedOn");
-            if (!reader.IsDBNull(Ordinal17))
-                precisionParameterSetting.CreatedOn = reader.GetDateTime(Ordinal17);
+            if (!reader.IsDBNull(recordIDOrdinal))
+                precisionParameterSetting.RecordID = reader.GetString(recordIDOrdinal);
+            int flagsOrdinal = reader.GetOrdinal("Flags");
+            if (!reader.IsDBNull(flagsOrdinal))
+                precisionParameterSetting.Flags = reader.GetInt32(flagsOrdinal);
+            int activeOrdinal = reader.GetOrdinal("Active");
+            if (!reader.IsDBNull(activeOrdinal))
+                precisionParameterSetting.Active = reader.GetBoolean(activeOrdinal);
+            int divisionIDOrdinal = reader.GetOrdinal("DivisionID");
+            if (!reader.IsDBNull(divisionIDOrdinal))
+                precisionParameterSetting.DivisionID = reader.GetInt16(divisionIDOrdinal);
+            int locationIDOrdinal = reader.GetOrdinal("LocationID");
+            if (!reader.IsDBNull(locationIDOrdinal))
+                precisionParameterSetting.LocationID = reader.GetInt32(locationIDOrdinal);
+            int lastUpdatedByOrdinal = reader.GetOrdinal("LastUpdatedBy");
+            if (!reader.IsDBNull(lastUpdatedByOrdinal))
+                precisionParameterSetting.LastUpdatedBy = reader.GetString(lastUpdatedByOrdinal);
+            int lastUpdatedOnOrdinal = reader.GetOrdinal("LastUpdatedOn");
+            if (!reader.IsDBNull(lastUpdatedOnOrdinal))
+                precisionParameterSetting.LastUpdatedOn = reader.GetDateTime(lastUpdatedOnOrdinal);
+            int createdByOrdinal = reader.GetOrdinal("CreatedBy");
+            if (!reader.IsDBNull(createdByOrdinal))
+                precisionParameterSetting.CreatedBy = reader.GetString(createdByOrdinal);
+            int createdOnOrdinal = reader.GetOrdinal("CreatedOn");
+            if (!reader.IsDBNull(createdOnOrdinal))
+                precisionParameterSetting.CreatedOn = reader.GetDateTime(createdOnOrdinal);
             // The parent ID uses the same Int64 type as the key. When it is NULL, the setting is
             // left with no parent value.
-            int Ordinal18 = reader.GetOrdinal("ParentPrecisionParameterSettingID");
-            if (!reader.IsDBNull(Ordinal18))
-                precisionParameterSetting.ParentPrecisionParameterSettingID = reader.GetInt64(Ordinal18);
+            int parentPrecisionParameterSettingIDOrdinal = reader.GetOrdinal("ParentPrecisionParameterSettingID");
+            if (!reader.IsDBNull(parentPrecisionParameterSettingIDOrdinal))
+                precisionParameterSetting.ParentPrecisionParameterSettingID = reader.GetInt64(parentPrecisionParameterSettingIDOrdinal);
             return precisionParameterSetting;
         }
 

@@ -24,561 +24,561 @@ namespace BraveNor.LIMS.DAL.DataAccess
             Sample result0 = new Sample();
             // The IsDBNull check must come before every typed getter, because GetBoolean,
             // GetString and the others throw on a DBNull value instead of returning a default.
-            int ordinal0 = reader.GetOrdinal("CatchWeigth");
-            if(!reader.IsDBNull(ordinal0))
+            int catchWeigthOrdinal = reader.GetOrdinal("CatchWeigth");
+            if(!reader.IsDBNull(catchWeigthOrdinal))
             {
                 // GetBoolean expects a bit column; any other stored type makes the typed getter
                 // throw an InvalidCastException.
-                result0.CatchWeigth = reader.GetBoolean(ordinal0);
+                result0.CatchWeigth = reader.GetBoolean(catchWeigthOrdinal);
             }
 
-            int ordinal1 = reader.GetOrdinal("ClientSampleNo");
-            if(!reader.IsDBNull(ordinal1))
+            int clientSampleNoOrdinal = reader.GetOrdinal("ClientSampleNo");
+            if(!reader.IsDBNull(clientSampleNoOrdinal))
             {
-                result0.ClientSampleNo = reader.GetString(ordinal1);
+                result0.ClientSampleNo = reader.GetString(clientSampleNoOrdinal);
             }
 
-            int ordinal2 = reader.GetOrdinal("CreatedBy");
-            if(!reader.IsDBNull(ordinal2))
+            int createdByOrdinal = reader.GetOrdinal("CreatedBy");
+            if(!reader.IsDBNull(createdByOrdinal))
             {
-                result0.CreatedBy = reader.GetString(ordinal2);
+                result0.CreatedBy = reader.GetString(createdByOrdinal);
             }
 
-            int ordinal3 = reader.GetOrdinal("CreatedOn");
-            if(!reader.IsDBNull(ordinal3))
+            int createdOnOrdinal = reader.GetOrdinal("CreatedOn");
+            if(!reader.IsDBNull(createdOnOrdinal))
             {
-                result0.CreatedOn = reader.GetDateTime(ordinal3);
+                result0.CreatedOn = reader.GetDateTime(createdOnOrdinal);
             }
 
-            int ordinal4 = reader.GetOrdinal("Flags");
-            if(!reader.IsDBNull(ordinal4))
+            int flagsOrdinal = reader.GetOrdinal("Flags");
+            if(!reader.IsDBNull(flagsOrdinal))
             {
                 // GetInt64 needs the column to be a bigint. If this column were narrowed to int in
                 // the database, the call would throw an InvalidCastException rather than widening
                 // the value.
-                result0.Flags = reader.GetInt64(ordinal4);
+                result0.Flags = reader.GetInt64(flagsOrdinal);
             }
 
-            int ordinal5 = reader.GetOrdinal("JobID");
-            if(!reader.IsDBNull(ordinal5))
+            int jobIDOrdinal = reader.GetOrdinal("JobID");
+            if(!reader.IsDBNull(jobIDOrdinal))
             {
-                result0.JobID = reader.GetInt64(ordinal5);
+                result0.JobID = reader.GetInt64(jobIDOrdinal);
             }
 
-            int ordinal6 = reader.GetOrdinal("LastUpdatedBy");
-            if(!reader.IsDBNull(ordinal6))
+            int lastUpdatedByOrdinal = reader.GetOrdinal("LastUpdatedBy");
+            if(!reader.IsDBNull(lastUpdatedByOrdinal))
             {
-                result0.LastUpdatedBy = reader.GetString(ordinal6);
+                result0.LastUpdatedBy = reader.GetString(lastUpdatedByOrdinal);
             }
 
-            int ordinal7 = reader.GetOrdinal("LastUpdatedOn");
-            if(!reader.IsDBNull(ordinal7))
+            int lastUpdatedOnOrdinal = reader.GetOrdinal("LastUpdatedOn");
+            if(!reader.IsDBNull(lastUpdatedOnOrdinal))
             {
-                result0.LastUpdatedOn = reader.GetDateTime(ordinal7);
+                result0.LastUpdatedOn = reader.GetDateTime(lastUpdatedOnOrdinal);
             }
 
-            int ordinal8 = reader.GetOrdinal("LocationID");
-            if(!reader.IsDBNull(ordinal8))
+            int locationIDOrdinal = reader.GetOrdinal("LocationID");
+            if(!reader.IsDBNull(locationIDOrdinal))
             {
                 // GetInt32 needs an int column; a smallint, tinyint or bigint here would throw, so
                 // the procedure's column types and these getters have to change together.
-                result0.LocationID = reader.GetInt32(ordinal8);
+                result0.LocationID = reader.GetInt32(locationIDOrdinal);
             }
 
-            int ordinal9 = reader.GetOrdinal("Prefix");
-            if(!reader.IsDBNull(ordinal9))
+            int prefixOrdinal = reader.GetOrdinal("Prefix");
+            if(!reader.IsDBNull(prefixOrdinal))
             {
-                result0.Prefix = reader.GetString(ordinal9);
+                result0.Prefix = reader.GetString(prefixOrdinal);
             }
 
-            int ordinal10 = reader.GetOrdinal("SampleBarcode");
-            if(!reader.IsDBNull(ordinal10))
+            int sampleBarcodeOrdinal = reader.GetOrdinal("SampleBarcode");
+            if(!reader.IsDBNull(sampleBarcodeOrdinal))
             {
-                result0.SampleBarcode = reader.GetInt64(ordinal10);
+                result0.SampleBarcode = reader.GetInt64(sampleBarcodeOrdinal);
             }
 
-            int ordinal11 = reader.GetOrdinal("SampleCategoryID");
-            if(!reader.IsDBNull(ordinal11))
+            int sampleCategoryIDOrdinal = reader.GetOrdinal("SampleCategoryID");
+            if(!reader.IsDBNull(sampleCategoryIDOrdinal))
             {
-                result0.SampleCategoryID = reader.GetInt32(ordinal11);
+                result0.SampleCategoryID = reader.GetInt32(sampleCategoryIDOrdinal);
             }
 
-            int ordinal12 = reader.GetOrdinal("SampleID");
-            if(!reader.IsDBNull(ordinal12))
+            int sampleIDOrdinal = reader.GetOrdinal("SampleID");
+            if(!reader.IsDBNull(sampleIDOrdinal))
             {
-                result0.SampleID = reader.GetInt64(ordinal12);
+                result0.SampleID = reader.GetInt64(sampleIDOrdinal);
             }
 
-            int ordinal13 = reader.GetOrdinal("SampleSequence");
-            if(!reader.IsDBNull(ordinal13))
+            int sampleSequenceOrdinal = reader.GetOrdinal("SampleSequence");
+            if(!reader.IsDBNull(sampleSequenceOrdinal))
             {
-                result0.SampleSequence = reader.GetInt32(ordinal13);
+                result0.SampleSequence = reader.GetInt32(sampleSequenceOrdinal);
             }
 
-            int ordinal14 = reader.GetOrdinal("StatusID");
-            if(!reader.IsDBNull(ordinal14))
+            int statusIDOrdinal = reader.GetOrdinal("StatusID");
+            if(!reader.IsDBNull(statusIDOrdinal))
             {
-                result0.StatusID = reader.GetInt32(ordinal14);
+                result0.StatusID = reader.GetInt32(statusIDOrdinal);
             }
 
-            int ordinal15 = reader.GetOrdinal("Suffix");
-            if(!reader.IsDBNull(ordinal15))
+            int suffixOrdinal = reader.GetOrdinal("Suffix");
+            if(!reader.IsDBNull(suffixOrdinal))
             {
-                result0.Suffix = reader.GetString(ordinal15);
+                result0.Suffix = reader.GetString(suffixOrdinal);
             }
 
-            int ordinal16 = reader.GetOrdinal("JobSampleConfigurationID");
-            if(!reader.IsDBNull(ordinal16))
+            int jobSampleConfigurationIDOrdinal = reader.GetOrdinal("JobSampleConfigurationID");
+            if(!reader.IsDBNull(jobSampleConfigurationIDOrdinal))
             {
-                result0.JobSampleConfigurationID = reader.GetInt32(ordinal16);
+                result0.JobSampleConfigurationID = reader.GetInt32(jobSampleConfigurationIDOrdinal);
             }
 
-            int ordinal17 = reader.GetOrdinal("CTAT");
-            if(!reader.IsDBNull(ordinal17))
+            int cTATOrdinal = reader.GetOrdinal("CTAT");
+            if(!reader.IsDBNull(cTATOrdinal))
             {
-                result0.CTAT = reader.GetInt32(ordinal17);
+                result0.CTAT = reader.GetInt32(cTATOrdinal);
             }
 
-            int ordinal18 = reader.GetOrdinal("EFD");
-            if(!reader.IsDBNull(ordinal18))
+            int eFDOrdinal = reader.GetOrdinal("EFD");
+            if(!reader.IsDBNull(eFDOrdinal))
             {
-                result0.EFD = reader.GetInt32(ordinal18);
+                result0.EFD = reader.GetInt32(eFDOrdinal);
             }
 
-            int ordinal19 = reader.GetOrdinal("SpecType");
-            if(!reader.IsDBNull(ordinal19))
+            int specTypeOrdinal = reader.GetOrdinal("SpecType");
+            if(!reader.IsDBNull(specTypeOrdinal))
             {
-                result0.SpecType = reader.GetString(ordinal19);
+                result0.SpecType = reader.GetString(specTypeOrdinal);
             }
 
-            int ordinal20 = reader.GetOrdinal("EstTopSize");
-            if(!reader.IsDBNull(ordinal20))
+            int estTopSizeOrdinal = reader.GetOrdinal("EstTopSize");
+            if(!reader.IsDBNull(estTopSizeOrdinal))
             {
                 // GetDecimal reads decimal or numeric columns; a float column would throw rather
                 // than convert.
-                result0.EstTopSize = reader.GetDecimal(ordinal20);
+                result0.EstTopSize = reader.GetDecimal(estTopSizeOrdinal);
             }
 
-            int ordinal21 = reader.GetOrdinal("NumberOfBags");
-            if(!reader.IsDBNull(ordinal21))
+            int numberOfBagsOrdinal = reader.GetOrdinal("NumberOfBags");
+            if(!reader.IsDBNull(numberOfBagsOrdinal))
             {
-                result0.NumberOfBags = reader.GetInt32(ordinal21);
+                result0.NumberOfBags = reader.GetInt32(numberOfBagsOrdinal);
             }
 
-            int ordinal22 = reader.GetOrdinal("SampleStation");
-            if(!reader.IsDBNull(ordinal22))
+            int sampleStationOrdinal = reader.GetOrdinal("SampleStation");
+            if(!reader.IsDBNull(sampleStationOrdinal))
             {
-                result0.SampleStation = reader.GetString(ordinal22);
+                result0.SampleStation = reader.GetString(sampleStationOrdinal);
             }
 
-            int ordinal23 = reader.GetOrdinal("MassReceived");
-            if(!reader.IsDBNull(ordinal23))
+            int massReceivedOrdinal = reader.GetOrdinal("MassReceived");
+            if(!reader.IsDBNull(massReceivedOrdinal))
             {
-                result0.MassReceived = reader.GetDecimal(ordinal23);
+                result0.MassReceived = reader.GetDecimal(massReceivedOrdinal);
             }
 
-            int ordinal24 = reader.GetOrdinal("SubmissionID");
-            if(!reader.IsDBNull(ordinal24))
+            int submissionIDOrdinal = reader.GetOrdinal("SubmissionID");
+            if(!reader.IsDBNull(submissionIDOrdinal))
             {
-                result0.SubmissionID = reader.GetInt32(ordinal24);
+                result0.SubmissionID = reader.GetInt32(submissionIDOrdinal);
             }
 
-            int ordinal25 = reader.GetOrdinal("Description");
-            if(!reader.IsDBNull(ordinal25))
+            int descriptionOrdinal = reader.GetOrdinal("Description");
+            if(!reader.IsDBNull(descriptionOrdinal))
             {
-                result0.Description = reader.GetString(ordinal25);
+                result0.Description = reader.GetString(descriptionOrdinal);
             }
 
-            int ordinal26 = reader.GetOrdinal("TrainNumber");
-            if(!reader.IsDBNull(ordinal26))
+            int trainNumberOrdinal = reader.GetOrdinal("TrainNumber");
+            if(!reader.IsDBNull(trainNumberOrdinal))
             {
-                result0.TrainNumber = reader.GetString(ordinal26);
+                result0.TrainNumber = reader.GetString(trainNumberOrdinal);
             }
 
-            int ordinal27 = reader.GetOrdinal("ConsignmentNumber");
-            if(!reader.IsDBNull(ordinal27))
+            int consignmentNumberOrdinal = reader.GetOrdinal("ConsignmentNumber");
+            if(!reader.IsDBNull(consignmentNumberOrdinal))
             {
-                result0.ConsignmentNumber = reader.GetString(ordinal27);
+                result0.ConsignmentNumber = reader.GetString(consignmentNumberOrdinal);
             }
 
-            int ordinal28 = reader.GetOrdinal("NumberOfWagons");
-            if(!reader.IsDBNull(ordinal28))
+            int numberOfWagonsOrdinal = reader.GetOrdinal("NumberOfWagons");
+            if(!reader.IsDBNull(numberOfWagonsOrdinal))
             {
-                result0.NumberOfWagons = reader.GetInt32(ordinal28);
+                result0.NumberOfWagons = reader.GetInt32(numberOfWagonsOrdinal);
             }
 
-            int ordinal29 = reader.GetOrdinal("ReceivedOn");
-            if(!reader.IsDBNull(ordinal29))
+            int receivedOnOrdinal = reader.GetOrdinal("ReceivedOn");
+            if(!reader.IsDBNull(receivedOnOrdinal))
             {
-                result0.ReceivedOn = reader.GetDateTime(ordinal29);
+                result0.ReceivedOn = reader.GetDateTime(receivedOnOrdinal);
             }
 
-            int ordinal30 = reader.GetOrdinal("ReceivedBy");
-            if(!reader.IsDBNull(ordinal30))
+            int receivedByOrdinal = reader.GetOrdinal("ReceivedBy");
+            if(!reader.IsDBNull(receivedByOrdinal))
             {
-                result0.ReceivedBy = reader.GetString(ordinal30);
+                result0.ReceivedBy = reader.GetString(receivedByOrdinal);
             }
 
-            int ordinal31 = reader.GetOrdinal("ApprovedOn");
-            if(!reader.IsDBNull(ordinal31))
+            int approvedOnOrdinal = reader.GetOrdinal("ApprovedOn");
+            if(!reader.IsDBNull(approvedOnOrdinal))
             {
-                result0.ApprovedOn = reader.GetDateTime(ordinal31);
+                result0.ApprovedOn = reader.GetDateTime(approvedOnOrdinal);
             }
 
-            int ordinal32 = reader.GetOrdinal("ApprovedBy");
-            if(!reader.IsDBNull(ordinal32))
+            int approvedByOrdinal = reader.GetOrdinal("ApprovedBy");
+            if(!reader.IsDBNull(approvedByOrdinal))
             {
-                result0.ApprovedBy = reader.GetString(ordinal32);
+                result0.ApprovedBy = reader.GetString(approvedByOrdinal);
             }
 
-            int ordinal33 = reader.GetOrdinal("ReportedOn");
-            if(!reader.IsDBNull(ordinal33))
+            int reportedOnOrdinal = reader.GetOrdinal("ReportedOn");
+            if(!reader.IsDBNull(reportedOnOrdinal))
             {
-                result0.ReportedOn = reader.GetDateTime(ordinal33);
+                result0.ReportedOn = reader.GetDateTime(reportedOnOrdinal);
             }
 
-            int ordinal34 = reader.GetOrdinal("ReportedBy");
-            if(!reader.IsDBNull(ordinal34))
+            int reportedByOrdinal = reader.GetOrdinal("ReportedBy");
+            if(!reader.IsDBNull(reportedByOrdinal))
             {
-                result0.ReportedBy = reader.GetString(ordinal34);
+                result0.ReportedBy = reader.GetString(reportedByOrdinal);
             }
 
-            int ordinal35 = reader.GetOrdinal("InvoicedOn");
-            if(!reader.IsDBNull(ordinal35))
+            int invoicedOnOrdinal = reader.GetOrdinal("InvoicedOn");
+            if(!reader.IsDBNull(invoicedOnOrdinal))
             {
-                result0.InvoicedOn = reader.GetDateTime(ordinal35);
+                result0.InvoicedOn = reader.GetDateTime(invoicedOnOrdinal);
             }
 
-            int ordinal36 = reader.GetOrdinal("InvoicedBy");
-            if(!reader.IsDBNull(ordinal36))
+            int invoicedByOrdinal = reader.GetOrdinal("InvoicedBy");
+            if(!reader.IsDBNull(invoicedByOrdinal))
             {
-                result0.InvoicedBy = reader.GetString(ordinal36);
+                result0.InvoicedBy = reader.GetString(invoicedByOrdinal);
             }
 
-            int ordinal37 = reader.GetOrdinal("CancelledOn");
-            if(!reader.IsDBNull(ordinal37))
+            int cancelledOnOrdinal = reader.GetOrdinal("CancelledOn");
+            if(!reader.IsDBNull(cancelledOnOrdinal))
             {
-                result0.CancelledOn = reader.GetDateTime(ordinal37);
+                result0.CancelledOn = reader.GetDateTime(cancelledOnOrdinal);
             }
 
-            int ordinal38 = reader.GetOrdinal("CancelledBy");
-            if(!reader.IsDBNull(ordinal38))
+            int cancelledByOrdinal = reader.GetOrdinal("CancelledBy");
+            if(!reader.IsDBNull(cancelledByOrdinal))
             {
-                result0.CancelledBy = reader.GetString(ordinal38);
+                result0.CancelledBy = reader.GetString(cancelledByOrdinal);
             }
 
-            int ordinal39 = reader.GetOrdinal("SampleMethod");
-            if(!reader.IsDBNull(ordinal39))
+            int sampleMethodOrdinal = reader.GetOrdinal("SampleMethod");
+            if(!reader.IsDBNull(sampleMethodOrdinal))
             {
-                result0.SampleMethod = reader.GetString(ordinal39);
+                result0.SampleMethod = reader.GetString(sampleMethodOrdinal);
             }
 
-            int ordinal40 = reader.GetOrdinal("InvoiceID");
-            if(!reader.IsDBNull(ordinal40))
+            int invoiceIDOrdinal = reader.GetOrdinal("InvoiceID");
+            if(!reader.IsDBNull(invoiceIDOrdinal))
             {
-                result0.InvoiceID = reader.GetInt32(ordinal40);
+                result0.InvoiceID = reader.GetInt32(invoiceIDOrdinal);
             }
 
-            int ordinal41 = reader.GetOrdinal("Shift");
-            if(!reader.IsDBNull(ordinal41))
+            int shiftOrdinal = reader.GetOrdinal("Shift");
+            if(!reader.IsDBNull(shiftOrdinal))
             {
-                result0.Shift = reader.GetString(ordinal41);
+                result0.Shift = reader.GetString(shiftOrdinal);
             }
 
-            int ordinal42 = reader.GetOrdinal("VerifiedOn");
-            if(!reader.IsDBNull(ordinal42))
+            int verifiedOnOrdinal = reader.GetOrdinal("VerifiedOn");
+            if(!reader.IsDBNull(verifiedOnOrdinal))
             {
-                result0.VerifiedOn = reader.GetDateTime(ordinal42);
+                result0.VerifiedOn = reader.GetDateTime(verifiedOnOrdinal);
             }
 
-            int ordinal43 = reader.GetOrdinal("VerifiedBy");
-            if(!reader.IsDBNull(ordinal43))
+            int verifiedByOrdinal = reader.GetOrdinal("VerifiedBy");
+            if(!reader.IsDBNull(verifiedByOrdinal))
             {
-                result0.VerifiedBy = reader.GetString(ordinal43);
+                result0.VerifiedBy = reader.GetString(verifiedByOrdinal);
             }
 
-            int ordinal44 = reader.GetOrdinal("SampleTonnage");
-            if(!reader.IsDBNull(ordinal44))
+            int sampleTonnageOrdinal = reader.GetOrdinal("SampleTonnage");
+            if(!reader.IsDBNull(sampleTonnageOrdinal))
             {
-                result0.SampleTonnage = reader.GetDecimal(ordinal44);
+                result0.SampleTonnage = reader.GetDecimal(sampleTonnageOrdinal);
             }
 
-            int ordinal45 = reader.GetOrdinal("OldSampleID");
-            if(!reader.IsDBNull(ordinal45))
+            int oldSampleIDOrdinal = reader.GetOrdinal("OldSampleID");
+            if(!reader.IsDBNull(oldSampleIDOrdinal))
             {
-                result0.OldSampleID = reader.GetInt64(ordinal45);
+                result0.OldSampleID = reader.GetInt64(oldSampleIDOrdinal);
             }
 
-            int ordinal46 = reader.GetOrdinal("DumpStartDate");
-            if(!reader.IsDBNull(ordinal46))
+            int dumpStartDateOrdinal = reader.GetOrdinal("DumpStartDate");
+            if(!reader.IsDBNull(dumpStartDateOrdinal))
             {
-                result0.DumpStartDate = reader.GetDateTime(ordinal46);
+                result0.DumpStartDate = reader.GetDateTime(dumpStartDateOrdinal);
             }
 
-            int ordinal47 = reader.GetOrdinal("DumpEndDate");
-            if(!reader.IsDBNull(ordinal47))
+            int dumpEndDateOrdinal = reader.GetOrdinal("DumpEndDate");
+            if(!reader.IsDBNull(dumpEndDateOrdinal))
             {
-                result0.DumpEndDate = reader.GetDateTime(ordinal47);
+                result0.DumpEndDate = reader.GetDateTime(dumpEndDateOrdinal);
             }
 
-            int ordinal48 = reader.GetOrdinal("SampleingDate");
-            if(!reader.IsDBNull(ordinal48))
+            int sampleingDateOrdinal = reader.GetOrdinal("SampleingDate");
+            if(!reader.IsDBNull(sampleingDateOrdinal))
             {
-                result0.SampleingDate = reader.GetDateTime(ordinal48);
+                result0.SampleingDate = reader.GetDateTime(sampleingDateOrdinal);
             }
 
-            int ordinal49 = reader.GetOrdinal("StockpileNo");
-            if(!reader.IsDBNull(ordinal49))
+            int stockpileNoOrdinal = reader.GetOrdinal("StockpileNo");
+            if(!reader.IsDBNull(stockpileNoOrdinal))
             {
-                result0.StockpileNo = reader.GetString(ordinal49);
+                result0.StockpileNo = reader.GetString(stockpileNoOrdinal);
             }
 
-            int ordinal50 = reader.GetOrdinal("CoalCondition");
-            if(!reader.IsDBNull(ordinal50))
+            int coalConditionOrdinal = reader.GetOrdinal("CoalCondition");
+            if(!reader.IsDBNull(coalConditionOrdinal))
             {
-                result0.CoalCondition = reader.GetString(ordinal50);
+                result0.CoalCondition = reader.GetString(coalConditionOrdinal);
             }
 
-            int ordinal51 = reader.GetOrdinal("CustProduct");
-            if(!reader.IsDBNull(ordinal51))
+            int custProductOrdinal = reader.GetOrdinal("CustProduct");
+            if(!reader.IsDBNull(custProductOrdinal))
             {
-                result0.CustProduct = reader.GetString(ordinal51);
+                result0.CustProduct = reader.GetString(custProductOrdinal);
             }
 
-            int ordinal52 = reader.GetOrdinal("SampledBy");
-            if(!reader.IsDBNull(ordinal52))
+            int sampledByOrdinal = reader.GetOrdinal("SampledBy");
+            if(!reader.IsDBNull(sampledByOrdinal))
             {
-                result0.SampledBy = reader.GetString(ordinal52);
+                result0.SampledBy = reader.GetString(sampledByOrdinal);
             }
 
-            int ordinal53 = reader.GetOrdinal("InitialMass");
-            if(!reader.IsDBNull(ordinal53))
+            int initialMassOrdinal = reader.GetOrdinal("InitialMass");
+            if(!reader.IsDBNull(initialMassOrdinal))
             {
-                result0.InitialMass = reader.GetDecimal(ordinal53);
+                result0.InitialMass = reader.GetDecimal(initialMassOrdinal);
             }
 
-            int ordinal54 = reader.GetOrdinal("Grade");
-            if(!reader.IsDBNull(ordinal54))
+            int gradeOrdinal = reader.GetOrdinal("Grade");
+            if(!reader.IsDBNull(gradeOrdinal))
             {
-                result0.Grade = reader.GetString(ordinal54);
+                result0.Grade = reader.GetString(gradeOrdinal);
             }
 
-            int ordinal55 = reader.GetOrdinal("SampleStartTon");
-            if(!reader.IsDBNull(ordinal55))
+            int sampleStartTonOrdinal = reader.GetOrdinal("SampleStartTon");
+            if(!reader.IsDBNull(sampleStartTonOrdinal))
             {
-                result0.SampleStartTon = reader.GetDecimal(ordinal55);
+                result0.SampleStartTon = reader.GetDecimal(sampleStartTonOrdinal);
             }
 
-            int ordinal56 = reader.GetOrdinal("SampleEndTon");
-            if(!reader.IsDBNull(ordinal56))
+            int sampleEndTonOrdinal = reader.GetOrdinal("SampleEndTon");
+            if(!reader.IsDBNull(sampleEndTonOrdinal))
             {
-                result0.SampleEndTon = reader.GetDecimal(ordinal56);
+                result0.SampleEndTon = reader.GetDecimal(sampleEndTonOrdinal);
             }
 
-            int ordinal57 = reader.GetOrdinal("Product");
-            if(!reader.IsDBNull(ordinal57))
+            int productOrdinal = reader.GetOrdinal("Product");
+            if(!reader.IsDBNull(productOrdinal))
             {
-                result0.Product = reader.GetString(ordinal57);
+                result0.Product = reader.GetString(productOrdinal);
             }
 
-            int ordinal58 = reader.GetOrdinal("HoleNumber");
-            if(!reader.IsDBNull(ordinal58))
+            int holeNumberOrdinal = reader.GetOrdinal("HoleNumber");
+            if(!reader.IsDBNull(holeNumberOrdinal))
             {
-                result0.HoleNumber = reader.GetString(ordinal58);
+                result0.HoleNumber = reader.GetString(holeNumberOrdinal);
             }
 
-            int ordinal59 = reader.GetOrdinal("FromDepth");
-            if(!reader.IsDBNull(ordinal59))
+            int fromDepthOrdinal = reader.GetOrdinal("FromDepth");
+            if(!reader.IsDBNull(fromDepthOrdinal))
             {
-                result0.FromDepth = reader.GetDecimal(ordinal59);
+                result0.FromDepth = reader.GetDecimal(fromDepthOrdinal);
             }
 
-            int ordinal60 = reader.GetOrdinal("ToDepth");
-            if(!reader.IsDBNull(ordinal60))
+            int toDepthOrdinal = reader.GetOrdinal("ToDepth");
+            if(!reader.IsDBNull(toDepthOrdinal))
             {
-                result0.ToDepth = reader.GetDecimal(ordinal60);
+                result0.ToDepth = reader.GetDecimal(toDepthOrdinal);
             }
 
-            int ordinal61 = reader.GetOrdinal("Thickness");
-            if(!reader.IsDBNull(ordinal61))
+            int thicknessOrdinal = reader.GetOrdinal("Thickness");
+            if(!reader.IsDBNull(thicknessOrdinal))
             {
-                result0.Thickness = reader.GetDecimal(ordinal61);
+                result0.Thickness = reader.GetDecimal(thicknessOrdinal);
             }
 
-            int ordinal62 = reader.GetOrdinal("LinearRecovery");
-            if(!reader.IsDBNull(ordinal62))
+            int linearRecoveryOrdinal = reader.GetOrdinal("LinearRecovery");
+            if(!reader.IsDBNull(linearRecoveryOrdinal))
             {
-                result0.LinearRecovery = reader.GetDecimal(ordinal62);
+                result0.LinearRecovery = reader.GetDecimal(linearRecoveryOrdinal);
             }
 
-            int ordinal63 = reader.GetOrdinal("Seam");
-            if(!reader.IsDBNull(ordinal63))
+            int seamOrdinal = reader.GetOrdinal("Seam");
+            if(!reader.IsDBNull(seamOrdinal))
             {
-                result0.Seam = reader.GetString(ordinal63);
+                result0.Seam = reader.GetString(seamOrdinal);
             }
 
-            int ordinal64 = reader.GetOrdinal("Ply");
-            if(!reader.IsDBNull(ordinal64))
+            int plyOrdinal = reader.GetOrdinal("Ply");
+            if(!reader.IsDBNull(plyOrdinal))
             {
-                result0.Ply = reader.GetString(ordinal64);
+                result0.Ply = reader.GetString(plyOrdinal);
             }
 
-            int ordinal65 = reader.GetOrdinal("CoreSize");
-            if(!reader.IsDBNull(ordinal65))
+            int coreSizeOrdinal = reader.GetOrdinal("CoreSize");
+            if(!reader.IsDBNull(coreSizeOrdinal))
             {
-                result0.CoreSize = reader.GetDecimal(ordinal65);
+                result0.CoreSize = reader.GetDecimal(coreSizeOrdinal);
             }
 
-            int ordinal66 = reader.GetOrdinal("Drum");
-            if(!reader.IsDBNull(ordinal66))
+            int drumOrdinal = reader.GetOrdinal("Drum");
+            if(!reader.IsDBNull(drumOrdinal))
             {
-                result0.Drum = reader.GetString(ordinal66);
+                result0.Drum = reader.GetString(drumOrdinal);
             }
 
-            int ordinal67 = reader.GetOrdinal("Easting");
-            if(!reader.IsDBNull(ordinal67))
+            int eastingOrdinal = reader.GetOrdinal("Easting");
+            if(!reader.IsDBNull(eastingOrdinal))
             {
-                result0.Easting = reader.GetString(ordinal67);
+                result0.Easting = reader.GetString(eastingOrdinal);
             }
 
-            int ordinal68 = reader.GetOrdinal("Northing");
-            if(!reader.IsDBNull(ordinal68))
+            int northingOrdinal = reader.GetOrdinal("Northing");
+            if(!reader.IsDBNull(northingOrdinal))
             {
-                result0.Northing = reader.GetString(ordinal68);
+                result0.Northing = reader.GetString(northingOrdinal);
             }
 
-            int ordinal69 = reader.GetOrdinal("DispatchDate");
-            if(!reader.IsDBNull(ordinal69))
+            int dispatchDateOrdinal = reader.GetOrdinal("DispatchDate");
+            if(!reader.IsDBNull(dispatchDateOrdinal))
             {
-                result0.DispatchDate = reader.GetDateTime(ordinal69);
+                result0.DispatchDate = reader.GetDateTime(dispatchDateOrdinal);
             }
 
-            int ordinal70 = reader.GetOrdinal("Stage");
-            if(!reader.IsDBNull(ordinal70))
+            int stageOrdinal = reader.GetOrdinal("Stage");
+            if(!reader.IsDBNull(stageOrdinal))
             {
-                result0.Stage = reader.GetInt32(ordinal70);
+                result0.Stage = reader.GetInt32(stageOrdinal);
             }
 
-            int ordinal71 = reader.GetOrdinal("Priority");
-            if(!reader.IsDBNull(ordinal71))
+            int priorityOrdinal = reader.GetOrdinal("Priority");
+            if(!reader.IsDBNull(priorityOrdinal))
             {
-                result0.Priority = reader.GetInt32(ordinal71);
+                result0.Priority = reader.GetInt32(priorityOrdinal);
             }
 
-            int ordinal72 = reader.GetOrdinal("ParentSampleID");
-            if(!reader.IsDBNull(ordinal72))
+            int parentSampleIDOrdinal = reader.GetOrdinal("ParentSampleID");
+            if(!reader.IsDBNull(parentSampleIDOrdinal))
             {
-                result0.ParentSampleID = reader.GetInt64(ordinal72);
+                result0.ParentSampleID = reader.GetInt64(parentSampleIDOrdinal);
             }
 
-            int ordinal73 = reader.GetOrdinal("JobWorkflowID");
-            if(!reader.IsDBNull(ordinal73))
+            int jobWorkflowIDOrdinal = reader.GetOrdinal("JobWorkflowID");
+            if(!reader.IsDBNull(jobWorkflowIDOrdinal))
             {
-                result0.JobWorkflowID = reader.GetInt32(ordinal73);
+                result0.JobWorkflowID = reader.GetInt32(jobWorkflowIDOrdinal);
             }
 
-            int ordinal74 = reader.GetOrdinal("ComposedSampleIDs");
-            if(!reader.IsDBNull(ordinal74))
+            int composedSampleIDsOrdinal = reader.GetOrdinal("ComposedSampleIDs");
+            if(!reader.IsDBNull(composedSampleIDsOrdinal))
             {
                 // This is copied as a single raw string, and any list inside it is not split or
                 // parsed here.
-                result0.ComposedSampleIDs = reader.GetString(ordinal74);
+                result0.ComposedSampleIDs = reader.GetString(composedSampleIDsOrdinal);
             }
 
-            int ordinal75 = reader.GetOrdinal("CoreDiameter");
-            if(!reader.IsDBNull(ordinal75))
+            int coreDiameterOrdinal = reader.GetOrdinal("CoreDiameter");
+            if(!reader.IsDBNull(coreDiameterOrdinal))
             {
-                result0.CoreDiameter = reader.GetDecimal(ordinal75);
+                result0.CoreDiameter = reader.GetDecimal(coreDiameterOrdinal);
             }
 
-            int ordinal76 = reader.GetOrdinal("DepartmentID");
-            if(!reader.IsDBNull(ordinal76))
+            int departmentIDOrdinal = reader.GetOrdinal("DepartmentID");
+            if(!reader.IsDBNull(departmentIDOrdinal))
             {
-                result0.DepartmentID = reader.GetInt32(ordinal76);
+                result0.DepartmentID = reader.GetInt32(departmentIDOrdinal);
             }
 
-            int ordinal77 = reader.GetOrdinal("VFBottle");
-            if(!reader.IsDBNull(ordinal77))
+            int vFBottleOrdinal = reader.GetOrdinal("VFBottle");
+            if(!reader.IsDBNull(vFBottleOrdinal))
             {
-                result0.VFBottle = reader.GetBoolean(ordinal77);
+                result0.VFBottle = reader.GetBoolean(vFBottleOrdinal);
             }
 
-            int ordinal78 = reader.GetOrdinal("SentFrom");
-            if(!reader.IsDBNull(ordinal78))
+            int sentFromOrdinal = reader.GetOrdinal("SentFrom");
+            if(!reader.IsDBNull(sentFromOrdinal))
             {
-                result0.SentFrom = reader.GetString(ordinal78);
+                result0.SentFrom = reader.GetString(sentFromOrdinal);
             }
 
-            int ordinal79 = reader.GetOrdinal("SentBy");
-            if(!reader.IsDBNull(ordinal79))
+            int sentByOrdinal = reader.GetOrdinal("SentBy");
+            if(!reader.IsDBNull(sentByOrdinal))
             {
-                result0.SentBy = reader.GetString(ordinal79);
+                result0.SentBy = reader.GetString(sentByOrdinal);
             }
 
-            int ordinal80 = reader.GetOrdinal("SentOn");
-            if(!reader.IsDBNull(ordinal80))
+            int sentOnOrdinal = reader.GetOrdinal("SentOn");
+            if(!reader.IsDBNull(sentOnOrdinal))
             {
-                result0.SentOn = reader.GetDateTime(ordinal80);
+                result0.SentOn = reader.GetDateTime(sentOnOrdinal);
             }
 
-            int ordinal81 = reader.GetOrdinal("SampleInfo");
-            if(!reader.IsDBNull(ordinal81))
+            int sampleInfoOrdinal = reader.GetOrdinal("SampleInfo");
+            if(!reader.IsDBNull(sampleInfoOrdinal))
             {
-                result0.SampleInfo = reader.GetString(ordinal81);
+                result0.SampleInfo = reader.GetString(sampleInfoOrdinal);
             }
 
-            int ordinal82 = reader.GetOrdinal("CollectedBy");
-            if(!reader.IsDBNull(ordinal82))
+            int collectedByOrdinal = reader.GetOrdinal("CollectedBy");
+            if(!reader.IsDBNull(collectedByOrdinal))
             {
-                result0.CollectedBy = reader.GetString(ordinal82);
+                result0.CollectedBy = reader.GetString(collectedByOrdinal);
             }
 
-            int ordinal83 = reader.GetOrdinal("CollectedOn");
-            if(!reader.IsDBNull(ordinal83))
+            int collectedOnOrdinal = reader.GetOrdinal("CollectedOn");
+            if(!reader.IsDBNull(collectedOnOrdinal))
             {
-                result0.CollectedOn = reader.GetDateTime(ordinal83);
+                result0.CollectedOn = reader.GetDateTime(collectedOnOrdinal);
             }
 
-            int ordinal84 = reader.GetOrdinal("SubmittedBy");
-            if(!reader.IsDBNull(ordinal84))
+            int submittedByOrdinal = reader.GetOrdinal("SubmittedBy");
+            if(!reader.IsDBNull(submittedByOrdinal))
             {
-                result0.SubmittedBy = reader.GetString(ordinal84);
+                result0.SubmittedBy = reader.GetString(submittedByOrdinal);
             }
 
-            int ordinal85 = reader.GetOrdinal("SubmittedOn");
-            if(!reader.IsDBNull(ordinal85))
+            int submittedOnOrdinal = reader.GetOrdinal("SubmittedOn");
+            if(!reader.IsDBNull(submittedOnOrdinal))
             {
-                result0.SubmittedOn = reader.GetDateTime(ordinal85);
+                result0.SubmittedOn = reader.GetDateTime(submittedOnOrdinal);
             }
 
-            int ordinal86 = reader.GetOrdinal("CollectedFrom");
-            if(!reader.IsDBNull(ordinal86))
+            int collectedFromOrdinal = reader.GetOrdinal("CollectedFrom");
+            if(!reader.IsDBNull(collectedFromOrdinal))
             {
-                result0.CollectedFrom = reader.GetString(ordinal86);
+                result0.CollectedFrom = reader.GetString(collectedFromOrdinal);
             }
 
-            int ordinal87 = reader.GetOrdinal("JobFieldTemplateID");
-            if(!reader.IsDBNull(ordinal87))
+            int jobFieldTemplateIDOrdinal = reader.GetOrdinal("JobFieldTemplateID");
+            if(!reader.IsDBNull(jobFieldTemplateIDOrdinal))
             {
-                result0.JobFieldTemplateID = reader.GetInt32(ordinal87);
+                result0.JobFieldTemplateID = reader.GetInt32(jobFieldTemplateIDOrdinal);
             }
 
-            int ordinal88 = reader.GetOrdinal("SiteID");
-            if(!reader.IsDBNull(ordinal88))
+            int siteIDOrdinal = reader.GetOrdinal("SiteID");
+            if(!reader.IsDBNull(siteIDOrdinal))
             {
-                result0.SiteID = reader.GetInt32(ordinal88);
+                result0.SiteID = reader.GetInt32(siteIDOrdinal);
             }
 
-            int ordinal89 = reader.GetOrdinal("SubSiteID");
-            if(!reader.IsDBNull(ordinal89))
+            int subSiteIDOrdinal = reader.GetOrdinal("SubSiteID");
+            if(!reader.IsDBNull(subSiteIDOrdinal))
             {
-                result0.SubSiteID = reader.GetInt32(ordinal89);
+                result0.SubSiteID = reader.GetInt32(subSiteIDOrdinal);
             }
 
-            int ordinal90 = reader.GetOrdinal("AssetPartID");
-            if(!reader.IsDBNull(ordinal90))
+            int assetPartIDOrdinal = reader.GetOrdinal("AssetPartID");
+            if(!reader.IsDBNull(assetPartIDOrdinal))
             {
-                result0.AssetPartID = reader.GetInt32(ordinal90);
+                result0.AssetPartID = reader.GetInt32(assetPartIDOrdinal);
             }
 
             // The Sample is returned even when every column was null, so a row is never rejected

@@ -28,142 +28,142 @@ namespace BraveNor.LIMS.DAL.DataAccess
             // GetOrdinal throws IndexOutOfRangeException if the result set has no column with this
             // name, so every column read here must be present in the result of
             // GetAllFromWorkOrderDetail.
-            int W0 = reader.GetOrdinal("WorkOrderDetailID");
-            if (!reader.IsDBNull(W0))
-				        workOrderDetail.WorkOrderDetailID = reader.GetInt32(W0);
+            int workOrderDetailIDOrdinal = reader.GetOrdinal("WorkOrderDetailID");
+            if (!reader.IsDBNull(workOrderDetailIDOrdinal))
+				        workOrderDetail.WorkOrderDetailID = reader.GetInt32(workOrderDetailIDOrdinal);
             
-            int W1 = reader.GetOrdinal("WorkOrderID");
-            if (!reader.IsDBNull(W1))
-				        workOrderDetail.WorkOrderID = reader.GetInt32(W1);
+            int workOrderIDOrdinal = reader.GetOrdinal("WorkOrderID");
+            if (!reader.IsDBNull(workOrderIDOrdinal))
+				        workOrderDetail.WorkOrderID = reader.GetInt32(workOrderIDOrdinal);
             
-            int W2 = reader.GetOrdinal("Cost");
+            int costOrdinal = reader.GetOrdinal("Cost");
             // The typed getters do not convert, so each column must already have the matching
             // database type. Here Cost must be a decimal column; a float column would throw
             // InvalidCastException.
-            if (!reader.IsDBNull(W2))
-				        workOrderDetail.Cost = reader.GetDecimal(W2);
+            if (!reader.IsDBNull(costOrdinal))
+				        workOrderDetail.Cost = reader.GetDecimal(costOrdinal);
             
-            int W3 = reader.GetOrdinal("CurrencyID");
-            if (!reader.IsDBNull(W3))
-				        workOrderDetail.CurrencyID = reader.GetInt32(W3);
+            int currencyIDOrdinal = reader.GetOrdinal("CurrencyID");
+            if (!reader.IsDBNull(currencyIDOrdinal))
+				        workOrderDetail.CurrencyID = reader.GetInt32(currencyIDOrdinal);
 
-            int W4 = reader.GetOrdinal("StatusID");
-            if (!reader.IsDBNull(W4))
-				        workOrderDetail.StatusID = reader.GetInt32(W4);
+            int statusIDOrdinal = reader.GetOrdinal("StatusID");
+            if (!reader.IsDBNull(statusIDOrdinal))
+				        workOrderDetail.StatusID = reader.GetInt32(statusIDOrdinal);
             
-            int W5 = reader.GetOrdinal("BelongsTo");
-            if (!reader.IsDBNull(W5))
-				        workOrderDetail.BelongsTo = reader.GetString(W5);
+            int belongsToOrdinal = reader.GetOrdinal("BelongsTo");
+            if (!reader.IsDBNull(belongsToOrdinal))
+				        workOrderDetail.BelongsTo = reader.GetString(belongsToOrdinal);
             
-            int W6 = reader.GetOrdinal("RecordID");
-            if (!reader.IsDBNull(W6))
-				        workOrderDetail.RecordID = reader.GetString(W6);
+            int recordIDOrdinal = reader.GetOrdinal("RecordID");
+            if (!reader.IsDBNull(recordIDOrdinal))
+				        workOrderDetail.RecordID = reader.GetString(recordIDOrdinal);
             
-            int W7 = reader.GetOrdinal("Description");
-            if (!reader.IsDBNull(W7))
-				        workOrderDetail.Description = reader.GetString(W7);
+            int descriptionOrdinal = reader.GetOrdinal("Description");
+            if (!reader.IsDBNull(descriptionOrdinal))
+				        workOrderDetail.Description = reader.GetString(descriptionOrdinal);
             
-            int W8 = reader.GetOrdinal("CreatedOn");
-            if (!reader.IsDBNull(W8))
-				        workOrderDetail.CreatedOn = reader.GetDateTime(W8);
+            int createdOnOrdinal = reader.GetOrdinal("CreatedOn");
+            if (!reader.IsDBNull(createdOnOrdinal))
+				        workOrderDetail.CreatedOn = reader.GetDateTime(createdOnOrdinal);
             
-            int W9 = reader.GetOrdinal("CreatedBy");
-            if (!reader.IsDBNull(W9))
-				        workOrderDetail.CreatedBy = reader.GetString(W9);
+            int createdByOrdinal = reader.GetOrdinal("CreatedBy");
+            if (!reader.IsDBNull(createdByOrdinal))
+				        workOrderDetail.CreatedBy = reader.GetString(createdByOrdinal);
             
-            int W10 = reader.GetOrdinal("LastUpdatedOn");
-            if (!reader.IsDBNull(W10))
-				        workOrderDetail.LastUpdatedOn = reader.GetDateTime(W10);
+            int lastUpdatedOnOrdinal = reader.GetOrdinal("LastUpdatedOn");
+            if (!reader.IsDBNull(lastUpdatedOnOrdinal))
+				        workOrderDetail.LastUpdatedOn = reader.GetDateTime(lastUpdatedOnOrdinal);
             
-            int W11 = reader.GetOrdinal("LastUpdatedBy");
-            if (!reader.IsDBNull(W11))
-				        workOrderDetail.LastUpdatedBy = reader.GetString(W11);
+            int lastUpdatedByOrdinal = reader.GetOrdinal("LastUpdatedBy");
+            if (!reader.IsDBNull(lastUpdatedByOrdinal))
+				        workOrderDetail.LastUpdatedBy = reader.GetString(lastUpdatedByOrdinal);
             
-            int W12 = reader.GetOrdinal("PerformedBy");
-            if (!reader.IsDBNull(W12))
-				        workOrderDetail.PerformedBy = reader.GetString(W12);
+            int performedByOrdinal = reader.GetOrdinal("PerformedBy");
+            if (!reader.IsDBNull(performedByOrdinal))
+				        workOrderDetail.PerformedBy = reader.GetString(performedByOrdinal);
             
-            int W13 = reader.GetOrdinal("PerformedOn");
-            if (!reader.IsDBNull(W13))
-				        workOrderDetail.PerformedOn = reader.GetDateTime(W13);
+            int performedOnOrdinal = reader.GetOrdinal("PerformedOn");
+            if (!reader.IsDBNull(performedOnOrdinal))
+				        workOrderDetail.PerformedOn = reader.GetDateTime(performedOnOrdinal);
                         
             // Active is read with GetBoolean and must be a bit column. A NULL value leaves the
             // property at its default.
-            int W14 = reader.GetOrdinal("Active");
-            if (!reader.IsDBNull(W14))
-				        workOrderDetail.Active = reader.GetBoolean(W14);
+            int activeOrdinal = reader.GetOrdinal("Active");
+            if (!reader.IsDBNull(activeOrdinal))
+				        workOrderDetail.Active = reader.GetBoolean(activeOrdinal);
 
-            int W15 = reader.GetOrdinal("Flags");
-            if (!reader.IsDBNull(W15))
-				        workOrderDetail.Flags = reader.GetInt32(W15);
+            int flagsOrdinal = reader.GetOrdinal("Flags");
+            if (!reader.IsDBNull(flagsOrdinal))
+				        workOrderDetail.Flags = reader.GetInt32(flagsOrdinal);
             
-            int W16 = reader.GetOrdinal("PONumber");
-            if (!reader.IsDBNull(W16))
-				        workOrderDetail.PONumber = reader.GetString(W16);
+            int pONumberOrdinal = reader.GetOrdinal("PONumber");
+            if (!reader.IsDBNull(pONumberOrdinal))
+				        workOrderDetail.PONumber = reader.GetString(pONumberOrdinal);
             
-            int W17 = reader.GetOrdinal("PartID");
-            if (!reader.IsDBNull(W17))
-				        workOrderDetail.PartID = reader.GetInt32(W17);
+            int partIDOrdinal = reader.GetOrdinal("PartID");
+            if (!reader.IsDBNull(partIDOrdinal))
+				        workOrderDetail.PartID = reader.GetInt32(partIDOrdinal);
             
-            int W18 = reader.GetOrdinal("CancelledOn");
-            if (!reader.IsDBNull(W18))
-				        workOrderDetail.CancelledOn = reader.GetDateTime(W18);
+            int cancelledOnOrdinal = reader.GetOrdinal("CancelledOn");
+            if (!reader.IsDBNull(cancelledOnOrdinal))
+				        workOrderDetail.CancelledOn = reader.GetDateTime(cancelledOnOrdinal);
             
-            int W19 = reader.GetOrdinal("CancelledBy");
-            if (!reader.IsDBNull(W19))
-				        workOrderDetail.CancelledBy = reader.GetString(W19);
+            int cancelledByOrdinal = reader.GetOrdinal("CancelledBy");
+            if (!reader.IsDBNull(cancelledByOrdinal))
+				        workOrderDetail.CancelledBy = reader.GetString(cancelledByOrdinal);
             
-            int W20 = reader.GetOrdinal("ReceivedBy");
-            if (!reader.IsDBNull(W20))
-				        workOrderDetail.ReceivedBy = reader.GetString(W20);
+            int receivedByOrdinal = reader.GetOrdinal("ReceivedBy");
+            if (!reader.IsDBNull(receivedByOrdinal))
+				        workOrderDetail.ReceivedBy = reader.GetString(receivedByOrdinal);
             
-            int W21 = reader.GetOrdinal("ReceivedOn");
-            if (!reader.IsDBNull(W21))
-				        workOrderDetail.ReceivedOn = reader.GetDateTime(W21);
+            int receivedOnOrdinal = reader.GetOrdinal("ReceivedOn");
+            if (!reader.IsDBNull(receivedOnOrdinal))
+				        workOrderDetail.ReceivedOn = reader.GetDateTime(receivedOnOrdinal);
             
-            int W22 = reader.GetOrdinal("Type");
-            if (!reader.IsDBNull(W22))
-				        workOrderDetail.Type = reader.GetString(W22);
+            int typeOrdinal = reader.GetOrdinal("Type");
+            if (!reader.IsDBNull(typeOrdinal))
+				        workOrderDetail.Type = reader.GetString(typeOrdinal);
             
-            int W23 = reader.GetOrdinal("POAmount");
-            if (!reader.IsDBNull(W23))
-				        workOrderDetail.POAmount = reader.GetDecimal(W23);
+            int pOAmountOrdinal = reader.GetOrdinal("POAmount");
+            if (!reader.IsDBNull(pOAmountOrdinal))
+				        workOrderDetail.POAmount = reader.GetDecimal(pOAmountOrdinal);
             
-            int W24 = reader.GetOrdinal("POType");
-            if (!reader.IsDBNull(W24))
-				        workOrderDetail.POType = reader.GetString(W24);
+            int pOTypeOrdinal = reader.GetOrdinal("POType");
+            if (!reader.IsDBNull(pOTypeOrdinal))
+				        workOrderDetail.POType = reader.GetString(pOTypeOrdinal);
             
-            int W25 = reader.GetOrdinal("AffectedMethods");
-            if (!reader.IsDBNull(W25))
-				        workOrderDetail.AffectedMethods = reader.GetString(W25);
+            int affectedMethodsOrdinal = reader.GetOrdinal("AffectedMethods");
+            if (!reader.IsDBNull(affectedMethodsOrdinal))
+				        workOrderDetail.AffectedMethods = reader.GetString(affectedMethodsOrdinal);
             
-            int W26 = reader.GetOrdinal("TaskToPerform");
-            if (!reader.IsDBNull(W26))
-				        workOrderDetail.TaskToPerform = reader.GetString(W26);
+            int taskToPerformOrdinal = reader.GetOrdinal("TaskToPerform");
+            if (!reader.IsDBNull(taskToPerformOrdinal))
+				        workOrderDetail.TaskToPerform = reader.GetString(taskToPerformOrdinal);
             
-            int W27 = reader.GetOrdinal("AssignedTo");
-            if (!reader.IsDBNull(W27))
-				        workOrderDetail.AssignedTo = reader.GetString(W27);
+            int assignedToOrdinal = reader.GetOrdinal("AssignedTo");
+            if (!reader.IsDBNull(assignedToOrdinal))
+				        workOrderDetail.AssignedTo = reader.GetString(assignedToOrdinal);
             
-            int W28 = reader.GetOrdinal("AssignedBy");
-            if (!reader.IsDBNull(W28))
-				        workOrderDetail.AssignedBy = reader.GetString(W28);
+            int assignedByOrdinal = reader.GetOrdinal("AssignedBy");
+            if (!reader.IsDBNull(assignedByOrdinal))
+				        workOrderDetail.AssignedBy = reader.GetString(assignedByOrdinal);
             
-            int W29 = reader.GetOrdinal("AssignedOn");
-            if (!reader.IsDBNull(W29))
-				        workOrderDetail.AssignedOn = reader.GetDateTime(W29);
+            int assignedOnOrdinal = reader.GetOrdinal("AssignedOn");
+            if (!reader.IsDBNull(assignedOnOrdinal))
+				        workOrderDetail.AssignedOn = reader.GetDateTime(assignedOnOrdinal);
             
-            int W30 = reader.GetOrdinal("Problem");
-            if (!reader.IsDBNull(W30))
-				        workOrderDetail.Problem = reader.GetString(W30);
+            int problemOrdinal = reader.GetOrdinal("Problem");
+            if (!reader.IsDBNull(problemOrdinal))
+				        workOrderDetail.Problem = reader.GetString(problemOrdinal);
             
-            int W31 = reader.GetOrdinal("Action");
-            if (!reader.IsDBNull(W31))
-				        workOrderDetail.Action = reader.GetString(W31);
+            int actionOrdinal = reader.GetOrdinal("Action");
+            if (!reader.IsDBNull(actionOrdinal))
+				        workOrderDetail.Action = reader.GetString(actionOrdinal);
             
-            int W32 = reader.GetOrdinal("TaskCategory");
-            if (!reader.IsDBNull(W32))
-				        workOrderDetail.TaskCategory = reader.GetString(W32);
+            int taskCategoryOrdinal = reader.GetOrdinal("TaskCategory");
+            if (!reader.IsDBNull(taskCategoryOrdinal))
+				        workOrderDetail.TaskCategory = reader.GetString(taskCategoryOrdinal);
                                                                             
             // Each call reads only the current row; the caller advances the reader.
             return workOrderDetail;

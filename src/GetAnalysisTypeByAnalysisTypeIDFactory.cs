@@ -15,48 +15,48 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             AnalysisType analysisType = new AnalysisType();
             // All eight columns named here must exist in the result, or GetOrdinal throws.
-            int ordinal6 = reader.GetOrdinal("Active");
-            if (!reader.IsDBNull(ordinal6))
+            int activeOrdinal = reader.GetOrdinal("Active");
+            if (!reader.IsDBNull(activeOrdinal))
             {
-                analysisType.Active = reader.GetBoolean(ordinal6);
+                analysisType.Active = reader.GetBoolean(activeOrdinal);
             }
-            int ordinal7 = reader.GetOrdinal("AnalysisTypeID");
-            if (!reader.IsDBNull(ordinal7))
+            int analysisTypeIDOrdinal = reader.GetOrdinal("AnalysisTypeID");
+            if (!reader.IsDBNull(analysisTypeIDOrdinal))
             {
-                analysisType.AnalysisTypeID = reader.GetInt32(ordinal7);
+                analysisType.AnalysisTypeID = reader.GetInt32(analysisTypeIDOrdinal);
             }
-            int ordinal0 = reader.GetOrdinal("AnalysisTypeName");
-            if (!reader.IsDBNull(ordinal0))
+            int analysisTypeNameOrdinal = reader.GetOrdinal("AnalysisTypeName");
+            if (!reader.IsDBNull(analysisTypeNameOrdinal))
             {
-                analysisType.AnalysisTypeName = reader.GetString(ordinal0);
+                analysisType.AnalysisTypeName = reader.GetString(analysisTypeNameOrdinal);
             }
-            int ordinal1 = reader.GetOrdinal("LocationID");
-            if (!reader.IsDBNull(ordinal1))
+            int locationIDOrdinal = reader.GetOrdinal("LocationID");
+            if (!reader.IsDBNull(locationIDOrdinal))
             {
-                if (!reader.IsDBNull(ordinal1))
-                    analysisType.LocationID = reader.GetInt32(ordinal1);
+                if (!reader.IsDBNull(locationIDOrdinal))
+                    analysisType.LocationID = reader.GetInt32(locationIDOrdinal);
             }
-            int ordinal2 = reader.GetOrdinal("CreatedBy");
-            if (!reader.IsDBNull(ordinal2))
+            int createdByOrdinal = reader.GetOrdinal("CreatedBy");
+            if (!reader.IsDBNull(createdByOrdinal))
             {
-                analysisType.CreatedBy = reader.GetString(ordinal2);
+                analysisType.CreatedBy = reader.GetString(createdByOrdinal);
             }
-            int ordinal3 = reader.GetOrdinal("CreatedOn");
-            if (!reader.IsDBNull(ordinal3))
+            int createdOnOrdinal = reader.GetOrdinal("CreatedOn");
+            if (!reader.IsDBNull(createdOnOrdinal))
             {
-                if (!reader.IsDBNull(ordinal3))
-                    analysisType.CreatedOn = reader.GetDateTime(ordinal3);
+                if (!reader.IsDBNull(createdOnOrdinal))
+                    analysisType.CreatedOn = reader.GetDateTime(createdOnOrdinal);
             }
-            int ordinal4 = reader.GetOrdinal("LastUpdatedBy");
-            if (!reader.IsDBNull(ordinal4))
+            int lastUpdatedByOrdinal = reader.GetOrdinal("LastUpdatedBy");
+            if (!reader.IsDBNull(lastUpdatedByOrdinal))
             {
-                analysisType.LastUpdatedBy = reader.GetString(ordinal4);
+                analysisType.LastUpdatedBy = reader.GetString(lastUpdatedByOrdinal);
             }
-            int ordinal5 = reader.GetOrdinal("LastUpdatedOn");
-            if (!reader.IsDBNull(ordinal5))
+            int lastUpdatedOnOrdinal = reader.GetOrdinal("LastUpdatedOn");
+            if (!reader.IsDBNull(lastUpdatedOnOrdinal))
             {
-                if (!reader.IsDBNull(ordinal5))
-                    analysisType.LastUpdatedOn = reader.GetDateTime(ordinal5);
+                if (!reader.IsDBNull(lastUpdatedOnOrdinal))
+                    analysisType.LastUpdatedOn = reader.GetDateTime(lastUpdatedOnOrdinal);
             }
 
             return analysisType;

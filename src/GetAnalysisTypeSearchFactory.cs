@@ -15,49 +15,49 @@ namespace BraveNor.LIMS.DAL.DataAccess
         public AnalysisType Construct(IDataReader reader)
         {
             AnalysisType analysistype = new AnalysisType();
-            int ordinal0 = reader.GetOrdinal("Active");
-            if (!reader.IsDBNull(ordinal0))
+            int activeOrdinal = reader.GetOrdinal("Active");
+            if (!reader.IsDBNull(activeOrdinal))
             {
-                if (!reader.IsDBNull(ordinal0))
-                   analysistype.Active = reader.GetBoolean(ordinal0);
+                if (!reader.IsDBNull(activeOrdinal))
+                   analysistype.Active = reader.GetBoolean(activeOrdinal);
             }
-            int ordinal1 = reader.GetOrdinal("AnalysisTypeName");
-            if (!reader.IsDBNull(ordinal1))
+            int analysisTypeNameOrdinal = reader.GetOrdinal("AnalysisTypeName");
+            if (!reader.IsDBNull(analysisTypeNameOrdinal))
             {
-                analysistype.AnalysisTypeName = reader.GetString(ordinal1);
+                analysistype.AnalysisTypeName = reader.GetString(analysisTypeNameOrdinal);
             }
-            int ordinal2 = reader.GetOrdinal("AnalysisTypeID");
-            if (!reader.IsDBNull(ordinal2))
+            int analysisTypeIDOrdinal = reader.GetOrdinal("AnalysisTypeID");
+            if (!reader.IsDBNull(analysisTypeIDOrdinal))
             {
-                analysistype.AnalysisTypeID = reader.GetInt32(ordinal2);
+                analysistype.AnalysisTypeID = reader.GetInt32(analysisTypeIDOrdinal);
             }
-            int ordinal3 = reader.GetOrdinal("CreatedBy");
-            if (!reader.IsDBNull(ordinal3))
+            int createdByOrdinal = reader.GetOrdinal("CreatedBy");
+            if (!reader.IsDBNull(createdByOrdinal))
             {
-                analysistype.CreatedBy = reader.GetString(ordinal3);
+                analysistype.CreatedBy = reader.GetString(createdByOrdinal);
             }
-            int ordinal4 = reader.GetOrdinal("CreatedOn");
-            if (!reader.IsDBNull(ordinal4))
+            int createdOnOrdinal = reader.GetOrdinal("CreatedOn");
+            if (!reader.IsDBNull(createdOnOrdinal))
             {
-                if (!reader.IsDBNull(ordinal4))
-                    analysistype.CreatedOn = reader.GetDateTime(ordinal4);
+                if (!reader.IsDBNull(createdOnOrdinal))
+                    analysistype.CreatedOn = reader.GetDateTime(createdOnOrdinal);
             }
-            int ordinal5 = reader.GetOrdinal("LastUpdatedBy");
-            if (!reader.IsDBNull(ordinal5))
+            int lastUpdatedByOrdinal = reader.GetOrdinal("LastUpdatedBy");
+            if (!reader.IsDBNull(lastUpdatedByOrdinal))
             {
-                analysistype.LastUpdatedBy = reader.GetString(ordinal5);
+                analysistype.LastUpdatedBy = reader.GetString(lastUpdatedByOrdinal);
             }
-            int ordinal6 = reader.GetOrdinal("LastUpdatedOn");
-            if (!reader.IsDBNull(ordinal6))
+            int lastUpdatedOnOrdinal = reader.GetOrdinal("LastUpdatedOn");
+            if (!reader.IsDBNull(lastUpdatedOnOrdinal))
             {
-                if (!reader.IsDBNull(ordinal6))
-                    analysistype.LastUpdatedOn = reader.GetDateTime(ordinal6);
+                if (!reader.IsDBNull(lastUpdatedOnOrdinal))
+                    analysistype.LastUpdatedOn = reader.GetDateTime(lastUpdatedOnOrdinal);
             }
-            int ordinal7 = reader.GetOrdinal("LocationID");
-            if (!reader.IsDBNull(ordinal7))
+            int locationIDOrdinal = reader.GetOrdinal("LocationID");
+            if (!reader.IsDBNull(locationIDOrdinal))
             {
-                if (!reader.IsDBNull(ordinal7))
-                    analysistype.LocationID = reader.GetInt32(ordinal7);
+                if (!reader.IsDBNull(locationIDOrdinal))
+                    analysistype.LocationID = reader.GetInt32(locationIDOrdinal);
             }
 
             return analysistype;

@@ -19,116 +19,116 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		public ClientReportDefinition Construct(IDataReader reader)
 		{
 			ClientReportDefinition clientReportDefinition = new ClientReportDefinition();
-			int ordinal = reader.GetOrdinal("Active");
-			if (!reader.IsDBNull(ordinal))
+			int activeOrdinal = reader.GetOrdinal("Active");
+			if (!reader.IsDBNull(activeOrdinal))
 			{
-				clientReportDefinition.Active = reader.GetBoolean(ordinal);
+				clientReportDefinition.Active = reader.GetBoolean(activeOrdinal);
 			}
-            int ordinal2 = reader.GetOrdinal("ClientID");
-            if (!reader.IsDBNull(ordinal2))
+            int clientIDOrdinal = reader.GetOrdinal("ClientID");
+            if (!reader.IsDBNull(clientIDOrdinal))
             {
                 // ClientID is nullable on the entity, so a NULL column stays null here rather than
                 // turning into 0.
-                clientReportDefinition.ClientID = new int?(reader.GetInt32(ordinal2));
+                clientReportDefinition.ClientID = new int?(reader.GetInt32(clientIDOrdinal));
             }
-            int ordinal3 = reader.GetOrdinal("ClientReportDefinitionID");
-			if (!reader.IsDBNull(ordinal3))
+            int clientReportDefinitionIDOrdinal = reader.GetOrdinal("ClientReportDefinitionID");
+			if (!reader.IsDBNull(clientReportDefinitionIDOrdinal))
 			{
                 // ClientReportDefinitionID is a plain int, so a NULL id would leave it at 0 and be
                 // indistinguishable from a real zero.
-                clientReportDefinition.ClientReportDefinitionID = reader.GetInt32(ordinal3);
+                clientReportDefinition.ClientReportDefinitionID = reader.GetInt32(clientReportDefinitionIDOrdinal);
 			}
-            int ordinal4 = reader.GetOrdinal("CreatedBy");
-            if (!reader.IsDBNull(ordinal4))
+            int createdByOrdinal = reader.GetOrdinal("CreatedBy");
+            if (!reader.IsDBNull(createdByOrdinal))
             {
-                clientReportDefinition.CreatedBy = reader.GetString(ordinal4);
+                clientReportDefinition.CreatedBy = reader.GetString(createdByOrdinal);
             }
-            int ordinal5 = reader.GetOrdinal("CreatedOn");
-            if (!reader.IsDBNull(ordinal5))
+            int createdOnOrdinal = reader.GetOrdinal("CreatedOn");
+            if (!reader.IsDBNull(createdOnOrdinal))
             {
                 // GetDateTime requires a datetime-typed column. A string column would throw
                 // InvalidCastException.
-                clientReportDefinition.CreatedOn = new DateTime?(reader.GetDateTime(ordinal5));
+                clientReportDefinition.CreatedOn = new DateTime?(reader.GetDateTime(createdOnOrdinal));
             }
-            int ordinal6 = reader.GetOrdinal("E_CopyReportBlanks");
-            if (!reader.IsDBNull(ordinal6))
+            int e_CopyReportBlanksOrdinal = reader.GetOrdinal("E_CopyReportBlanks");
+            if (!reader.IsDBNull(e_CopyReportBlanksOrdinal))
             {
-                clientReportDefinition.E_CopyReportBlanks = reader.GetBoolean(ordinal6);
+                clientReportDefinition.E_CopyReportBlanks = reader.GetBoolean(e_CopyReportBlanksOrdinal);
             }
-            int ordinal7 = reader.GetOrdinal("E_CopyReportChecks");
-            if (!reader.IsDBNull(ordinal7))
+            int e_CopyReportChecksOrdinal = reader.GetOrdinal("E_CopyReportChecks");
+            if (!reader.IsDBNull(e_CopyReportChecksOrdinal))
             {
-                clientReportDefinition.E_CopyReportChecks = reader.GetBoolean(ordinal7);
+                clientReportDefinition.E_CopyReportChecks = reader.GetBoolean(e_CopyReportChecksOrdinal);
             }
-            int ordinal8 = reader.GetOrdinal("E_CopyReportRepeats");
-            if (!reader.IsDBNull(ordinal8))
+            int e_CopyReportRepeatsOrdinal = reader.GetOrdinal("E_CopyReportRepeats");
+            if (!reader.IsDBNull(e_CopyReportRepeatsOrdinal))
             {
-                clientReportDefinition.E_CopyReportRepeats = reader.GetBoolean(ordinal8);
+                clientReportDefinition.E_CopyReportRepeats = reader.GetBoolean(e_CopyReportRepeatsOrdinal);
             }
             // The column name is spelled "Sampe" and must match the procedure's result set
             // exactly, since GetOrdinal fails on a missing name.
-            int ordinal9 = reader.GetOrdinal("E_CopyReportSampe");
-            if (!reader.IsDBNull(ordinal9))
+            int e_CopyReportSampeOrdinal = reader.GetOrdinal("E_CopyReportSampe");
+            if (!reader.IsDBNull(e_CopyReportSampeOrdinal))
             {
-                clientReportDefinition.E_CopyReportSampe = reader.GetBoolean(ordinal9);
+                clientReportDefinition.E_CopyReportSampe = reader.GetBoolean(e_CopyReportSampeOrdinal);
             }
-            int ordinal10 = reader.GetOrdinal("E_CopyReportStdrCRM");
-            if (!reader.IsDBNull(ordinal10))
+            int e_CopyReportStdrCRMOrdinal = reader.GetOrdinal("E_CopyReportStdrCRM");
+            if (!reader.IsDBNull(e_CopyReportStdrCRMOrdinal))
             {
-                clientReportDefinition.E_CopyReportStdrCRM = reader.GetBoolean(ordinal10);
+                clientReportDefinition.E_CopyReportStdrCRM = reader.GetBoolean(e_CopyReportStdrCRMOrdinal);
             }
-            int ordinal11 = reader.GetOrdinal("Flags");
-            if (!reader.IsDBNull(ordinal11))
+            int flagsOrdinal = reader.GetOrdinal("Flags");
+            if (!reader.IsDBNull(flagsOrdinal))
             {
                 // Flags keeps NULL as null, unlike the boolean columns, which fall back to false.
-                clientReportDefinition.Flags = new int?(reader.GetInt32(ordinal11));
+                clientReportDefinition.Flags = new int?(reader.GetInt32(flagsOrdinal));
             }
-            int ordinal12 = reader.GetOrdinal("H_CopyReportBlanks");
-            if (!reader.IsDBNull(ordinal12))
+            int h_CopyReportBlanksOrdinal = reader.GetOrdinal("H_CopyReportBlanks");
+            if (!reader.IsDBNull(h_CopyReportBlanksOrdinal))
             {
-                clientReportDefinition.H_CopyReportBlanks = reader.GetBoolean(ordinal12);
+                clientReportDefinition.H_CopyReportBlanks = reader.GetBoolean(h_CopyReportBlanksOrdinal);
             }
-            int ordinal13 = reader.GetOrdinal("H_CopyReportChecks");
-            if (!reader.IsDBNull(ordinal13))
+            int h_CopyReportChecksOrdinal = reader.GetOrdinal("H_CopyReportChecks");
+            if (!reader.IsDBNull(h_CopyReportChecksOrdinal))
             {
-                clientReportDefinition.H_CopyReportChecks = reader.GetBoolean(ordinal13);
+                clientReportDefinition.H_CopyReportChecks = reader.GetBoolean(h_CopyReportChecksOrdinal);
             }
-            int ordinal14 = reader.GetOrdinal("H_CopyReportRepeats");
-            if (!reader.IsDBNull(ordinal14))
+            int h_CopyReportRepeatsOrdinal = reader.GetOrdinal("H_CopyReportRepeats");
+            if (!reader.IsDBNull(h_CopyReportRepeatsOrdinal))
             {
-                clientReportDefinition.H_CopyReportRepeats = reader.GetBoolean(ordinal14);
+                clientReportDefinition.H_CopyReportRepeats = reader.GetBoolean(h_CopyReportRepeatsOrdinal);
             }
-            int ordinal15 = reader.GetOrdinal("H_CopyReportSampe");
-            if (!reader.IsDBNull(ordinal15))
+            int h_CopyReportSampeOrdinal = reader.GetOrdinal("H_CopyReportSampe");
+            if (!reader.IsDBNull(h_CopyReportSampeOrdinal))
             {
-                clientReportDefinition.H_CopyReportSampe = reader.GetBoolean(ordinal15);
+                clientReportDefinition.H_CopyReportSampe = reader.GetBoolean(h_CopyReportSampeOrdinal);
             }
-            int ordinal16 = reader.GetOrdinal("H_CopyReportStdrCRM");
-            if (!reader.IsDBNull(ordinal16))
+            int h_CopyReportStdrCRMOrdinal = reader.GetOrdinal("H_CopyReportStdrCRM");
+            if (!reader.IsDBNull(h_CopyReportStdrCRMOrdinal))
             {
-                clientReportDefinition.H_CopyReportStdrCRM = reader.GetBoolean(ordinal16);
+                clientReportDefinition.H_CopyReportStdrCRM = reader.GetBoolean(h_CopyReportStdrCRMOrdinal);
             }
-            int ordinal17 = reader.GetOrdinal("LastUpdatedBy");
-            if (!reader.IsDBNull(ordinal17))
+            int lastUpdatedByOrdinal = reader.GetOrdinal("LastUpdatedBy");
+            if (!reader.IsDBNull(lastUpdatedByOrdinal))
             {
-                clientReportDefinition.LastUpdatedBy = reader.GetString(ordinal17);
+                clientReportDefinition.LastUpdatedBy = reader.GetString(lastUpdatedByOrdinal);
             }
-            int ordinal18 = reader.GetOrdinal("LastUpdatedOn");
-            if (!reader.IsDBNull(ordinal18) && !reader.IsDBNull(ordinal18))
+            int lastUpdatedOnOrdinal = reader.GetOrdinal("LastUpdatedOn");
+            if (!reader.IsDBNull(lastUpdatedOnOrdinal) && !reader.IsDBNull(lastUpdatedOnOrdinal))
             {
-                clientReportDefinition.LastUpdatedOn = new DateTime?(reader.GetDateTime(ordinal18));
+                clientReportDefinition.LastUpdatedOn = new DateTime?(reader.GetDateTime(lastUpdatedOnOrdinal));
             }
-            int ordinal19 = reader.GetOrdinal("LocationID");
-            if (!reader.IsDBNull(ordinal19))
+            int locationIDOrdinal = reader.GetOrdinal("LocationID");
+            if (!reader.IsDBNull(locationIDOrdinal))
             {
                 // LocationID and ReportType are plain ints, so NULL in either column reads back as
                 // 0.
-                clientReportDefinition.LocationID = reader.GetInt32(ordinal19);
+                clientReportDefinition.LocationID = reader.GetInt32(locationIDOrdinal);
             }
-            int ordinal20 = reader.GetOrdinal("ReportType");
-            if (!reader.IsDBNull(ordinal20))
+            int reportTypeOrdinal = reader.GetOrdinal("ReportType");
+            if (!reader.IsDBNull(reportTypeOrdinal))
             {
-                clientReportDefinition.ReportType = reader.GetInt32(ordinal20);
+                clientReportDefinition.ReportType = reader.GetInt32(reportTypeOrdinal);
             }
 			return clientReportDefinition;
 		}

@@ -18,116 +18,116 @@ namespace BraveNor.LIMS.DAL.DataAccess
         public ClientReportDefinition Construct(IDataReader reader)
         {
             ClientReportDefinition clientReportDefinition = new ClientReportDefinition();
-            int ordinal = reader.GetOrdinal("RCount");
-            if (!reader.IsDBNull(ordinal))
+            int rCountOrdinal = reader.GetOrdinal("RCount");
+            if (!reader.IsDBNull(rCountOrdinal))
             {
                 // RCount is a plain int, so a NULL count reads as 0.
-                clientReportDefinition.RCount = reader.GetInt32(ordinal);
+                clientReportDefinition.RCount = reader.GetInt32(rCountOrdinal);
             }
-            int ordinal2 = reader.GetOrdinal("Active");
-            if (!reader.IsDBNull(ordinal2))
+            int activeOrdinal = reader.GetOrdinal("Active");
+            if (!reader.IsDBNull(activeOrdinal))
             {
-                clientReportDefinition.Active = reader.GetBoolean(ordinal2);
+                clientReportDefinition.Active = reader.GetBoolean(activeOrdinal);
             }
-            int ordinal3 = reader.GetOrdinal("ClientID");
-            if (!reader.IsDBNull(ordinal3))
+            int clientIDOrdinal = reader.GetOrdinal("ClientID");
+            if (!reader.IsDBNull(clientIDOrdinal))
             {
                 // ClientID stays null when the column is NULL.
-                clientReportDefinition.ClientID = new int?(reader.GetInt32(ordinal3));
+                clientReportDefinition.ClientID = new int?(reader.GetInt32(clientIDOrdinal));
             }
-            int ordinal4 = reader.GetOrdinal("ClientReportDefinitionID");
-            if (!reader.IsDBNull(ordinal4))
+            int clientReportDefinitionIDOrdinal = reader.GetOrdinal("ClientReportDefinitionID");
+            if (!reader.IsDBNull(clientReportDefinitionIDOrdinal))
             {
                 // A NULL id is left as 0.
-                clientReportDefinition.ClientReportDefinitionID = reader.GetInt32(ordinal4);
+                clientReportDefinition.ClientReportDefinitionID = reader.GetInt32(clientReportDefinitionIDOrdinal);
             }
-            int ordinal5 = reader.GetOrdinal("CreatedBy");
-            if (!reader.IsDBNull(ordinal5))
+            int createdByOrdinal = reader.GetOrdinal("CreatedBy");
+            if (!reader.IsDBNull(createdByOrdinal))
             {
-                clientReportDefinition.CreatedBy = reader.GetString(ordinal5);
+                clientReportDefinition.CreatedBy = reader.GetString(createdByOrdinal);
             }
-            int ordinal6 = reader.GetOrdinal("CreatedOn");
-            if (!reader.IsDBNull(ordinal6))
+            int createdOnOrdinal = reader.GetOrdinal("CreatedOn");
+            if (!reader.IsDBNull(createdOnOrdinal))
             {
-                clientReportDefinition.CreatedOn = new DateTime?(reader.GetDateTime(ordinal6));
+                clientReportDefinition.CreatedOn = new DateTime?(reader.GetDateTime(createdOnOrdinal));
             }
-            int ordinal7 = reader.GetOrdinal("E_CopyReportBlanks");
-            if (!reader.IsDBNull(ordinal7))
+            int e_CopyReportBlanksOrdinal = reader.GetOrdinal("E_CopyReportBlanks");
+            if (!reader.IsDBNull(e_CopyReportBlanksOrdinal))
             {
-                clientReportDefinition.E_CopyReportBlanks = reader.GetBoolean(ordinal7);
+                clientReportDefinition.E_CopyReportBlanks = reader.GetBoolean(e_CopyReportBlanksOrdinal);
             }
-            int ordinal8 = reader.GetOrdinal("E_CopyReportChecks");
-            if (!reader.IsDBNull(ordinal8))
+            int e_CopyReportChecksOrdinal = reader.GetOrdinal("E_CopyReportChecks");
+            if (!reader.IsDBNull(e_CopyReportChecksOrdinal))
             {
-                clientReportDefinition.E_CopyReportChecks = reader.GetBoolean(ordinal8);
+                clientReportDefinition.E_CopyReportChecks = reader.GetBoolean(e_CopyReportChecksOrdinal);
             }
-            int ordinal9 = reader.GetOrdinal("E_CopyReportRepeats");
-            if (!reader.IsDBNull(ordinal9))
+            int e_CopyReportRepeatsOrdinal = reader.GetOrdinal("E_CopyReportRepeats");
+            if (!reader.IsDBNull(e_CopyReportRepeatsOrdinal))
             {
-                clientReportDefinition.E_CopyReportRepeats = reader.GetBoolean(ordinal9);
+                clientReportDefinition.E_CopyReportRepeats = reader.GetBoolean(e_CopyReportRepeatsOrdinal);
             }
             // The name "E_CopyReportSampe" must match the column exactly.
-            int ordinal10 = reader.GetOrdinal("E_CopyReportSampe");
-            if (!reader.IsDBNull(ordinal10))
+            int e_CopyReportSampeOrdinal = reader.GetOrdinal("E_CopyReportSampe");
+            if (!reader.IsDBNull(e_CopyReportSampeOrdinal))
             {
-                clientReportDefinition.E_CopyReportSampe = reader.GetBoolean(ordinal10);
+                clientReportDefinition.E_CopyReportSampe = reader.GetBoolean(e_CopyReportSampeOrdinal);
             }
-            int ordinal11 = reader.GetOrdinal("E_CopyReportStdrCRM");
-            if (!reader.IsDBNull(ordinal11))
+            int e_CopyReportStdrCRMOrdinal = reader.GetOrdinal("E_CopyReportStdrCRM");
+            if (!reader.IsDBNull(e_CopyReportStdrCRMOrdinal))
             {
-                clientReportDefinition.E_CopyReportStdrCRM = reader.GetBoolean(ordinal11);
+                clientReportDefinition.E_CopyReportStdrCRM = reader.GetBoolean(e_CopyReportStdrCRMOrdinal);
             }
-            int ordinal12 = reader.GetOrdinal("Flags");
-            if (!reader.IsDBNull(ordinal12))
+            int flagsOrdinal = reader.GetOrdinal("Flags");
+            if (!reader.IsDBNull(flagsOrdinal))
             {
                 // A NULL Flags value stays null, while NULL booleans stay false.
-                clientReportDefinition.Flags = new int?(reader.GetInt32(ordinal12));
+                clientReportDefinition.Flags = new int?(reader.GetInt32(flagsOrdinal));
             }
-            int ordinal13 = reader.GetOrdinal("H_CopyReportBlanks");
-            if (!reader.IsDBNull(ordinal13))
+            int h_CopyReportBlanksOrdinal = reader.GetOrdinal("H_CopyReportBlanks");
+            if (!reader.IsDBNull(h_CopyReportBlanksOrdinal))
             {
-                clientReportDefinition.H_CopyReportBlanks = reader.GetBoolean(ordinal13);
+                clientReportDefinition.H_CopyReportBlanks = reader.GetBoolean(h_CopyReportBlanksOrdinal);
             }
-            int ordinal14 = reader.GetOrdinal("H_CopyReportChecks");
-            if (!reader.IsDBNull(ordinal14))
+            int h_CopyReportChecksOrdinal = reader.GetOrdinal("H_CopyReportChecks");
+            if (!reader.IsDBNull(h_CopyReportChecksOrdinal))
             {
-                clientReportDefinition.H_CopyReportChecks = reader.GetBoolean(ordinal14);
+                clientReportDefinition.H_CopyReportChecks = reader.GetBoolean(h_CopyReportChecksOrdinal);
             }
-            int ordinal15 = reader.GetOrdinal("H_CopyReportRepeats");
-            if (!reader.IsDBNull(ordinal15))
+            int h_CopyReportRepeatsOrdinal = reader.GetOrdinal("H_CopyReportRepeats");
+            if (!reader.IsDBNull(h_CopyReportRepeatsOrdinal))
             {
-                clientReportDefinition.H_CopyReportRepeats = reader.GetBoolean(ordinal15);
+                clientReportDefinition.H_CopyReportRepeats = reader.GetBoolean(h_CopyReportRepeatsOrdinal);
             }
-            int ordinal16 = reader.GetOrdinal("H_CopyReportSampe");
-            if (!reader.IsDBNull(ordinal16))
+            int h_CopyReportSampeOrdinal = reader.GetOrdinal("H_CopyReportSampe");
+            if (!reader.IsDBNull(h_CopyReportSampeOrdinal))
             {
-                clientReportDefinition.H_CopyReportSampe = reader.GetBoolean(ordinal16);
+                clientReportDefinition.H_CopyReportSampe = reader.GetBoolean(h_CopyReportSampeOrdinal);
             }
-            int ordinal17 = reader.GetOrdinal("H_CopyReportStdrCRM");
-            if (!reader.IsDBNull(ordinal17))
+            int h_CopyReportStdrCRMOrdinal = reader.GetOrdinal("H_CopyReportStdrCRM");
+            if (!reader.IsDBNull(h_CopyReportStdrCRMOrdinal))
             {
-                clientReportDefinition.H_CopyReportStdrCRM = reader.GetBoolean(ordinal17);
+                clientReportDefinition.H_CopyReportStdrCRM = reader.GetBoolean(h_CopyReportStdrCRMOrdinal);
             }
-            int ordinal18 = reader.GetOrdinal("LastUpdatedBy");
-            if (!reader.IsDBNull(ordinal18))
+            int lastUpdatedByOrdinal = reader.GetOrdinal("LastUpdatedBy");
+            if (!reader.IsDBNull(lastUpdatedByOrdinal))
             {
-                clientReportDefinition.LastUpdatedBy = reader.GetString(ordinal18);
+                clientReportDefinition.LastUpdatedBy = reader.GetString(lastUpdatedByOrdinal);
             }
-            int ordinal19 = reader.GetOrdinal("LastUpdatedOn");
-            if (!reader.IsDBNull(ordinal19) && !reader.IsDBNull(ordinal19))
+            int lastUpdatedOnOrdinal = reader.GetOrdinal("LastUpdatedOn");
+            if (!reader.IsDBNull(lastUpdatedOnOrdinal) && !reader.IsDBNull(lastUpdatedOnOrdinal))
             {
-                clientReportDefinition.LastUpdatedOn = new DateTime?(reader.GetDateTime(ordinal19));
+                clientReportDefinition.LastUpdatedOn = new DateTime?(reader.GetDateTime(lastUpdatedOnOrdinal));
             }
-            int ordinal20 = reader.GetOrdinal("LocationID");
-            if (!reader.IsDBNull(ordinal20))
+            int locationIDOrdinal = reader.GetOrdinal("LocationID");
+            if (!reader.IsDBNull(locationIDOrdinal))
             {
                 // A NULL LocationID or ReportType reads as 0.
-                clientReportDefinition.LocationID = reader.GetInt32(ordinal20);
+                clientReportDefinition.LocationID = reader.GetInt32(locationIDOrdinal);
             }
-            int ordinal21 = reader.GetOrdinal("ReportType");
-            if (!reader.IsDBNull(ordinal21))
+            int reportTypeOrdinal = reader.GetOrdinal("ReportType");
+            if (!reader.IsDBNull(reportTypeOrdinal))
             {
-                clientReportDefinition.ReportType = reader.GetInt32(ordinal21);
+                clientReportDefinition.ReportType = reader.GetInt32(reportTypeOrdinal);
             }
             return clientReportDefinition;
         }

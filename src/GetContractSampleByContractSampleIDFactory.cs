@@ -15,86 +15,86 @@ namespace BraveNor.LIMS.DAL.DataAccess
         public ContractSample Construct(IDataReader reader)
         {
             var businessEntityField = new ContractSample();
-            var returnOrdinalField = reader.GetOrdinal("ContractSampleID");
-            if (!reader.IsDBNull(returnOrdinalField))
+            var contractSampleIDOrdinal = reader.GetOrdinal("ContractSampleID");
+            if (!reader.IsDBNull(contractSampleIDOrdinal))
             {
                 // GetInt32 throws InvalidCastException if the column is not an int.
-                businessEntityField.ContractSampleID = reader.GetInt32(returnOrdinalField);
+                businessEntityField.ContractSampleID = reader.GetInt32(contractSampleIDOrdinal);
             }
-            var returnOrdinalField2 = reader.GetOrdinal("ContractID");
-            if (!reader.IsDBNull(returnOrdinalField2))
+            var contractIDOrdinal = reader.GetOrdinal("ContractID");
+            if (!reader.IsDBNull(contractIDOrdinal))
             {
-                businessEntityField.ContractID = reader.GetInt32(returnOrdinalField2);
+                businessEntityField.ContractID = reader.GetInt32(contractIDOrdinal);
             }
-            var returnOrdinalField3 = reader.GetOrdinal("ProductID");
-            if (!reader.IsDBNull(returnOrdinalField3))
+            var productIDOrdinal = reader.GetOrdinal("ProductID");
+            if (!reader.IsDBNull(productIDOrdinal))
             {
-                businessEntityField.ProductID = reader.GetInt32(returnOrdinalField3);
+                businessEntityField.ProductID = reader.GetInt32(productIDOrdinal);
             }
-            var returnOrdinalField4 = reader.GetOrdinal("ProductGradeID");
-            if (!reader.IsDBNull(returnOrdinalField4))
+            var productGradeIDOrdinal = reader.GetOrdinal("ProductGradeID");
+            if (!reader.IsDBNull(productGradeIDOrdinal))
             {
-                businessEntityField.ProductGradeID = reader.GetInt32(returnOrdinalField4);
+                businessEntityField.ProductGradeID = reader.GetInt32(productGradeIDOrdinal);
             }
-            var returnOrdinalField5 = reader.GetOrdinal("ClientSampleNo");
-            if (!reader.IsDBNull(returnOrdinalField5))
+            var clientSampleNoOrdinal = reader.GetOrdinal("ClientSampleNo");
+            if (!reader.IsDBNull(clientSampleNoOrdinal))
             {
-                businessEntityField.ClientSampleNo = reader.GetString(returnOrdinalField5);
+                businessEntityField.ClientSampleNo = reader.GetString(clientSampleNoOrdinal);
             }
-            var returnOrdinalField6 = reader.GetOrdinal("Description");
-            if (!reader.IsDBNull(returnOrdinalField6))
+            var descriptionOrdinal = reader.GetOrdinal("Description");
+            if (!reader.IsDBNull(descriptionOrdinal))
             {
-                businessEntityField.Description = reader.GetString(returnOrdinalField6);
+                businessEntityField.Description = reader.GetString(descriptionOrdinal);
             }
-            var returnOrdinalField7 = reader.GetOrdinal("SamplingPointID");
-            if (!reader.IsDBNull(returnOrdinalField7))
+            var samplingPointIDOrdinal = reader.GetOrdinal("SamplingPointID");
+            if (!reader.IsDBNull(samplingPointIDOrdinal))
             {
-                businessEntityField.SamplingPointID = reader.GetInt32(returnOrdinalField7);
+                businessEntityField.SamplingPointID = reader.GetInt32(samplingPointIDOrdinal);
             }
-            var returnOrdinalField8 = reader.GetOrdinal("SampleTypeID");
-            if (!reader.IsDBNull(returnOrdinalField8))
+            var sampleTypeIDOrdinal = reader.GetOrdinal("SampleTypeID");
+            if (!reader.IsDBNull(sampleTypeIDOrdinal))
             {
-                businessEntityField.SampleTypeID = reader.GetInt32(returnOrdinalField8);
+                businessEntityField.SampleTypeID = reader.GetInt32(sampleTypeIDOrdinal);
             }
-            var returnOrdinalField9 = reader.GetOrdinal("Source");
-            if (!reader.IsDBNull(returnOrdinalField9))
+            var sourceOrdinal = reader.GetOrdinal("Source");
+            if (!reader.IsDBNull(sourceOrdinal))
             {
-                businessEntityField.Source = reader.GetString(returnOrdinalField9);
+                businessEntityField.Source = reader.GetString(sourceOrdinal);
             }
-            var returnOrdinalField10 = reader.GetOrdinal("SampleMethod");
-            if (!reader.IsDBNull(returnOrdinalField10))
+            var sampleMethodOrdinal = reader.GetOrdinal("SampleMethod");
+            if (!reader.IsDBNull(sampleMethodOrdinal))
             {
-                businessEntityField.SampleMethod = reader.GetString(returnOrdinalField10);
+                businessEntityField.SampleMethod = reader.GetString(sampleMethodOrdinal);
             }
-            var returnOrdinalField11 = reader.GetOrdinal("Accreditation");
-            if (!reader.IsDBNull(returnOrdinalField11))
+            var accreditationOrdinal = reader.GetOrdinal("Accreditation");
+            if (!reader.IsDBNull(accreditationOrdinal))
             {
-                businessEntityField.Accreditation = reader.GetString(returnOrdinalField11);
+                businessEntityField.Accreditation = reader.GetString(accreditationOrdinal);
             }
-            var returnOrdinalField12 = reader.GetOrdinal("Flags");
-            if (!reader.IsDBNull(returnOrdinalField12))
+            var flagsOrdinal = reader.GetOrdinal("Flags");
+            if (!reader.IsDBNull(flagsOrdinal))
             {
-                businessEntityField.Flags = reader.GetInt32(returnOrdinalField12);
+                businessEntityField.Flags = reader.GetInt32(flagsOrdinal);
             }
-            var returnOrdinalField13 = reader.GetOrdinal("CreatedOn");
-            if (!reader.IsDBNull(returnOrdinalField13))
+            var createdOnOrdinal = reader.GetOrdinal("CreatedOn");
+            if (!reader.IsDBNull(createdOnOrdinal))
             {
-                businessEntityField.CreatedOn = reader.GetDateTime(returnOrdinalField13);
+                businessEntityField.CreatedOn = reader.GetDateTime(createdOnOrdinal);
             }
-            var returnOrdinalField14 = reader.GetOrdinal("CreatedBy");
-            if (!reader.IsDBNull(returnOrdinalField14))
+            var createdByOrdinal = reader.GetOrdinal("CreatedBy");
+            if (!reader.IsDBNull(createdByOrdinal))
             {
-                businessEntityField.CreatedBy = reader.GetString(returnOrdinalField14);
+                businessEntityField.CreatedBy = reader.GetString(createdByOrdinal);
             }
-            var returnOrdinalField15 = reader.GetOrdinal("LastUpdatedOn");
-            if (!reader.IsDBNull(returnOrdinalField15))
+            var lastUpdatedOnOrdinal = reader.GetOrdinal("LastUpdatedOn");
+            if (!reader.IsDBNull(lastUpdatedOnOrdinal))
             {
-                businessEntityField.LastUpdatedOn = reader.GetDateTime(returnOrdinalField15);
+                businessEntityField.LastUpdatedOn = reader.GetDateTime(lastUpdatedOnOrdinal);
             }
-            var returnOrdinalField16 = reader.GetOrdinal("LastUpdatedBy");
-            if (!reader.IsDBNull(returnOrdinalField16))
+            var lastUpdatedByOrdinal = reader.GetOrdinal("LastUpdatedBy");
+            if (!reader.IsDBNull(lastUpdatedByOrdinal))
             {
-                businessEntityField.LastUpdatedBy = reader.GetString(returnOrdinalField16);
+                businessEntityField.LastUpdatedBy = reader.GetString(lastUpdatedByOrdinal);
             }
             return businessEntityField;
         }

@@ -16,90 +16,90 @@ namespace BraveNor.LIMS.DAL.DataAccess
             var businessEntityField = new ContractSample();
             // RCount is read on every row, so the search procedure must return it in each row, not
             // only in the first.
-            var returnOrdinalField = reader.GetOrdinal("RCount");
-            if (!reader.IsDBNull(returnOrdinalField))
+            var rCountOrdinal = reader.GetOrdinal("RCount");
+            if (!reader.IsDBNull(rCountOrdinal))
             {
-                businessEntityField.RCount = reader.GetInt32(returnOrdinalField);
+                businessEntityField.RCount = reader.GetInt32(rCountOrdinal);
             }
-            var returnOrdinalField2 = reader.GetOrdinal("ContractSampleID");
-            if (!reader.IsDBNull(returnOrdinalField2))
+            var contractSampleIDOrdinal = reader.GetOrdinal("ContractSampleID");
+            if (!reader.IsDBNull(contractSampleIDOrdinal))
             {
-                businessEntityField.ContractSampleID = reader.GetInt32(returnOrdinalField2);
+                businessEntityField.ContractSampleID = reader.GetInt32(contractSampleIDOrdinal);
             }
-            var returnOrdinalField3 = reader.GetOrdinal("ContractID");
-            if (!reader.IsDBNull(returnOrdinalField3))
+            var contractIDOrdinal = reader.GetOrdinal("ContractID");
+            if (!reader.IsDBNull(contractIDOrdinal))
             {
-                businessEntityField.ContractID = reader.GetInt32(returnOrdinalField3);
+                businessEntityField.ContractID = reader.GetInt32(contractIDOrdinal);
             }
-            var returnOrdinalField4 = reader.GetOrdinal("ProductID");
-            if (!reader.IsDBNull(returnOrdinalField4))
+            var productIDOrdinal = reader.GetOrdinal("ProductID");
+            if (!reader.IsDBNull(productIDOrdinal))
             {
-                businessEntityField.ProductID = reader.GetInt32(returnOrdinalField4);
+                businessEntityField.ProductID = reader.GetInt32(productIDOrdinal);
             }
-            var returnOrdinalField5 = reader.GetOrdinal("ProductGradeID");
-            if (!reader.IsDBNull(returnOrdinalField5))
+            var productGradeIDOrdinal = reader.GetOrdinal("ProductGradeID");
+            if (!reader.IsDBNull(productGradeIDOrdinal))
             {
-                businessEntityField.ProductGradeID = reader.GetInt32(returnOrdinalField5);
+                businessEntityField.ProductGradeID = reader.GetInt32(productGradeIDOrdinal);
             }
-            var returnOrdinalField6 = reader.GetOrdinal("ClientSampleNo");
-            if (!reader.IsDBNull(returnOrdinalField6))
+            var clientSampleNoOrdinal = reader.GetOrdinal("ClientSampleNo");
+            if (!reader.IsDBNull(clientSampleNoOrdinal))
             {
-                businessEntityField.ClientSampleNo = reader.GetString(returnOrdinalField6);
+                businessEntityField.ClientSampleNo = reader.GetString(clientSampleNoOrdinal);
             }
-            var returnOrdinalField7 = reader.GetOrdinal("Description");
-            if (!reader.IsDBNull(returnOrdinalField7))
+            var descriptionOrdinal = reader.GetOrdinal("Description");
+            if (!reader.IsDBNull(descriptionOrdinal))
             {
-                businessEntityField.Description = reader.GetString(returnOrdinalField7);
+                businessEntityField.Description = reader.GetString(descriptionOrdinal);
             }
-            var returnOrdinalField8 = reader.GetOrdinal("SamplingPointID");
-            if (!reader.IsDBNull(returnOrdinalField8))
+            var samplingPointIDOrdinal = reader.GetOrdinal("SamplingPointID");
+            if (!reader.IsDBNull(samplingPointIDOrdinal))
             {
-                businessEntityField.SamplingPointID = reader.GetInt32(returnOrdinalField8);
+                businessEntityField.SamplingPointID = reader.GetInt32(samplingPointIDOrdinal);
             }
-            var returnOrdinalField9 = reader.GetOrdinal("SampleTypeID");
-            if (!reader.IsDBNull(returnOrdinalField9))
+            var sampleTypeIDOrdinal = reader.GetOrdinal("SampleTypeID");
+            if (!reader.IsDBNull(sampleTypeIDOrdinal))
             {
-                businessEntityField.SampleTypeID = reader.GetInt32(returnOrdinalField9);
+                businessEntityField.SampleTypeID = reader.GetInt32(sampleTypeIDOrdinal);
             }
-            var returnOrdinalField10 = reader.GetOrdinal("Source");
-            if (!reader.IsDBNull(returnOrdinalField10))
+            var sourceOrdinal = reader.GetOrdinal("Source");
+            if (!reader.IsDBNull(sourceOrdinal))
             {
-                businessEntityField.Source = reader.GetString(returnOrdinalField10);
+                businessEntityField.Source = reader.GetString(sourceOrdinal);
             }
-            var returnOrdinalField11 = reader.GetOrdinal("SampleMethod");
-            if (!reader.IsDBNull(returnOrdinalField11))
+            var sampleMethodOrdinal = reader.GetOrdinal("SampleMethod");
+            if (!reader.IsDBNull(sampleMethodOrdinal))
             {
-                businessEntityField.SampleMethod = reader.GetString(returnOrdinalField11);
+                businessEntityField.SampleMethod = reader.GetString(sampleMethodOrdinal);
             }
-            var returnOrdinalField12 = reader.GetOrdinal("Accreditation");
-            if (!reader.IsDBNull(returnOrdinalField12))
+            var accreditationOrdinal = reader.GetOrdinal("Accreditation");
+            if (!reader.IsDBNull(accreditationOrdinal))
             {
-                businessEntityField.Accreditation = reader.GetString(returnOrdinalField12);
+                businessEntityField.Accreditation = reader.GetString(accreditationOrdinal);
             }
-            var returnOrdinalField13 = reader.GetOrdinal("Flags");
-            if (!reader.IsDBNull(returnOrdinalField13))
+            var flagsOrdinal = reader.GetOrdinal("Flags");
+            if (!reader.IsDBNull(flagsOrdinal))
             {
-                businessEntityField.Flags = reader.GetInt32(returnOrdinalField13);
+                businessEntityField.Flags = reader.GetInt32(flagsOrdinal);
             }
-            var returnOrdinalField14 = reader.GetOrdinal("CreatedOn");
-            if (!reader.IsDBNull(returnOrdinalField14))
+            var createdOnOrdinal = reader.GetOrdinal("CreatedOn");
+            if (!reader.IsDBNull(createdOnOrdinal))
             {
-                businessEntityField.CreatedOn = reader.GetDateTime(returnOrdinalField14);
+                businessEntityField.CreatedOn = reader.GetDateTime(createdOnOrdinal);
             }
-            var returnOrdinalField15 = reader.GetOrdinal("CreatedBy");
-            if (!reader.IsDBNull(returnOrdinalField15))
+            var createdByOrdinal = reader.GetOrdinal("CreatedBy");
+            if (!reader.IsDBNull(createdByOrdinal))
             {
-                businessEntityField.CreatedBy = reader.GetString(returnOrdinalField15);
+                businessEntityField.CreatedBy = reader.GetString(createdByOrdinal);
             }
-            var returnOrdinalField16 = reader.GetOrdinal("LastUpdatedOn");
-            if (!reader.IsDBNull(returnOrdinalField16))
+            var lastUpdatedOnOrdinal = reader.GetOrdinal("LastUpdatedOn");
+            if (!reader.IsDBNull(lastUpdatedOnOrdinal))
             {
-                businessEntityField.LastUpdatedOn = reader.GetDateTime(returnOrdinalField16);
+                businessEntityField.LastUpdatedOn = reader.GetDateTime(lastUpdatedOnOrdinal);
             }
-            var returnOrdinalField17 = reader.GetOrdinal("LastUpdatedBy");
-            if (!reader.IsDBNull(returnOrdinalField17))
+            var lastUpdatedByOrdinal = reader.GetOrdinal("LastUpdatedBy");
+            if (!reader.IsDBNull(lastUpdatedByOrdinal))
             {
-                businessEntityField.LastUpdatedBy = reader.GetString(returnOrdinalField17);
+                businessEntityField.LastUpdatedBy = reader.GetString(lastUpdatedByOrdinal);
             }
             return businessEntityField;
         }

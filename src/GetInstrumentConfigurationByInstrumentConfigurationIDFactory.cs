@@ -22,151 +22,151 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             InstrumentConfiguration instrumentConfiguration = new InstrumentConfiguration();
 
-            int ordinalPosition0 = reader.GetOrdinal("InstrumentConfigurationID");
-            if (!reader.IsDBNull(ordinalPosition0))
+            int instrumentConfigurationIDOrdinal = reader.GetOrdinal("InstrumentConfigurationID");
+            if (!reader.IsDBNull(instrumentConfigurationIDOrdinal))
             {
-                instrumentConfiguration.InstrumentConfigurationID = reader.GetInt32(ordinalPosition0);
+                instrumentConfiguration.InstrumentConfigurationID = reader.GetInt32(instrumentConfigurationIDOrdinal);
             }
 
-            int ordinalPosition1 = reader.GetOrdinal("LocationID");
-            if (!reader.IsDBNull(ordinalPosition1))
+            int locationIDOrdinal = reader.GetOrdinal("LocationID");
+            if (!reader.IsDBNull(locationIDOrdinal))
             {
-                instrumentConfiguration.LocationID = reader.GetInt32(ordinalPosition1);
+                instrumentConfiguration.LocationID = reader.GetInt32(locationIDOrdinal);
             }
 
-            int ordinalPosition2 = reader.GetOrdinal("Model");
-            if (!reader.IsDBNull(ordinalPosition2))
+            int modelOrdinal = reader.GetOrdinal("Model");
+            if (!reader.IsDBNull(modelOrdinal))
             {
-                instrumentConfiguration.Model = reader.GetString(ordinalPosition2);
+                instrumentConfiguration.Model = reader.GetString(modelOrdinal);
             }
 
-            int ordinalPosition3 = reader.GetOrdinal("Manufacturer");
-            if (!reader.IsDBNull(ordinalPosition3))
+            int manufacturerOrdinal = reader.GetOrdinal("Manufacturer");
+            if (!reader.IsDBNull(manufacturerOrdinal))
             {
-                instrumentConfiguration.Manufacturer = reader.GetString(ordinalPosition3);
+                instrumentConfiguration.Manufacturer = reader.GetString(manufacturerOrdinal);
             }
 
-            int ordinalPosition4 = reader.GetOrdinal("BaudRate");
-            if (!reader.IsDBNull(ordinalPosition4))
+            int baudRateOrdinal = reader.GetOrdinal("BaudRate");
+            if (!reader.IsDBNull(baudRateOrdinal))
             {
-                instrumentConfiguration.BaudRate = reader.GetInt32(ordinalPosition4);
+                instrumentConfiguration.BaudRate = reader.GetInt32(baudRateOrdinal);
             }
 
-            int ordinalPosition5 = reader.GetOrdinal("Parity");
-            if (!reader.IsDBNull(ordinalPosition5))
+            int parityOrdinal = reader.GetOrdinal("Parity");
+            if (!reader.IsDBNull(parityOrdinal))
             {
-                instrumentConfiguration.Parity = reader.GetInt32(ordinalPosition5);
+                instrumentConfiguration.Parity = reader.GetInt32(parityOrdinal);
             }
 
-            int ordinalPosition6 = reader.GetOrdinal("StopBits");
-            if (!reader.IsDBNull(ordinalPosition6))
+            int stopBitsOrdinal = reader.GetOrdinal("StopBits");
+            if (!reader.IsDBNull(stopBitsOrdinal))
             {
-                instrumentConfiguration.StopBits = reader.GetInt32(ordinalPosition6);
+                instrumentConfiguration.StopBits = reader.GetInt32(stopBitsOrdinal);
             }
 
-            int ordinalPosition7 = reader.GetOrdinal("DataBits");
-            if (!reader.IsDBNull(ordinalPosition7))
+            int dataBitsOrdinal = reader.GetOrdinal("DataBits");
+            if (!reader.IsDBNull(dataBitsOrdinal))
             {
-                instrumentConfiguration.DataBits = reader.GetInt32(ordinalPosition7);
+                instrumentConfiguration.DataBits = reader.GetInt32(dataBitsOrdinal);
             }
 
-            int ordinalPosition8 = reader.GetOrdinal("LowerWeight");
-            if (!reader.IsDBNull(ordinalPosition8))
+            int lowerWeightOrdinal = reader.GetOrdinal("LowerWeight");
+            if (!reader.IsDBNull(lowerWeightOrdinal))
             {
-                instrumentConfiguration.LowerWeight = reader.GetInt32(ordinalPosition8);
+                instrumentConfiguration.LowerWeight = reader.GetInt32(lowerWeightOrdinal);
             }
 
-            int ordinalPosition9 = reader.GetOrdinal("UpperWeight");
-            if (!reader.IsDBNull(ordinalPosition9))
+            int upperWeightOrdinal = reader.GetOrdinal("UpperWeight");
+            if (!reader.IsDBNull(upperWeightOrdinal))
             {
-                instrumentConfiguration.UpperWeight = reader.GetInt32(ordinalPosition9);
+                instrumentConfiguration.UpperWeight = reader.GetInt32(upperWeightOrdinal);
             }
 
-            int ordinalPosition10 = reader.GetOrdinal("Multiplier");
-            if (!reader.IsDBNull(ordinalPosition10))
+            int multiplierOrdinal = reader.GetOrdinal("Multiplier");
+            if (!reader.IsDBNull(multiplierOrdinal))
             {
-                instrumentConfiguration.Multiplier = reader.GetInt32(ordinalPosition10);
+                instrumentConfiguration.Multiplier = reader.GetInt32(multiplierOrdinal);
             }
 
-            int ordinalPosition11 = reader.GetOrdinal("SkipBefore");
-            if (!reader.IsDBNull(ordinalPosition11))
+            int skipBeforeOrdinal = reader.GetOrdinal("SkipBefore");
+            if (!reader.IsDBNull(skipBeforeOrdinal))
             {
-                instrumentConfiguration.SkipBefore = reader.GetInt32(ordinalPosition11);
+                instrumentConfiguration.SkipBefore = reader.GetInt32(skipBeforeOrdinal);
             }
 
-            int ordinalPosition12 = reader.GetOrdinal("ChopAfter");
-            if (!reader.IsDBNull(ordinalPosition12))
+            int chopAfterOrdinal = reader.GetOrdinal("ChopAfter");
+            if (!reader.IsDBNull(chopAfterOrdinal))
             {
-                instrumentConfiguration.ChopAfter = reader.GetInt32(ordinalPosition12);
+                instrumentConfiguration.ChopAfter = reader.GetInt32(chopAfterOrdinal);
             }
 
-            int ordinalPosition13 = reader.GetOrdinal("MsgSize");
-            if (!reader.IsDBNull(ordinalPosition13))
+            int msgSizeOrdinal = reader.GetOrdinal("MsgSize");
+            if (!reader.IsDBNull(msgSizeOrdinal))
             {
-                instrumentConfiguration.MsgSize = reader.GetInt32(ordinalPosition13);
+                instrumentConfiguration.MsgSize = reader.GetInt32(msgSizeOrdinal);
             }
 
             // GetDataImmediate, GetDataStable, ResetCommand and GetSerialNO are read as strings.
-            int ordinalPosition14 = reader.GetOrdinal("GetDataImmediate");
-            if (!reader.IsDBNull(ordinalPosition14))
+            int getDataImmediateOrdinal = reader.GetOrdinal("GetDataImmediate");
+            if (!reader.IsDBNull(getDataImmediateOrdinal))
             {
-                instrumentConfiguration.GetDataImmediate = reader.GetString(ordinalPosition14);
+                instrumentConfiguration.GetDataImmediate = reader.GetString(getDataImmediateOrdinal);
             }
 
-            int ordinalPosition15 = reader.GetOrdinal("GetDataStable");
-            if (!reader.IsDBNull(ordinalPosition15))
+            int getDataStableOrdinal = reader.GetOrdinal("GetDataStable");
+            if (!reader.IsDBNull(getDataStableOrdinal))
             {
-                instrumentConfiguration.GetDataStable = reader.GetString(ordinalPosition15);
+                instrumentConfiguration.GetDataStable = reader.GetString(getDataStableOrdinal);
             }
 
-            int ordinalPosition16 = reader.GetOrdinal("ResetCommand");
-            if (!reader.IsDBNull(ordinalPosition16))
+            int resetCommandOrdinal = reader.GetOrdinal("ResetCommand");
+            if (!reader.IsDBNull(resetCommandOrdinal))
             {
-                instrumentConfiguration.ResetCommand = reader.GetString(ordinalPosition16);
+                instrumentConfiguration.ResetCommand = reader.GetString(resetCommandOrdinal);
             }
 
-            int ordinalPosition17 = reader.GetOrdinal("GetSerialNO");
-            if (!reader.IsDBNull(ordinalPosition17))
+            int getSerialNOOrdinal = reader.GetOrdinal("GetSerialNO");
+            if (!reader.IsDBNull(getSerialNOOrdinal))
             {
-                instrumentConfiguration.GetSerialNO = reader.GetString(ordinalPosition17);
+                instrumentConfiguration.GetSerialNO = reader.GetString(getSerialNOOrdinal);
             }
 
-            int ordinalPosition18 = reader.GetOrdinal("Flags");
-            if (!reader.IsDBNull(ordinalPosition18))
+            int flagsOrdinal = reader.GetOrdinal("Flags");
+            if (!reader.IsDBNull(flagsOrdinal))
             {
-                instrumentConfiguration.Flags = reader.GetInt32(ordinalPosition18);
+                instrumentConfiguration.Flags = reader.GetInt32(flagsOrdinal);
             }
 
-            int ordinalPosition19 = reader.GetOrdinal("LastUpdatedOn");
-            if (!reader.IsDBNull(ordinalPosition19))
+            int lastUpdatedOnOrdinal = reader.GetOrdinal("LastUpdatedOn");
+            if (!reader.IsDBNull(lastUpdatedOnOrdinal))
             {
-                instrumentConfiguration.LastUpdatedOn = reader.GetDateTime(ordinalPosition19);
+                instrumentConfiguration.LastUpdatedOn = reader.GetDateTime(lastUpdatedOnOrdinal);
             }
 
-            int ordinalPosition20 = reader.GetOrdinal("LastUpdatedBy");
-            if (!reader.IsDBNull(ordinalPosition20))
+            int lastUpdatedByOrdinal = reader.GetOrdinal("LastUpdatedBy");
+            if (!reader.IsDBNull(lastUpdatedByOrdinal))
             {
-                instrumentConfiguration.LastUpdatedBy = reader.GetString(ordinalPosition20);
+                instrumentConfiguration.LastUpdatedBy = reader.GetString(lastUpdatedByOrdinal);
             }
 
-            int ordinalPosition21 = reader.GetOrdinal("CreatedOn");
-            if (!reader.IsDBNull(ordinalPosition21))
+            int createdOnOrdinal = reader.GetOrdinal("CreatedOn");
+            if (!reader.IsDBNull(createdOnOrdinal))
             {
-                instrumentConfiguration.CreatedOn = reader.GetDateTime(ordinalPosition21);
+                instrumentConfiguration.CreatedOn = reader.GetDateTime(createdOnOrdinal);
             }
 
-            int ordinalPosition22 = reader.GetOrdinal("CreatedBy");
-            if (!reader.IsDBNull(ordinalPosition22))
+            int createdByOrdinal = reader.GetOrdinal("CreatedBy");
+            if (!reader.IsDBNull(createdByOrdinal))
             {
-                instrumentConfiguration.CreatedBy = reader.GetString(ordinalPosition22);
+                instrumentConfiguration.CreatedBy = reader.GetString(createdByOrdinal);
             }
 
-            int ordinalPosition23 = reader.GetOrdinal("CalibrationTolerance");
-            if (!reader.IsDBNull(ordinalPosition23))
+            int calibrationToleranceOrdinal = reader.GetOrdinal("CalibrationTolerance");
+            if (!reader.IsDBNull(calibrationToleranceOrdinal))
             {
                 // CalibrationTolerance is read with GetDecimal, so the column must be a decimal or
                 // numeric type, or GetDecimal throws.
-                instrumentConfiguration.CalibrationTolerance = reader.GetDecimal(ordinalPosition23);
+                instrumentConfiguration.CalibrationTolerance = reader.GetDecimal(calibrationToleranceOrdinal);
             }
             // RunSize is read as a nullable int through GetDataValue, not through the IsDBNull
             // pattern used above.

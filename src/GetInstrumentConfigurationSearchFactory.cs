@@ -20,156 +20,156 @@ namespace BraveNor.LIMS.DAL.DataAccess
 
             // RCount is read from every row and stored on each object. The row has to carry this
             // column or GetOrdinal throws.
-            int ordinalPosition0 = reader.GetOrdinal("RCount");
-            if (!reader.IsDBNull(ordinalPosition0))
+            int rCountOrdinal = reader.GetOrdinal("RCount");
+            if (!reader.IsDBNull(rCountOrdinal))
             {
-                instrumentConfiguration.RCount = reader.GetInt32(ordinalPosition0);
+                instrumentConfiguration.RCount = reader.GetInt32(rCountOrdinal);
             }
 
             // From here on, the ordinal numbers are one higher than in the by-ID factory because
             // RCount takes ordinal 0. Lookup is still by column name.
-            int ordinalPosition1 = reader.GetOrdinal("InstrumentConfigurationID");
-            if (!reader.IsDBNull(ordinalPosition1))
+            int instrumentConfigurationIDOrdinal = reader.GetOrdinal("InstrumentConfigurationID");
+            if (!reader.IsDBNull(instrumentConfigurationIDOrdinal))
             {
-                instrumentConfiguration.InstrumentConfigurationID = reader.GetInt32(ordinalPosition1);
+                instrumentConfiguration.InstrumentConfigurationID = reader.GetInt32(instrumentConfigurationIDOrdinal);
             }
 
-            int ordinalPosition2 = reader.GetOrdinal("LocationID");
-            if (!reader.IsDBNull(ordinalPosition2))
+            int locationIDOrdinal = reader.GetOrdinal("LocationID");
+            if (!reader.IsDBNull(locationIDOrdinal))
             {
-                instrumentConfiguration.LocationID = reader.GetInt32(ordinalPosition2);
+                instrumentConfiguration.LocationID = reader.GetInt32(locationIDOrdinal);
             }
 
-            int ordinalPosition3 = reader.GetOrdinal("Model");
-            if (!reader.IsDBNull(ordinalPosition3))
+            int modelOrdinal = reader.GetOrdinal("Model");
+            if (!reader.IsDBNull(modelOrdinal))
             {
-                instrumentConfiguration.Model = reader.GetString(ordinalPosition3);
+                instrumentConfiguration.Model = reader.GetString(modelOrdinal);
             }
 
-            int ordinalPosition4 = reader.GetOrdinal("Manufacturer");
-            if (!reader.IsDBNull(ordinalPosition4))
+            int manufacturerOrdinal = reader.GetOrdinal("Manufacturer");
+            if (!reader.IsDBNull(manufacturerOrdinal))
             {
-                instrumentConfiguration.Manufacturer = reader.GetString(ordinalPosition4);
+                instrumentConfiguration.Manufacturer = reader.GetString(manufacturerOrdinal);
             }
 
-            int ordinalPosition5 = reader.GetOrdinal("BaudRate");
-            if (!reader.IsDBNull(ordinalPosition5))
+            int baudRateOrdinal = reader.GetOrdinal("BaudRate");
+            if (!reader.IsDBNull(baudRateOrdinal))
             {
-                instrumentConfiguration.BaudRate = reader.GetInt32(ordinalPosition5);
+                instrumentConfiguration.BaudRate = reader.GetInt32(baudRateOrdinal);
             }
 
-            int ordinalPosition6 = reader.GetOrdinal("Parity");
-            if (!reader.IsDBNull(ordinalPosition6))
+            int parityOrdinal = reader.GetOrdinal("Parity");
+            if (!reader.IsDBNull(parityOrdinal))
             {
-                instrumentConfiguration.Parity = reader.GetInt32(ordinalPosition6);
+                instrumentConfiguration.Parity = reader.GetInt32(parityOrdinal);
             }
 
-            int ordinalPosition7 = reader.GetOrdinal("StopBits");
-            if (!reader.IsDBNull(ordinalPosition7))
+            int stopBitsOrdinal = reader.GetOrdinal("StopBits");
+            if (!reader.IsDBNull(stopBitsOrdinal))
             {
-                instrumentConfiguration.StopBits = reader.GetInt32(ordinalPosition7);
+                instrumentConfiguration.StopBits = reader.GetInt32(stopBitsOrdinal);
             }
 
-            int ordinalPosition8 = reader.GetOrdinal("DataBits");
-            if (!reader.IsDBNull(ordinalPosition8))
+            int dataBitsOrdinal = reader.GetOrdinal("DataBits");
+            if (!reader.IsDBNull(dataBitsOrdinal))
             {
-                instrumentConfiguration.DataBits = reader.GetInt32(ordinalPosition8);
+                instrumentConfiguration.DataBits = reader.GetInt32(dataBitsOrdinal);
             }
 
-            int ordinalPosition9 = reader.GetOrdinal("LowerWeight");
-            if (!reader.IsDBNull(ordinalPosition9))
+            int lowerWeightOrdinal = reader.GetOrdinal("LowerWeight");
+            if (!reader.IsDBNull(lowerWeightOrdinal))
             {
-                instrumentConfiguration.LowerWeight = reader.GetInt32(ordinalPosition9);
+                instrumentConfiguration.LowerWeight = reader.GetInt32(lowerWeightOrdinal);
             }
 
-            int ordinalPosition10 = reader.GetOrdinal("UpperWeight");
-            if (!reader.IsDBNull(ordinalPosition10))
+            int upperWeightOrdinal = reader.GetOrdinal("UpperWeight");
+            if (!reader.IsDBNull(upperWeightOrdinal))
             {
-                instrumentConfiguration.UpperWeight = reader.GetInt32(ordinalPosition10);
+                instrumentConfiguration.UpperWeight = reader.GetInt32(upperWeightOrdinal);
             }
 
-            int ordinalPosition11 = reader.GetOrdinal("Multiplier");
-            if (!reader.IsDBNull(ordinalPosition11))
+            int multiplierOrdinal = reader.GetOrdinal("Multiplier");
+            if (!reader.IsDBNull(multiplierOrdinal))
             {
-                instrumentConfiguration.Multiplier = reader.GetInt32(ordinalPosition11);
+                instrumentConfiguration.Multiplier = reader.GetInt32(multiplierOrdinal);
             }
 
-            int ordinalPosition12 = reader.GetOrdinal("SkipBefore");
-            if (!reader.IsDBNull(ordinalPosition12))
+            int skipBeforeOrdinal = reader.GetOrdinal("SkipBefore");
+            if (!reader.IsDBNull(skipBeforeOrdinal))
             {
-                instrumentConfiguration.SkipBefore = reader.GetInt32(ordinalPosition12);
+                instrumentConfiguration.SkipBefore = reader.GetInt32(skipBeforeOrdinal);
             }
 
-            int ordinalPosition13 = reader.GetOrdinal("ChopAfter");
-            if (!reader.IsDBNull(ordinalPosition13))
+            int chopAfterOrdinal = reader.GetOrdinal("ChopAfter");
+            if (!reader.IsDBNull(chopAfterOrdinal))
             {
-                instrumentConfiguration.ChopAfter = reader.GetInt32(ordinalPosition13);
+                instrumentConfiguration.ChopAfter = reader.GetInt32(chopAfterOrdinal);
             }
 
-            int ordinalPosition14 = reader.GetOrdinal("MsgSize");
-            if (!reader.IsDBNull(ordinalPosition14))
+            int msgSizeOrdinal = reader.GetOrdinal("MsgSize");
+            if (!reader.IsDBNull(msgSizeOrdinal))
             {
-                instrumentConfiguration.MsgSize = reader.GetInt32(ordinalPosition14);
+                instrumentConfiguration.MsgSize = reader.GetInt32(msgSizeOrdinal);
             }
 
-            int ordinalPosition15 = reader.GetOrdinal("GetDataImmediate");
-            if (!reader.IsDBNull(ordinalPosition15))
+            int getDataImmediateOrdinal = reader.GetOrdinal("GetDataImmediate");
+            if (!reader.IsDBNull(getDataImmediateOrdinal))
             {
-                instrumentConfiguration.GetDataImmediate = reader.GetString(ordinalPosition15);
+                instrumentConfiguration.GetDataImmediate = reader.GetString(getDataImmediateOrdinal);
             }
 
-            int ordinalPosition16 = reader.GetOrdinal("GetDataStable");
-            if (!reader.IsDBNull(ordinalPosition16))
+            int getDataStableOrdinal = reader.GetOrdinal("GetDataStable");
+            if (!reader.IsDBNull(getDataStableOrdinal))
             {
-                instrumentConfiguration.GetDataStable = reader.GetString(ordinalPosition16);
+                instrumentConfiguration.GetDataStable = reader.GetString(getDataStableOrdinal);
             }
 
-            int ordinalPosition17 = reader.GetOrdinal("ResetCommand");
-            if (!reader.IsDBNull(ordinalPosition17))
+            int resetCommandOrdinal = reader.GetOrdinal("ResetCommand");
+            if (!reader.IsDBNull(resetCommandOrdinal))
             {
-                instrumentConfiguration.ResetCommand = reader.GetString(ordinalPosition17);
+                instrumentConfiguration.ResetCommand = reader.GetString(resetCommandOrdinal);
             }
 
-            int ordinalPosition18 = reader.GetOrdinal("GetSerialNO");
-            if (!reader.IsDBNull(ordinalPosition18))
+            int getSerialNOOrdinal = reader.GetOrdinal("GetSerialNO");
+            if (!reader.IsDBNull(getSerialNOOrdinal))
             {
-                instrumentConfiguration.GetSerialNO = reader.GetString(ordinalPosition18);
+                instrumentConfiguration.GetSerialNO = reader.GetString(getSerialNOOrdinal);
             }
 
-            int ordinalPosition19 = reader.GetOrdinal("Flags");
-            if (!reader.IsDBNull(ordinalPosition19))
+            int flagsOrdinal = reader.GetOrdinal("Flags");
+            if (!reader.IsDBNull(flagsOrdinal))
             {
-                instrumentConfiguration.Flags = reader.GetInt32(ordinalPosition19);
+                instrumentConfiguration.Flags = reader.GetInt32(flagsOrdinal);
             }
 
-            int ordinalPosition20 = reader.GetOrdinal("LastUpdatedOn");
-            if (!reader.IsDBNull(ordinalPosition20))
+            int lastUpdatedOnOrdinal = reader.GetOrdinal("LastUpdatedOn");
+            if (!reader.IsDBNull(lastUpdatedOnOrdinal))
             {
-                instrumentConfiguration.LastUpdatedOn = reader.GetDateTime(ordinalPosition20);
+                instrumentConfiguration.LastUpdatedOn = reader.GetDateTime(lastUpdatedOnOrdinal);
             }
 
-            int ordinalPosition21 = reader.GetOrdinal("LastUpdatedBy");
-            if (!reader.IsDBNull(ordinalPosition21))
+            int lastUpdatedByOrdinal = reader.GetOrdinal("LastUpdatedBy");
+            if (!reader.IsDBNull(lastUpdatedByOrdinal))
             {
-                instrumentConfiguration.LastUpdatedBy = reader.GetString(ordinalPosition21);
+                instrumentConfiguration.LastUpdatedBy = reader.GetString(lastUpdatedByOrdinal);
             }
 
-            int ordinalPosition22 = reader.GetOrdinal("CreatedOn");
-            if (!reader.IsDBNull(ordinalPosition22))
+            int createdOnOrdinal = reader.GetOrdinal("CreatedOn");
+            if (!reader.IsDBNull(createdOnOrdinal))
             {
-                instrumentConfiguration.CreatedOn = reader.GetDateTime(ordinalPosition22);
+                instrumentConfiguration.CreatedOn = reader.GetDateTime(createdOnOrdinal);
             }
 
-            int ordinalPosition23 = reader.GetOrdinal("CreatedBy");
-            if (!reader.IsDBNull(ordinalPosition23))
+            int createdByOrdinal = reader.GetOrdinal("CreatedBy");
+            if (!reader.IsDBNull(createdByOrdinal))
             {
-                instrumentConfiguration.CreatedBy = reader.GetString(ordinalPosition23);
+                instrumentConfiguration.CreatedBy = reader.GetString(createdByOrdinal);
             }
-            int ordinalPosition24 = reader.GetOrdinal("CalibrationTolerance");
-            if (!reader.IsDBNull(ordinalPosition24))
+            int calibrationToleranceOrdinal = reader.GetOrdinal("CalibrationTolerance");
+            if (!reader.IsDBNull(calibrationToleranceOrdinal))
             {
                 // CalibrationTolerance must be a decimal column for GetDecimal to succeed.
-                instrumentConfiguration.CalibrationTolerance = reader.GetDecimal(ordinalPosition24);
+                instrumentConfiguration.CalibrationTolerance = reader.GetDecimal(calibrationToleranceOrdinal);
             }
             // A missing value leaves RunSize null.
             instrumentConfiguration.RunSize = reader.GetDataValue<System.Int32?>("RunSize");

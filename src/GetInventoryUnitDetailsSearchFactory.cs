@@ -15,66 +15,66 @@ namespace BraveNor.LIMS.DAL.DataAccess
             InventoryUnitDetails inventoryUnitDetails = new InventoryUnitDetails();
 			// RCount is read from every row; the search result set must include it, or GetOrdinal
 			// throws.
-			int ordinal = reader.GetOrdinal("RCount");
+			int rCountOrdinal = reader.GetOrdinal("RCount");
 			// Null columns are skipped and keep the entity defaults.
-			if (!reader.IsDBNull(ordinal))
+			if (!reader.IsDBNull(rCountOrdinal))
 			{
-				inventoryUnitDetails.RCount = reader.GetInt32(ordinal);
+				inventoryUnitDetails.RCount = reader.GetInt32(rCountOrdinal);
 			}
-			int ordinal2 = reader.GetOrdinal("InventoryUnitDetailsID");
-			if (!reader.IsDBNull(ordinal2))
+			int inventoryUnitDetailsIDOrdinal = reader.GetOrdinal("InventoryUnitDetailsID");
+			if (!reader.IsDBNull(inventoryUnitDetailsIDOrdinal))
 			{
-				inventoryUnitDetails.InventoryUnitDetailsID = reader.GetInt32(ordinal2);
+				inventoryUnitDetails.InventoryUnitDetailsID = reader.GetInt32(inventoryUnitDetailsIDOrdinal);
 			}
-			int ordinal3 = reader.GetOrdinal("InventoryID");
-			if (!reader.IsDBNull(ordinal3))
+			int inventoryIDOrdinal = reader.GetOrdinal("InventoryID");
+			if (!reader.IsDBNull(inventoryIDOrdinal))
 			{
-				inventoryUnitDetails.InventoryID = reader.GetInt32(ordinal3);
+				inventoryUnitDetails.InventoryID = reader.GetInt32(inventoryIDOrdinal);
 			}
-			int ordinal4 = reader.GetOrdinal("CreatedOn");
-			if (!reader.IsDBNull(ordinal4))
+			int createdOnOrdinal = reader.GetOrdinal("CreatedOn");
+			if (!reader.IsDBNull(createdOnOrdinal))
 			{
-				inventoryUnitDetails.CreatedOn = new DateTime?(reader.GetDateTime(ordinal4));
+				inventoryUnitDetails.CreatedOn = new DateTime?(reader.GetDateTime(createdOnOrdinal));
 			}
-			int ordinal5 = reader.GetOrdinal("CreatedBy");
-			if (!reader.IsDBNull(ordinal5))
+			int createdByOrdinal = reader.GetOrdinal("CreatedBy");
+			if (!reader.IsDBNull(createdByOrdinal))
 			{
-				inventoryUnitDetails.CreatedBy = reader.GetString(ordinal5);
+				inventoryUnitDetails.CreatedBy = reader.GetString(createdByOrdinal);
 			}
-			int ordinal6 = reader.GetOrdinal("LastUpdatedBy");
-			if (!reader.IsDBNull(ordinal6))
+			int lastUpdatedByOrdinal = reader.GetOrdinal("LastUpdatedBy");
+			if (!reader.IsDBNull(lastUpdatedByOrdinal))
 			{
-				inventoryUnitDetails.LastUpdatedBy = reader.GetString(ordinal6);
+				inventoryUnitDetails.LastUpdatedBy = reader.GetString(lastUpdatedByOrdinal);
 			}
-			int ordinal7 = reader.GetOrdinal("LastUpdatedOn");
-			if (!reader.IsDBNull(ordinal7))
+			int lastUpdatedOnOrdinal = reader.GetOrdinal("LastUpdatedOn");
+			if (!reader.IsDBNull(lastUpdatedOnOrdinal))
 			{
-				inventoryUnitDetails.LastUpdatedOn = new DateTime?(reader.GetDateTime(ordinal7));
+				inventoryUnitDetails.LastUpdatedOn = new DateTime?(reader.GetDateTime(lastUpdatedOnOrdinal));
 			}
-			int ordinal8 = reader.GetOrdinal("DateDisposed");
-			if (!reader.IsDBNull(ordinal8))
+			int dateDisposedOrdinal = reader.GetOrdinal("DateDisposed");
+			if (!reader.IsDBNull(dateDisposedOrdinal))
 			{
-				inventoryUnitDetails.DateDisposed = new DateTime?(reader.GetDateTime(ordinal8));
+				inventoryUnitDetails.DateDisposed = new DateTime?(reader.GetDateTime(dateDisposedOrdinal));
 			}
-			int ordinal9 = reader.GetOrdinal("DateOpened");
-			if (!reader.IsDBNull(ordinal9))
+			int dateOpenedOrdinal = reader.GetOrdinal("DateOpened");
+			if (!reader.IsDBNull(dateOpenedOrdinal))
 			{
-				inventoryUnitDetails.DateOpened = new DateTime?(reader.GetDateTime(ordinal9));
+				inventoryUnitDetails.DateOpened = new DateTime?(reader.GetDateTime(dateOpenedOrdinal));
 			}
-			int ordinal10 = reader.GetOrdinal("DisposalMethod");
-			if (!reader.IsDBNull(ordinal10))
+			int disposalMethodOrdinal = reader.GetOrdinal("DisposalMethod");
+			if (!reader.IsDBNull(disposalMethodOrdinal))
 			{
-				inventoryUnitDetails.DisposalMethod = reader.GetString(ordinal10);
+				inventoryUnitDetails.DisposalMethod = reader.GetString(disposalMethodOrdinal);
 			}
-			int ordinal11 = reader.GetOrdinal("Active");
-			if (!reader.IsDBNull(ordinal11))
+			int activeOrdinal = reader.GetOrdinal("Active");
+			if (!reader.IsDBNull(activeOrdinal))
 			{
-				inventoryUnitDetails.Active = reader.GetBoolean(ordinal11);
+				inventoryUnitDetails.Active = reader.GetBoolean(activeOrdinal);
 			}
-			int ordinal12 = reader.GetOrdinal("Flags");
-			if (!reader.IsDBNull(ordinal12))
+			int flagsOrdinal = reader.GetOrdinal("Flags");
+			if (!reader.IsDBNull(flagsOrdinal))
 			{
-				inventoryUnitDetails.Flags = new int?(reader.GetInt32(ordinal12));
+				inventoryUnitDetails.Flags = new int?(reader.GetInt32(flagsOrdinal));
 			}
 			return inventoryUnitDetails;
 		}

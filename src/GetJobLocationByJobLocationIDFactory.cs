@@ -35,66 +35,66 @@ internal  sealed class GetJobLocationByJobLocationIDFactory : IDomainObjectFacto
 	{
 		// RCount is expected in the result set even for a lookup by id; GetOrdinal throws if the
 		// procedure stops returning it.
-		int i = reader.GetOrdinal("RCount");
-		if(!reader.IsDBNull(i))
-				jobLocation.RCount = reader.GetInt32(i);
+		int rCountOrdinal = reader.GetOrdinal("RCount");
+		if(!reader.IsDBNull(rCountOrdinal))
+				jobLocation.RCount = reader.GetInt32(rCountOrdinal);
 		// Columns are located by name and read with typed getters, so a renamed column or a
 		// changed column type makes this throw.
-		int ii = reader.GetOrdinal("JobLocationID");
-		if(!reader.IsDBNull(ii))
-				jobLocation.JobLocationID = reader.GetInt32(ii);
-		int i2 = reader.GetOrdinal("JobID");
+		int jobLocationIDOrdinal = reader.GetOrdinal("JobLocationID");
+		if(!reader.IsDBNull(jobLocationIDOrdinal))
+				jobLocation.JobLocationID = reader.GetInt32(jobLocationIDOrdinal);
+		int jobIDOrdinal = reader.GetOrdinal("JobID");
 		// JobID is Int64 here, unlike the Int32 identifiers around it.
-		if(!reader.IsDBNull(i2))
-				jobLocation.JobID = reader.GetInt64(i2);
-		int i3 = reader.GetOrdinal("LocationID");
-		if(!reader.IsDBNull(i3))
-				jobLocation.LocationID = reader.GetInt32(i3);
-		int i4 = reader.GetOrdinal("Type");
-		if(!reader.IsDBNull(i4))
-				jobLocation.Type = reader.GetString(i4);
-		int i5 = reader.GetOrdinal("ProductionListPriority");
-		if(!reader.IsDBNull(i5))
-				jobLocation.ProductionListPriority = reader.GetInt32(i5);
-		int i6 = reader.GetOrdinal("ProductionListCTAT");
-		if(!reader.IsDBNull(i6))
-				jobLocation.ProductionListCTAT = reader.GetInt32(i6);
-		int i7 = reader.GetOrdinal("ProductionListEFD");
-		if(!reader.IsDBNull(i7))
-				jobLocation.ProductionListEFD = reader.GetInt32(i7);
-		int i8 = reader.GetOrdinal("DispatchedOn");
-		if(!reader.IsDBNull(i8))
-				jobLocation.DispatchedOn = reader.GetDateTime(i8);
-		int i9 = reader.GetOrdinal("DispatchedBy");
-		if(!reader.IsDBNull(i9))
-				jobLocation.DispatchedBy = reader.GetString(i9);
-		int i10 = reader.GetOrdinal("ReceivedOn");
-		if(!reader.IsDBNull(i10))
-				jobLocation.ReceivedOn = reader.GetDateTime(i10);
-		int i11 = reader.GetOrdinal("ReceivedBy");
-		if(!reader.IsDBNull(i11))
-				jobLocation.ReceivedBy = reader.GetString(i11);
-		int i12 = reader.GetOrdinal("ConsignmentNote");
-		if(!reader.IsDBNull(i12))
-				jobLocation.ConsignmentNote = reader.GetString(i12);
-		int i13 = reader.GetOrdinal("CourierID");
-		if(!reader.IsDBNull(i13))
-				jobLocation.CourierID = reader.GetInt32(i13);
-		int i14 = reader.GetOrdinal("Flags");
-		if(!reader.IsDBNull(i14))
-				jobLocation.Flags = reader.GetInt32(i14);
-		int i15 = reader.GetOrdinal("LastUpdatedOn");
-		if(!reader.IsDBNull(i15))
-				jobLocation.LastUpdatedOn = reader.GetDateTime(i15);
-		int i16 = reader.GetOrdinal("LastUpdatedBy");
-		if(!reader.IsDBNull(i16))
-				jobLocation.LastUpdatedBy = reader.GetString(i16);
-		int i17 = reader.GetOrdinal("CreatedOn");
-		if(!reader.IsDBNull(i17))
-				jobLocation.CreatedOn = reader.GetDateTime(i17);
-		int i18 = reader.GetOrdinal("CreatedBy");
-		if(!reader.IsDBNull(i18))
-				jobLocation.CreatedBy = reader.GetString(i18);
+		if(!reader.IsDBNull(jobIDOrdinal))
+				jobLocation.JobID = reader.GetInt64(jobIDOrdinal);
+		int locationIDOrdinal = reader.GetOrdinal("LocationID");
+		if(!reader.IsDBNull(locationIDOrdinal))
+				jobLocation.LocationID = reader.GetInt32(locationIDOrdinal);
+		int typeOrdinal = reader.GetOrdinal("Type");
+		if(!reader.IsDBNull(typeOrdinal))
+				jobLocation.Type = reader.GetString(typeOrdinal);
+		int productionListPriorityOrdinal = reader.GetOrdinal("ProductionListPriority");
+		if(!reader.IsDBNull(productionListPriorityOrdinal))
+				jobLocation.ProductionListPriority = reader.GetInt32(productionListPriorityOrdinal);
+		int productionListCTATOrdinal = reader.GetOrdinal("ProductionListCTAT");
+		if(!reader.IsDBNull(productionListCTATOrdinal))
+				jobLocation.ProductionListCTAT = reader.GetInt32(productionListCTATOrdinal);
+		int productionListEFDOrdinal = reader.GetOrdinal("ProductionListEFD");
+		if(!reader.IsDBNull(productionListEFDOrdinal))
+				jobLocation.ProductionListEFD = reader.GetInt32(productionListEFDOrdinal);
+		int dispatchedOnOrdinal = reader.GetOrdinal("DispatchedOn");
+		if(!reader.IsDBNull(dispatchedOnOrdinal))
+				jobLocation.DispatchedOn = reader.GetDateTime(dispatchedOnOrdinal);
+		int dispatchedByOrdinal = reader.GetOrdinal("DispatchedBy");
+		if(!reader.IsDBNull(dispatchedByOrdinal))
+				jobLocation.DispatchedBy = reader.GetString(dispatchedByOrdinal);
+		int receivedOnOrdinal = reader.GetOrdinal("ReceivedOn");
+		if(!reader.IsDBNull(receivedOnOrdinal))
+				jobLocation.ReceivedOn = reader.GetDateTime(receivedOnOrdinal);
+		int receivedByOrdinal = reader.GetOrdinal("ReceivedBy");
+		if(!reader.IsDBNull(receivedByOrdinal))
+				jobLocation.ReceivedBy = reader.GetString(receivedByOrdinal);
+		int consignmentNoteOrdinal = reader.GetOrdinal("ConsignmentNote");
+		if(!reader.IsDBNull(consignmentNoteOrdinal))
+				jobLocation.ConsignmentNote = reader.GetString(consignmentNoteOrdinal);
+		int courierIDOrdinal = reader.GetOrdinal("CourierID");
+		if(!reader.IsDBNull(courierIDOrdinal))
+				jobLocation.CourierID = reader.GetInt32(courierIDOrdinal);
+		int flagsOrdinal = reader.GetOrdinal("Flags");
+		if(!reader.IsDBNull(flagsOrdinal))
+				jobLocation.Flags = reader.GetInt32(flagsOrdinal);
+		int lastUpdatedOnOrdinal = reader.GetOrdinal("LastUpdatedOn");
+		if(!reader.IsDBNull(lastUpdatedOnOrdinal))
+				jobLocation.LastUpdatedOn = reader.GetDateTime(lastUpdatedOnOrdinal);
+		int lastUpdatedByOrdinal = reader.GetOrdinal("LastUpdatedBy");
+		if(!reader.IsDBNull(lastUpdatedByOrdinal))
+				jobLocation.LastUpdatedBy = reader.GetString(lastUpdatedByOrdinal);
+		int createdOnOrdinal = reader.GetOrdinal("CreatedOn");
+		if(!reader.IsDBNull(createdOnOrdinal))
+				jobLocation.CreatedOn = reader.GetDateTime(createdOnOrdinal);
+		int createdByOrdinal = reader.GetOrdinal("CreatedBy");
+		if(!reader.IsDBNull(createdByOrdinal))
+				jobLocation.CreatedBy = reader.GetString(createdByOrdinal);
 
 	}
 

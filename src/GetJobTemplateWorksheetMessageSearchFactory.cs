@@ -14,61 +14,61 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		{
 			JobTemplateWorksheetMessage jobTemplateWorksheetMessage = new JobTemplateWorksheetMessage();
 			// RCount is read before the entity columns; it is stored on every returned item.
-			int ordinal = reader.GetOrdinal("RCount");
-			if (!reader.IsDBNull(ordinal))
+			int rCountOrdinal = reader.GetOrdinal("RCount");
+			if (!reader.IsDBNull(rCountOrdinal))
 			{
-				jobTemplateWorksheetMessage.RCount = reader.GetInt32(ordinal);
+				jobTemplateWorksheetMessage.RCount = reader.GetInt32(rCountOrdinal);
 			}
-			int ordinal2 = reader.GetOrdinal("CreatedBy");
-			if (!reader.IsDBNull(ordinal2))
+			int createdByOrdinal = reader.GetOrdinal("CreatedBy");
+			if (!reader.IsDBNull(createdByOrdinal))
 			{
-				jobTemplateWorksheetMessage.CreatedBy = reader.GetString(ordinal2);
+				jobTemplateWorksheetMessage.CreatedBy = reader.GetString(createdByOrdinal);
 			}
-			int ordinal3 = reader.GetOrdinal("CreatedOn");
-			if (!reader.IsDBNull(ordinal3))
+			int createdOnOrdinal = reader.GetOrdinal("CreatedOn");
+			if (!reader.IsDBNull(createdOnOrdinal))
 			{
-				jobTemplateWorksheetMessage.CreatedOn = new DateTime?(reader.GetDateTime(ordinal3));
+				jobTemplateWorksheetMessage.CreatedOn = new DateTime?(reader.GetDateTime(createdOnOrdinal));
 			}
-			int ordinal4 = reader.GetOrdinal("DigestCode");
-			if (!reader.IsDBNull(ordinal4))
+			int digestCodeOrdinal = reader.GetOrdinal("DigestCode");
+			if (!reader.IsDBNull(digestCodeOrdinal))
 			{
-				jobTemplateWorksheetMessage.DigestCode = reader.GetString(ordinal4);
+				jobTemplateWorksheetMessage.DigestCode = reader.GetString(digestCodeOrdinal);
 			}
-			int ordinal5 = reader.GetOrdinal("Flags");
-			if (!reader.IsDBNull(ordinal5))
+			int flagsOrdinal = reader.GetOrdinal("Flags");
+			if (!reader.IsDBNull(flagsOrdinal))
 			{
-				jobTemplateWorksheetMessage.Flags = new int?(reader.GetInt32(ordinal5));
+				jobTemplateWorksheetMessage.Flags = new int?(reader.GetInt32(flagsOrdinal));
 			}
-			int ordinal6 = reader.GetOrdinal("JobTemplateID");
-			if (!reader.IsDBNull(ordinal6))
+			int jobTemplateIDOrdinal = reader.GetOrdinal("JobTemplateID");
+			if (!reader.IsDBNull(jobTemplateIDOrdinal))
 			{
-				jobTemplateWorksheetMessage.JobTemplateID = reader.GetInt32(ordinal6);
+				jobTemplateWorksheetMessage.JobTemplateID = reader.GetInt32(jobTemplateIDOrdinal);
 			}
-			int ordinal7 = reader.GetOrdinal("JobTemplateWorksheetMessageID");
-			if (!reader.IsDBNull(ordinal7))
+			int jobTemplateWorksheetMessageIDOrdinal = reader.GetOrdinal("JobTemplateWorksheetMessageID");
+			if (!reader.IsDBNull(jobTemplateWorksheetMessageIDOrdinal))
 			{
-				jobTemplateWorksheetMessage.JobTemplateWorksheetMessageID = reader.GetInt32(ordinal7);
+				jobTemplateWorksheetMessage.JobTemplateWorksheetMessageID = reader.GetInt32(jobTemplateWorksheetMessageIDOrdinal);
 			}
-			int ordinal8 = reader.GetOrdinal("LastUpdatedBy");
-			if (!reader.IsDBNull(ordinal8))
+			int lastUpdatedByOrdinal = reader.GetOrdinal("LastUpdatedBy");
+			if (!reader.IsDBNull(lastUpdatedByOrdinal))
 			{
-				jobTemplateWorksheetMessage.LastUpdatedBy = reader.GetString(ordinal8);
+				jobTemplateWorksheetMessage.LastUpdatedBy = reader.GetString(lastUpdatedByOrdinal);
 			}
-			int ordinal9 = reader.GetOrdinal("LastUpdatedOn");
-			if (!reader.IsDBNull(ordinal9))
+			int lastUpdatedOnOrdinal = reader.GetOrdinal("LastUpdatedOn");
+			if (!reader.IsDBNull(lastUpdatedOnOrdinal))
 			{
-				jobTemplateWorksheetMessage.LastUpdatedOn = new DateTime?(reader.GetDateTime(ordinal9));
+				jobTemplateWorksheetMessage.LastUpdatedOn = new DateTime?(reader.GetDateTime(lastUpdatedOnOrdinal));
 			}
-			int ordinal10 = reader.GetOrdinal("LocationID");
-			if (!reader.IsDBNull(ordinal10))
+			int locationIDOrdinal = reader.GetOrdinal("LocationID");
+			if (!reader.IsDBNull(locationIDOrdinal))
 			{
-				jobTemplateWorksheetMessage.LocationID = reader.GetInt32(ordinal10);
+				jobTemplateWorksheetMessage.LocationID = reader.GetInt32(locationIDOrdinal);
 			}
 			// NoteID is read as 64-bit here, while the search filter sends it as a 32-bit value.
-			int ordinal11 = reader.GetOrdinal("NoteID");
-			if (!reader.IsDBNull(ordinal11))
+			int noteIDOrdinal = reader.GetOrdinal("NoteID");
+			if (!reader.IsDBNull(noteIDOrdinal))
 			{
-				jobTemplateWorksheetMessage.NoteID = new long?(reader.GetInt64(ordinal11));
+				jobTemplateWorksheetMessage.NoteID = new long?(reader.GetInt64(noteIDOrdinal));
 			}
 			return jobTemplateWorksheetMessage;
 		}

@@ -22,97 +22,97 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			BraveNor.LIMS.DAL.BusinessEntities.Location domainObject = new BraveNor.LIMS.DAL.BusinessEntities.Location();
 			// A NULL column leaves the property at its default instead of throwing; the same
 			// pattern repeats for every column below.
-			int ordinal = reader.GetOrdinal("Active");
-			if (!reader.IsDBNull(ordinal))
+			int activeOrdinal = reader.GetOrdinal("Active");
+			if (!reader.IsDBNull(activeOrdinal))
 			{
-				domainObject.Active = reader.GetBoolean(ordinal);
+				domainObject.Active = reader.GetBoolean(activeOrdinal);
 			}
-			int ordinal0 = reader.GetOrdinal("AddressID");
-			if (!reader.IsDBNull(ordinal0))
+			int addressIDOrdinal = reader.GetOrdinal("AddressID");
+			if (!reader.IsDBNull(addressIDOrdinal))
 			{
-				domainObject.AddressID = reader.GetInt32(ordinal0);
+				domainObject.AddressID = reader.GetInt32(addressIDOrdinal);
 			}
-			int ordinal1 = reader.GetOrdinal("CreatedBy");
-			if (!reader.IsDBNull(ordinal1))
+			int createdByOrdinal = reader.GetOrdinal("CreatedBy");
+			if (!reader.IsDBNull(createdByOrdinal))
 			{
-				domainObject.CreatedBy = reader.GetString(ordinal1);
+				domainObject.CreatedBy = reader.GetString(createdByOrdinal);
 			}
-			int ordinal2 = reader.GetOrdinal("CreatedOn");
-			if (!reader.IsDBNull(ordinal2))
+			int createdOnOrdinal = reader.GetOrdinal("CreatedOn");
+			if (!reader.IsDBNull(createdOnOrdinal))
 			{
-				domainObject.CreatedOn = reader.GetDateTime(ordinal2);
+				domainObject.CreatedOn = reader.GetDateTime(createdOnOrdinal);
 			}
-			int ordinal3 = reader.GetOrdinal("Description");
-			if (!reader.IsDBNull(ordinal3))
+			int descriptionOrdinal = reader.GetOrdinal("Description");
+			if (!reader.IsDBNull(descriptionOrdinal))
 			{
-				domainObject.Description = reader.GetString(ordinal3);
+				domainObject.Description = reader.GetString(descriptionOrdinal);
 			}
-			int ordinal4 = reader.GetOrdinal("TimeZone");
-			if (!reader.IsDBNull(ordinal4))
+			int timeZoneOrdinal = reader.GetOrdinal("TimeZone");
+			if (!reader.IsDBNull(timeZoneOrdinal))
 			{
-				domainObject.TimeZone = reader.GetString(ordinal4);
+				domainObject.TimeZone = reader.GetString(timeZoneOrdinal);
 			}
-			int ordinal5 = reader.GetOrdinal("Flags");
-			if (!reader.IsDBNull(ordinal5))
+			int flagsOrdinal = reader.GetOrdinal("Flags");
+			if (!reader.IsDBNull(flagsOrdinal))
 			{
-				domainObject.Flags = reader.GetInt32(ordinal5);
+				domainObject.Flags = reader.GetInt32(flagsOrdinal);
 			}
-			int ordinal6 = reader.GetOrdinal("LastUpdatedBy");
-			if (!reader.IsDBNull(ordinal6))
+			int lastUpdatedByOrdinal = reader.GetOrdinal("LastUpdatedBy");
+			if (!reader.IsDBNull(lastUpdatedByOrdinal))
 			{
-				domainObject.LastUpdatedBy = reader.GetString(ordinal6);
+				domainObject.LastUpdatedBy = reader.GetString(lastUpdatedByOrdinal);
 			}
-			int ordinal7 = reader.GetOrdinal("LastUpdatedOn");
-			if (!reader.IsDBNull(ordinal7))
+			int lastUpdatedOnOrdinal = reader.GetOrdinal("LastUpdatedOn");
+			if (!reader.IsDBNull(lastUpdatedOnOrdinal))
 			{
-				domainObject.LastUpdatedOn = reader.GetDateTime(ordinal7);
+				domainObject.LastUpdatedOn = reader.GetDateTime(lastUpdatedOnOrdinal);
 			}
-			int ordinal8 = reader.GetOrdinal("LocationID");
-			if (!reader.IsDBNull(ordinal8))
+			int locationIDOrdinal = reader.GetOrdinal("LocationID");
+			if (!reader.IsDBNull(locationIDOrdinal))
 			{
-				domainObject.LocationID = reader.GetInt32(ordinal8);
+				domainObject.LocationID = reader.GetInt32(locationIDOrdinal);
 			}
-			int ordinal9 = reader.GetOrdinal("LocationName");
-			if (!reader.IsDBNull(ordinal9))
+			int locationNameOrdinal = reader.GetOrdinal("LocationName");
+			if (!reader.IsDBNull(locationNameOrdinal))
 			{
-				domainObject.LocationName = reader.GetString(ordinal9);
+				domainObject.LocationName = reader.GetString(locationNameOrdinal);
 			}
-			int ordinal10 = reader.GetOrdinal("LocationAbbreviation");
-			if (!reader.IsDBNull(ordinal10))
+			int locationAbbreviationOrdinal = reader.GetOrdinal("LocationAbbreviation");
+			if (!reader.IsDBNull(locationAbbreviationOrdinal))
 			{
-				domainObject.LocationAbbreviation = reader.GetString(ordinal10);
+				domainObject.LocationAbbreviation = reader.GetString(locationAbbreviationOrdinal);
 			}
-			int ordinal11 = reader.GetOrdinal("CurrencyID");
-			if (!reader.IsDBNull(ordinal11))
+			int currencyIDOrdinal = reader.GetOrdinal("CurrencyID");
+			if (!reader.IsDBNull(currencyIDOrdinal))
 			{
-				domainObject.CurrencyID = reader.GetInt32(ordinal11);
+				domainObject.CurrencyID = reader.GetInt32(currencyIDOrdinal);
 			}
-			int ordinal12 = reader.GetOrdinal("GlobalCurrencyID");
-			if (!reader.IsDBNull(ordinal12))
+			int globalCurrencyIDOrdinal = reader.GetOrdinal("GlobalCurrencyID");
+			if (!reader.IsDBNull(globalCurrencyIDOrdinal))
 			{
-				domainObject.GlobalCurrencyID = reader.GetInt32(ordinal12);
+				domainObject.GlobalCurrencyID = reader.GetInt32(globalCurrencyIDOrdinal);
 			}
-			int ordinal13 = reader.GetOrdinal("ConnectionString");
-			if (!reader.IsDBNull(ordinal13))
+			int connectionStringOrdinal = reader.GetOrdinal("ConnectionString");
+			if (!reader.IsDBNull(connectionStringOrdinal))
 			{
-				domainObject.ConnectionString = reader.GetString(ordinal13);
+				domainObject.ConnectionString = reader.GetString(connectionStringOrdinal);
 			}
-			int ordinal14 = reader.GetOrdinal("WCFString");
-			if (!reader.IsDBNull(ordinal14))
+			int wCFStringOrdinal = reader.GetOrdinal("WCFString");
+			if (!reader.IsDBNull(wCFStringOrdinal))
 			{
-				domainObject.WCFString = reader.GetString(ordinal14);
+				domainObject.WCFString = reader.GetString(wCFStringOrdinal);
 			}
-			int ordinal15 = reader.GetOrdinal("IsDirectCall");
-			if (!reader.IsDBNull(ordinal15))
+			int isDirectCallOrdinal = reader.GetOrdinal("IsDirectCall");
+			if (!reader.IsDBNull(isDirectCallOrdinal))
 			{
-				domainObject.IsDirectCall = reader.GetBoolean(ordinal15);
+				domainObject.IsDirectCall = reader.GetBoolean(isDirectCallOrdinal);
 			}
 			// Columns are looked up by name, so their order in the procedure's result does not
 			// matter.
-			int ordinal16 = reader.GetOrdinal("ResponsibleUnit");
-			if (!reader.IsDBNull(ordinal16))
+			int responsibleUnitOrdinal = reader.GetOrdinal("ResponsibleUnit");
+			if (!reader.IsDBNull(responsibleUnitOrdinal))
 			{
-				domainObject.ResponsibleUnit = reader.GetString(ordinal16);
+				domainObject.ResponsibleUnit = reader.GetString(responsibleUnitOrdinal);
 			}
 			return domainObject;
 		}

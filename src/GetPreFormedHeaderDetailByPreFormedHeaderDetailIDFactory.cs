@@ -18,104 +18,104 @@ internal sealed class GetPreFormedHeaderDetailByPreFormedHeaderDetailIDFactory :
  	/// <returns>PreFormedHeaderDetail Entity instance containing the values contained in the dr.</returns>
  	public PreFormedHeaderDetail Construct(IDataReader reader)
  	{
- 	PreFormedHeaderDetail object0 = new PreFormedHeaderDetail();
+ 	PreFormedHeaderDetail preFormedHeaderDetail = new PreFormedHeaderDetail();
 		   // Every listed column must be in the result set, since GetOrdinal throws when a name is
 		   // absent. A DBNull column leaves the property at its default.
-		   int tempOrd0 = reader.GetOrdinal("BelongsTo");
-		if (!reader.IsDBNull(tempOrd0))
+		   int belongsToOrdinal = reader.GetOrdinal("BelongsTo");
+		if (!reader.IsDBNull(belongsToOrdinal))
 		{
-			object0 .BelongsTo = reader.GetString(tempOrd0);
+			preFormedHeaderDetail .BelongsTo = reader.GetString(belongsToOrdinal);
 		}
-		int tempOrd1 = reader.GetOrdinal("DigestCode");
-		if (!reader.IsDBNull(tempOrd1))
+		int digestCodeOrdinal = reader.GetOrdinal("DigestCode");
+		if (!reader.IsDBNull(digestCodeOrdinal))
 		{
-			object0 .DigestCode = reader.GetString(tempOrd1);
+			preFormedHeaderDetail .DigestCode = reader.GetString(digestCodeOrdinal);
 		}
-		int tempOrd2 = reader.GetOrdinal("LastUpdatedBy");
-		if (!reader.IsDBNull(tempOrd2))
+		int lastUpdatedByOrdinal = reader.GetOrdinal("LastUpdatedBy");
+		if (!reader.IsDBNull(lastUpdatedByOrdinal))
 		{
-			object0 .LastUpdatedBy = reader.GetString(tempOrd2);
+			preFormedHeaderDetail .LastUpdatedBy = reader.GetString(lastUpdatedByOrdinal);
 		}
-		int tempOrd3 = reader.GetOrdinal("LastUpdatedOn");
-		if (!reader.IsDBNull(tempOrd3))
+		int lastUpdatedOnOrdinal = reader.GetOrdinal("LastUpdatedOn");
+		if (!reader.IsDBNull(lastUpdatedOnOrdinal))
 		{
-			object0 .LastUpdatedOn = reader.GetDateTime(tempOrd3);
+			preFormedHeaderDetail .LastUpdatedOn = reader.GetDateTime(lastUpdatedOnOrdinal);
 		}
-		int tempOrd4 = reader.GetOrdinal("PreFormedHeaderDetailID");
-		if (!reader.IsDBNull(tempOrd4))
+		int preFormedHeaderDetailIDOrdinal = reader.GetOrdinal("PreFormedHeaderDetailID");
+		if (!reader.IsDBNull(preFormedHeaderDetailIDOrdinal))
 		{
-			object0 .PreFormedHeaderDetailID = reader.GetInt32(tempOrd4);
+			preFormedHeaderDetail .PreFormedHeaderDetailID = reader.GetInt32(preFormedHeaderDetailIDOrdinal);
 		}
-		int tempOrd5 = reader.GetOrdinal("PreFormedHeaderDetailTypeID");
-		if (!reader.IsDBNull(tempOrd5))
+		int preFormedHeaderDetailTypeIDOrdinal = reader.GetOrdinal("PreFormedHeaderDetailTypeID");
+		if (!reader.IsDBNull(preFormedHeaderDetailTypeIDOrdinal))
 		{
-		    if (!reader.IsDBNull(tempOrd5))
+		    if (!reader.IsDBNull(preFormedHeaderDetailTypeIDOrdinal))
 			{
-				object0 .PreFormedHeaderDetailTypeID = reader.GetInt32(tempOrd5);
+				preFormedHeaderDetail .PreFormedHeaderDetailTypeID = reader.GetInt32(preFormedHeaderDetailTypeIDOrdinal);
 			}
 		}
-		int tempOrd6 = reader.GetOrdinal("PreFormedHeaderID");
-		if (!reader.IsDBNull(tempOrd6))
+		int preFormedHeaderIDOrdinal = reader.GetOrdinal("PreFormedHeaderID");
+		if (!reader.IsDBNull(preFormedHeaderIDOrdinal))
 		{
-			object0 .PreFormedHeaderID = reader.GetInt32(tempOrd6);
+			preFormedHeaderDetail .PreFormedHeaderID = reader.GetInt32(preFormedHeaderIDOrdinal);
 		}
-		int tempOrd7 = reader.GetOrdinal("RecordID");
-		if (!reader.IsDBNull(tempOrd7))
+		int recordIDOrdinal = reader.GetOrdinal("RecordID");
+		if (!reader.IsDBNull(recordIDOrdinal))
 		{
-			object0 .RecordID = reader.GetInt32(tempOrd7);
+			preFormedHeaderDetail .RecordID = reader.GetInt32(recordIDOrdinal);
 		}
 		// CatchWeight is read as decimal; SequenceNo and RetestCount below are read as Int16, and
 		// those column types must match.
-		int tempOrd8 = reader.GetOrdinal("CatchWeight");
-		if (!reader.IsDBNull(tempOrd8))
+		int catchWeightOrdinal = reader.GetOrdinal("CatchWeight");
+		if (!reader.IsDBNull(catchWeightOrdinal))
 		{
-		    if (!reader.IsDBNull(tempOrd8))
+		    if (!reader.IsDBNull(catchWeightOrdinal))
 			{
-				object0 .CatchWeight = reader.GetDecimal(tempOrd8);
+				preFormedHeaderDetail .CatchWeight = reader.GetDecimal(catchWeightOrdinal);
 			}
 		}
-		int tempOrd9 = reader.GetOrdinal("Product");
-		if (!reader.IsDBNull(tempOrd9))
+		int productOrdinal = reader.GetOrdinal("Product");
+		if (!reader.IsDBNull(productOrdinal))
 		{
-			object0 .Product = reader.GetString(tempOrd9);
+			preFormedHeaderDetail .Product = reader.GetString(productOrdinal);
 		}
-		int tempOrd10 = reader.GetOrdinal("InvoiceGroupID");
-		if (!reader.IsDBNull(tempOrd10))
+		int invoiceGroupIDOrdinal = reader.GetOrdinal("InvoiceGroupID");
+		if (!reader.IsDBNull(invoiceGroupIDOrdinal))
 		{
-			object0 .InvoiceGroupID = reader.GetInt32(tempOrd10);
+			preFormedHeaderDetail .InvoiceGroupID = reader.GetInt32(invoiceGroupIDOrdinal);
 		}
-		int tempOrd11 = reader.GetOrdinal("InvoiceBasis");
-		if (!reader.IsDBNull(tempOrd11))
+		int invoiceBasisOrdinal = reader.GetOrdinal("InvoiceBasis");
+		if (!reader.IsDBNull(invoiceBasisOrdinal))
 		{
-			object0 .InvoiceBasis = reader.GetString(tempOrd11);
+			preFormedHeaderDetail .InvoiceBasis = reader.GetString(invoiceBasisOrdinal);
 		}
-		int tempOrd12 = reader.GetOrdinal("DetailDesc");
-		if (!reader.IsDBNull(tempOrd12))
+		int detailDescOrdinal = reader.GetOrdinal("DetailDesc");
+		if (!reader.IsDBNull(detailDescOrdinal))
 		{
-			object0 .DetailDesc = reader.GetString(tempOrd12);
+			preFormedHeaderDetail .DetailDesc = reader.GetString(detailDescOrdinal);
 		}
-		int tempOrd13 = reader.GetOrdinal("StandardRevNo");
-		if (!reader.IsDBNull(tempOrd13))
+		int standardRevNoOrdinal = reader.GetOrdinal("StandardRevNo");
+		if (!reader.IsDBNull(standardRevNoOrdinal))
 		{
-			object0 .StandardRevNo = reader.GetString(tempOrd13);
+			preFormedHeaderDetail .StandardRevNo = reader.GetString(standardRevNoOrdinal);
 		}
-		int tempOrd14 = reader.GetOrdinal("SequenceNo");
-		if (!reader.IsDBNull(tempOrd14))
+		int sequenceNoOrdinal = reader.GetOrdinal("SequenceNo");
+		if (!reader.IsDBNull(sequenceNoOrdinal))
 		{
-		if (!reader.IsDBNull(tempOrd14))
+		if (!reader.IsDBNull(sequenceNoOrdinal))
 			{
-				object0 .SequenceNo = reader.GetInt16(tempOrd14);
+				preFormedHeaderDetail .SequenceNo = reader.GetInt16(sequenceNoOrdinal);
 			}
 		}
-		int tempOrd15 = reader.GetOrdinal("RetestCount");
-		if (!reader.IsDBNull(tempOrd15))
+		int retestCountOrdinal = reader.GetOrdinal("RetestCount");
+		if (!reader.IsDBNull(retestCountOrdinal))
 		{
-		if (!reader.IsDBNull(tempOrd15))
+		if (!reader.IsDBNull(retestCountOrdinal))
 			{
-				object0 .RetestCount = reader.GetInt16(tempOrd15);
+				preFormedHeaderDetail .RetestCount = reader.GetInt16(retestCountOrdinal);
 			}
 		}
-		   return object0;
+		   return preFormedHeaderDetail;
   }
 }
 }

@@ -23,294 +23,294 @@ namespace BraveNor.LIMS.DAL.DataAccess
             Result result = new Result();
             // Columns are found by name, so a rename in the procedure must be matched here, while
             // column order can change freely.
-            int ordinal = reader.GetOrdinal("ResultID");
-            if (!reader.IsDBNull(ordinal))
+            int resultIDOrdinal = reader.GetOrdinal("ResultID");
+            if (!reader.IsDBNull(resultIDOrdinal))
             {
                 // Each typed getter needs the matching database type, for example bigint for
                 // GetInt64; there is no conversion.
-                result.ResultID = reader.GetInt64(ordinal);
+                result.ResultID = reader.GetInt64(resultIDOrdinal);
             }
-            int ordinal2 = reader.GetOrdinal("LocationID");
-            if (!reader.IsDBNull(ordinal2))
+            int locationIDOrdinal = reader.GetOrdinal("LocationID");
+            if (!reader.IsDBNull(locationIDOrdinal))
             {
-                result.LocationID = reader.GetInt32(ordinal2);
+                result.LocationID = reader.GetInt32(locationIDOrdinal);
             }
-            int ordinal3 = reader.GetOrdinal("JobID");
-            if (!reader.IsDBNull(ordinal3))
+            int jobIDOrdinal = reader.GetOrdinal("JobID");
+            if (!reader.IsDBNull(jobIDOrdinal))
             {
-                result.JobID = reader.GetInt64(ordinal3);
+                result.JobID = reader.GetInt64(jobIDOrdinal);
             }
-            int ordinal4 = reader.GetOrdinal("SampleID");
-            if (!reader.IsDBNull(ordinal4))
+            int sampleIDOrdinal = reader.GetOrdinal("SampleID");
+            if (!reader.IsDBNull(sampleIDOrdinal))
             {
-                result.SampleID = reader.GetInt64(ordinal4);
+                result.SampleID = reader.GetInt64(sampleIDOrdinal);
             }
-            int ordinal5 = reader.GetOrdinal("ElementID");
-            if (!reader.IsDBNull(ordinal5))
+            int elementIDOrdinal = reader.GetOrdinal("ElementID");
+            if (!reader.IsDBNull(elementIDOrdinal))
             {
-                result.ElementID = reader.GetInt32(ordinal5);
+                result.ElementID = reader.GetInt32(elementIDOrdinal);
             }
-            int ordinal6 = reader.GetOrdinal("DigestCode");
-            if (!reader.IsDBNull(ordinal6))
+            int digestCodeOrdinal = reader.GetOrdinal("DigestCode");
+            if (!reader.IsDBNull(digestCodeOrdinal))
             {
-                result.DigestCode = reader.GetString(ordinal6);
+                result.DigestCode = reader.GetString(digestCodeOrdinal);
             }
-            int ordinal7 = reader.GetOrdinal("AnalysisCode");
-            if (!reader.IsDBNull(ordinal7))
+            int analysisCodeOrdinal = reader.GetOrdinal("AnalysisCode");
+            if (!reader.IsDBNull(analysisCodeOrdinal))
             {
-                result.AnalysisCode = reader.GetString(ordinal7);
+                result.AnalysisCode = reader.GetString(analysisCodeOrdinal);
             }
-            int ordinal8 = reader.GetOrdinal("ElementSymbol");
-            if (!reader.IsDBNull(ordinal8))
+            int elementSymbolOrdinal = reader.GetOrdinal("ElementSymbol");
+            if (!reader.IsDBNull(elementSymbolOrdinal))
             {
-                result.ElementSymbol = reader.GetString(ordinal8);
+                result.ElementSymbol = reader.GetString(elementSymbolOrdinal);
             }
-            int ordinal9 = reader.GetOrdinal("Entry");
-            if (!reader.IsDBNull(ordinal9))
+            int entryOrdinal = reader.GetOrdinal("Entry");
+            if (!reader.IsDBNull(entryOrdinal))
             {
                 // Entry must come back as decimal or numeric; other numeric types are not
                 // converted.
-                result.Entry = reader.GetDecimal(ordinal9);
+                result.Entry = reader.GetDecimal(entryOrdinal);
             }
-            int ordinal10 = reader.GetOrdinal("OriginalUnitID");
-            if (!reader.IsDBNull(ordinal10))
+            int originalUnitIDOrdinal = reader.GetOrdinal("OriginalUnitID");
+            if (!reader.IsDBNull(originalUnitIDOrdinal))
             {
-                result.OriginalUnitID = reader.GetInt32(ordinal10);
+                result.OriginalUnitID = reader.GetInt32(originalUnitIDOrdinal);
             }
-            int ordinal11 = reader.GetOrdinal("ReportedUnitID");
-            if (!reader.IsDBNull(ordinal11))
+            int reportedUnitIDOrdinal = reader.GetOrdinal("ReportedUnitID");
+            if (!reader.IsDBNull(reportedUnitIDOrdinal))
             {
-                result.ReportedUnitID = reader.GetInt32(ordinal11);
+                result.ReportedUnitID = reader.GetInt32(reportedUnitIDOrdinal);
             }
-            int ordinal12 = reader.GetOrdinal("FormatedEntry");
-            if (!reader.IsDBNull(ordinal12))
+            int formatedEntryOrdinal = reader.GetOrdinal("FormatedEntry");
+            if (!reader.IsDBNull(formatedEntryOrdinal))
             {
-                result.FormatedEntry = reader.GetString(ordinal12);
+                result.FormatedEntry = reader.GetString(formatedEntryOrdinal);
             }
-            int ordinal13 = reader.GetOrdinal("EquationID");
-            if (!reader.IsDBNull(ordinal13))
+            int equationIDOrdinal = reader.GetOrdinal("EquationID");
+            if (!reader.IsDBNull(equationIDOrdinal))
             {
-                result.EquationID = reader.GetInt32(ordinal13);
+                result.EquationID = reader.GetInt32(equationIDOrdinal);
             }
-            int ordinal14 = reader.GetOrdinal("ElementName");
-            if (!reader.IsDBNull(ordinal14))
+            int elementNameOrdinal = reader.GetOrdinal("ElementName");
+            if (!reader.IsDBNull(elementNameOrdinal))
             {
-                result.ElementName = reader.GetString(ordinal14);
+                result.ElementName = reader.GetString(elementNameOrdinal);
             }
-            int ordinal15 = reader.GetOrdinal("ReportedName");
-            if (!reader.IsDBNull(ordinal15))
+            int reportedNameOrdinal = reader.GetOrdinal("ReportedName");
+            if (!reader.IsDBNull(reportedNameOrdinal))
             {
-                result.ReportedName = reader.GetString(ordinal15);
+                result.ReportedName = reader.GetString(reportedNameOrdinal);
             }
-            int ordinal16 = reader.GetOrdinal("Reportable");
-            if (!reader.IsDBNull(ordinal16))
+            int reportableOrdinal = reader.GetOrdinal("Reportable");
+            if (!reader.IsDBNull(reportableOrdinal))
             {
-                result.Reportable = reader.GetBoolean(ordinal16);
+                result.Reportable = reader.GetBoolean(reportableOrdinal);
             }
-            int ordinal17 = reader.GetOrdinal("DetectionLimit");
-            if (!reader.IsDBNull(ordinal17))
+            int detectionLimitOrdinal = reader.GetOrdinal("DetectionLimit");
+            if (!reader.IsDBNull(detectionLimitOrdinal))
             {
-                result.DetectionLimit = reader.GetString(ordinal17);
+                result.DetectionLimit = reader.GetString(detectionLimitOrdinal);
             }
-            int ordinal18 = reader.GetOrdinal("ResultIncrement");
-            if (!reader.IsDBNull(ordinal18))
+            int resultIncrementOrdinal = reader.GetOrdinal("ResultIncrement");
+            if (!reader.IsDBNull(resultIncrementOrdinal))
             {
-                result.ResultIncrement = reader.GetString(ordinal18);
+                result.ResultIncrement = reader.GetString(resultIncrementOrdinal);
             }
-            int ordinal19 = reader.GetOrdinal("SignificantFigure");
-            if (!reader.IsDBNull(ordinal19))
+            int significantFigureOrdinal = reader.GetOrdinal("SignificantFigure");
+            if (!reader.IsDBNull(significantFigureOrdinal))
             {
-                result.SignificantFigure = reader.GetInt32(ordinal19);
+                result.SignificantFigure = reader.GetInt32(significantFigureOrdinal);
             }
-            int ordinal20 = reader.GetOrdinal("PrintWorkSheet");
-            if (!reader.IsDBNull(ordinal20))
+            int printWorkSheetOrdinal = reader.GetOrdinal("PrintWorkSheet");
+            if (!reader.IsDBNull(printWorkSheetOrdinal))
             {
-                result.PrintWorkSheet = reader.GetBoolean(ordinal20);
+                result.PrintWorkSheet = reader.GetBoolean(printWorkSheetOrdinal);
             }
-            int ordinal21 = reader.GetOrdinal("WeightColumn");
-            if (!reader.IsDBNull(ordinal21))
+            int weightColumnOrdinal = reader.GetOrdinal("WeightColumn");
+            if (!reader.IsDBNull(weightColumnOrdinal))
             {
-                result.WeightColumn = reader.GetString(ordinal21);
+                result.WeightColumn = reader.GetString(weightColumnOrdinal);
             }
-            int ordinal22 = reader.GetOrdinal("AllowNegatives");
-            if (!reader.IsDBNull(ordinal22))
+            int allowNegativesOrdinal = reader.GetOrdinal("AllowNegatives");
+            if (!reader.IsDBNull(allowNegativesOrdinal))
             {
-                result.AllowNegatives = reader.GetBoolean(ordinal22);
+                result.AllowNegatives = reader.GetBoolean(allowNegativesOrdinal);
             }
-            int ordinal23 = reader.GetOrdinal("ReportOrder");
-            if (!reader.IsDBNull(ordinal23))
+            int reportOrderOrdinal = reader.GetOrdinal("ReportOrder");
+            if (!reader.IsDBNull(reportOrderOrdinal))
             {
-                result.ReportOrder = reader.GetInt32(ordinal23);
+                result.ReportOrder = reader.GetInt32(reportOrderOrdinal);
             }
-            int ordinal24 = reader.GetOrdinal("Flags");
-            if (!reader.IsDBNull(ordinal24))
+            int flagsOrdinal = reader.GetOrdinal("Flags");
+            if (!reader.IsDBNull(flagsOrdinal))
             {
-                result.Flags = reader.GetInt32(ordinal24);
+                result.Flags = reader.GetInt32(flagsOrdinal);
             }
-            int ordinal25 = reader.GetOrdinal("AppliedEquation");
-            if (!reader.IsDBNull(ordinal25))
+            int appliedEquationOrdinal = reader.GetOrdinal("AppliedEquation");
+            if (!reader.IsDBNull(appliedEquationOrdinal))
             {
-                result.AppliedEquation = reader.GetString(ordinal25);
+                result.AppliedEquation = reader.GetString(appliedEquationOrdinal);
             }
-            int ordinal26 = reader.GetOrdinal("StatusID");
-            if (!reader.IsDBNull(ordinal26))
+            int statusIDOrdinal = reader.GetOrdinal("StatusID");
+            if (!reader.IsDBNull(statusIDOrdinal))
             {
-                result.StatusID = reader.GetInt32(ordinal26);
+                result.StatusID = reader.GetInt32(statusIDOrdinal);
             }
-            int ordinal27 = reader.GetOrdinal("LastUpdatedOn");
-            if (!reader.IsDBNull(ordinal27))
+            int lastUpdatedOnOrdinal = reader.GetOrdinal("LastUpdatedOn");
+            if (!reader.IsDBNull(lastUpdatedOnOrdinal))
             {
-                result.LastUpdatedOn = reader.GetDateTime(ordinal27);
+                result.LastUpdatedOn = reader.GetDateTime(lastUpdatedOnOrdinal);
             }
-            int ordinal28 = reader.GetOrdinal("LastUpdatedBy");
-            if (!reader.IsDBNull(ordinal28))
+            int lastUpdatedByOrdinal = reader.GetOrdinal("LastUpdatedBy");
+            if (!reader.IsDBNull(lastUpdatedByOrdinal))
             {
-                result.LastUpdatedBy = reader.GetString(ordinal28);
+                result.LastUpdatedBy = reader.GetString(lastUpdatedByOrdinal);
             }
-            int ordinal29 = reader.GetOrdinal("CreatedOn");
-            if (!reader.IsDBNull(ordinal29))
+            int createdOnOrdinal = reader.GetOrdinal("CreatedOn");
+            if (!reader.IsDBNull(createdOnOrdinal))
             {
-                result.CreatedOn = reader.GetDateTime(ordinal29);
+                result.CreatedOn = reader.GetDateTime(createdOnOrdinal);
             }
-            int ordinal30 = reader.GetOrdinal("CreatedBy");
-            if (!reader.IsDBNull(ordinal30))
+            int createdByOrdinal = reader.GetOrdinal("CreatedBy");
+            if (!reader.IsDBNull(createdByOrdinal))
             {
-                result.CreatedBy = reader.GetString(ordinal30);
+                result.CreatedBy = reader.GetString(createdByOrdinal);
             }
-            int ordinal31 = reader.GetOrdinal("OldResultID");
-            if (!reader.IsDBNull(ordinal31))
+            int oldResultIDOrdinal = reader.GetOrdinal("OldResultID");
+            if (!reader.IsDBNull(oldResultIDOrdinal))
             {
-                result.OldResultID = reader.GetInt64(ordinal31);
+                result.OldResultID = reader.GetInt64(oldResultIDOrdinal);
             }
-            int ordinal32 = reader.GetOrdinal("StandardID");
-            if (!reader.IsDBNull(ordinal32))
+            int standardIDOrdinal = reader.GetOrdinal("StandardID");
+            if (!reader.IsDBNull(standardIDOrdinal))
             {
-                result.StandardID = reader.GetInt32(ordinal32);
+                result.StandardID = reader.GetInt32(standardIDOrdinal);
             }
-            int ordinal33 = reader.GetOrdinal("InstrumentRawData");
-            if (!reader.IsDBNull(ordinal33))
+            int instrumentRawDataOrdinal = reader.GetOrdinal("InstrumentRawData");
+            if (!reader.IsDBNull(instrumentRawDataOrdinal))
             {
-                result.InstrumentRawData = reader.GetDecimal(ordinal33);
+                result.InstrumentRawData = reader.GetDecimal(instrumentRawDataOrdinal);
             }
-            int ordinal34 = reader.GetOrdinal("InstrumentRawDataUnit");
-            if (!reader.IsDBNull(ordinal34))
+            int instrumentRawDataUnitOrdinal = reader.GetOrdinal("InstrumentRawDataUnit");
+            if (!reader.IsDBNull(instrumentRawDataUnitOrdinal))
             {
-                result.InstrumentRawDataUnit = reader.GetString(ordinal34);
+                result.InstrumentRawDataUnit = reader.GetString(instrumentRawDataUnitOrdinal);
             }
-            int ordinal35 = reader.GetOrdinal("TestID");
-            if (!reader.IsDBNull(ordinal35))
+            int testIDOrdinal = reader.GetOrdinal("TestID");
+            if (!reader.IsDBNull(testIDOrdinal))
             {
-                result.TestID = reader.GetInt64(ordinal35);
+                result.TestID = reader.GetInt64(testIDOrdinal);
             }
-            int ordinal36 = reader.GetOrdinal("CatchWeight");
-            if (!reader.IsDBNull(ordinal36))
+            int catchWeightOrdinal = reader.GetOrdinal("CatchWeight");
+            if (!reader.IsDBNull(catchWeightOrdinal))
             {
-                result.CatchWeight = reader.GetDecimal(ordinal36);
+                result.CatchWeight = reader.GetDecimal(catchWeightOrdinal);
             }
-            int ordinal37 = reader.GetOrdinal("RepDetectionLimit");
-            if (!reader.IsDBNull(ordinal37))
+            int repDetectionLimitOrdinal = reader.GetOrdinal("RepDetectionLimit");
+            if (!reader.IsDBNull(repDetectionLimitOrdinal))
             {
-                result.RepDetectionLimit = reader.GetString(ordinal37);
+                result.RepDetectionLimit = reader.GetString(repDetectionLimitOrdinal);
             }
-            int ordinal38 = reader.GetOrdinal("RepResultIncrement");
-            if (!reader.IsDBNull(ordinal38))
+            int repResultIncrementOrdinal = reader.GetOrdinal("RepResultIncrement");
+            if (!reader.IsDBNull(repResultIncrementOrdinal))
             {
-                result.RepResultIncrement = reader.GetString(ordinal38);
+                result.RepResultIncrement = reader.GetString(repResultIncrementOrdinal);
             }
-            int ordinal39 = reader.GetOrdinal("RepSignificantFigure");
-            if (!reader.IsDBNull(ordinal39))
+            int repSignificantFigureOrdinal = reader.GetOrdinal("RepSignificantFigure");
+            if (!reader.IsDBNull(repSignificantFigureOrdinal))
             {
-                result.RepSignificantFigure = reader.GetInt32(ordinal39);
+                result.RepSignificantFigure = reader.GetInt32(repSignificantFigureOrdinal);
             }
-            int ordinal40 = reader.GetOrdinal("RepUnitID");
-            if (!reader.IsDBNull(ordinal40))
+            int repUnitIDOrdinal = reader.GetOrdinal("RepUnitID");
+            if (!reader.IsDBNull(repUnitIDOrdinal))
             {
-                result.RepUnitID = reader.GetInt32(ordinal40);
+                result.RepUnitID = reader.GetInt32(repUnitIDOrdinal);
             }
-            int ordinal41 = reader.GetOrdinal("RepReportedName");
-            if (!reader.IsDBNull(ordinal41))
+            int repReportedNameOrdinal = reader.GetOrdinal("RepReportedName");
+            if (!reader.IsDBNull(repReportedNameOrdinal))
             {
-                result.RepReportedName = reader.GetString(ordinal41);
+                result.RepReportedName = reader.GetString(repReportedNameOrdinal);
             }
-            int ordinal42 = reader.GetOrdinal("RepEntry");
-            if (!reader.IsDBNull(ordinal42))
+            int repEntryOrdinal = reader.GetOrdinal("RepEntry");
+            if (!reader.IsDBNull(repEntryOrdinal))
             {
-                result.RepEntry = reader.GetDecimal(ordinal42);
+                result.RepEntry = reader.GetDecimal(repEntryOrdinal);
             }
-            int ordinal43 = reader.GetOrdinal("RepFormatedEntry");
-            if (!reader.IsDBNull(ordinal43))
+            int repFormatedEntryOrdinal = reader.GetOrdinal("RepFormatedEntry");
+            if (!reader.IsDBNull(repFormatedEntryOrdinal))
             {
-                result.RepFormatedEntry = reader.GetString(ordinal43);
+                result.RepFormatedEntry = reader.GetString(repFormatedEntryOrdinal);
             }
-            int ordinal44 = reader.GetOrdinal("DisplayFormat");
-            if (!reader.IsDBNull(ordinal44))
+            int displayFormatOrdinal = reader.GetOrdinal("DisplayFormat");
+            if (!reader.IsDBNull(displayFormatOrdinal))
             {
-                result.DisplayFormat = reader.GetString(ordinal44);
+                result.DisplayFormat = reader.GetString(displayFormatOrdinal);
             }
-            int ordinal45 = reader.GetOrdinal("ReportedFormat");
-            if (!reader.IsDBNull(ordinal45))
+            int reportedFormatOrdinal = reader.GetOrdinal("ReportedFormat");
+            if (!reader.IsDBNull(reportedFormatOrdinal))
             {
-                result.ReportedFormat = reader.GetString(ordinal45);
+                result.ReportedFormat = reader.GetString(reportedFormatOrdinal);
             }
-            int ordinal46 = reader.GetOrdinal("EquationText");
-            if (!reader.IsDBNull(ordinal46))
+            int equationTextOrdinal = reader.GetOrdinal("EquationText");
+            if (!reader.IsDBNull(equationTextOrdinal))
             {
-                result.EquationText = reader.GetString(ordinal46);
+                result.EquationText = reader.GetString(equationTextOrdinal);
             }
-            int ordinal47 = reader.GetOrdinal("MinDL");
-            if (!reader.IsDBNull(ordinal47))
+            int minDLOrdinal = reader.GetOrdinal("MinDL");
+            if (!reader.IsDBNull(minDLOrdinal))
             {
-                result.MinDL = reader.GetString(ordinal47);
+                result.MinDL = reader.GetString(minDLOrdinal);
             }
-            int ordinal48 = reader.GetOrdinal("MinDLDisplay");
-            if (!reader.IsDBNull(ordinal48))
+            int minDLDisplayOrdinal = reader.GetOrdinal("MinDLDisplay");
+            if (!reader.IsDBNull(minDLDisplayOrdinal))
             {
-                result.MinDLDisplay = reader.GetString(ordinal48);
+                result.MinDLDisplay = reader.GetString(minDLDisplayOrdinal);
             }
-            int ordinal49 = reader.GetOrdinal("MaxDL");
-            if (!reader.IsDBNull(ordinal49))
+            int maxDLOrdinal = reader.GetOrdinal("MaxDL");
+            if (!reader.IsDBNull(maxDLOrdinal))
             {
-                result.MaxDL = reader.GetString(ordinal49);
+                result.MaxDL = reader.GetString(maxDLOrdinal);
             }
-            int ordinal50 = reader.GetOrdinal("MaxDLDisplay");
-            if (!reader.IsDBNull(ordinal50))
+            int maxDLDisplayOrdinal = reader.GetOrdinal("MaxDLDisplay");
+            if (!reader.IsDBNull(maxDLDisplayOrdinal))
             {
-                result.MaxDLDisplay = reader.GetString(ordinal50);
+                result.MaxDLDisplay = reader.GetString(maxDLDisplayOrdinal);
             }
             // SampleSequence through SampleCategoryID are read in a different order from the job
             // mapper; the order is harmless because lookups are by name.
-            int ordinal51 = reader.GetOrdinal("SampleSequence");
-            if (!reader.IsDBNull(ordinal51))
+            int sampleSequenceOrdinal = reader.GetOrdinal("SampleSequence");
+            if (!reader.IsDBNull(sampleSequenceOrdinal))
             {
-                result.SampleSequence = reader.GetInt32(ordinal51);
+                result.SampleSequence = reader.GetInt32(sampleSequenceOrdinal);
             }
-            int ordinal52 = reader.GetOrdinal("SampleBarcode");
-            if (!reader.IsDBNull(ordinal52))
+            int sampleBarcodeOrdinal = reader.GetOrdinal("SampleBarcode");
+            if (!reader.IsDBNull(sampleBarcodeOrdinal))
             {
-                result.SampleBarcode = reader.GetInt64(ordinal52);
+                result.SampleBarcode = reader.GetInt64(sampleBarcodeOrdinal);
             }
-            int ordinal53 = reader.GetOrdinal("ClientSampleNo");
-            if (!reader.IsDBNull(ordinal53))
+            int clientSampleNoOrdinal = reader.GetOrdinal("ClientSampleNo");
+            if (!reader.IsDBNull(clientSampleNoOrdinal))
             {
-                result.ClientSampleNo = reader.GetString(ordinal53);
+                result.ClientSampleNo = reader.GetString(clientSampleNoOrdinal);
             }
-            int ordinal54 = reader.GetOrdinal("SampleCategoryID");
-            if (!reader.IsDBNull(ordinal54))
+            int sampleCategoryIDOrdinal = reader.GetOrdinal("SampleCategoryID");
+            if (!reader.IsDBNull(sampleCategoryIDOrdinal))
             {
-                result.SampleCategoryID = reader.GetInt32(ordinal54);
+                result.SampleCategoryID = reader.GetInt32(sampleCategoryIDOrdinal);
             }
-            int ordinal55 = reader.GetOrdinal("SchemeElementName");
-            if (!reader.IsDBNull(ordinal55))
+            int schemeElementNameOrdinal = reader.GetOrdinal("SchemeElementName");
+            if (!reader.IsDBNull(schemeElementNameOrdinal))
             {
                 // SchemeElementName is filled only by this mapper, so Results built by the job
                 // mapper leave it at its default.
-                result.SchemeElementName = reader.GetString(ordinal55);
+                result.SchemeElementName = reader.GetString(schemeElementNameOrdinal);
             }
-            int ordinal56 = reader.GetOrdinal("WorksheetOrder");
-            if (!reader.IsDBNull(ordinal56))
+            int worksheetOrderOrdinal = reader.GetOrdinal("WorksheetOrder");
+            if (!reader.IsDBNull(worksheetOrderOrdinal))
             {
                 // GetInt16 requires a smallint column.
-                result.WorksheetOrder = reader.GetInt16(ordinal56);
+                result.WorksheetOrder = reader.GetInt16(worksheetOrderOrdinal);
             }
             return result;
         }

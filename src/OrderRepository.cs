@@ -334,62 +334,62 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             var order = new Order();
 
-            var ordinal0 = reader.GetOrdinal("OrderID");
-            if(!reader.IsDBNull(ordinal0))
-            order.OrderID = reader.GetInt32(ordinal0);
-            var ordinal1 = reader.GetOrdinal("Description");
-            if(!reader.IsDBNull(ordinal1))
-            order.Description = reader.GetString(ordinal1);
-            var ordinal2 = reader.GetOrdinal("CreatedBy");
-            if(!reader.IsDBNull(ordinal2))
-            order.CreatedBy = reader.GetString(ordinal2);
-            var ordinal3 = reader.GetOrdinal("CreatedOn");
-            if(!reader.IsDBNull(ordinal3))
-            order.CreatedOn = reader.GetDateTime(ordinal3);
-            var ordinal4 = reader.GetOrdinal("LastUpdatedBy");
-            if(!reader.IsDBNull(ordinal4))
-            order.LastUpdatedBy = reader.GetString(ordinal4);
-            var ordinal5 = reader.GetOrdinal("LastUpdatedOn");
-            if(!reader.IsDBNull(ordinal5))
-            order.LastUpdatedOn = reader.GetDateTime(ordinal5);
-            var ordinal6 = reader.GetOrdinal("VendorID");
-            if(!reader.IsDBNull(ordinal6))
-            order.VendorID = reader.GetInt32(ordinal6);
-            var ordinal7 = reader.GetOrdinal("ApprovedBy");
-            if(!reader.IsDBNull(ordinal7))
-            order.ApprovedBy = reader.GetString(ordinal7);
-            var ordinal8 = reader.GetOrdinal("ApprovedOn");
-            if(!reader.IsDBNull(ordinal8))
-            order.ApprovedOn = reader.GetDateTime(ordinal8);
-            var ordinal9 = reader.GetOrdinal("DivisionID");
-            if(!reader.IsDBNull(ordinal9))
-            order.DivisionID = reader.GetInt16(ordinal9);
-            var ordinal10 = reader.GetOrdinal("Status");
-            if(!reader.IsDBNull(ordinal10))
-            order.Status = reader.GetString(ordinal10);
-            var ordinal11 = reader.GetOrdinal("InvoiceNumber");
-            if(!reader.IsDBNull(ordinal11))
-            order.InvoiceNumber = reader.GetString(ordinal11);
-            var ordinal12 = reader.GetOrdinal("PONumber");
-            if(!reader.IsDBNull(ordinal12))
-            order.PONumber = reader.GetString(ordinal12);
-            var ordinal13 = reader.GetOrdinal("OrderedBy");
-            if(!reader.IsDBNull(ordinal13))
-            order.OrderedBy = reader.GetString(ordinal13);
-            var ordinal14 = reader.GetOrdinal("Active");
-            if(!reader.IsDBNull(ordinal14))
-            order.Active = reader.GetBoolean(ordinal14);
-            var ordinal15 = reader.GetOrdinal("Flags");
-            if(!reader.IsDBNull(ordinal15))
-            order.Flags = reader.GetInt32(ordinal15);
-            var ordinal16 = reader.GetOrdinal("LocationID");
-            if(!reader.IsDBNull(ordinal16))
-            order.LocationID = reader.GetInt32(ordinal16);
+            var orderIDOrdinal = reader.GetOrdinal("OrderID");
+            if(!reader.IsDBNull(orderIDOrdinal))
+            order.OrderID = reader.GetInt32(orderIDOrdinal);
+            var descriptionOrdinal = reader.GetOrdinal("Description");
+            if(!reader.IsDBNull(descriptionOrdinal))
+            order.Description = reader.GetString(descriptionOrdinal);
+            var createdByOrdinal = reader.GetOrdinal("CreatedBy");
+            if(!reader.IsDBNull(createdByOrdinal))
+            order.CreatedBy = reader.GetString(createdByOrdinal);
+            var createdOnOrdinal = reader.GetOrdinal("CreatedOn");
+            if(!reader.IsDBNull(createdOnOrdinal))
+            order.CreatedOn = reader.GetDateTime(createdOnOrdinal);
+            var lastUpdatedByOrdinal = reader.GetOrdinal("LastUpdatedBy");
+            if(!reader.IsDBNull(lastUpdatedByOrdinal))
+            order.LastUpdatedBy = reader.GetString(lastUpdatedByOrdinal);
+            var lastUpdatedOnOrdinal = reader.GetOrdinal("LastUpdatedOn");
+            if(!reader.IsDBNull(lastUpdatedOnOrdinal))
+            order.LastUpdatedOn = reader.GetDateTime(lastUpdatedOnOrdinal);
+            var vendorIDOrdinal = reader.GetOrdinal("VendorID");
+            if(!reader.IsDBNull(vendorIDOrdinal))
+            order.VendorID = reader.GetInt32(vendorIDOrdinal);
+            var approvedByOrdinal = reader.GetOrdinal("ApprovedBy");
+            if(!reader.IsDBNull(approvedByOrdinal))
+            order.ApprovedBy = reader.GetString(approvedByOrdinal);
+            var approvedOnOrdinal = reader.GetOrdinal("ApprovedOn");
+            if(!reader.IsDBNull(approvedOnOrdinal))
+            order.ApprovedOn = reader.GetDateTime(approvedOnOrdinal);
+            var divisionIDOrdinal = reader.GetOrdinal("DivisionID");
+            if(!reader.IsDBNull(divisionIDOrdinal))
+            order.DivisionID = reader.GetInt16(divisionIDOrdinal);
+            var statusOrdinal = reader.GetOrdinal("Status");
+            if(!reader.IsDBNull(statusOrdinal))
+            order.Status = reader.GetString(statusOrdinal);
+            var invoiceNumberOrdinal = reader.GetOrdinal("InvoiceNumber");
+            if(!reader.IsDBNull(invoiceNumberOrdinal))
+            order.InvoiceNumber = reader.GetString(invoiceNumberOrdinal);
+            var pONumberOrdinal = reader.GetOrdinal("PONumber");
+            if(!reader.IsDBNull(pONumberOrdinal))
+            order.PONumber = reader.GetString(pONumberOrdinal);
+            var orderedByOrdinal = reader.GetOrdinal("OrderedBy");
+            if(!reader.IsDBNull(orderedByOrdinal))
+            order.OrderedBy = reader.GetString(orderedByOrdinal);
+            var activeOrdinal = reader.GetOrdinal("Active");
+            if(!reader.IsDBNull(activeOrdinal))
+            order.Active = reader.GetBoolean(activeOrdinal);
+            var flagsOrdinal = reader.GetOrdinal("Flags");
+            if(!reader.IsDBNull(flagsOrdinal))
+            order.Flags = reader.GetInt32(flagsOrdinal);
+            var locationIDOrdinal = reader.GetOrdinal("LocationID");
+            if(!reader.IsDBNull(locationIDOrdinal))
+            order.LocationID = reader.GetInt32(locationIDOrdinal);
             // ActionRequired is read only by this factory; the result of ProcessManyOrderXML
             // carries it in addition to the stored order columns.
-            var ordinal17 = reader.GetOrdinal("ActionRequired");
-            if(!reader.IsDBNull(ordinal17))
-            order.ActionRequired = reader.GetString(ordinal17);
+            var actionRequiredOrdinal = reader.GetOrdinal("ActionRequired");
+            if(!reader.IsDBNull(actionRequiredOrdinal))
+            order.ActionRequired = reader.GetString(actionRequiredOrdinal);
             return order;
         }
     }

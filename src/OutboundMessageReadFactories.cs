@@ -20,63 +20,63 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             var outboundMessage = new OutboundMessage();
 
-            var ordinal0 = reader.GetOrdinal("OutboundMessageID");
-            if(!reader.IsDBNull(ordinal0))
-            outboundMessage.OutboundMessageID = reader.GetInt64(ordinal0);
-            var ordinal1 = reader.GetOrdinal("MessageXML");
-            if(!reader.IsDBNull(ordinal1))
-            outboundMessage.MessageXML = reader.GetString(ordinal1);
-            var ordinal2 = reader.GetOrdinal("SourceSystem");
-            if(!reader.IsDBNull(ordinal2))
-            outboundMessage.SourceSystem = reader.GetString(ordinal2);
-            var ordinal3 = reader.GetOrdinal("DestinationSystem");
-            if(!reader.IsDBNull(ordinal3))
-            outboundMessage.DestinationSystem = reader.GetString(ordinal3);
-            var ordinal4 = reader.GetOrdinal("JobID");
-            if(!reader.IsDBNull(ordinal4))
-            outboundMessage.JobID = reader.GetInt64(ordinal4);
-            var ordinal5 = reader.GetOrdinal("KeyID");
-            if(!reader.IsDBNull(ordinal5))
-            outboundMessage.KeyID = reader.GetInt64(ordinal5);
-            var ordinal6 = reader.GetOrdinal("MessageType");
-            if(!reader.IsDBNull(ordinal6))
-            outboundMessage.MessageType = reader.GetString(ordinal6);
-            var ordinal7 = reader.GetOrdinal("Flags");
-            if(!reader.IsDBNull(ordinal7))
-            outboundMessage.Flags = reader.GetInt32(ordinal7);
-            var ordinal8 = reader.GetOrdinal("Sequence");
-            if(!reader.IsDBNull(ordinal8))
-            outboundMessage.Sequence = reader.GetInt64(ordinal8);
-            var ordinal9 = reader.GetOrdinal("Priority");
-            if(!reader.IsDBNull(ordinal9))
-            outboundMessage.Priority = reader.GetInt32(ordinal9);
-            var ordinal10 = reader.GetOrdinal("IsSent");
-            if(!reader.IsDBNull(ordinal10))
-            outboundMessage.IsSent = reader.GetBoolean(ordinal10);
-            var ordinal11 = reader.GetOrdinal("ResponseMessage");
-            if(!reader.IsDBNull(ordinal11))
-            outboundMessage.ResponseMessage = reader.GetString(ordinal11);
-            var ordinal12 = reader.GetOrdinal("RetryCount");
-            if(!reader.IsDBNull(ordinal12))
-            outboundMessage.RetryCount = reader.GetInt32(ordinal12);
-            var ordinal13 = reader.GetOrdinal("LocationID");
-            if(!reader.IsDBNull(ordinal13))
-            outboundMessage.LocationID = reader.GetInt32(ordinal13);
-            var ordinal14 = reader.GetOrdinal("Active");
-            if(!reader.IsDBNull(ordinal14))
-            outboundMessage.Active = reader.GetBoolean(ordinal14);
-            var ordinal15 = reader.GetOrdinal("CreatedOn");
-            if(!reader.IsDBNull(ordinal15))
-            outboundMessage.CreatedOn = reader.GetDateTime(ordinal15);
-            var ordinal16 = reader.GetOrdinal("CreatedBy");
-            if(!reader.IsDBNull(ordinal16))
-            outboundMessage.CreatedBy = reader.GetString(ordinal16);
-            var ordinal17 = reader.GetOrdinal("LastUpdatedOn");
-            if(!reader.IsDBNull(ordinal17))
-            outboundMessage.LastUpdatedOn = reader.GetDateTime(ordinal17);
-            var ordinal18 = reader.GetOrdinal("LastUpdatedBy");
-            if(!reader.IsDBNull(ordinal18))
-            outboundMessage.LastUpdatedBy = reader.GetString(ordinal18);
+            var outboundMessageIDOrdinal = reader.GetOrdinal("OutboundMessageID");
+            if(!reader.IsDBNull(outboundMessageIDOrdinal))
+            outboundMessage.OutboundMessageID = reader.GetInt64(outboundMessageIDOrdinal);
+            var messageXMLOrdinal = reader.GetOrdinal("MessageXML");
+            if(!reader.IsDBNull(messageXMLOrdinal))
+            outboundMessage.MessageXML = reader.GetString(messageXMLOrdinal);
+            var sourceSystemOrdinal = reader.GetOrdinal("SourceSystem");
+            if(!reader.IsDBNull(sourceSystemOrdinal))
+            outboundMessage.SourceSystem = reader.GetString(sourceSystemOrdinal);
+            var destinationSystemOrdinal = reader.GetOrdinal("DestinationSystem");
+            if(!reader.IsDBNull(destinationSystemOrdinal))
+            outboundMessage.DestinationSystem = reader.GetString(destinationSystemOrdinal);
+            var jobIDOrdinal = reader.GetOrdinal("JobID");
+            if(!reader.IsDBNull(jobIDOrdinal))
+            outboundMessage.JobID = reader.GetInt64(jobIDOrdinal);
+            var keyIDOrdinal = reader.GetOrdinal("KeyID");
+            if(!reader.IsDBNull(keyIDOrdinal))
+            outboundMessage.KeyID = reader.GetInt64(keyIDOrdinal);
+            var messageTypeOrdinal = reader.GetOrdinal("MessageType");
+            if(!reader.IsDBNull(messageTypeOrdinal))
+            outboundMessage.MessageType = reader.GetString(messageTypeOrdinal);
+            var flagsOrdinal = reader.GetOrdinal("Flags");
+            if(!reader.IsDBNull(flagsOrdinal))
+            outboundMessage.Flags = reader.GetInt32(flagsOrdinal);
+            var sequenceOrdinal = reader.GetOrdinal("Sequence");
+            if(!reader.IsDBNull(sequenceOrdinal))
+            outboundMessage.Sequence = reader.GetInt64(sequenceOrdinal);
+            var priorityOrdinal = reader.GetOrdinal("Priority");
+            if(!reader.IsDBNull(priorityOrdinal))
+            outboundMessage.Priority = reader.GetInt32(priorityOrdinal);
+            var isSentOrdinal = reader.GetOrdinal("IsSent");
+            if(!reader.IsDBNull(isSentOrdinal))
+            outboundMessage.IsSent = reader.GetBoolean(isSentOrdinal);
+            var responseMessageOrdinal = reader.GetOrdinal("ResponseMessage");
+            if(!reader.IsDBNull(responseMessageOrdinal))
+            outboundMessage.ResponseMessage = reader.GetString(responseMessageOrdinal);
+            var retryCountOrdinal = reader.GetOrdinal("RetryCount");
+            if(!reader.IsDBNull(retryCountOrdinal))
+            outboundMessage.RetryCount = reader.GetInt32(retryCountOrdinal);
+            var locationIDOrdinal = reader.GetOrdinal("LocationID");
+            if(!reader.IsDBNull(locationIDOrdinal))
+            outboundMessage.LocationID = reader.GetInt32(locationIDOrdinal);
+            var activeOrdinal = reader.GetOrdinal("Active");
+            if(!reader.IsDBNull(activeOrdinal))
+            outboundMessage.Active = reader.GetBoolean(activeOrdinal);
+            var createdOnOrdinal = reader.GetOrdinal("CreatedOn");
+            if(!reader.IsDBNull(createdOnOrdinal))
+            outboundMessage.CreatedOn = reader.GetDateTime(createdOnOrdinal);
+            var createdByOrdinal = reader.GetOrdinal("CreatedBy");
+            if(!reader.IsDBNull(createdByOrdinal))
+            outboundMessage.CreatedBy = reader.GetString(createdByOrdinal);
+            var lastUpdatedOnOrdinal = reader.GetOrdinal("LastUpdatedOn");
+            if(!reader.IsDBNull(lastUpdatedOnOrdinal))
+            outboundMessage.LastUpdatedOn = reader.GetDateTime(lastUpdatedOnOrdinal);
+            var lastUpdatedByOrdinal = reader.GetOrdinal("LastUpdatedBy");
+            if(!reader.IsDBNull(lastUpdatedByOrdinal))
+            outboundMessage.LastUpdatedBy = reader.GetString(lastUpdatedByOrdinal);
             return outboundMessage;
         }
     }
@@ -117,63 +117,63 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             var outboundMessage = new OutboundMessage();
 
-            var ordinal0 = reader.GetOrdinal("OutboundMessageID");
-            if(!reader.IsDBNull(ordinal0))
-            outboundMessage.OutboundMessageID = reader.GetInt64(ordinal0);
-            var ordinal1 = reader.GetOrdinal("MessageXML");
-            if(!reader.IsDBNull(ordinal1))
-            outboundMessage.MessageXML = reader.GetString(ordinal1);
-            var ordinal2 = reader.GetOrdinal("SourceSystem");
-            if(!reader.IsDBNull(ordinal2))
-            outboundMessage.SourceSystem = reader.GetString(ordinal2);
-            var ordinal3 = reader.GetOrdinal("DestinationSystem");
-            if(!reader.IsDBNull(ordinal3))
-            outboundMessage.DestinationSystem = reader.GetString(ordinal3);
-            var ordinal4 = reader.GetOrdinal("JobID");
-            if(!reader.IsDBNull(ordinal4))
-            outboundMessage.JobID = reader.GetInt64(ordinal4);
-            var ordinal5 = reader.GetOrdinal("KeyID");
-            if(!reader.IsDBNull(ordinal5))
-            outboundMessage.KeyID = reader.GetInt64(ordinal5);
-            var ordinal6 = reader.GetOrdinal("MessageType");
-            if(!reader.IsDBNull(ordinal6))
-            outboundMessage.MessageType = reader.GetString(ordinal6);
-            var ordinal7 = reader.GetOrdinal("Flags");
-            if(!reader.IsDBNull(ordinal7))
-            outboundMessage.Flags = reader.GetInt32(ordinal7);
-            var ordinal8 = reader.GetOrdinal("Sequence");
-            if(!reader.IsDBNull(ordinal8))
-            outboundMessage.Sequence = reader.GetInt64(ordinal8);
-            var ordinal9 = reader.GetOrdinal("Priority");
-            if(!reader.IsDBNull(ordinal9))
-            outboundMessage.Priority = reader.GetInt32(ordinal9);
-            var ordinal10 = reader.GetOrdinal("IsSent");
-            if(!reader.IsDBNull(ordinal10))
-            outboundMessage.IsSent = reader.GetBoolean(ordinal10);
-            var ordinal11 = reader.GetOrdinal("ResponseMessage");
-            if(!reader.IsDBNull(ordinal11))
-            outboundMessage.ResponseMessage = reader.GetString(ordinal11);
-            var ordinal12 = reader.GetOrdinal("RetryCount");
-            if(!reader.IsDBNull(ordinal12))
-            outboundMessage.RetryCount = reader.GetInt32(ordinal12);
-            var ordinal13 = reader.GetOrdinal("LocationID");
-            if(!reader.IsDBNull(ordinal13))
-            outboundMessage.LocationID = reader.GetInt32(ordinal13);
-            var ordinal14 = reader.GetOrdinal("Active");
-            if(!reader.IsDBNull(ordinal14))
-            outboundMessage.Active = reader.GetBoolean(ordinal14);
-            var ordinal15 = reader.GetOrdinal("CreatedOn");
-            if(!reader.IsDBNull(ordinal15))
-            outboundMessage.CreatedOn = reader.GetDateTime(ordinal15);
-            var ordinal16 = reader.GetOrdinal("CreatedBy");
-            if(!reader.IsDBNull(ordinal16))
-            outboundMessage.CreatedBy = reader.GetString(ordinal16);
-            var ordinal17 = reader.GetOrdinal("LastUpdatedOn");
-            if(!reader.IsDBNull(ordinal17))
-            outboundMessage.LastUpdatedOn = reader.GetDateTime(ordinal17);
-            var ordinal18 = reader.GetOrdinal("LastUpdatedBy");
-            if(!reader.IsDBNull(ordinal18))
-            outboundMessage.LastUpdatedBy = reader.GetString(ordinal18);
+            var outboundMessageIDOrdinal = reader.GetOrdinal("OutboundMessageID");
+            if(!reader.IsDBNull(outboundMessageIDOrdinal))
+            outboundMessage.OutboundMessageID = reader.GetInt64(outboundMessageIDOrdinal);
+            var messageXMLOrdinal = reader.GetOrdinal("MessageXML");
+            if(!reader.IsDBNull(messageXMLOrdinal))
+            outboundMessage.MessageXML = reader.GetString(messageXMLOrdinal);
+            var sourceSystemOrdinal = reader.GetOrdinal("SourceSystem");
+            if(!reader.IsDBNull(sourceSystemOrdinal))
+            outboundMessage.SourceSystem = reader.GetString(sourceSystemOrdinal);
+            var destinationSystemOrdinal = reader.GetOrdinal("DestinationSystem");
+            if(!reader.IsDBNull(destinationSystemOrdinal))
+            outboundMessage.DestinationSystem = reader.GetString(destinationSystemOrdinal);
+            var jobIDOrdinal = reader.GetOrdinal("JobID");
+            if(!reader.IsDBNull(jobIDOrdinal))
+            outboundMessage.JobID = reader.GetInt64(jobIDOrdinal);
+            var keyIDOrdinal = reader.GetOrdinal("KeyID");
+            if(!reader.IsDBNull(keyIDOrdinal))
+            outboundMessage.KeyID = reader.GetInt64(keyIDOrdinal);
+            var messageTypeOrdinal = reader.GetOrdinal("MessageType");
+            if(!reader.IsDBNull(messageTypeOrdinal))
+            outboundMessage.MessageType = reader.GetString(messageTypeOrdinal);
+            var flagsOrdinal = reader.GetOrdinal("Flags");
+            if(!reader.IsDBNull(flagsOrdinal))
+            outboundMessage.Flags = reader.GetInt32(flagsOrdinal);
+            var sequenceOrdinal = reader.GetOrdinal("Sequence");
+            if(!reader.IsDBNull(sequenceOrdinal))
+            outboundMessage.Sequence = reader.GetInt64(sequenceOrdinal);
+            var priorityOrdinal = reader.GetOrdinal("Priority");
+            if(!reader.IsDBNull(priorityOrdinal))
+            outboundMessage.Priority = reader.GetInt32(priorityOrdinal);
+            var isSentOrdinal = reader.GetOrdinal("IsSent");
+            if(!reader.IsDBNull(isSentOrdinal))
+            outboundMessage.IsSent = reader.GetBoolean(isSentOrdinal);
+            var responseMessageOrdinal = reader.GetOrdinal("ResponseMessage");
+            if(!reader.IsDBNull(responseMessageOrdinal))
+            outboundMessage.ResponseMessage = reader.GetString(responseMessageOrdinal);
+            var retryCountOrdinal = reader.GetOrdinal("RetryCount");
+            if(!reader.IsDBNull(retryCountOrdinal))
+            outboundMessage.RetryCount = reader.GetInt32(retryCountOrdinal);
+            var locationIDOrdinal = reader.GetOrdinal("LocationID");
+            if(!reader.IsDBNull(locationIDOrdinal))
+            outboundMessage.LocationID = reader.GetInt32(locationIDOrdinal);
+            var activeOrdinal = reader.GetOrdinal("Active");
+            if(!reader.IsDBNull(activeOrdinal))
+            outboundMessage.Active = reader.GetBoolean(activeOrdinal);
+            var createdOnOrdinal = reader.GetOrdinal("CreatedOn");
+            if(!reader.IsDBNull(createdOnOrdinal))
+            outboundMessage.CreatedOn = reader.GetDateTime(createdOnOrdinal);
+            var createdByOrdinal = reader.GetOrdinal("CreatedBy");
+            if(!reader.IsDBNull(createdByOrdinal))
+            outboundMessage.CreatedBy = reader.GetString(createdByOrdinal);
+            var lastUpdatedOnOrdinal = reader.GetOrdinal("LastUpdatedOn");
+            if(!reader.IsDBNull(lastUpdatedOnOrdinal))
+            outboundMessage.LastUpdatedOn = reader.GetDateTime(lastUpdatedOnOrdinal);
+            var lastUpdatedByOrdinal = reader.GetOrdinal("LastUpdatedBy");
+            if(!reader.IsDBNull(lastUpdatedByOrdinal))
+            outboundMessage.LastUpdatedBy = reader.GetString(lastUpdatedByOrdinal);
             return outboundMessage;
         }
     }
@@ -221,67 +221,67 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             var outboundMessage = new OutboundMessage();
 
-            var ordinal0 = reader.GetOrdinal("RCount");
+            var rCountOrdinal = reader.GetOrdinal("RCount");
             // RCount is read as a 32-bit int, so the procedure must return it as int, not bigint.
-            if(!reader.IsDBNull(ordinal0))
-            outboundMessage.RCount = reader.GetInt32(ordinal0);
-            var ordinal1 = reader.GetOrdinal("OutboundMessageID");
-            if(!reader.IsDBNull(ordinal1))
-            outboundMessage.OutboundMessageID = reader.GetInt64(ordinal1);
-            var ordinal2 = reader.GetOrdinal("MessageXML");
-            if(!reader.IsDBNull(ordinal2))
-            outboundMessage.MessageXML = reader.GetString(ordinal2);
-            var ordinal3 = reader.GetOrdinal("SourceSystem");
-            if(!reader.IsDBNull(ordinal3))
-            outboundMessage.SourceSystem = reader.GetString(ordinal3);
-            var ordinal4 = reader.GetOrdinal("DestinationSystem");
-            if(!reader.IsDBNull(ordinal4))
-            outboundMessage.DestinationSystem = reader.GetString(ordinal4);
-            var ordinal5 = reader.GetOrdinal("JobID");
-            if(!reader.IsDBNull(ordinal5))
-            outboundMessage.JobID = reader.GetInt64(ordinal5);
-            var ordinal6 = reader.GetOrdinal("KeyID");
-            if(!reader.IsDBNull(ordinal6))
-            outboundMessage.KeyID = reader.GetInt64(ordinal6);
-            var ordinal7 = reader.GetOrdinal("MessageType");
-            if(!reader.IsDBNull(ordinal7))
-            outboundMessage.MessageType = reader.GetString(ordinal7);
-            var ordinal8 = reader.GetOrdinal("Flags");
-            if(!reader.IsDBNull(ordinal8))
-            outboundMessage.Flags = reader.GetInt32(ordinal8);
-            var ordinal9 = reader.GetOrdinal("Sequence");
-            if(!reader.IsDBNull(ordinal9))
-            outboundMessage.Sequence = reader.GetInt64(ordinal9);
-            var ordinal10 = reader.GetOrdinal("Priority");
-            if(!reader.IsDBNull(ordinal10))
-            outboundMessage.Priority = reader.GetInt32(ordinal10);
-            var ordinal11 = reader.GetOrdinal("IsSent");
-            if(!reader.IsDBNull(ordinal11))
-            outboundMessage.IsSent = reader.GetBoolean(ordinal11);
-            var ordinal12 = reader.GetOrdinal("ResponseMessage");
-            if(!reader.IsDBNull(ordinal12))
-            outboundMessage.ResponseMessage = reader.GetString(ordinal12);
-            var ordinal13 = reader.GetOrdinal("RetryCount");
-            if(!reader.IsDBNull(ordinal13))
-            outboundMessage.RetryCount = reader.GetInt32(ordinal13);
-            var ordinal14 = reader.GetOrdinal("LocationID");
-            if(!reader.IsDBNull(ordinal14))
-            outboundMessage.LocationID = reader.GetInt32(ordinal14);
-            var ordinal15 = reader.GetOrdinal("Active");
-            if(!reader.IsDBNull(ordinal15))
-            outboundMessage.Active = reader.GetBoolean(ordinal15);
-            var ordinal16 = reader.GetOrdinal("CreatedOn");
-            if(!reader.IsDBNull(ordinal16))
-            outboundMessage.CreatedOn = reader.GetDateTime(ordinal16);
-            var ordinal17 = reader.GetOrdinal("CreatedBy");
-            if(!reader.IsDBNull(ordinal17))
-            outboundMessage.CreatedBy = reader.GetString(ordinal17);
-            var ordinal18 = reader.GetOrdinal("LastUpdatedOn");
-            if(!reader.IsDBNull(ordinal18))
-            outboundMessage.LastUpdatedOn = reader.GetDateTime(ordinal18);
-            var ordinal19 = reader.GetOrdinal("LastUpdatedBy");
-            if(!reader.IsDBNull(ordinal19))
-            outboundMessage.LastUpdatedBy = reader.GetString(ordinal19);
+            if(!reader.IsDBNull(rCountOrdinal))
+            outboundMessage.RCount = reader.GetInt32(rCountOrdinal);
+            var outboundMessageIDOrdinal = reader.GetOrdinal("OutboundMessageID");
+            if(!reader.IsDBNull(outboundMessageIDOrdinal))
+            outboundMessage.OutboundMessageID = reader.GetInt64(outboundMessageIDOrdinal);
+            var messageXMLOrdinal = reader.GetOrdinal("MessageXML");
+            if(!reader.IsDBNull(messageXMLOrdinal))
+            outboundMessage.MessageXML = reader.GetString(messageXMLOrdinal);
+            var sourceSystemOrdinal = reader.GetOrdinal("SourceSystem");
+            if(!reader.IsDBNull(sourceSystemOrdinal))
+            outboundMessage.SourceSystem = reader.GetString(sourceSystemOrdinal);
+            var destinationSystemOrdinal = reader.GetOrdinal("DestinationSystem");
+            if(!reader.IsDBNull(destinationSystemOrdinal))
+            outboundMessage.DestinationSystem = reader.GetString(destinationSystemOrdinal);
+            var jobIDOrdinal = reader.GetOrdinal("JobID");
+            if(!reader.IsDBNull(jobIDOrdinal))
+            outboundMessage.JobID = reader.GetInt64(jobIDOrdinal);
+            var keyIDOrdinal = reader.GetOrdinal("KeyID");
+            if(!reader.IsDBNull(keyIDOrdinal))
+            outboundMessage.KeyID = reader.GetInt64(keyIDOrdinal);
+            var messageTypeOrdinal = reader.GetOrdinal("MessageType");
+            if(!reader.IsDBNull(messageTypeOrdinal))
+            outboundMessage.MessageType = reader.GetString(messageTypeOrdinal);
+            var flagsOrdinal = reader.GetOrdinal("Flags");
+            if(!reader.IsDBNull(flagsOrdinal))
+            outboundMessage.Flags = reader.GetInt32(flagsOrdinal);
+            var sequenceOrdinal = reader.GetOrdinal("Sequence");
+            if(!reader.IsDBNull(sequenceOrdinal))
+            outboundMessage.Sequence = reader.GetInt64(sequenceOrdinal);
+            var priorityOrdinal = reader.GetOrdinal("Priority");
+            if(!reader.IsDBNull(priorityOrdinal))
+            outboundMessage.Priority = reader.GetInt32(priorityOrdinal);
+            var isSentOrdinal = reader.GetOrdinal("IsSent");
+            if(!reader.IsDBNull(isSentOrdinal))
+            outboundMessage.IsSent = reader.GetBoolean(isSentOrdinal);
+            var responseMessageOrdinal = reader.GetOrdinal("ResponseMessage");
+            if(!reader.IsDBNull(responseMessageOrdinal))
+            outboundMessage.ResponseMessage = reader.GetString(responseMessageOrdinal);
+            var retryCountOrdinal = reader.GetOrdinal("RetryCount");
+            if(!reader.IsDBNull(retryCountOrdinal))
+            outboundMessage.RetryCount = reader.GetInt32(retryCountOrdinal);
+            var locationIDOrdinal = reader.GetOrdinal("LocationID");
+            if(!reader.IsDBNull(locationIDOrdinal))
+            outboundMessage.LocationID = reader.GetInt32(locationIDOrdinal);
+            var activeOrdinal = reader.GetOrdinal("Active");
+            if(!reader.IsDBNull(activeOrdinal))
+            outboundMessage.Active = reader.GetBoolean(activeOrdinal);
+            var createdOnOrdinal = reader.GetOrdinal("CreatedOn");
+            if(!reader.IsDBNull(createdOnOrdinal))
+            outboundMessage.CreatedOn = reader.GetDateTime(createdOnOrdinal);
+            var createdByOrdinal = reader.GetOrdinal("CreatedBy");
+            if(!reader.IsDBNull(createdByOrdinal))
+            outboundMessage.CreatedBy = reader.GetString(createdByOrdinal);
+            var lastUpdatedOnOrdinal = reader.GetOrdinal("LastUpdatedOn");
+            if(!reader.IsDBNull(lastUpdatedOnOrdinal))
+            outboundMessage.LastUpdatedOn = reader.GetDateTime(lastUpdatedOnOrdinal);
+            var lastUpdatedByOrdinal = reader.GetOrdinal("LastUpdatedBy");
+            if(!reader.IsDBNull(lastUpdatedByOrdinal))
+            outboundMessage.LastUpdatedBy = reader.GetString(lastUpdatedByOrdinal);
             return outboundMessage;
         }
     }

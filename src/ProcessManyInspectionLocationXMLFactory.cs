@@ -22,81 +22,81 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             InspectionLocation inspectionLocation = new InspectionLocation();
 
-            int ordinalPosition0 = reader.GetOrdinal("InspectionLocationID");
+            int inspectionLocationIDOrdinal = reader.GetOrdinal("InspectionLocationID");
             // A DBNull column is skipped, so that property keeps the default of a new
             // InspectionLocation rather than failing on the typed getter.
-            if (!reader.IsDBNull(ordinalPosition0))
+            if (!reader.IsDBNull(inspectionLocationIDOrdinal))
             {
-                inspectionLocation.InspectionLocationID = reader.GetInt32(ordinalPosition0);
+                inspectionLocation.InspectionLocationID = reader.GetInt32(inspectionLocationIDOrdinal);
             }
 
-            int ordinalPosition1 = reader.GetOrdinal("InspectionLocationName");
-            if (!reader.IsDBNull(ordinalPosition1))
+            int inspectionLocationNameOrdinal = reader.GetOrdinal("InspectionLocationName");
+            if (!reader.IsDBNull(inspectionLocationNameOrdinal))
             {
-                inspectionLocation.InspectionLocationName = reader.GetString(ordinalPosition1);
+                inspectionLocation.InspectionLocationName = reader.GetString(inspectionLocationNameOrdinal);
             }
 
-            int ordinalPosition2 = reader.GetOrdinal("Description");
-            if (!reader.IsDBNull(ordinalPosition2))
+            int descriptionOrdinal = reader.GetOrdinal("Description");
+            if (!reader.IsDBNull(descriptionOrdinal))
             {
-                inspectionLocation.Description = reader.GetString(ordinalPosition2);
+                inspectionLocation.Description = reader.GetString(descriptionOrdinal);
             }
 
-            int ordinalPosition3 = reader.GetOrdinal("Active");
-            if (!reader.IsDBNull(ordinalPosition3))
+            int activeOrdinal = reader.GetOrdinal("Active");
+            if (!reader.IsDBNull(activeOrdinal))
             {
-                inspectionLocation.Active = reader.GetBoolean(ordinalPosition3);
+                inspectionLocation.Active = reader.GetBoolean(activeOrdinal);
             }
 
-            int ordinalPosition4 = reader.GetOrdinal("Flags");
-            if (!reader.IsDBNull(ordinalPosition4))
+            int flagsOrdinal = reader.GetOrdinal("Flags");
+            if (!reader.IsDBNull(flagsOrdinal))
             {
-                inspectionLocation.Flags = reader.GetInt32(ordinalPosition4);
+                inspectionLocation.Flags = reader.GetInt32(flagsOrdinal);
             }
 
-            int ordinalPosition5 = reader.GetOrdinal("CreatedOn");
-            if (!reader.IsDBNull(ordinalPosition5))
+            int createdOnOrdinal = reader.GetOrdinal("CreatedOn");
+            if (!reader.IsDBNull(createdOnOrdinal))
             {
-                inspectionLocation.CreatedOn = reader.GetDateTime(ordinalPosition5);
+                inspectionLocation.CreatedOn = reader.GetDateTime(createdOnOrdinal);
             }
 
-            int ordinalPosition6 = reader.GetOrdinal("CreatedBy");
-            if (!reader.IsDBNull(ordinalPosition6))
+            int createdByOrdinal = reader.GetOrdinal("CreatedBy");
+            if (!reader.IsDBNull(createdByOrdinal))
             {
-                inspectionLocation.CreatedBy = reader.GetString(ordinalPosition6);
+                inspectionLocation.CreatedBy = reader.GetString(createdByOrdinal);
             }
 
-            int ordinalPosition7 = reader.GetOrdinal("LastUpdatedOn");
-            if (!reader.IsDBNull(ordinalPosition7))
+            int lastUpdatedOnOrdinal = reader.GetOrdinal("LastUpdatedOn");
+            if (!reader.IsDBNull(lastUpdatedOnOrdinal))
             {
-                inspectionLocation.LastUpdatedOn = reader.GetDateTime(ordinalPosition7);
+                inspectionLocation.LastUpdatedOn = reader.GetDateTime(lastUpdatedOnOrdinal);
             }
 
-            int ordinalPosition8 = reader.GetOrdinal("LastUpdatedBy");
-            if (!reader.IsDBNull(ordinalPosition8))
+            int lastUpdatedByOrdinal = reader.GetOrdinal("LastUpdatedBy");
+            if (!reader.IsDBNull(lastUpdatedByOrdinal))
             {
-                inspectionLocation.LastUpdatedBy = reader.GetString(ordinalPosition8);
+                inspectionLocation.LastUpdatedBy = reader.GetString(lastUpdatedByOrdinal);
             }
             // The ordinal variables jump from 8 to 10 and then to 12. They are only local names;
             // lookup is by column name.
-            int ordinalPosition10 = reader.GetOrdinal("InspectionLocationTypeName");
-            if (!reader.IsDBNull(ordinalPosition10))
+            int inspectionLocationTypeNameOrdinal = reader.GetOrdinal("InspectionLocationTypeName");
+            if (!reader.IsDBNull(inspectionLocationTypeNameOrdinal))
             {
-                inspectionLocation.InspectionLocationTypeName = reader.GetString(ordinalPosition10);
+                inspectionLocation.InspectionLocationTypeName = reader.GetString(inspectionLocationTypeNameOrdinal);
             }
-            int ordinalPosition12 = reader.GetOrdinal("DivisionID");
-            if (!reader.IsDBNull(ordinalPosition12))
+            int divisionIDOrdinal = reader.GetOrdinal("DivisionID");
+            if (!reader.IsDBNull(divisionIDOrdinal))
             {
                 // DivisionID is read with GetInt16, so the column must be a smallint. That matches
                 // the Int16 parameter used when updating.
-                inspectionLocation.DivisionID = reader.GetInt16(ordinalPosition12);
+                inspectionLocation.DivisionID = reader.GetInt16(divisionIDOrdinal);
             }
-            int ordinalPosition13 = reader.GetOrdinal("ActionRequired");
-            if (!reader.IsDBNull(ordinalPosition13))
+            int actionRequiredOrdinal = reader.GetOrdinal("ActionRequired");
+            if (!reader.IsDBNull(actionRequiredOrdinal))
             {
                 // ActionRequired is read only by this factory. The update command does not send
                 // it.
-                inspectionLocation.ActionRequired = reader.GetString(ordinalPosition13);
+                inspectionLocation.ActionRequired = reader.GetString(actionRequiredOrdinal);
             }
             // Sprint-26 CR 5414: Start : Addition of City & Country
             inspectionLocation.Country = reader.GetDataValue<System.String>("Country");

@@ -35,71 +35,71 @@ internal  class ProcessManyJobFoodXMLFactory : IDomainObjectFactory<JobFood>
 	{
 		// Every column is looked up by name, so the procedure's result set must contain each of
 		// these columns; a missing one makes GetOrdinal throw even if its value would be null.
-		int i = reader.GetOrdinal("JobID");
-		if(!reader.IsDBNull(i))
-				jobFood.JobID = reader.GetInt64(i);
-		int ii = reader.GetOrdinal("Processor");
-		if(!reader.IsDBNull(ii))
-				jobFood.Processor = reader.GetString(ii);
-		int i2 = reader.GetOrdinal("ProcessorDetail");
-		if(!reader.IsDBNull(i2))
-				jobFood.ProcessorDetail = reader.GetString(i2);
-		int i3 = reader.GetOrdinal("TotalContainer");
-		if(!reader.IsDBNull(i3))
-				jobFood.TotalContainer = reader.GetInt16(i3);
-		int i4 = reader.GetOrdinal("PackageDetail");
-		if(!reader.IsDBNull(i4))
-				jobFood.PackageDetail = reader.GetString(i4);
-		int i5 = reader.GetOrdinal("SerialNo");
-		if(!reader.IsDBNull(i5))
-				jobFood.SerialNo = reader.GetString(i5);
-		int i6 = reader.GetOrdinal("ConsignmentGrade");
-		if(!reader.IsDBNull(i6))
-				jobFood.ConsignmentGrade = reader.GetString(i6);
-		int i7 = reader.GetOrdinal("ConsignmentCode");
-		if(!reader.IsDBNull(i7))
-				jobFood.ConsignmentCode = reader.GetString(i7);
-		int i8 = reader.GetOrdinal("RegistrationNo");
-		if(!reader.IsDBNull(i8))
-				jobFood.RegistrationNo = reader.GetString(i8);
-		int i9 = reader.GetOrdinal("TotalCases");
-		if(!reader.IsDBNull(i9))
-				jobFood.TotalCases = reader.GetInt16(i9);
-		int i10 = reader.GetOrdinal("SealNo");
-		if(!reader.IsDBNull(i10))
-				jobFood.SealNo = reader.GetString(i10);
-		int i11 = reader.GetOrdinal("Brand");
-		if(!reader.IsDBNull(i11))
-				jobFood.Brand = reader.GetString(i11);
-		int i12 = reader.GetOrdinal("DestinationCountry");
-		if(!reader.IsDBNull(i12))
-				jobFood.DestinationCountry = reader.GetString(i12);
-		int i13 = reader.GetOrdinal("JobCoordinator");
-		if(!reader.IsDBNull(i13))
-				jobFood.JobCoordinator = reader.GetString(i13);
-		int i14 = reader.GetOrdinal("SaleCoordinator");
-		if(!reader.IsDBNull(i14))
-				jobFood.SaleCoordinator = reader.GetString(i14);
-		int i15 = reader.GetOrdinal("Flags");
-		if(!reader.IsDBNull(i15))
-				jobFood.Flags = reader.GetInt32(i15);
-		int i16 = reader.GetOrdinal("CreatedOn");
-		if(!reader.IsDBNull(i16))
-				jobFood.CreatedOn = reader.GetDateTime(i16);
-		int i17 = reader.GetOrdinal("CreatedBy");
-		if(!reader.IsDBNull(i17))
-				jobFood.CreatedBy = reader.GetString(i17);
-		int i18 = reader.GetOrdinal("LastUpdatedOn");
-		if(!reader.IsDBNull(i18))
-				jobFood.LastUpdatedOn = reader.GetDateTime(i18);
-		int i19 = reader.GetOrdinal("LastUpdatedBy");
-		if(!reader.IsDBNull(i19))
-				jobFood.LastUpdatedBy = reader.GetString(i19);
+		int jobIDOrdinal = reader.GetOrdinal("JobID");
+		if(!reader.IsDBNull(jobIDOrdinal))
+				jobFood.JobID = reader.GetInt64(jobIDOrdinal);
+		int processorOrdinal = reader.GetOrdinal("Processor");
+		if(!reader.IsDBNull(processorOrdinal))
+				jobFood.Processor = reader.GetString(processorOrdinal);
+		int processorDetailOrdinal = reader.GetOrdinal("ProcessorDetail");
+		if(!reader.IsDBNull(processorDetailOrdinal))
+				jobFood.ProcessorDetail = reader.GetString(processorDetailOrdinal);
+		int totalContainerOrdinal = reader.GetOrdinal("TotalContainer");
+		if(!reader.IsDBNull(totalContainerOrdinal))
+				jobFood.TotalContainer = reader.GetInt16(totalContainerOrdinal);
+		int packageDetailOrdinal = reader.GetOrdinal("PackageDetail");
+		if(!reader.IsDBNull(packageDetailOrdinal))
+				jobFood.PackageDetail = reader.GetString(packageDetailOrdinal);
+		int serialNoOrdinal = reader.GetOrdinal("SerialNo");
+		if(!reader.IsDBNull(serialNoOrdinal))
+				jobFood.SerialNo = reader.GetString(serialNoOrdinal);
+		int consignmentGradeOrdinal = reader.GetOrdinal("ConsignmentGrade");
+		if(!reader.IsDBNull(consignmentGradeOrdinal))
+				jobFood.ConsignmentGrade = reader.GetString(consignmentGradeOrdinal);
+		int consignmentCodeOrdinal = reader.GetOrdinal("ConsignmentCode");
+		if(!reader.IsDBNull(consignmentCodeOrdinal))
+				jobFood.ConsignmentCode = reader.GetString(consignmentCodeOrdinal);
+		int registrationNoOrdinal = reader.GetOrdinal("RegistrationNo");
+		if(!reader.IsDBNull(registrationNoOrdinal))
+				jobFood.RegistrationNo = reader.GetString(registrationNoOrdinal);
+		int totalCasesOrdinal = reader.GetOrdinal("TotalCases");
+		if(!reader.IsDBNull(totalCasesOrdinal))
+				jobFood.TotalCases = reader.GetInt16(totalCasesOrdinal);
+		int sealNoOrdinal = reader.GetOrdinal("SealNo");
+		if(!reader.IsDBNull(sealNoOrdinal))
+				jobFood.SealNo = reader.GetString(sealNoOrdinal);
+		int brandOrdinal = reader.GetOrdinal("Brand");
+		if(!reader.IsDBNull(brandOrdinal))
+				jobFood.Brand = reader.GetString(brandOrdinal);
+		int destinationCountryOrdinal = reader.GetOrdinal("DestinationCountry");
+		if(!reader.IsDBNull(destinationCountryOrdinal))
+				jobFood.DestinationCountry = reader.GetString(destinationCountryOrdinal);
+		int jobCoordinatorOrdinal = reader.GetOrdinal("JobCoordinator");
+		if(!reader.IsDBNull(jobCoordinatorOrdinal))
+				jobFood.JobCoordinator = reader.GetString(jobCoordinatorOrdinal);
+		int saleCoordinatorOrdinal = reader.GetOrdinal("SaleCoordinator");
+		if(!reader.IsDBNull(saleCoordinatorOrdinal))
+				jobFood.SaleCoordinator = reader.GetString(saleCoordinatorOrdinal);
+		int flagsOrdinal = reader.GetOrdinal("Flags");
+		if(!reader.IsDBNull(flagsOrdinal))
+				jobFood.Flags = reader.GetInt32(flagsOrdinal);
+		int createdOnOrdinal = reader.GetOrdinal("CreatedOn");
+		if(!reader.IsDBNull(createdOnOrdinal))
+				jobFood.CreatedOn = reader.GetDateTime(createdOnOrdinal);
+		int createdByOrdinal = reader.GetOrdinal("CreatedBy");
+		if(!reader.IsDBNull(createdByOrdinal))
+				jobFood.CreatedBy = reader.GetString(createdByOrdinal);
+		int lastUpdatedOnOrdinal = reader.GetOrdinal("LastUpdatedOn");
+		if(!reader.IsDBNull(lastUpdatedOnOrdinal))
+				jobFood.LastUpdatedOn = reader.GetDateTime(lastUpdatedOnOrdinal);
+		int lastUpdatedByOrdinal = reader.GetOrdinal("LastUpdatedBy");
+		if(!reader.IsDBNull(lastUpdatedByOrdinal))
+				jobFood.LastUpdatedBy = reader.GetString(lastUpdatedByOrdinal);
 		// ActionRequired is read here but is not sent by the update command, so it comes only from
 		// the result set.
-		int i20 = reader.GetOrdinal("ActionRequired");
-		if(!reader.IsDBNull(i20))
-				jobFood.ActionRequired = reader.GetString(i20);
+		int actionRequiredOrdinal = reader.GetOrdinal("ActionRequired");
+		if(!reader.IsDBNull(actionRequiredOrdinal))
+				jobFood.ActionRequired = reader.GetString(actionRequiredOrdinal);
 
 	}
 

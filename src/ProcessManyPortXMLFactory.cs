@@ -18,50 +18,50 @@ namespace BraveNor.LIMS.DAL.DataAccess
         public Port Construct(IDataReader reader)
         {
             Port port = new Port();
-            int Ordinal = reader.GetOrdinal("PortID");
+            int portIDOrdinal = reader.GetOrdinal("PortID");
             // NULL columns leave the Port defaults in place.
-            if (!reader.IsDBNull(Ordinal))
-                port.PortID = reader.GetInt32(Ordinal);
-            int Ordinal1 = reader.GetOrdinal("PortType");
-            if (!reader.IsDBNull(Ordinal1))
-                port.PortType = reader.GetString(Ordinal1);
-            int Ordinal2 = reader.GetOrdinal("PortName");
-            if (!reader.IsDBNull(Ordinal2))
-                port.PortName = reader.GetString(Ordinal2);
-            int Ordinal3 = reader.GetOrdinal("Description");
-            if (!reader.IsDBNull(Ordinal3))
-                port.Description = reader.GetString(Ordinal3);
-            int Ordinal4 = reader.GetOrdinal("Latitude");
-            if (!reader.IsDBNull(Ordinal4))
-                port.Latitude = reader.GetString(Ordinal4);
-            int Ordinal5 = reader.GetOrdinal("Longitude");
-            if (!reader.IsDBNull(Ordinal5))
-                port.Longitude = reader.GetString(Ordinal5);
-            int Ordinal6 = reader.GetOrdinal("ParentID");
-            if (!reader.IsDBNull(Ordinal6))
-                port.ParentID = reader.GetInt32(Ordinal6);
-            int Ordinal7 = reader.GetOrdinal("Active");
-            if (!reader.IsDBNull(Ordinal7))
-                port.Active = reader.GetBoolean(Ordinal7);
-            int Ordinal8 = reader.GetOrdinal("Flags");
-            if (!reader.IsDBNull(Ordinal8))
-                port.Flags = reader.GetInt32(Ordinal8);
-            int Ordinal9 = reader.GetOrdinal("CreatedOn");
-            if (!reader.IsDBNull(Ordinal9))
-                port.CreatedOn = reader.GetDateTime(Ordinal9);
-            int Ordinal10 = reader.GetOrdinal("CreatedBy");
-            if (!reader.IsDBNull(Ordinal10))
-                port.CreatedBy = reader.GetString(Ordinal10);
-            int Ordinal11 = reader.GetOrdinal("LastUpdatedOn");
-            if (!reader.IsDBNull(Ordinal11))
-                port.LastUpdatedOn = reader.GetDateTime(Ordinal11);
-            int Ordinal12 = reader.GetOrdinal("LastUpdatedBy");
-            if (!reader.IsDBNull(Ordinal12))
-                port.LastUpdatedBy = reader.GetString(Ordinal12);
+            if (!reader.IsDBNull(portIDOrdinal))
+                port.PortID = reader.GetInt32(portIDOrdinal);
+            int portTypeOrdinal = reader.GetOrdinal("PortType");
+            if (!reader.IsDBNull(portTypeOrdinal))
+                port.PortType = reader.GetString(portTypeOrdinal);
+            int portNameOrdinal = reader.GetOrdinal("PortName");
+            if (!reader.IsDBNull(portNameOrdinal))
+                port.PortName = reader.GetString(portNameOrdinal);
+            int descriptionOrdinal = reader.GetOrdinal("Description");
+            if (!reader.IsDBNull(descriptionOrdinal))
+                port.Description = reader.GetString(descriptionOrdinal);
+            int latitudeOrdinal = reader.GetOrdinal("Latitude");
+            if (!reader.IsDBNull(latitudeOrdinal))
+                port.Latitude = reader.GetString(latitudeOrdinal);
+            int longitudeOrdinal = reader.GetOrdinal("Longitude");
+            if (!reader.IsDBNull(longitudeOrdinal))
+                port.Longitude = reader.GetString(longitudeOrdinal);
+            int parentIDOrdinal = reader.GetOrdinal("ParentID");
+            if (!reader.IsDBNull(parentIDOrdinal))
+                port.ParentID = reader.GetInt32(parentIDOrdinal);
+            int activeOrdinal = reader.GetOrdinal("Active");
+            if (!reader.IsDBNull(activeOrdinal))
+                port.Active = reader.GetBoolean(activeOrdinal);
+            int flagsOrdinal = reader.GetOrdinal("Flags");
+            if (!reader.IsDBNull(flagsOrdinal))
+                port.Flags = reader.GetInt32(flagsOrdinal);
+            int createdOnOrdinal = reader.GetOrdinal("CreatedOn");
+            if (!reader.IsDBNull(createdOnOrdinal))
+                port.CreatedOn = reader.GetDateTime(createdOnOrdinal);
+            int createdByOrdinal = reader.GetOrdinal("CreatedBy");
+            if (!reader.IsDBNull(createdByOrdinal))
+                port.CreatedBy = reader.GetString(createdByOrdinal);
+            int lastUpdatedOnOrdinal = reader.GetOrdinal("LastUpdatedOn");
+            if (!reader.IsDBNull(lastUpdatedOnOrdinal))
+                port.LastUpdatedOn = reader.GetDateTime(lastUpdatedOnOrdinal);
+            int lastUpdatedByOrdinal = reader.GetOrdinal("LastUpdatedBy");
+            if (!reader.IsDBNull(lastUpdatedByOrdinal))
+                port.LastUpdatedBy = reader.GetString(lastUpdatedByOrdinal);
             // ActionRequired is read only from the bulk result, not from the search result.
-            int Ordinal13 = reader.GetOrdinal("ActionRequired");
-            if (!reader.IsDBNull(Ordinal13))
-                port.ActionRequired = reader.GetString(Ordinal13);
+            int actionRequiredOrdinal = reader.GetOrdinal("ActionRequired");
+            if (!reader.IsDBNull(actionRequiredOrdinal))
+                port.ActionRequired = reader.GetString(actionRequiredOrdinal);
             return port;
         }
 
