@@ -6,6 +6,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
     using System.Text;
 
     using BraveNor.LIMS.DAL.BusinessEntities;
+    using Bravenor.LIMS.DAL.DataAccess;
 
     /// <summary>
     /// Construct <see cref="JobMMT" /> objects.
@@ -292,18 +293,9 @@ namespace BraveNor.LIMS.DAL.DataAccess
             }
 
 
-            // JobMessageCount is only read when the row has a column of that name, so a result set
-            // without it still builds.
-            if (Enumerable.Range(0, reader.FieldCount).Any(i => string.Equals(reader.GetName(i), "JobMessageCount", StringComparison.OrdinalIgnoreCase)))
-            {
-                ordinal = reader.GetOrdinal("JobMessageCount");
-                if (!reader.IsDBNull(ordinal))
-                {
-                    // The Convert.ToInt32 call does nothing to the value because GetInt32 already
-                    // returns an int.
-                    entity.JobMessageCount = Convert.ToInt32(reader.GetInt32(ordinal));
-                }
-            }
+            // JobMessageCount is read only when the row has that column (a NULL or missing one leaves 0),
+            // so a result set without it still builds.
+            entity.JobMessageCount = reader.GetDataValue<int>("JobMessageCount");
 
             // NumberOfSamples is read without a field-count guard, so every result set must
             // include it.
