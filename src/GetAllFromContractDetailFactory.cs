@@ -108,8 +108,16 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			{
 				contractDetail.CostItemID = reader.GetInt32(ordinal);
 			}
-			// Discount and DiscountType are not read, so rows loaded here leave them unset even
-			// when the database holds values.
+			ordinal = reader.GetOrdinal("Discount");
+			if (!reader.IsDBNull(ordinal))
+			{
+				contractDetail.Discount = reader.GetDecimal(ordinal);
+			}
+			ordinal = reader.GetOrdinal("DiscountType");
+			if (!reader.IsDBNull(ordinal))
+			{
+				contractDetail.DiscountType = reader.GetString(ordinal);
+			}
 			ordinal = reader.GetOrdinal("FlexItemNumber");
 			if (!reader.IsDBNull(ordinal))
 			{

@@ -106,8 +106,16 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			{
 				contractDetail.CostItemID = reader.GetInt32(ordinal);
 			}
-			// Discount and DiscountType are never read, so an entity fetched by ID and saved back
-			// sends them as NULL unless the caller sets them.
+			ordinal = reader.GetOrdinal("Discount");
+			if (!reader.IsDBNull(ordinal))
+			{
+				contractDetail.Discount = reader.GetDecimal(ordinal);
+			}
+			ordinal = reader.GetOrdinal("DiscountType");
+			if (!reader.IsDBNull(ordinal))
+			{
+				contractDetail.DiscountType = reader.GetString(ordinal);
+			}
 			ordinal = reader.GetOrdinal("FlexItemNumber");
 			if (!reader.IsDBNull(ordinal))
 			{

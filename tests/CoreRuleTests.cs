@@ -112,6 +112,13 @@ namespace LIMS.Tests
             EquationSetDetail detail = new EquationSetDetail { EquationSetID = Stored.NewID(), EquationID = 3, Active = true };
             new EquationSetDetailRepository(Lims.Name).Add(detail);
             Assert.True(new EquationSetDetailRepository(Lims.Name).GetEquationSetDetailByEquationSetDetailID(detail.EquationSetDetailID).Active);
+
+            ContractDetailRepository contractDetails = new ContractDetailRepository(Lims.Name);
+            ContractDetail discounted = new ContractDetail { ContractID = Stored.NewID(), Discount = 12.5m, DiscountType = "Percent" };
+            contractDetails.Add(discounted);
+            ContractDetail byID = contractDetails.GetContractDetailByContractDetailID(discounted.ContractDetailID);
+            ContractDetail inAll = contractDetails.GetAllFromContractDetail().Single(d => d.ContractDetailID == discounted.ContractDetailID);
+            Assert.Equal(new object[] { 12.5m, "Percent", 12.5m, "Percent" }, new object[] { byID.Discount, byID.DiscountType, inAll.Discount, inAll.DiscountType });
         }
 
         [Fact]
