@@ -63,9 +63,10 @@ namespace BraveNor.LIMS.DAL.DataAccess
 
             db.AddInParameter(cmd, "clientContactTypeID", DbType.Int32, domainObject.ClientContactTypeID);
 
-            // multipleClientIDs is passed as a single string rather than as a list, so any
-            // splitting of the IDs is done by the procedure.
+            // multipleClientIDs and multipleLocationIDs are passed as single strings rather than as
+            // lists, so any splitting of the IDs is done by the procedure.
             db.AddInParameter(cmd, "multipleClientIDs", DbType.String, domainObject.MultipleClientIDs);
+            db.AddInParameter(cmd, "multipleLocationIDs", DbType.String, domainObject.MultipleLocationIDs);
             return cmd;
         }
 

@@ -16,7 +16,7 @@ namespace LIMS.Tests
 {
     /// <summary>Opening by database name, transactions, database errors, the bulk-upload DataTable and safe column
     /// reads, and the rules under the conventional jobs: paging, sort and RCount,
-    /// a NULL column, the three outcomes of HandleSqlException, a transaction that rolls back.</summary>
+    /// a NULL column, a search's list filter, the three outcomes of HandleSqlException, a transaction that rolls back.</summary>
     public class CoreRuleTests
     {
         private static AccreditationBody Body(string name, string country)
@@ -119,6 +119,18 @@ namespace LIMS.Tests
             ContractDetail byID = contractDetails.GetContractDetailByContractDetailID(discounted.ContractDetailID);
             ContractDetail inAll = contractDetails.GetAllFromContractDetail().Single(d => d.ContractDetailID == discounted.ContractDetailID);
             Assert.Equal(new object[] { 12.5m, "Percent", 12.5m, "Percent" }, new object[] { byID.Discount, byID.DiscountType, inAll.Discount, inAll.DiscountType });
+        }
+
+        [Fact]
+        public void ASearchFiltersByEachListItGets()
+        {
+            ClientContactRepository contacts = new ClientContactRepository(Lims.Name);
+            int client = Stored.NewID(), first = Stored.NewID(), second = Stored.NewID();
+            foreach (int location in new[] { first, second, Stored.NewID() })
+                contacts.Add(new ClientContact { ClientID = client, LocationID = location, FirstName = "Located" });
+            List<ClientContact> found = contacts.GetClientContactSearch(null, client, null, null, null, null, null, null, null, null, null, null, null, null,
+                null, null, null, null, null, null, null, null, null, 1, 0, null, null, null, first + "," + second);
+            Assert.Equal(new[] { first, second }, found.Select(c => c.LocationID).OrderBy(l => l));
         }
 
         [Fact]
