@@ -67,6 +67,8 @@ namespace BraveNor.LIMS.DAL.DataAccess
                     return "pageSize";
                 case "sortBy":
                     return "sortBy";
+                case "locationID":
+                    return "LocationID";
                 default:
                     throw new System.ArgumentException(
                         string.Format(CultureInfo.CurrentCulture, GenericResources.InvalidParameterName),
