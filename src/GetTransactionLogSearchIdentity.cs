@@ -60,8 +60,6 @@ namespace BraveNor.LIMS.DAL.DataAccess
             this.SortBy = sortBy;
             this.CreatedOnFrom = createdOnFrom;
             this.CreatedOnTo = createdOnTo;
-            // SourceSystemName and ExternalTransactionID are kept here, but the selection factory
-            // adds no parameter for them, so setting them does not change the command it builds.
             this.SourceSystemName = sourceSystemName;
             this.ExternalTransactionID = externalTransactionID;
             this.Content = content;

@@ -39,9 +39,8 @@ namespace BraveNor.LIMS.DAL.DataAccess
             db.AddInParameter(command, "sortBy", DbType.String, domainObject.SortBy);
             db.AddInParameter(command, "createdOnFrom", DbType.DateTime, domainObject.CreatedOnFrom);
             db.AddInParameter(command, "createdOnTo", DbType.DateTime, domainObject.CreatedOnTo);
-            // Content, processedOnFrom and processedOnTo are sent to the procedure, but the mapper
-            // has no case for them, so a validation error naming one of them raises
-            // ArgumentException instead of a validation message.
+            db.AddInParameter(command, "sourceSystemName", DbType.String, domainObject.SourceSystemName);
+            db.AddInParameter(command, "externalTransactionID", DbType.String, domainObject.ExternalTransactionID);
             db.AddInParameter(command, "content", DbType.String, domainObject.Content);
             db.AddInParameter(command, "processedOnFrom", DbType.DateTime, domainObject.ProcessedOnFrom);
             db.AddInParameter(command, "processedOnTo", DbType.DateTime, domainObject.ProcessedOnTo);
@@ -100,6 +99,16 @@ namespace BraveNor.LIMS.DAL.DataAccess
                     return "CreatedOnFrom";
                 case "createdOnTo":
                     return "CreatedOnTo";
+                case "sourceSystemName":
+                    return "SourceSystemName";
+                case "externalTransactionID":
+                    return "ExternalTransactionID";
+                case "content":
+                    return "Content";
+                case "processedOnFrom":
+                    return "ProcessedOnFrom";
+                case "processedOnTo":
+                    return "ProcessedOnTo";
                 default:
                     // The resource string is formatted with no arguments, and the failing name
                     // goes in as the exception's parameter name.

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using BraveNor.LIMS.DAL.BusinessEntities;
@@ -69,6 +70,22 @@ namespace LIMS.Tests
             Assert.Equal(weighed.ResultID, read.ResultID);
             Assert.Equal(12.5m, read.Entry);
             Assert.Equal("12.50", read.FormatedEntry);
+        }
+
+        [Fact]
+        public void TransactionLogSearchFiltersBySourceSystemNameAndExternalTransactionID()
+        {
+            TransactionLogRepository repository = new TransactionLogRepository(Lims.Name);
+            TransactionLog first = new TransactionLog { SourceSystemName = Stored.NewName("Source"), ExternalTransactionID = Stored.NewName("External") };
+            TransactionLog second = new TransactionLog { SourceSystemName = Stored.NewName("Source"), ExternalTransactionID = Stored.NewName("External") };
+            repository.Add(first);
+            repository.Add(second);
+
+            Func<string, string, List<TransactionLog>> search = (sourceSystemName, externalTransactionID) => repository.GetTransactionLogSearch(
+                null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null,
+                sourceSystemName, externalTransactionID, null, null, null);
+            Assert.Equal(first.TransactionLogID, Assert.Single(search(first.SourceSystemName, null)).TransactionLogID);
+            Assert.Equal(second.TransactionLogID, Assert.Single(search(null, second.ExternalTransactionID)).TransactionLogID);
         }
     }
 }
