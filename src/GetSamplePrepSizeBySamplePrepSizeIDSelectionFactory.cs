@@ -11,8 +11,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 	#region GetSamplePrepSizeBySamplePrepSizeIDSelectionFactory
 
 	/// <summary>
-	/// Builds a lookup of one sample-prep size by its 32-bit key. Note that the procedure name here
-	/// is GetSamplePrepSizeBy.
+	/// Builds a lookup of one sample-prep size by its 32-bit key.
 	/// </summary>
 	internal sealed class GetSamplePrepSizeBySamplePrepSizeIDSelectionFactory : ISelectionFactory<int>, IDbToBusinessEntityNameMapper
 	{
@@ -22,7 +21,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         public System.Data.Common.DbCommand ConstructSelectCommand(Database db, int samplePrepSizeID)
         {
             System.Data.Common.DbCommand dbCommand =
-                    db.GetStoredProcCommand("GetSamplePrepSizeBy");
+                    db.GetStoredProcCommand("GetSamplePrepSizeBySamplePrepSizeID");
 
             // The key goes in as Int32, unlike the 64-bit job and sample keys.
             db.AddInParameter(dbCommand, "samplePrepSizeID", System.Data.DbType.Int32, samplePrepSizeID);
