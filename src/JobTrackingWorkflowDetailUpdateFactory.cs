@@ -55,15 +55,15 @@ namespace BraveNor.LIMS.DAL.DataAccess
                 case "jobTrackingWorkflowDetailID":
                     return "JobTrackingWorkflowDetailID";
                 case "jobTrackingWorkflowID":
-                    return "jobTrackingWorkflowID";
+                    return "JobTrackingWorkflowID";
                 case "statusID":
-                    return "statusID";
+                    return "StatusID";
                 case "updatedBy":
-                    return "updatedBy";
+                    return "UpdatedBy";
                 case "updatedOn":
-                    return "updatedOn";
+                    return "UpdatedOn";
                 case "flag":
-                    return "flag";
+                    return "Flag";
             }
             throw new ArgumentException(dbParameter);
         }
