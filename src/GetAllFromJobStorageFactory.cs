@@ -113,18 +113,16 @@ namespace BraveNor.LIMS.DAL.DataAccess
     internal sealed class GetJobStorageRegimeByJobStorageIDSelectionFactory : ISelectionFactory<int>
     {
         /// <summary>
-        /// Constructs the select command.  The Job Storage with the given ID is retrieved.
+        /// Constructs the select command.  The Job Storage Regime with the given ID is retrieved.
         /// </summary>
         /// <param name="db">The db.</param>
-        /// <param name="jobStorageID">The job storage ID.</param>
+        /// <param name="jobStorageRegimeID">The job storage regime ID.</param>
         /// <returns>A DB Command.</returns>
-        public DbCommand ConstructSelectCommand(Database db, int jobStorageID)
+        public DbCommand ConstructSelectCommand(Database db, int jobStorageRegimeID)
         {
-            // This builds the same command and parameter as
-            // GetJobStorageByJobStorageIDSelectionFactory.
-            DbCommand getStoredProcCommand = db.GetStoredProcCommand("GetJobStorageByJobStorageID");
+            DbCommand getStoredProcCommand = db.GetStoredProcCommand("GetJobStorageRegimeByJobStorageRegimeID");
 
-            db.AddInParameter(getStoredProcCommand, "jobStorageID", DbType.Int32, jobStorageID);
+            db.AddInParameter(getStoredProcCommand, "jobStorageRegimeID", DbType.Int32, jobStorageRegimeID);
 
             return getStoredProcCommand;
         }
@@ -138,8 +136,8 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             switch (dbParameter)
             {
-                case "jobStorageID":
-                    return "jobStorageID";
+                case "jobStorageRegimeID":
+                    return "jobStorageRegimeID";
                 default:
                     throw new ArgumentException(string.Format(System.Globalization.CultureInfo.CurrentCulture, Generic.GenericResources.InvalidParameterName), dbParameter);
             }
