@@ -491,7 +491,7 @@ namespace LimsSqlServer
             throw Errors.NotFound(name, "no procedure written for it and no table for its name");
         }
 
-        private static bool IsBy(string tail) { return tail.StartsWith("By", StringComparison.OrdinalIgnoreCase); }
+        private static bool IsBy(string tail) { return tail.Length > 2 && tail.StartsWith("By", StringComparison.OrdinalIgnoreCase); }
 
         /// <summary>Finds the longest table T with name = verb + T [+ plural s/es/ies] + tail, the tail accepted.</summary>
         private static bool Entity(string name, string verb, Func<string, bool> tailAccepted, out Table table)
