@@ -42,7 +42,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         public int? Flags { get; set; }
        
         /// <summary>
-        /// DivisionID is short here but is sent as Int32 by the search factory.
+        /// DivisionID is short here and is sent as Int16 by the search factory.
         /// </summary>
         public short? DivisionID { get; set; }
        

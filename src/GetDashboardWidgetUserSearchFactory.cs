@@ -25,8 +25,8 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			var dashboardWidgetUserID = reader.GetOrdinal("DashboardWidgetUserID");
             if (!reader.IsDBNull(dashboardWidgetUserID))
             {
-                 // The id is read as Int64 here even though the search sends it as Int32, so the
-                 // result column must be bigint.
+                 // The id is read as Int64, as the search sends it, so the result column must be
+                 // bigint.
                  dashboardWidgetUser.DashboardWidgetUserID = reader.GetInt64(dashboardWidgetUserID);
             }
 			var dashboardID = reader.GetOrdinal("DashboardID");

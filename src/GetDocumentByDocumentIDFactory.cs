@@ -11,7 +11,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
     internal sealed class GetDocumentByDocumentIDFactory : IDomainObjectFactory<Document>
     {
         /// <summary>
-        /// Unlike the list factory, this one always reads TemplateFile, so GetDocumentByDocumentID
+        /// Like the list factory, this one always reads TemplateFile, so GetDocumentByDocumentID
         /// must return that column.
         /// </summary>
         public Document Construct(IDataReader reader)
