@@ -69,8 +69,8 @@ namespace BraveNor.LIMS.DAL.DataAccess
 		}
 
 		/// <summary>
-		/// jobId is never passed to the search identity, so it does not filter the results. flags
-		/// is widened from int to long to fit the identity.
+		/// jobId is set on the search identity after it is built, so it restricts the results to
+		/// that job's samples. flags is widened from int to long to fit the identity.
 		/// </summary>
 		public List<SampleMMT> GetSampleMMTSearch(long? jobId, string packageStatus, int? flags, int? currentPage, int? pageSize, string sortBy)
 		{
@@ -78,6 +78,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			try
 			{
 				GetSampleMMTSearchIdentity identity = new GetSampleMMTSearchIdentity(packageStatus, flags, currentPage, pageSize, sortBy);
+				identity.JobID = jobId;
 				return Find(selectionFactory, new GetSampleMMTSearchFactory(), identity, null);
 			}
 			catch (SqlException ex)

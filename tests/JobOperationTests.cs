@@ -96,5 +96,18 @@ namespace LIMS.Tests
             Assert.Equal(audit.AuditDescription, audits.GetAuditByAuditID(audit.AuditID).AuditDescription);
             Assert.Throws<ConcurrencyViolationException>(() => audits.Recovery(audit.AuditID));
         }
+
+        [Fact]
+        public void SampleMMTSearchByJobGivesOnlyThatJobsSamples()
+        {
+            int location = Stored.NewID();
+            Job job = Stored.Job(location), other = Stored.Job(location);
+            SampleMMTRepository mmts = new SampleMMTRepository(Lims.Name);
+            Sample asked = Stored.Sample(job, 1, "A"), elsewhere = Stored.Sample(other, 1, "B");
+            mmts.Add(new SampleMMT { SampleID = asked.SampleID, PackageStatus = "Sealed" });
+            mmts.Add(new SampleMMT { SampleID = elsewhere.SampleID, PackageStatus = "Sealed" });
+
+            Assert.Equal(new[] { asked.SampleID }, mmts.GetSampleMMTSearch(job.JobID, "Sealed", null, 1, 0, null).Select(m => m.SampleID));
+        }
     }
 }

@@ -504,6 +504,28 @@ namespace LimsSqlServer
                 TableRows.Long(call["JobID"]));
         }
 
+        /// <summary>GetSampleMMTSearch: the SampleMMT rows whose sample belongs to the job jobID (read through the sample's
+        /// JobID, as GetManySampleMMTsByJobID does; nothing writes a job on a SampleMMT row), whose PackageStatus contains
+        /// packageStatus and whose Flags equal flags, each filter left out when null. Sorted by sortBy ("Col [ASC|DESC],
+        /// ..."), paged when pageSize > 0 (pages from 1), each row with RCount.</summary>
+        [Procedure("GetSampleMMTSearch")]
+        static DataTable GetSampleMMTSearch(ProcedureCall call)
+        {
+            List<object> args = new List<object>();
+            List<string> where = new List<string>();
+            if (call["jobID"] != null)
+                where.Add("EXISTS (SELECT 1 FROM [Sample] s WHERE s.[SampleID] = m.[SampleID] AND s.[JobID] = " + ProcedureCall.Arg(call["jobID"], args) + ")");
+            if (call["packageStatus"] != null)
+                where.Add("instr(lower(m.[PackageStatus]), lower(" + ProcedureCall.Arg(call["packageStatus"], args) + ")) > 0");
+            if (call["flags"] != null)
+                where.Add("m.[Flags] = " + ProcedureCall.Arg(call["flags"], args));
+            List<string> order = Engine.SortBy(call, "sortBy", call["sortBy"] as string, Schema.Get("SampleMMT"), "m.");
+            order.Add("m.[SampleID]");
+            string sql = "SELECT m.*, COUNT(*) OVER () AS RCount FROM [SampleMMT] m" + (where.Count > 0 ? " WHERE " + string.Join(" AND ", where) : "")
+                + " ORDER BY " + string.Join(", ", order) + Engine.Page(call, args);
+            return call.Query(sql, args.ToArray());
+        }
+
         // ---- Scheme, scheme elements, specs ----
 
         /// <summary>Changes the structure of the variants of the scheme (the schemes whose ParentID is schemeID) for the listed
