@@ -16,8 +16,6 @@ namespace BraveNor.LIMS.DAL.DataAccess
             this.WeighingDataID = weighingDataID;
             this.SampleID = sampleID;
             this.Flags = flags;
-            // Flags and FlagsOperator are stored here but not sent by
-            // GetWeighingAlertSearchSelectionFactory.
             this.FlagsOperator = flagsOperator;
             this.ElementSymbol = elementSymbol;
             this.Type = type;

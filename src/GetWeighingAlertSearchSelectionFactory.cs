@@ -24,6 +24,8 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			db.AddInParameter(cmd, "locationID", DbType.Int32, domainObject.LocationID);
 			// SampleID is a long and is declared as Int64 here, as in the insert factory.
 			db.AddInParameter(cmd, "sampleID", DbType.Int64, domainObject.SampleID);
+			db.AddInParameter(cmd, "flags", DbType.Int32, domainObject.Flags);
+			db.AddInParameter(cmd, "flagsOperator", DbType.Int32, domainObject.FlagsOperator);
 			db.AddInParameter(cmd, "elementSymbol", DbType.String, domainObject.ElementSymbol);
 			db.AddInParameter(cmd, "type", DbType.String, domainObject.Type);
 			
@@ -57,6 +59,10 @@ namespace BraveNor.LIMS.DAL.DataAccess
 						return "weighingDataID";
 					case "sampleID":
 						return "sampleID";
+					case "flags":
+						return "flags";
+					case "flagsOperator":
+						return "flagsOperator";
 					case "elementSymbol":
 						return "elementSymbol";
 					case "type":

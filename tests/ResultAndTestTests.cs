@@ -87,5 +87,18 @@ namespace LIMS.Tests
             Assert.Equal(first.TransactionLogID, Assert.Single(search(first.SourceSystemName, null)).TransactionLogID);
             Assert.Equal(second.TransactionLogID, Assert.Single(search(null, second.ExternalTransactionID)).TransactionLogID);
         }
+
+        [Fact]
+        public void WeighingAlertSearchFiltersByFlags()
+        {
+            WeighingAlertRepository repository = new WeighingAlertRepository(Lims.Name);
+            Job job = Stored.Job(Stored.NewID());
+            WeighingAlert flagged = new WeighingAlert { JobID = job.JobID, LocationID = job.LocationID, Flags = 4 };
+            repository.Add(flagged);
+            repository.Add(new WeighingAlert { JobID = job.JobID, LocationID = job.LocationID, Flags = 8 });
+
+            List<WeighingAlert> found = repository.GetWeighingAlertSearch(job.JobID, null, null, null, 4, 1, null, null, null, null, null);
+            Assert.Equal(flagged.WeighingAlertID, Assert.Single(found).WeighingAlertID);
+        }
     }
 }
