@@ -43,10 +43,6 @@ namespace BraveNor.LIMS.DAL.DataAccess
         public DateTime? CreatedOnEnd { get; set; }
         public DateTime? LastUpdatedOnStart { get; set; }
         public DateTime? LastUpdatedOnEnd { get; set; }
-        /// <summary>
-        /// ObjectXMLData is stored here, but GetObjectXMLSearchSelectionFactory never sends it as a
-        /// parameter.
-        /// </summary>
         public String ObjectXMLData { get; set; }
         public String BelongsTo { get; set; }
         public String CreatedBy { get; set; }

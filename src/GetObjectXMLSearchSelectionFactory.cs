@@ -20,7 +20,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             DbCommand dbCommand = db.GetStoredProcCommand("GetObjectXMLSearch");
 
-            // All eleven parameters are always added, even when their value is null. Their names
+            // All twelve parameters are always added, even when their value is null. Their names
             // must match the procedure's parameter list.
             db.AddInParameter(dbCommand, "belongsTo", DbType.String, domainObject.BelongsTo);
             db.AddInParameter(dbCommand, "ObjectXMLTypeID", DbType.Int32, domainObject.ObjectXMLTypeID);
@@ -33,6 +33,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             db.AddInParameter(dbCommand, "lastUpdatedOnEnd", DbType.DateTime, domainObject.LastUpdatedOnEnd);
             db.AddInParameter(dbCommand, "ObjectXMLFlags", DbType.Int32, domainObject.ObjectXMLFlags);
             db.AddInParameter(dbCommand, "ObjectXMLFlagsOperator", DbType.Int32, domainObject.ObjectXMLFlagsOperator);
+            db.AddInParameter(dbCommand, "ObjectXMLData", DbType.String, domainObject.ObjectXMLData);
 
 
             return dbCommand;
@@ -40,7 +41,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 
         /// <summary>
         /// This lists only some of the parameters. Date and operator parameters that are not listed
-        /// throw ArgumentException. The entry for ObjectXMLData has no matching command parameter.
+        /// throw ArgumentException.
         /// </summary>
         public string MapDbParameterToBusinessEntityProperty(string dbParameter)
         {

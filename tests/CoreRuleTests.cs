@@ -16,7 +16,7 @@ namespace LIMS.Tests
 {
     /// <summary>Opening by database name, transactions, database errors, the bulk-upload DataTable and safe column
     /// reads, and the rules under the conventional jobs: paging, sort and RCount,
-    /// a NULL column, a search's list filter, the three outcomes of HandleSqlException, a transaction that rolls back.</summary>
+    /// a NULL column, a search's list filter and each argument it takes, the three outcomes of HandleSqlException, a transaction that rolls back.</summary>
     public class CoreRuleTests
     {
         private static AccreditationBody Body(string name, string country)
@@ -131,6 +131,17 @@ namespace LIMS.Tests
             List<ClientContact> found = contacts.GetClientContactSearch(null, client, null, null, null, null, null, null, null, null, null, null, null, null,
                 null, null, null, null, null, null, null, null, null, 1, 0, null, null, null, first + "," + second);
             Assert.Equal(new[] { first, second }, found.Select(c => c.LocationID).OrderBy(l => l));
+        }
+
+        [Fact]
+        public void ASearchFiltersByEachArgumentItTakes()
+        {
+            ObjectXMLRepository xmls = new ObjectXMLRepository(Lims.Name);
+            string belongsTo = Stored.NewName("Xml");
+            foreach (string data in new[] { "<a>keep</a>", "<a>drop</a>" })
+                xmls.Add(new ObjectXML { BelongsTo = belongsTo, ObjectXMLData = data });
+            List<ObjectXML> xml = xmls.GetObjectXMLSearch(null, null, null, null, "keep", belongsTo, null, null, null, null, null, null);
+            Assert.Equal(new[] { "<a>keep</a>" }, xml.Select(x => x.ObjectXMLData));
         }
 
         [Fact]
