@@ -6,6 +6,18 @@ namespace BraveNor.LIMS.DAL.DataAccess
     /// </summary>
     internal class GetPerformaSampleSearchIdentity
     {
+        public bool? Active
+        {
+            get;
+            set;
+        }
+
+        public int? LocationID
+        {
+            get;
+            set;
+        }
+
         public string SampleName
         {
             get;
@@ -36,8 +48,10 @@ namespace BraveNor.LIMS.DAL.DataAccess
             set;
         }
 
-        public GetPerformaSampleSearchIdentity(string sampleName, int? performaID, int? currentPage, int? pageSize, string sortBy)
+        public GetPerformaSampleSearchIdentity(bool? active, int? locationID, string sampleName, int? performaID, int? currentPage, int? pageSize, string sortBy)
         {
+            this.Active = active;
+            this.LocationID = locationID;
             this.SampleName = sampleName;
             this.PerformaID = performaID;
             this.CurrentPage = currentPage;

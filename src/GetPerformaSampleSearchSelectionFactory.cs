@@ -22,6 +22,8 @@ namespace BraveNor.LIMS.DAL.DataAccess
             DbCommand storedProcCommand = db.GetStoredProcCommand("GetPerformaSampleSearch");
             // Null values are passed straight into AddInParameter, with no null branch like the
             // one in the update and insert factories.
+            db.AddInParameter(storedProcCommand, "active", DbType.Boolean, domainObject.Active);
+            db.AddInParameter(storedProcCommand, "locationID", DbType.Int32, domainObject.LocationID);
             db.AddInParameter(storedProcCommand, "performaSampleName", DbType.String, domainObject.SampleName);
             db.AddInParameter(storedProcCommand, "performaID", DbType.Int32, domainObject.PerformaID);
             db.AddInParameter(storedProcCommand, "currentPage", DbType.Int32, domainObject.CurrentPage);
@@ -31,11 +33,19 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// Only "performaSampleName" and "performaID" can be mapped. The paging and sort parameters
-        /// throw ArgumentException if an error names them.
+        /// Only "active", "locationID", "performaSampleName" and "performaID" can be mapped. The
+        /// paging and sort parameters throw ArgumentException if an error names them.
         /// </summary>
         public string MapDbParameterToBusinessEntityProperty(string dbParameter)
         {
+            if (dbParameter == "active")
+            {
+                return "Active";
+            }
+            if (dbParameter == "locationID")
+            {
+                return "LocationID";
+            }
             if (dbParameter == "performaSampleName")
             {
                 return "PerformaSampleName";

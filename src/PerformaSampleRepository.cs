@@ -98,9 +98,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             GetPerformaSampleSearchSelectionFactory performaSampleSearchSelectionFactory = new GetPerformaSampleSearchSelectionFactory();
             try
             {
-                // The active and locationID arguments are not passed into the search identity, so
-                // they have no effect on the results.
-                GetPerformaSampleSearchIdentity performaSampleSearchIdentity = new GetPerformaSampleSearchIdentity(performaSampleName, performaID, currentPage, pageSize, sortBy);
+                GetPerformaSampleSearchIdentity performaSampleSearchIdentity = new GetPerformaSampleSearchIdentity(active, locationID, performaSampleName, performaID, currentPage, pageSize, sortBy);
                 return this.Find<GetPerformaSampleSearchIdentity>(performaSampleSearchSelectionFactory, new GetPerformaSampleSearchFactory(), performaSampleSearchIdentity, null);
             }
             catch (SqlException sqlException)

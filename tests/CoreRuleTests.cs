@@ -142,6 +142,17 @@ namespace LIMS.Tests
                 xmls.Add(new ObjectXML { BelongsTo = belongsTo, ObjectXMLData = data });
             List<ObjectXML> xml = xmls.GetObjectXMLSearch(null, null, null, null, "keep", belongsTo, null, null, null, null, null, null);
             Assert.Equal(new[] { "<a>keep</a>" }, xml.Select(x => x.ObjectXMLData));
+
+            string name = Stored.NewName("Sample");
+            int location = Stored.NewID();
+            foreach (Performa performa in new[] { new Performa { Active = true, LocationID = location }, new Performa { Active = false, LocationID = location },
+                new Performa { Active = true, LocationID = Stored.NewID() } })
+            {
+                new PerformaRepository(Lims.Name).Add(performa);
+                new PerformaSampleRepository(Lims.Name).Add(new PerformaSample { PerformaID = performa.PerformaID, SampleName = name + performa.Active + performa.LocationID });
+            }
+            List<PerformaSample> samples = new PerformaSampleRepository(Lims.Name).GetPerformaSampleSearch(true, location, name, null, 1, 0, null);
+            Assert.Equal(new[] { name + true + location }, samples.Select(s => s.SampleName));
         }
 
         [Fact]

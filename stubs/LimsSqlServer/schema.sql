@@ -4909,6 +4909,8 @@ CREATE TABLE [PerformaSample] (
     [LastUpdatedBy] NVARCHAR(4000) NULL,
     [LastUpdatedOn] DATETIME NULL,
     [SampleNameValue] NVARCHAR(4000) NULL,
+    [Active] BIT NULL,
+    [LocationID] INT NULL,
     [PerformaSampleName] NVARCHAR(4000) NULL
 );
 

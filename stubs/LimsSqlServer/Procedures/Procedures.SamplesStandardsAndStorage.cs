@@ -1,5 +1,5 @@
 // Part of the stand-in for SQL Server holding the LIMS database (see Engine.cs): the procedures outside the naming
-// conventions that the repositories call (Sample, SampleMill, SampleMMT, Scheme, SchemeElement, Spec,
+// conventions that the repositories call (PerformaSample, Sample, SampleMill, SampleMMT, Scheme, SchemeElement, Spec,
 // Standard, StandardCRM, StandardCRMCustom, StandardCRMDefault, StandardItem, StandardRevisionToAccreditationBody,
 // StandardSetDetail, StorageItem, StorageItemList, SubmissionEmailEvent, SuiteInclusionExclusion, Summary).
 // The XML batches InsertAndUpdateSampleXML, DeleteAndSelectSampleXML, InsertSampleMillXML, UpdateSpecsXML,
@@ -844,6 +844,29 @@ namespace LimsSqlServer
                     .ToDictionary(p => p.Key, p => (object)(p.Value.Length == 0 ? null : p.Value)))).ToList();
             return TableRows.Where(TableRows.Rows(call, "SuiteInclusionExclusion", "1 ORDER BY [SuiteInclusionExclusionID]"),
                 r => keys.Contains(TableRows.Long(r["SuiteInclusionExclusionID"]) ?? 0));
+        }
+
+        /// <summary>GetPerformaSampleSearch: performa samples of performaID whose SampleName (the column the insert writes and
+        /// the search reads) contains performaSampleName; active and locationID are read as those of the sample's Performa,
+        /// since a performa sample has neither. Sorted by sortBy ("Col [ASC|DESC], ..."), paged when pageSize > 0 (pages
+        /// from 1), each row with RCount.</summary>
+        [Procedure("GetPerformaSampleSearch")]
+        static DataTable GetPerformaSampleSearch(ProcedureCall call)
+        {
+            List<object> args = new List<object>();
+            List<string> where = new List<string>();
+            if (call["performaID"] != null)
+                where.Add("t.PerformaID = " + ProcedureCall.Arg(call["performaID"], args));
+            if (call["performaSampleName"] != null)
+                where.Add("instr(lower(t.SampleName), lower(" + ProcedureCall.Arg(call["performaSampleName"], args) + ")) > 0");
+            foreach (string name in new[] { "Active", "LocationID" }) // inputs active and locationID
+                if (call[name] != null)
+                    where.Add("EXISTS (SELECT 1 FROM [Performa] p WHERE p.PerformaID = t.PerformaID AND p.[" + name + "] = " + ProcedureCall.Arg(call[name], args) + ")");
+            List<string> order = Engine.SortBy(call, "sortBy", call["sortBy"] as string, Schema.Get("PerformaSample"), "t.");
+            order.Add("t.PerformaSampleID");
+            string sql = "SELECT t.*, COUNT(*) OVER () AS RCount FROM [PerformaSample] t" + (where.Count > 0 ? " WHERE " + string.Join(" AND ", where) : "")
+                + " ORDER BY " + string.Join(", ", order) + Engine.Page(call, args);
+            return call.Query(sql, args.ToArray());
         }
     }
 }
