@@ -109,14 +109,15 @@ namespace BraveNor.LIMS.DAL.DataAccess
 	
         #region IDbToBusinessEntityNameMapper Members
         /// <summary>
-        /// Maps parameter names to the entity's property names. The output ID is deliberately
-        /// absent, so a validation error that names it throws ArgumentException.
+        /// Maps parameter names to the entity's property names.
         /// </summary>
         public string MapDbParameterToBusinessEntityProperty(string dbParameter)
 		{
 			{
 				switch (dbParameter)
 				{
+					case "reportExportTemplateTypeID":
+						return "ReportExportTemplateTypeID";
 					case "reportExportTemplateTypeName":
 						return "ReportExportTemplateTypeName";
 					case "reportExportTemplateTypeDescription":
