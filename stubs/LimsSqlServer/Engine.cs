@@ -655,9 +655,18 @@ namespace LimsSqlServer
                 }
                 if (condition != null) where.Add(condition);
             }
-            List<string> order = SortBy(call, sort == null ? null : sort.ParameterName, sort == null ? null : Value(sort) as string, table, "", "RCount");
+            return SearchRows(call, table, where, args, "RCount");
+        }
+
+        /// <summary>The rows of table (alias t) that meet every condition of where, sorted by sortBy (SortBy, over the table's
+        /// columns and names) and then by the table's key, paged (Page), each row with RCount, the count of all matches. The
+        /// one ending of the searches by convention and the searches written by hand.</summary>
+        public static DataTable SearchRows(ProcedureCall call, Table table, List<string> where, List<object> args, params string[] names)
+        {
+            DbParameter sort = Paging(call, "sortBy");
+            List<string> order = SortBy(call, sort == null ? null : sort.ParameterName, sort == null ? null : Value(sort) as string, table, "t.", names);
             order.Add(Order(table));
-            string sql = "SELECT *, COUNT(*) OVER () AS RCount FROM [" + table.Name + "]"
+            string sql = "SELECT t.*, COUNT(*) OVER () AS RCount FROM [" + table.Name + "] t"
                 + (where.Count > 0 ? " WHERE " + string.Join(" AND ", where) : "") + " ORDER BY " + string.Join(", ", order) + Page(call, args);
             return call.Query(sql, args.ToArray());
         }

@@ -214,11 +214,7 @@ namespace LimsSqlServer
                 if (call[name] != null)
                     where.Add("EXISTS (SELECT 1 FROM [ObjectCustomFunction] o WHERE o.CustomFunctionID = t.CustomFunctionID AND CAST(o.Value AS TEXT) = "
                         + ProcedureCall.Arg(Convert.ToString(call[name], CultureInfo.InvariantCulture), args) + ")");
-            List<string> order = Engine.SortBy(call, "sortBy", call["sortBy"] as string, Schema.Get("CustomFunction"), "t.");
-            order.Add("t.CustomFunctionID");
-            string sql = "SELECT t.*, COUNT(*) OVER () AS RCount FROM [CustomFunction] t" + (where.Count > 0 ? " WHERE " + string.Join(" AND ", where) : "")
-                + " ORDER BY " + string.Join(", ", order) + Engine.Page(call, args);
-            return call.Query(sql, args.ToArray());
+            return Engine.SearchRows(call, Schema.Get("CustomFunction"), where, args);
         }
     }
 }

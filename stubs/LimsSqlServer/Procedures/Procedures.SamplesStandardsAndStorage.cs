@@ -514,16 +514,12 @@ namespace LimsSqlServer
             List<object> args = new List<object>();
             List<string> where = new List<string>();
             if (call["jobID"] != null)
-                where.Add("EXISTS (SELECT 1 FROM [Sample] s WHERE s.[SampleID] = m.[SampleID] AND s.[JobID] = " + ProcedureCall.Arg(call["jobID"], args) + ")");
+                where.Add("EXISTS (SELECT 1 FROM [Sample] s WHERE s.[SampleID] = t.[SampleID] AND s.[JobID] = " + ProcedureCall.Arg(call["jobID"], args) + ")");
             if (call["packageStatus"] != null)
-                where.Add("instr(lower(m.[PackageStatus]), lower(" + ProcedureCall.Arg(call["packageStatus"], args) + ")) > 0");
+                where.Add("instr(lower(t.[PackageStatus]), lower(" + ProcedureCall.Arg(call["packageStatus"], args) + ")) > 0");
             if (call["flags"] != null)
-                where.Add("m.[Flags] = " + ProcedureCall.Arg(call["flags"], args));
-            List<string> order = Engine.SortBy(call, "sortBy", call["sortBy"] as string, Schema.Get("SampleMMT"), "m.");
-            order.Add("m.[SampleID]");
-            string sql = "SELECT m.*, COUNT(*) OVER () AS RCount FROM [SampleMMT] m" + (where.Count > 0 ? " WHERE " + string.Join(" AND ", where) : "")
-                + " ORDER BY " + string.Join(", ", order) + Engine.Page(call, args);
-            return call.Query(sql, args.ToArray());
+                where.Add("t.[Flags] = " + ProcedureCall.Arg(call["flags"], args));
+            return Engine.SearchRows(call, Schema.Get("SampleMMT"), where, args);
         }
 
         // ---- Scheme, scheme elements, specs ----
@@ -884,11 +880,7 @@ namespace LimsSqlServer
             foreach (string name in new[] { "Active", "LocationID" }) // inputs active and locationID
                 if (call[name] != null)
                     where.Add("EXISTS (SELECT 1 FROM [Performa] p WHERE p.PerformaID = t.PerformaID AND p.[" + name + "] = " + ProcedureCall.Arg(call[name], args) + ")");
-            List<string> order = Engine.SortBy(call, "sortBy", call["sortBy"] as string, Schema.Get("PerformaSample"), "t.");
-            order.Add("t.PerformaSampleID");
-            string sql = "SELECT t.*, COUNT(*) OVER () AS RCount FROM [PerformaSample] t" + (where.Count > 0 ? " WHERE " + string.Join(" AND ", where) : "")
-                + " ORDER BY " + string.Join(", ", order) + Engine.Page(call, args);
-            return call.Query(sql, args.ToArray());
+            return Engine.SearchRows(call, Schema.Get("PerformaSample"), where, args);
         }
     }
 }
