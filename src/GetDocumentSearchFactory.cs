@@ -11,8 +11,8 @@ namespace BraveNor.LIMS.DAL.DataAccess
     internal class GetDocumentSearchFactory : IDomainObjectFactory<Document>
     {
         /// <summary>
-        /// Search rows carry RCount but no TemplateFile, so documents found by a search never have
-        /// their template loaded.
+        /// Search rows carry RCount and TemplateFile, so a document found by a search and saved back
+        /// keeps its template.
         /// </summary>
         public Document Construct(IDataReader reader)
         {
@@ -104,6 +104,13 @@ namespace BraveNor.LIMS.DAL.DataAccess
             if (!reader.IsDBNull(ordinal))
             {
                 domainObject.LocationID = reader.GetInt32(ordinal);
+            }
+
+            // Get ordinal for field, before determining whether the value is null.
+            ordinal = reader.GetOrdinal("TemplateFile");
+            if (!reader.IsDBNull(ordinal))
+            {
+                domainObject.TemplateFile = (byte[])reader.GetValue(ordinal);
             }
 
             return domainObject;

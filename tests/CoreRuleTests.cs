@@ -119,6 +119,12 @@ namespace LIMS.Tests
             ContractDetail byID = contractDetails.GetContractDetailByContractDetailID(discounted.ContractDetailID);
             ContractDetail inAll = contractDetails.GetAllFromContractDetail().Single(d => d.ContractDetailID == discounted.ContractDetailID);
             Assert.Equal(new object[] { 12.5m, "Percent", 12.5m, "Percent" }, new object[] { byID.Discount, byID.DiscountType, inAll.Discount, inAll.DiscountType });
+
+            DocumentRepository documents = new DocumentRepository(Lims.Name);
+            Document document = new Document { BelongsTo = Stored.NewName("Doc"), TemplateFile = new byte[] { 1, 2, 3 } };
+            documents.Add(document);
+            documents.Save(documents.GetDocumentSearch(document.DocumentID, null, null, null, 1, 0, null).Single());
+            Assert.Equal(new byte[] { 1, 2, 3 }, documents.GetDocumentByDocumentID(document.DocumentID).TemplateFile);
         }
 
         [Fact]
