@@ -11,6 +11,10 @@ namespace BraveNor.LIMS.DAL.DataAccess
         public Document Construct(IDataReader reader)
         {
             Document document = new Document();
+            int ordRCount = reader.GetOrdinal("RCount");
+            if (!(reader.IsDBNull(ordRCount))) {
+                document.RCount = reader.GetInt32(ordRCount);
+            }
             int ordBelongsTo = reader.GetOrdinal("BelongsTo");
             if (!(reader.IsDBNull(ordBelongsTo))) {
                 document.BelongsTo = reader.GetString(ordBelongsTo);
