@@ -23,10 +23,8 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             switch (dbParameter)
             {
-                // This maps to lower-case "documentID", not to the Document property name
-                // "DocumentID" that the other mappers return.
                 case "documentID":
-                    return "documentID";
+                    return "DocumentID";
                 default:
                     throw new ArgumentException(string.Format(CultureInfo.CurrentCulture, GenericResources.InvalidParameterName), dbParameter);
             }
