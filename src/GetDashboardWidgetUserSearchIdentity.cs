@@ -26,7 +26,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 			SortBy = sortBy;
         }
 		/// <summary>
-		/// This member is a long, but the selection factory sends it typed as Int32.
+		/// This member is a long, and the selection factory sends it typed as Int64.
 		/// </summary>
 		public long? DashboardWidgetUserID { get; set; }
 
